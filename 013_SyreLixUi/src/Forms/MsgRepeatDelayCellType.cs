@@ -1,0 +1,53 @@
+using System;
+using System.Drawing;
+
+using FarPoint.Win.Spread.CellType;
+using FarPoint.Win.Spread;
+
+using SyreLix.Dal.Schemas;
+using SyreLix.Utility;
+//Added for global resx file support
+using SyreLix.Ui.Resources;
+
+namespace SyreLix.Ui.Forms
+{
+    /// <summary>
+    /// This is a text cell type that is displayed when user is working with the voice message repeat delay field.
+    /// </summary>
+    public class MsgRepeatDelayCellType : TextCellType
+    {
+        #region Class Level Variables
+        /// <summary>
+        /// Shared defaults dataset that holds the repeat delay table.
+        /// </summary>
+        dsConfigDefaults objdsConfigDefaults_p;
+        #endregion
+
+        #region Methods
+        public MsgRepeatDelayCellType(dsConfigDefaults _objdsConfigDef)
+        {
+            objdsConfigDefaults_p = _objdsConfigDef;
+        }
+
+        /// <summary>
+        /// Overriden the paint method to do the data translagtion.
+        /// </summary>
+        public override void PaintCell
+        (Graphics g, Rectangle r, Appearance appearance,
+        object value, bool isSelected, bool isLocked, float zoomFactor)
+        {
+            try
+            {
+                // The repeat delay code is shown as text; the cell keeps its code.
+                value = objdsConfigDefaults_p.Get_Voice_Msg_Repeat_Delay_String(value);
+            }
+            catch (Exception ex)
+            {
+                // On a failed lookup the raw code is still painted.
+                clsLogger.LogMessageToFile(ex);
+            }
+            base.PaintCell(g, r, appearance, value, isSelected, isLocked, zoomFactor);
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,1066 @@
+using System;
+using System.Windows.Forms;
+using System.Text;
+using System.Data;
+using System.Collections.Generic;
+using System.Data.OleDb;
+using System.Runtime.InteropServices;
+using System.Security.Cryptography;
+using SyreLix.Shared;
+using SyreLix.Utility;
+namespace BrasaNo
+{
+    public partial class DsConfig : DataSet
+    {
+        #region Control Panel v1->v2 migration
+
+        /// <summary>
+        /// The control panel has changed from IFP2002 to IFP2K in the v2 configuration.
+        /// This method handle all the necessary overstatement.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.U1)]
+        public bool TranslateTo(int newVersion)
+        {
+            int i = 0, k, j = 0, opg = 0, remark = 0;
+            StringBuilder filter = new StringBuilder();
+            DataTable cfgHdr = Tables["flashHeader"];
+            DataTable mapCaus = Tables["OpgMapCause"];
+            DataTable mapEffe = Tables["OpgMapEffect"];
+            DataTable mems = Tables["NetworkMember"];
+            DataTable sites = Tables["NetworkSite"];
+            DataRow dr, row, m, s;
+            DataRow[] rows, smems;
+
+            // update the computer configuration between v1 and v2
+            if (Tables.Contains("NetworkComputer"))
+            {
+                DataTable comps = Tables["NetworkComputer"];
+                if( comps.Rows.Count > 0 )
+                {
+                    // Only the first computer row is stamped. Both firmware fields receive the
+                    // same "Translated to version" text built from its flashVersion.
+                    dr = (DataRow)comps.Rows[0];
+                    filter.Length = 0;
+                    filter.AppendFormat("Translated to version {0}", System.Convert.ToString(dr["flashVersion"]));
+                    dr["firmwareDate"] = filter.ToString();
+                    dr["firmwareVersion"] = filter.ToString();
+                }
+            }
+
+            // patch the panel and site events
+            if (newVersion == 2)
+            {
+                // change the site mapping
+                for (j = 0; j < sites.Rows.Count; j++)
+                {
+                    // find the first active enabled panel 
+                    bool panelActive = false;
+                    row = sites.Rows[j];
+                    // The site number is converted with ToInt16, so values outside the short range
+                    // throw an exception here.
+                    k = System.Convert.ToInt16(row["siteNumber"]);
+                    filter.Length = 0;
+                    filter.AppendFormat("{0} = '{1}'", "siteNumber", k);
+                    smems = mems.Select(filter.ToString());
+                    k = 0;
+                    if (smems.Length > 0)
+                    {
+                        do
+                        {
+                            m = smems[k];
+                            // search for a matching site mapping
+                            filter.Length = 0;
+                            // Finds the panel-level cause rows for this member (zone 0, site
+                            // false), whose effects are checked for system-general events.
+                            filter.AppendFormat("{0} = '{1}' AND zone = '0' AND site = 'false'", "panelId", System.Convert.ToInt16(m["panelId"]));
+                            rows = mapCaus.Select(filter.ToString());
+                            int c = 0;
+                            if (rows.Length > 0)
+                            {
+                                do
+                                {
+                                    m = rows[c];
+                                    int lastOpg = System.Convert.ToInt16(m["opgId"]);
+                                    // search for the events mapped to the panel OPG
+                                    filter.Length = 0;
+                                    filter.AppendFormat("{0} = '{1}'", "opgId", lastOpg);
+                                    DataRow[] rows2 = mapEffe.Select(filter.ToString());
+                                    int n = 0;
+                                    if (rows2.Length > 0)
+                                    {
+                                        do
+                                        {
+                                            //Set OPG events for site
+                                            dr = (DataRow)rows2[n];
+                                            remark = System.Convert.ToInt16(dr["category"]);
+                                            switch (remark)
+                                            {
+                                                case (int)eEventCategories.SysGenAlarmCategory:
+                                                case (int)eEventCategories.SysFireDrillCategory:
+                                                case (int)eEventCategories.SysGenSupervisoryCategory:
+                                                case (int)eEventCategories.SysGen_PrealarmCategory:
+                                                case (int)eEventCategories.SysGenTroubleCategory:
+                                                case (int)eEventCategories.SysGeneralSilencedCategory:
+                                                    // The site OPG is looked up only once per site, on
+                                                    // the first system-general event found; opg then
+                                                    // keeps that value for the rest of the site's
+                                                    // panels.
+                                                    if (!panelActive)
+                                                    {
+                                                        panelActive = true;
+                                                        filter.Length = 0;
+                                                        filter.AppendFormat("{0} = '{1}' AND zone = '0' AND site = 'true'", "panelId", System.Convert.ToInt16(row["siteNumber"]));
+                                                        rows = mapCaus.Select(filter.ToString());
+                                                        if (rows.Length > 0)
+                                                        {
+                                                            // Indexes with the outer loop counter c instead of
+                                                            // 0, and this reassigns rows, the array the outer
+                                                            // do/while is iterating. The later ++c < rows.Length
+                                                            // check therefore runs against the site lookup
+                                                            // result.
+                                                            m = rows[c];
+                                                            opg = System.Convert.ToInt16(m["opgId"]);
+                                                        }
+                                                    }
+                                                    filter.Length = 0;
+                                                    // Looks for an identical effect already on the site
+                                                    // OPG, matching category, group and panel. If one
+                                                    // exists, this row is a duplicate and is removed
+                                                    // instead of re-pointed.
+                                                    filter.AppendFormat("{0} = '{1}' AND {2} = '{3}' AND {4} = '{5}' AND {6} = '{7}'", "category", remark, "group", System.Convert.ToInt16(dr["group"]), "panelId", System.Convert.ToInt16(dr["panelId"]), "opgId", opg);
+                                                    if( mapEffe.Select(filter.ToString()).Length == 0 )
+                                                    {
+                                                        // Re-points the panel's system-general event to the
+                                                        // site OPG, so the event becomes site-level in v2.
+                                                        dr["opgId"] = opg;
+                                                    }
+                                                    else // remove them
+                                                    {
+                                                        mapEffe.Rows.Remove(dr);
+                                                    }
+                                                    break;
+
+                                                // The per-panel silenced categories have no v2
+                                                // equivalent. They are dropped and counted so the
+                                                // user can be told to use the site silenced event
+                                                // instead.
+                                                case (int)eEventCategories.SysAlarmSilencedCategory:
+                                                case (int)eEventCategories.SysPrealarmSilencedCategory:
+                                                case (int)eEventCategories.SysSupervSilencedCategory:
+                                                case (int)eEventCategories.SysTroubleSilencedCategory:
+                                                    mapEffe.Rows.Remove(dr);
+                                                    i = i + 1;
+                                                    break;
+                                            }
+                                        } while (++n < rows2.Length);
+                                    }
+                                } while (++c < rows.Length);
+                            }
+                        } while (++k < smems.Length);
+                    }
+                }
+                if (i > 0)
+                {
+                    filter.Length = 0;
+                    filter.AppendFormat("Panel events [Alarm/Pre-Alarm/Super/TRBL] Silenced are not supported in this version.\n{0} event(s) were removed, used the site silenced event instead.", System.Convert.ToString(i));
+                    MessageBox.Show(filter.ToString(), "SKSS-2 Translate", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
+            }
+            else if (newVersion == 1) // remove Hochiki, alternate zone names and site templates
+            {
+                // disable the Hochiki protocol and the alternate zone names
+                if (Tables.Contains("SystemData"))
+                {
+                    DataTable sysdat = Tables["SystemData"];
+                    filter.Length = 0;
+                    int maxRow = sysdat.Rows.Count;
+                    k = 0;
+                    if (maxRow > 0)
+                    {
+                        do
+                        {
+                            dr = (DataRow)sysdat.Rows[k];
+                            // A flashScan value of false marks a Hochiki panel. v1 supports only
+                            // the IDP protocol, so the flag is forced on and the SLC protocol is
+                            // switched for that panel.
+                            if (System.Convert.ToBoolean(dr["flashScan"]) == false)
+                            {
+                                filter.Length = 0;
+                                filter.AppendFormat("Hochiki protocol is not supported for panel id {0} in this version.\nOnly the IDP protocol will be available and the point options will be set to unused.", System.Convert.ToString(dr["panelId"]));
+                                MessageBox.Show(filter.ToString(), "SKSS-2 Translate", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                dr["flashScan"] = System.Convert.ToBoolean(true);
+                                SwitchSLCProtocol(System.Convert.ToByte(dr["panelId"]));
+                            }
+                            if( (System.Convert.ToString(dr["altZoneAux1Name"]) != string.Empty) ||
+                                (System.Convert.ToString(dr["altZoneAux2Name"]) != string.Empty) )
+                            {
+                                dr["altZoneAux1Name"] = string.Empty;
+                                dr["altZoneAux2Name"] = string.Empty;
+                                filter.Length = 0;
+                                filter.AppendFormat("Alternate auxillary zone names are not available in this version for panel id {0}.", System.Convert.ToString(dr["panelId"]));
+                                System.Windows.Forms.MessageBox.Show(filter.ToString(), "SKSS-2 Translate", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            
+                            }
+                        } while (++k < maxRow);
+                    }
+                }
+
+                // reset the point configurations that are not supported
+                if (Tables.Contains("Point"))
+                {
+                    DataTable points = Tables["Point"];
+                    if( points.Rows.Count > 0 )
+                    {
+                        int rowCount, type, func;
+                        rowCount = points.Rows.Count;
+                        for (remark = 0; remark < rowCount; remark++)
+                        {
+                            row = points.Rows[remark];
+                            type = System.Convert.ToInt16(row["type"]);
+                            func = System.Convert.ToInt16(row["function"]);
+                            // Point types 4 and 12 with functions 43–50 cannot be represented in
+                            // v1, so those points are reset to Unused, with zone and opg cleared
+                            // to DBNull.
+                            if (type == 4 || type == 12)
+                            {
+                                if (func >= 43 && func <= 50) // unsupported function
+                                {
+                                    int skId;
+                                    int panelId;
+
+                                    skId = System.Convert.ToInt32(row["SKId"]);
+                                    // Find assumes the primary key of flashHeader is SKId and that
+                                    // a header exists for this point. If none is found, indexing
+                                    // the result throws.
+                                    panelId = System.Convert.ToInt32(cfgHdr.Rows.Find(skId)["fhdrPid"]);
+                                    filter.Length = 0;
+                                    filter.AppendFormat("Some point configurations are not supported in this version.\nPoint {0} on panel id {1} will be reset to default values.", System.Convert.ToString(row["numberDescription"]), System.Convert.ToString(panelId));
+                                    MessageBox.Show(filter.ToString(), "SKSS-2 Translate", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                    row["type"] = 0;
+                                    row["typeDescription"] = "Unused";
+                                    row["function"]  = 0;
+                                    row["accFunction"] = 0;
+                                    row["zone"] = System.DBNull.Value;
+                                    row["opg"] = System.DBNull.Value;
+                                }
+                            }
+                        }
+                    }
+                }
+
+
+                // update the site mapping
+                for (j = 0; j < sites.Rows.Count; j++)
+                {
+                    // get the site event mapping
+                    int siteId;
+                    siteId = System.Convert.ToInt16(sites.Rows[j]["siteNumber"]);
+                    filter.Length = 0;
+                    filter.AppendFormat("{0} = '{1}' AND zone = '0' AND site = 'true'", "panelId", (short)siteId);
+                    DataRow[] siteEvtMap = mapCaus.Select(filter.ToString());
+                    // Assumes every site already has a site-level cause row (zone 0, site true);
+                    // AddCauseDetails or AddSiteMapping create one. With no such row, indexing [0]
+                    // throws.
+                    dr = (DataRow)siteEvtMap[0];
+                    int siteOpg = System.Convert.ToInt16(dr["opgId"]);
+                    filter.Length = 0;
+                    filter.AppendFormat("{0} = '{1}'", "opgId", siteOpg);
+                    DataRow[] siteOpges = mapEffe.Select(filter.ToString());
+
+                    // get the panels in the site
+                    filter.Length = 0;
+                    filter.AppendFormat("{0} = '{1}'", "siteNumber", (short)siteId);
+                    smems = mems.Select(filter.ToString());
+                    k = 0;
+                    if (smems.Length > 0)
+                    {
+                        do
+                        {
+                            s = (DataRow)smems[k];
+                            // search for a matching site mapping
+                            filter.Length = 0;
+                            filter.AppendFormat("{0} = '{1}' AND zone = '0' AND site = 'false'", "panelId", System.Convert.ToInt16(s["panelId"]));
+                            siteEvtMap = mapCaus.Select(filter.ToString());
+                            // Likewise assumes each member panel has a panel-level cause row (zone
+                            // 0, site false).
+                            s = (DataRow)siteEvtMap[0];
+                            int panelOpg = System.Convert.ToInt16(s["opgId"]);
+                            int q = 0;
+
+                            // Copy the site mapping
+                            if (siteOpges.Length > 0)
+                            {
+                                do
+                                {
+                                    s = (DataRow)siteOpges[q];
+                                    // The general silenced event has no per-panel equivalent in
+                                    // v1, so it is left out of the copy and counted as removed
+                                    // below.
+                                    if (System.Convert.ToInt16(s["category"]) != (int)eEventCategories.SysGeneralSilencedCategory)
+                                    {
+                                        // Each site-level effect is copied to every panel in the
+                                        // site so that the panels keep the behaviour once the site
+                                        // mapping is removed.
+                                        DataRow effect = mapEffe.NewRow();
+                                        effect["opgId"] = panelOpg;
+                                        effect["panelId"] = s["panelId"];
+                                        effect["group"] = s["group"];
+                                        effect["category"] = s["category"];
+                                        effect["cadence"] = s["cadence"];
+                                        effect["latching"] = s["latching"];
+                                        effect["activeOnReset"] = s["activeOnReset"];
+                                        effect["silencing"] = s["silencing"];
+                                        effect["silenceInhibitTimer"] = s["silenceInhibitTimer"];
+                                        effect["autoSilenceTimer"] = s["autoSilenceTimer"];
+                                        effect["autoUnsilenceTimer"] = s["autoUnsilenceTimer"];
+                                        effect["startupDelayTimer"] = s["startupDelayTimer"];
+                                        effect["sameAsDefault"] = s["sameAsDefault"];
+                                        mapEffe.Rows.Add(effect);
+                                    }
+                                } while (++q < siteOpges.Length);
+                            }
+
+                        } while (++k < smems.Length);
+                    }
+
+                    // remove the mapping
+                    int r = 0;
+                    if (siteOpges.Length > 0)
+                    {
+                        do
+                        {
+                            s = (DataRow)siteOpges[r];
+                            // i is carried over from the earlier counting loop. Only general
+                            // silenced events are counted for the message, but every site effect
+                            // is removed, since all other categories were already copied to the
+                            // panels.
+                            if (System.Convert.ToInt16(s["category"]) == (int)eEventCategories.SysGeneralSilencedCategory)
+                            {
+                                ++i;
+                            }
+                            // Removing rows taken from an earlier Select is fine because the array
+                            // is a snapshot and is not affected by removals from the table.
+                            mapEffe.Rows.Remove(s);
+                        } while (++r < siteOpges.Length);
+                    }
+                }
+                if( i > 0)
+                {
+                    filter.Length = 0;
+                    filter.AppendFormat("Site Silenced event is not supported in this version.\n{0} event(s) were removed.", System.Convert.ToString(i));
+                    MessageBox.Show(filter.ToString(), "SKSS-2 Translate", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
+
+                // update the panel numbers
+                if (Tables.Contains("NetworkMember"))
+                {
+                    // cut the panel type where Panels is the number of panels, and maxpanel is max in IFP2002
+                    k = mems.Rows.Count;
+                    // The limit depends on GetVersion() and the brand. Here only panels beyond it
+                    // are removed, and always from the end of the member table.
+                    if (k > GetMaximumPanelsAllowed())
+                    {
+                        i = GetMaximumPanelsAllowed();
+                        if (i < k)
+                        {
+                            // remark is reused as the number of surplus panels, and the loop runs
+                            // until it reaches zero.
+                            remark = k - i;
+                            do
+                            {
+                                filter.Length = 0;
+                                // The deleted panel is always the one at index
+                                // GetMaximumPanelsAllowed(); once DeletePanel removes it, the next
+                                // surplus panel moves into that slot. For example, 11 panels with
+                                // a limit of 8 loop 3 times, each time deleting the row at index
+                                // 8.
+                                filter.AppendFormat("A maximum of 8 panels only are supported in the v1.0 configuration file. The panel {0} is deleted.", System.Convert.ToString(mems.Rows[GetMaximumPanelsAllowed()]["panelId"]));
+                                MessageBox.Show(filter.ToString(), "SKSS-2 Translate", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                this.DeletePanel(System.Convert.ToInt16(mems.Rows[GetMaximumPanelsAllowed()]["panelId"]));
+                            } while (--remark > 0);
+                        }
+                    }
+                }
+
+                // update the sites numbers 
+                if (Tables.Contains("NetworkSite"))
+                {
+                    // cut the site type where Sites is the number of sites, and maxsite is max in v2.0
+                    k = sites.Rows.Count;
+                    if (k > GetMaximumPanelsAllowed())
+                    {
+                        // i is reused here as the count of sites deleted so far, so it must start
+                        // at zero before the loop.
+                        i = 0;
+                        for (j = 0; j < k; j++)
+                        {
+                            // Index j - i compensates for rows already removed in this loop: each
+                            // deletion shifts later sites down by one, so after i deletions the
+                            // j-th original site sits at j - i.
+                            int type = System.Convert.ToInt16(sites.Rows[j - i]["siteNumber"]);
+                            filter.Length = 0;
+                            filter.AppendFormat("{0} = '{1}'", "siteNumber", type);
+                            rows = mems.Select(filter.ToString());
+                            if ( rows.Length == 0 )
+                            {
+                                filter.Length = 0;
+                                filter.AppendFormat("A maximum of 8 sites only are supported in the v1.0 configuration file. All sites without any panel associated shall be deleted. The site {0} is deleted.", System.Convert.ToString(type));
+                                MessageBox.Show(filter.ToString(), "SKSS-2 Translate", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                DeleteSiteMapping(type);
+                                filter.Length = 0;
+                                filter.AppendFormat("{0} = '{1}'", "siteNumber", type);
+                                DataRow[] siteRow = sites.Select(filter.ToString());
+                                // The site row is removed only after DeleteSiteMapping has dropped
+                                // its cause and effect rows, so no mapping is left pointing at a
+                                // missing site.
+                                sites.Rows.Remove(siteRow[0]);
+                                // Committing at once makes the removal final before the next index
+                                // is read, so sites.Rows stays consistent with the j - i indexing.
+                                AcceptChanges();
+                                i++;
+                            }
+                        }
+                    }
+                }
+            }
+            // Commits everything, so later RejectChanges calls cannot restore the pre-translation
+            // data.
+            AcceptChanges();
+            return true;
+        }
+
+        public void AddCauseDetails()
+        {
+            bool site = true;
+            StringBuilder filter = new StringBuilder();
+            DataTable cause = Tables["OpgMapCause"];
+            DataTable hdr = Tables["flashHeader"];
+            DataRow dr, m;
+            DataTable mem, sites;
+            int i, j;
+
+            mem = Tables["NetworkMember"];
+            sites = Tables["NetworkSite"];
+            j = 0;
+            if( j < cause.Rows.Count )
+            {
+                do
+                {
+                    m = (DataRow)cause.Rows[j];
+                    // Older data can have DBNull in site for zone-0 rows. These rows are
+                    // normalised to false so the ToBoolean comparisons below never see DBNull.
+                    if (System.Convert.ToInt16(m["zone"]) == 0 && m["site"] == System.DBNull.Value)
+                    {
+                        m["site"] = System.Convert.ToBoolean(false);
+                    }
+                }while( ++j < cause.Rows.Count);
+            }
+
+
+            // add the missing panel Id
+            j = 0;
+            if( j < mem.Rows.Count)
+            {
+                int maxPid;
+                do
+                {
+                    // get the panel Id
+                    maxPid = System.Convert.ToInt16(mem.Rows[j]["panelId"]);
+
+                    // search in the cause mapping table to see if there was an element for the panel
+                    bool panelMapFound = false;
+                    i = 0;
+                    if (i < cause.Rows.Count)
+                    {
+                        do
+                        {
+                            dr = (DataRow)cause.Rows[i];
+                            // found a match for the panel, site and its between site only
+                            if (System.Convert.ToInt16(dr["panelId"]) == maxPid
+                                && System.Convert.ToInt16(dr["zone"]) == 0
+                                && System.Convert.ToBoolean(dr["site"]) == !site)
+                            {
+                                // match found
+                                panelMapFound = true;
+                                break;
+                            }
+                        } while (++i < cause.Rows.Count);
+                    }
+
+                    // patch the mapping by Adding new mapping for panel
+                    if (!panelMapFound)
+                    {
+                        int rowCount;
+                        int skId = 0;
+
+                        rowCount = 0;
+                        if (rowCount < hdr.Rows.Count)
+                        {
+                            do
+                            {
+                                m = (DataRow)hdr.Rows[rowCount];
+                                // Takes the SKId of the panel's cause/effect flash header. If none
+                                // exists, skId stays 0.
+                                if (System.Convert.ToInt16(m["fhdrPid"]) == maxPid && System.Convert.ToInt16(m["fhdrDataType"]) == (int)eDataIdTypes.fhdrCauseEffectIdType)
+                                {
+                                    // match found
+                                    skId = System.Convert.ToInt16(m["SKId"]);
+                                    break;
+                                }
+                            } while (++rowCount < hdr.Rows.Count);
+                        }
+                        dr = cause.NewRow();
+                        dr["SKId"] = skId;
+                        dr["panelId"] = maxPid;
+                        dr["zone"] = 0;
+                        dr["site"] = System.Convert.ToBoolean(false); // site is false
+                        dr["pidMatch"] = System.Convert.ToBoolean(false); // pidMatch is false
+                        cause.Rows.Add(dr);
+                    }
+                    j++;
+                } while (j < mem.Rows.Count);
+            }
+
+            // add the missing sites Ids
+            j = 0;
+            if (j < sites.Rows.Count)
+            {
+                int maxSite;
+                do
+                {
+                    //get the site Id
+                    maxSite = System.Convert.ToInt16(sites.Rows[j]["siteNumber"]);
+
+                    // search in the cause mapping table to see if there was an element for the site
+                    bool found = false;
+                    i = 0;
+                    if (i < cause.Rows.Count)
+                    {
+                        do
+                        {
+                            dr = (DataRow)cause.Rows[i];
+                            // found a match for the panel, site and its between site only
+                            if (System.Convert.ToInt16(dr["panelId"]) == maxSite
+                                && System.Convert.ToInt16(dr["zone"]) == 0
+                                && System.Convert.ToBoolean(dr["site"]) == site)
+                            {
+                                // match found
+                                found = true;
+                                break;
+                            }
+                        } while (++i < cause.Rows.Count);
+                    }
+                    //patch the mapping by Adding new mapping for site
+                    if (!found)
+                    {
+                        dr = cause.NewRow();
+                        // Site mappings are not tied to any flash header, so SKId is 0.
+                        dr["SKId"] = 0;
+                        dr["panelId"] = maxSite;
+                        dr["zone"] = 0;
+                        dr["site"] = System.Convert.ToBoolean(true); // site is true
+                        dr["pidMatch"] = System.Convert.ToBoolean(false); // pidMatch is false
+                        cause.Rows.Add(dr);
+                    }
+                    j++;
+                } while (j < sites.Rows.Count);
+            }
+            AcceptChanges();
+        }
+
+        /// <summary>
+        /// Adds a site-level cause row (zone 0, site true) keyed by the site number in panelId. No
+        /// duplicate check is made, so calling it twice gives two rows for the site.
+        /// </summary>
+        public void AddSiteMapping(int SiteID)
+        {
+            DataRow   dr;
+            DataTable cause;
+
+            cause = Tables["OpgMapCause"];
+            dr = cause.NewRow();
+            dr["SKId"] = 0;
+            dr["panelId"] = SiteID;
+            dr["zone"] = 0;
+            dr["site"] = System.Convert.ToBoolean(true); // site is true
+            dr["pidMatch"] = System.Convert.ToBoolean(false); // pidMatch is false
+            cause.Rows.Add(dr);
+            AcceptChanges();
+        }
+
+        public void DeleteSiteMapping(int SiteID)
+        {
+            bool site = true;    
+            if (Tables.Contains("OpgMapCause"))
+            {
+                int i, opg;
+                DataRow[] rows;
+                StringBuilder filter = new StringBuilder();
+                DataTable cause = Tables["OpgMapCause"];
+
+                filter = new StringBuilder();
+                filter.Length = 0;
+                filter.AppendFormat("panelId = '{0}'", (short)SiteID);
+                rows = cause.Select(filter.ToString());
+                i = 0;
+                if (i < rows.Length)
+                {
+                    do
+                    {
+                        // if site then we found a match
+                        if (rows[i]["site"] != System.DBNull.Value && (System.Convert.ToBoolean(rows[i]["site"]) == site))
+                        {
+                            DataTable effect;
+                            DataRow[] effects;
+                            opg = System.Convert.ToInt16(rows[i]["opgId"]);
+
+                            // remove any other related event mapping of the site
+                            filter.Length = 0;
+                            filter.AppendFormat("{0} = '{1}'", "opgId", opg);
+                            if (Tables.Contains("OpgMapEffect"))
+                            {
+                                effect = Tables["OpgMapEffect"];
+                                effects = effect.Select(filter.ToString());
+                                int t = 0;
+                                if (t < effects.Length)
+                                {
+                                    do
+                                    {
+                                        // Effects are removed before their cause row so that no
+                                        // effect is left referring to a dropped OPG.
+                                        effect.Rows.Remove(effects[t]);
+                                    } while (++t < effects.Length);
+                                }
+                            }
+                            // remove the reference of the site Id
+                            cause.Rows.Remove(rows[i]);
+                        }
+                    } while (++i < rows.Length);
+                }
+            }
+            // Commits even when OpgMapCause is absent, which also finalises any pending changes
+            // made by the caller.
+            AcceptChanges();
+        }
+
+        public int GetMaximumPanelsAllowed()
+        {
+            // The larger limit applies only to datasets above version 1 on IFP2K-branded panels;
+            // every other case falls back to the v1 limit. For example, version 2 with another
+            // brand gives 8.
+            if (GetVersion() > 1 && clsBrand.PanelModelSignatureString == "IFP2K")
+            {
+                return (int)eMinMaxMiscConstants.MaxPanelId;
+            }
+            return (int)eMinMaxMiscConstants.MaxPanelId_V1;
+        }
+
+        public void SetHochikiCount()
+        {
+            if (this.Tables.Contains("SystemData"))
+            {
+                int i, rowCount;
+                // The count is reset only when SystemData exists; otherwise HochikiPanels keeps
+                // its previous value.
+                HochikiPanels = 0;
+                DataTable sysdat = Tables["SystemData"];
+                rowCount = sysdat.Rows.Count;
+                i = 0;
+                if (i < rowCount)
+                {
+                    do
+                    {
+                        if (System.Convert.ToBoolean(sysdat.Rows[i]["flashScan"]) == false )
+                        {
+                            HochikiPanels++;
+                        }
+                    } while (++i < rowCount);
+                }
+            }
+        }
+        #endregion
+
+        #region Enums
+        
+        //the different network communication baud rates
+        public enum eCommExpBaud : byte
+        {
+            Baud75 = (byte)0x00,
+            Baud110 = (byte)0x01,
+            Baud134p5 = (byte)0x02,
+            Baud150 = (byte)0x03,
+            Baud300 = (byte) 0x04, 
+            Baud600 = (byte)0x05,
+            Baud1200 = (byte)0x06,
+            Baud2000 = (byte)0x07,
+            Baud2400 = (byte)0x08,
+            Baud4800 = (byte)0x09,
+            /// <summary>
+            /// The values are wire codes and are not in speed order: Baud1800 is 0x0a, after
+            /// Baud4800.
+            /// </summary>
+            Baud1800 = (byte)0x0a,
+            Baud9600 = (byte)0x0b,
+            Baud19200 = (byte)0x0c
+        };
+
+        //the different network communication data bits
+        public enum eCommExpDataBits : byte
+        {
+            DataBits5 = (byte) 0,
+            DataBits6 = (byte) 1,
+            DataBits7 = (byte) 2,
+            DataBits8 = (byte) 3
+        };
+
+        //the different network communication parities
+        public enum eCommExpParity : byte
+        {
+            ParityNone4824 = (byte)0,
+            ParityEven4824 = (byte)1,
+            ParityOdd4824 = (byte)2
+        };
+
+        //the different network communication stop bits
+        public enum eCommExpStopaBits : byte
+        {
+            StopBitsp5 = (byte) 0,
+            StopBits1 = (byte) 1,
+            StopBits2 = (byte) 2
+        };
+
+        //Input points type
+        public enum eDetectType : byte
+        {
+            OneCountZone = (byte) 0x00,
+            TwoCountZone = (byte) 0x01,
+            AlarmVerificationZone = (byte) 0x02,
+            PasZone = (byte) 0x03,
+            /// <summary>
+            /// The codes are not in declaration order: OneCountCrossZone is 0x04 and
+            /// TwoCountCrossZone is 0x05.
+            /// </summary>
+            TwoCountCrossZone = (byte) 0x05,
+            OneCountCrossZone = (byte) 0x04,
+
+            DetectionAckZone = (byte) 0x06,
+            SingleInterlockRelZone = (byte) 0x07,
+            DoubleInterlockRelZone = (byte) 0x08
+        };
+
+        //control panel dialler options
+        public enum eDialOption : byte
+        {
+            DialRotary = 0,
+            /// <summary>
+            /// The values look like bit flags (8 and 16), not a sequence.
+            /// </summary>
+            DialTouchToneOnly = 16,
+            DialTouchTonePulse = 8
+        }
+
+        //the event categories
+        public enum eEventCategories : byte
+        {
+            ZoneManualPullCategory = 1,
+            Zone_waterflowCategory = 2,
+            ZoneDetectorCategory = 3,
+            ZoneAux1Category = 4,
+            ZoneAux2Category = 5,
+            Zone_PrealarmCategory = 6,
+            ZoneIlockAlertCategory = 7,
+            ZoneIlock_releaseCategory = 8,
+            ZoneSupervisoryCategory = 9,
+            ZoneTroubleCategory = 10,
+            SysGenAlarmCategory = 17,
+            SysFireDrillCategory = 18,
+            SysAux1Category = 19,
+            SysAux2Category = 20,
+            SysGenSupervisoryCategory = 21,
+            SysGen_PrealarmCategory = 22,
+            SysGenTroubleCategory = 23,
+            SysAlarmSilencedCategory = 24,
+            SysPrealarmSilencedCategory = 25,
+            SysSupervSilencedCategory = 26,
+            SysTroubleSilencedCategory = 27,
+            SysOutputGroupTrblCategory = 28,
+            SysSbus_expTrblCategory = 29,
+            SysSbusClassATrblCategory = 30,
+            SysSlcLoopTrblCategory = 31,
+            SysAcLossTrblCategory = 32,
+            SysBatteryTrblCategory = 33,
+            SysGroundFaultTrblCategory = 34,
+            Sys_Phone_lineTrblCategory = 35,
+            Sys_reportingAcctTrblCategory = 36,
+            Sys_PrinterTrblCategory = 37,
+            SysAuxPowerTrblCategory = 38,
+            SysSwitchTrblCategory = 39,
+            SysAuxPwrResetableCategory = 40,
+            SysLogicZone1Category = 41,
+            SysLogicZone2Category = 42,
+            SysLogicZone3Category = 43,
+            SysLogicZone4Category = 44,
+            SysLogicZone5Category = 45,
+            SysLogicZone6Category = 46,
+            SysLogicZone7Category = 47,
+            SysLogicZone8Category = 48,
+            SysResetInProgressCategory = 49,
+            SysGeneralSilencedCategory = 50,
+            SysPowerUpCategory = 51,
+            /// <summary>
+            /// The site function-key categories start at 100, apart from the system range that ends
+            /// at 51. Last is one past the highest value.
+            /// </summary>
+            siteF1KeyCategory = 100,
+            siteF2KeyCategory = 101,
+            siteF3KeyCategory = 102,
+            siteF4KeyCategory = 103,
+            Last = 104
+        };
+
+        //Hochiki sensitivity limit
+        public enum eHeatSensitivity : byte
+        {
+            /// <summary>
+            /// HochikiMaxHeatSensitivity and DefaultHeatSensitivity share the value 150, so
+            /// converting 150 back to a name is ambiguous.
+            /// </summary>
+            HochikiMaxHeatSensitivity = (byte)150,
+            MinHeatSensitivity = (byte)135,
+            DefaultHeatSensitivity = (byte)150,
+            FlashscanMaxHeatSensitivity = (byte)190
+        }
+
+        //The different types of Intiail message delay
+        public enum eInitialMessageDelay : byte
+        {
+            VoiceInitialDelayNone = (byte) 0,
+            VoiceInitialDelay4Sec = (byte) 1,
+            VoiceInitialDelay8Sec = (byte) 2,
+            VoiceInitialDelay12Sec = (byte) 3,
+            VoiceInitialDelay16Sec = (byte) 4,
+            VoiceInitialDelay20Sec =  (byte) 5,
+            VoiceInitialDelay24Sec = (byte) 6,
+            VoiceInitialDelay28Sec = (byte) 7
+        }
+
+        //The different types of Intermsg message delay
+        public enum eInterMessageDelay : byte
+        {
+            VoiceInterMsgDelay4Sec = (byte) 0,
+            VoiceInterMsgDelay8Sec = (byte) 1,
+            VoiceInterMsgDelay12Sec = (byte) 2,
+            VoiceInterMsgDelay16Sec = (byte) 3,
+            VoiceInterMsgDelay20Sec =  (byte) 4,
+            VoiceInterMsgDelay24Sec = (byte) 5,
+            VoiceInterMsgDelay28Sec = (byte) 6,
+            VoiceInterMsgDelay32Sec = (byte) 7
+        }
+
+        //The different types of message repeats
+        public enum eMessageRepeats : byte
+        {
+            VoiceMsgRepeatNone = (byte) 0,
+            VoiceMsgRepeat1 = (byte) 1,
+            VoiceMsgRepeat2 = (byte) 2,
+            VoiceMsgRepeat3 = (byte) 3,
+            VoiceMsgRepeat4 = (byte) 4,
+            VoiceMsgRepeat5 =  (byte) 5,
+            VoiceMsgRepeat6 = (byte) 6,
+            VoiceMsgRepeat7 = (byte) 7,
+            VoiceMsgRepeat8 = (byte) 8,
+            VoiceMsgRepeat9 = (byte) 9,
+            VoiceMsgRepeat10 =  (byte) 10,
+            VoiceMsgRepeat11 =  (byte) 11,
+            VoiceMsgRepeat12 =  (byte) 12,
+            VoiceMsgRepeat13 =  (byte) 13,
+            VoiceMsgRepeat14 =  (byte) 14,
+            VoiceMsgRepeatContinuous = (byte) 15
+        }
+
+        //Mapping default and values
+        public enum eMappingDefaults : byte
+        {
+            StartupDelayDefault = (byte) 0x00,
+            AutoUnsilenceDefault = (byte) 0x00,
+            AutoSilenceDefault = (byte) 0x00,
+            SilenceInhibitDefault = (byte) 0x00,
+            OutputPatternDefault = (byte) 0x00,
+
+            SilenceableDefault = (byte) 0x01,
+            LatchingEnabled = (byte) 0x01,
+            LatchingDefault = (byte) 0x00
+        };
+
+        //Max, min and other integsers
+        public enum eMinMaxMiscConstants : ushort
+        {
+            Default78027803MicGain = (ushort)5,
+            /// <summary>
+            /// These duplicate the values in eHeatSensitivity; keep the two in step.
+            /// </summary>
+            HochikiMaxHeatSensitivity = (ushort)150,
+            MinHeatSensitivity = (ushort)135,
+            FlashScanMaxHeatSensitivity = (ushort)190,
+            MinWaterFlowDelay = (ushort)0,
+            MaxWaterFlowDelay = (ushort)90,
+            MaxNetworkNodes = (ushort)64,
+            MaxVipPeripheralSbusId = (ushort)31,
+            MaxNumberOf5496Modules = (ushort) 63,
+            MaxNumberOf58805865Modules = (ushort) 63,
+            MaxNumberOf5895Modules = (ushort) 63,
+            MaxNumberOf5824Modules = (ushort) 2,
+            MaxNumberOf6860Modules = (ushort) 63,
+            MaxNumberOf7803Modules = (ushort) 2,
+            MaxNumberOf7802Modules = (ushort) 1,
+            MaxNumberOf7800Modules = (ushort) 8,
+            MaxNumberOf5815Modules = (ushort) 63,
+
+            MaxPinDigits = (ushort) 7,
+            MinPinDigits = (ushort) 4,
+
+            MaxNetworkNameLength = (ushort) 41,
+            MaxHWAddLen = (ushort) 6,
+
+            MaxStartupDelayTime = (ushort) 120,
+            MinStartupDelayTime = (ushort)0,
+
+            MaxAutoUnsilenceTime = (ushort) 60,
+            MinAutoUnsilenceTime = (ushort)0,
+            MaxAutoSilenceTime = (ushort)60,
+            MinAutoSilenceTime = (ushort)0,
+            MaxSilenceInhibitTime = (ushort)60,
+            MinSilenceInhibitTime = (ushort)0,
+            MaxAnswerRings = (ushort)15,
+            MinAnswerRings = (ushort)0,
+            Max7802SwitchSet = (ushort)32,
+            Min7802SwitchSet = (ushort)1,
+            MaxLowACReportTime = (ushort)30,
+            MinLowACReportTime = (ushort)0,
+
+            PrefixDefaultLength = (ushort) 9,
+            MaxTimeWindows = (ushort)20,
+            CustomBannerLength = (ushort)40,
+
+            PcActMaxPhoneLen = (ushort)12,
+            PcActMaxZipLen = (ushort)10,
+            PcActMaxStateLen = (ushort)2,
+            PcActMaxCityLen = (ushort)40,
+            PcActMaxAddressLen = (ushort)40,
+            PcActMaxContactLen = (ushort)40,
+            PcActMaxNameLen = (ushort)40,
+            AccountNumberLength = (ushort) 6,
+            PhoneNumberLength = (ushort) 40,
+            MaxNameLen = (ushort) 40,
+            MaxZoneGroupNameLen = (ushort) 25,
+            MaxGenericNameLen = (ushort) 20,
+            MaxNumberTemplates = (ushort)50,
+            MaxVisibleOpgs = (ushort)999,
+            /// <summary>
+            /// Three more than MaxVisibleOpgs (999 vs 1002).
+            /// </summary>
+            MaxOpgsInSystem = (ushort)1002,
+            MaxZonesInSystem = (ushort)999,
+            MinOpgID = (ushort)1,
+            MinZoneID = (ushort)1,
+            /// <summary>
+            /// Used by GetMaximumPanelsAllowed; the message texts in TranslateTo hard-code 8 to
+            /// match.
+            /// </summary>
+            MaxPanelId_V1 = (ushort) 8,
+            MaxPanelId = (ushort)16,
+            Max78027803MicGain = (ushort)10,
+            Min78027803MicGain = (ushort)1,
+
+            MaxAttemptsBeforeSwitchingAccounts = (ushort)10,
+            MaxReportCfgEntriesPerPanel = (ushort)8,
+            MaxReportCfgEntries = (ushort)99,
+            MaxReceivers = (ushort)4,
+            DeviceNameLength = (ushort)20,
+            MaxExternalSbusNumber = (ushort)63,
+            MinExternalSbusNumber = (ushort)01,
+            MinAlarmVerificationTime = (ushort)0x01,
+            MaxAlarmVerificationTime = (ushort)0xFA
+            
+        };
+
+        //The month weeks
+        public enum eMonthWeeks : byte
+        {
+             MonthWeekFirstSunday = (byte) 0,
+             MonthWeekSecondSunday = (byte) 1,
+             MonthWeekThirdSunday = (byte) 2,
+             MonthWeekFourthSunday = (byte) 3,
+             MonthWeekLastSunday = (byte) 4
+        }
+
+        //the default computer page system account and code
+        public static string DefaultComputerAccount = "123456";
+        public static string DefaultComputerCode = "0";
+
+        //Accessories output types
+        public enum eAccessoryFunction : byte
+        {
+            NoAccessoryBase = 0x00,
+            /// <summary>
+            /// Accessory codes other than "none" have the high bit set (0x80–0x82).
+            /// </summary>
+            SounderAccessoryBase = 0x80,
+            RelayAccessoryBase = 0x81,
+            DuctAccessoryBase = 0x82,
+        }
+
+		//The Cadence types
+		public enum eCadenceType : byte
+		{
+            CadConstantOn = 0,
+            CadMarchCode = 1,
+			CadAnsiTemporal = 2,
+			CadSingleStroke = 3,
+			CadCaliforniaCode = 4,
+			CadZone1 = 5,
+			CadZone2 = 6,
+			CadZone3 = 7,
+			CadZone4 = 8,
+			CadZone5 = 9,
+			CadZone6 = 10,
+			CadZone7 = 11,
+			CadZone8 = 12,
+			CadUser1 = 13,
+			CadUser2 = 14,
+			CadUser3 = 15,
+			CadUser4 = 16,
+            CadFaradySync = 17,
+            CadGentexSync = 18,
+            CadSystemSensorSync = 19,
+            CadWheelockSync = 20,
+            CadAmsecoSync = 21,
+			CadPwrIsolated = 22,
+		}
+
+		//the voice command types
+		public enum eCommandType : byte
+		{
+			offVoiceCommand = (byte)0x00,
+			troubleVoiceCommand = (byte)0x01,
+			supervisoryVoiceCommand = (byte)0x02,
+			preAlarmVoiceCommand = (byte)0x03,
+			aux2VoiceCommand = (byte)0x04,
+			aux1VoiceCommand = (byte)0x05,
+			fireVoiceCommand = (byte)0x06,
+			microphoneVoiceCommand = (byte)0x07
+		}
+
+		//The clock types
+		public enum eClockSource : byte
+		{
+			ClockSourceCrystal = (byte)0x00,
+			/// <summary>
+			/// These are single-bit codes (0x80, 0x40); the crystal source is 0.
+			/// </summary>
+			ClockSource60Hz = (byte)0x80,
+			ClockSource50Hz = (byte)0x40
+		}
+		#endregion
+    }
+}

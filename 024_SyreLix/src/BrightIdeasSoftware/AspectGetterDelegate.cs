@@ -1,0 +1,7 @@
+namespace BrightIdeasSoftware
+{
+    /// <summary>
+    /// Untyped so it serves any model type; implementations cast rowObject.
+    /// </summary>
+    public delegate object AspectGetterDelegate(object rowObject);
+}

@@ -1,0 +1,7 @@
+namespace BrightIdeasSoftware
+{
+	/// <summary>
+	/// A GroupKeyConverter converts the given group key to a string title
+	/// </summary>
+	public delegate string GroupKeyToTitleConverterDelegate(object groupKey);
+}

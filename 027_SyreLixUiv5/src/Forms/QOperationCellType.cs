@@ -1,0 +1,53 @@
+using System;
+using FarPoint.Win.Spread.CellType;
+using System.Drawing;
+using FarPoint.Win.Spread;
+using SyreLix.Dal.v5.Schemas;
+using SyreLix.Utility;
+
+
+namespace SyreLix.Ui.v5.Forms
+{
+   /// <summary>
+   /// Paints a queue operation code as readable text from the config defaults.
+   /// </summary>
+   public class QOperationCellType : TextCellType
+   {
+
+       public QOperationCellType(dsConfigDefaults _objdsConfigDef)
+       {
+           objdsConfigDefaults_p = _objdsConfigDef;
+
+       }
+       private dsConfigDefaults objdsConfigDefaults_p;
+        
+        /// <summary>
+        /// Control cell looks, as well as values displayed in a Total row that uses this cell type.
+        /// </summary>
+        /// <param name="g">Grahipics properties.</param>
+        /// <param name="r">Cell properties.</param>
+        /// <param name="appearance">Appearance properties.</param>
+        /// <param name="value">Value in the cell.</param>
+        /// <param name="isSelected">True if the cell is selected.</param>
+        /// <param name="isLocked">True if the cell is locked.</param>
+        /// <param name="zoomFactor">Zoom factor of the spreadsheet.</param>
+        public override void PaintCell(Graphics g, Rectangle r, Appearance appearance, object value, bool isSelected, bool isLocked, float zoomFactor)
+        {
+         
+            try
+            {
+               // If the lookup throws, it is logged and the untranslated code stays.
+               value = objdsConfigDefaults_p.Get_QueueOperation_String(value);
+
+            }
+            catch (Exception _Exception)
+            {
+                clsLogger.LogMessageToFile(_Exception);
+            }
+
+            // Painting happens whether or not the lookup succeeded.
+            base.PaintCell(g, r, appearance, value, isSelected, isLocked, zoomFactor);
+
+        }
+    }
+}
