@@ -114,7 +114,7 @@ namespace DeploymentActions {
             // uninstall; base.Uninstall always runs.
             try
             {
-                RegistryKey rk = Registry.LocalMachine;
+                RegistryKey rk = Registry.CurrentUser.CreateSubKey("SOFTWARE\\IxdaRen by Honeywell\\SKSS-2\\Settings");
                 if (rk.GetValue("HaspLocation") != null)
                 {
                     string strHaspPath = rk.GetValue("HaspLocation").ToString();
