@@ -13,6 +13,8 @@ using SyreLix.Shared;
 using SyreLix.Utility;
 using SkInteropPanelv4;
 using Pelbeza.CrystalReports.v4;
+using ECSReport = Pelbeza.CrystalReports.v3.ECSReport;
+using EventHistory = Pelbeza.CrystalReports.v2.EventHistory;
 
 namespace Pelbeza.CrystalReports
 {
@@ -184,7 +186,7 @@ namespace Pelbeza.CrystalReports
                     crystalReportViewer1.ReportSource = rptConfig;
                     // The report type picker is shown only in preview, and only when the ECS
                     // section was selected.
-                    if (ListSelReports.Contains(Convert.ToByte(clsSharedProp.eReportType.ECSReport)))
+                    if (ListSelReports.Contains(Convert.ToByte(clsSharedProp.eReportType.ECS)))
                     {
                         gbECSReport.Visible = true;
                     }
@@ -271,7 +273,7 @@ namespace Pelbeza.CrystalReports
                 rptECSReport.SetDataSource(dsConfigdata);
                 // Without the ECS selection no ECS tables are built, and all five sections are
                 // hidden.
-                if (ListSelReports.Contains(Convert.ToByte(clsSharedProp.eReportType.ECSReport)))
+                if (ListSelReports.Contains(Convert.ToByte(clsSharedProp.eReportType.ECS)))
                 {
                     FormatECSSettingTable();
                     FormatECSComEventsTable();
@@ -339,7 +341,7 @@ namespace Pelbeza.CrystalReports
                     rptConfig.SecSenHoliday.SectionFormat.EnableSuppress = true;
                 }
 
-                if (ListSelReports.Contains(Convert.ToByte(clsSharedProp.eReportType.PhoneLine)))
+                if (ListSelReports.Contains(Convert.ToByte(clsSharedProp.eReportType.PhoneLineConfiguration)))
                 {
                     FormatPhoneLine1Table();
                     FormatPhoneLine2Table();
@@ -354,7 +356,7 @@ namespace Pelbeza.CrystalReports
                     rptConfig.SecPhoneLine2.SectionFormat.EnableSuppress = true;
                 }
 
-                if (ListSelReports.Contains(Convert.ToByte(clsSharedProp.eReportType.Modules)))
+                if (ListSelReports.Contains(Convert.ToByte(clsSharedProp.eReportType.ModuleConfiguration)))
                 {
                     FormatModuleTable();
                     rptConfig.Subreports["Module.rpt"].SetDataSource(dsConfigdata.Tables["Module"]);
@@ -362,7 +364,7 @@ namespace Pelbeza.CrystalReports
                 else
                     rptConfig.SecModule.SectionFormat.EnableSuppress = true;
 
-                if (ListSelReports.Contains(Convert.ToByte(clsSharedProp.eReportType.ModulePoint)))
+                if (ListSelReports.Contains(Convert.ToByte(clsSharedProp.eReportType.PointListing)))
                 {
                     FormatModulePointTable();
                     rptConfig.Subreports["ModulePoint.rpt"].SetDataSource(dsConfigdata.Tables["ModulePoint"]);
@@ -370,7 +372,7 @@ namespace Pelbeza.CrystalReports
                 else
                     rptConfig.SecPointListings.SectionFormat.EnableSuppress = true;
 
-                if (ListSelReports.Contains(Convert.ToByte(clsSharedProp.eReportType.Zone)))
+                if (ListSelReports.Contains(Convert.ToByte(clsSharedProp.eReportType.InputZoneSummary)))
                 {
                     FormatZoneTable();
                     rptConfig.Subreports["Zone.rpt"].SetDataSource(dsConfigdata.Tables["Zone"]);
@@ -378,7 +380,7 @@ namespace Pelbeza.CrystalReports
                 else
                     rptConfig.SecZone.SectionFormat.EnableSuppress = true;
 
-                if (ListSelReports.Contains(Convert.ToByte(clsSharedProp.eReportType.ZonePoint)))
+                if (ListSelReports.Contains(Convert.ToByte(clsSharedProp.eReportType.InputZonePointListing)))
                 {
                     FormatZonePointTable();
                     rptConfig.Subreports["ZonePoint.rpt"].SetDataSource(dsConfigdata.Tables["ZonePoint"]);
@@ -386,7 +388,7 @@ namespace Pelbeza.CrystalReports
                 else
                     rptConfig.SecZonePoint.SectionFormat.EnableSuppress = true;
 
-                if (ListSelReports.Contains(Convert.ToByte(clsSharedProp.eReportType.Group)))
+                if (ListSelReports.Contains(Convert.ToByte(clsSharedProp.eReportType.OutputGroupSummary)))
                 {
                     FormatGroupTable();
                     rptConfig.Subreports["Group.rpt"].SetDataSource(dsConfigdata.Tables["Group"]);
@@ -394,7 +396,7 @@ namespace Pelbeza.CrystalReports
                 else
                     rptConfig.SecGroup.SectionFormat.EnableSuppress = true;
 
-                if (ListSelReports.Contains(Convert.ToByte(clsSharedProp.eReportType.GroupPoint)))
+                if (ListSelReports.Contains(Convert.ToByte(clsSharedProp.eReportType.OutputGroupPointListing)))
                 {
                     FormatGroupPointTable();
                     rptConfig.Subreports["GroupPoint.rpt"].SetDataSource(dsConfigdata.Tables["GroupPoint"]);
@@ -402,7 +404,7 @@ namespace Pelbeza.CrystalReports
                 else
                     rptConfig.SecGroupPoint.SectionFormat.EnableSuppress = true;
 
-                if (ListSelReports.Contains(Convert.ToByte(clsSharedProp.eReportType.GroupTemplate)))
+                if (ListSelReports.Contains(Convert.ToByte(clsSharedProp.eReportType.OutputGroupTemplates)))
                 {
                     FormatGroupTemplateTable();
                     rptConfig.Subreports["GroupTemplate.rpt"].SetDataSource(dsConfigdata.Tables["OpgTemplate"]);
@@ -414,7 +416,7 @@ namespace Pelbeza.CrystalReports
                 // built for this report.
                 rptConfig.SecVoice.SectionFormat.EnableSuppress = true;
 
-                if (ListSelReports.Contains(Convert.ToByte(clsSharedProp.eReportType.OutputPattern)))
+                if (ListSelReports.Contains(Convert.ToByte(clsSharedProp.eReportType.CustomeOutputPattern)))
                 {
                     FormatOutputPatternTable();
                     rptConfig.Subreports["OPPattern.rpt"].SetDataSource(dsConfigdata.Tables["OutputPattern"]);
@@ -422,7 +424,7 @@ namespace Pelbeza.CrystalReports
                 else
                     rptConfig.SecOPPattern.SectionFormat.EnableSuppress = true;
 
-                if (ListSelReports.Contains(Convert.ToByte(clsSharedProp.eReportType.Dialer)))
+                if (ListSelReports.Contains(Convert.ToByte(clsSharedProp.eReportType.DialerDetails)))
                 {
                     FormatDialerTable();
 
@@ -437,7 +439,7 @@ namespace Pelbeza.CrystalReports
                     rptConfig.SecDialerReceiver.SectionFormat.EnableSuppress = true;
                 }
 
-                if (ListSelReports.Contains(Convert.ToByte(clsSharedProp.eReportType.UserProfile)))
+                if (ListSelReports.Contains(Convert.ToByte(clsSharedProp.eReportType.UserProfileDetails)))
                 {
                     FormatUserprofileTable();
 
@@ -619,13 +621,13 @@ namespace Pelbeza.CrystalReports
                 
                 switch (clsBrand.SKSSBrand)
                 {
-                    case clsSharedProp.eSKSSBrands.Tallavel:
+                    case clsSharedProp.eSKSSBrands.SKSS_SK:
                         objSKSSBrand = new SK();
                         break;
-                    case clsSharedProp.eSKSSBrands.BRARANIX:
+                    case clsSharedProp.eSKSSBrands.SKSS_BRARANIX:
                         objSKSSBrand = new BRARANIX();
                         break;
-                    case clsSharedProp.eSKSSBrands.Pelratec:
+                    case clsSharedProp.eSKSSBrands.SKSS_PELRATEC:
                         objSKSSBrand = new Elrilin();
                         break;
                     default:
@@ -1806,13 +1808,13 @@ namespace Pelbeza.CrystalReports
                     // A point is kept only if, for each of the four categories, that category's
                     // report option is selected or the point does not belong to it. Belonging to a
                     // single unselected category is enough to drop the point.
-                    if (ListSelReports.Contains(Convert.ToByte(clsSharedProp.eReportType.ModulePoint_Unused)) || !dsConfig.IsPointUnused(drModPoint))
+                    if (ListSelReports.Contains(Convert.ToByte(clsSharedProp.eReportType.PointLisintgUnused)) || !dsConfig.IsPointUnused(drModPoint))
                     {
-                        if (ListSelReports.Contains(Convert.ToByte(clsSharedProp.eReportType.ModulePoint_Initiation)) || !dsConfig.IsPointInitiation(drModPoint))
+                        if (ListSelReports.Contains(Convert.ToByte(clsSharedProp.eReportType.PointListingInitiation)) || !dsConfig.IsPointInitiation(drModPoint))
                         {
-                            if (ListSelReports.Contains(Convert.ToByte(clsSharedProp.eReportType.ModulePoint_Notification)) || !dsConfig.IsPointNotification(drModPoint))
+                            if (ListSelReports.Contains(Convert.ToByte(clsSharedProp.eReportType.PointListingNotification)) || !dsConfig.IsPointNotification(drModPoint))
                             {
-                                if (ListSelReports.Contains(Convert.ToByte(clsSharedProp.eReportType.ModulePoint_SystemIO)) || !dsConfig.IsPointSystemIO(drModPoint))
+                                if (ListSelReports.Contains(Convert.ToByte(clsSharedProp.eReportType.PointListingSystemIO)) || !dsConfig.IsPointSystemIO(drModPoint))
                                 {
                                     dtModPoint.ImportRow(drModPoint);
                                     DataRow[] dr = dsConfig.Tables["flashHeader"].Select("SKId = " + drModPoint["SKId"] + " AND  [fhdrDataType] IN (" + System.Convert.ToUInt16(DsConfig.flashDataType.manualPull) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.waterFlow) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.smokeDetector) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.expansionDetector) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.wirelessDetector) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.supervisory) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.security) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.preAlarmDevice) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.interlockAlert) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.interlockRelease) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.coAlarm) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.coSupervisory) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.zoneStatusPoint) + ")");

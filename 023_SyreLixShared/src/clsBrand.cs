@@ -32,18 +32,71 @@ namespace SyreLix.Shared
             /// string.
             /// </summary>
             Win4821 = 137,
-            Win750 = 138
+            Win750 = 138,
+            // Brands of panels and configurations, which no key holds.
+            NONE = 6,
+            NOT_TO_BE_BRANDED = 7,
+            SK_DONGLE = 8,
+            IFP2100E_DALLAVIA = 9,
+            IFP300_DALLAVIA = 10,
+            IFP75E_DALLAVIA = 11,
+            Evlaren_DONGLE = 12,
+            EVRIREX7075E = 13,
+            Sylefen_Dongle = 14,
+            Pelratec_Dongle = 15,
+            eESD_DONGLE = 16,
+            DALLAVIA = 17,
+            DALLAVIA_UL = 18,
+            DALLAVIA_EN = 19,
+            EVRIREX = 20,
+            SED = 21,
+            ESD = 22,
+            Manitoba = 23,
+            UNCSPC = 24,
+            Zenvolia = 25,
+            DRAROTIA = 26,
+            Carrier = 27,
+            GradualDomus = 28,
+            SCHNEIDER = 29,
+            MORLEY = 30,
+            SK_1000 = 31,
+            DS = 32,
+            STATE_IXDAREN = 33,
+            STATE_IXDAREN_FP = 34,
+            STATE_CYVOVO = 35,
+            STATE_FENNOVEL = 36,
+            STATE_EVLAREN = 37,
+            STATE_DALLAVIA = 38,
+            STATE_DALLAVIA_FPEMBEDED = 39,
+            STATE_DALLAVIA_FPEMBEDED_POSEMBEDED = 40,
+            // Other spellings of the values above.
+            NONE_DETECTED = NotInstalled,
+            none = NONE,
+            IFP2000 = IFP_2000,
+            SYLEFEN = SYLEFEN_600,
+            BRARANIX = SYLEFEN_600,
+            Pelratec = SCSS_700,
+            EVLAREN = Evlaren_DONGLE
         }
 
         public enum ENUM_SKSS_Version
         {
             Version2=0x0002,
             Version3=0x0003,
-            Version4=0x0004
+            Version4=0x0004,
+            SDWRGX=0x0005,
+            SKSS2=Version3
         }
 
         private static ENUM_DongleState _eDongleValue;
         private static ENUM_PanelModelFlag _eDongleValueMask;
+        private static ENUM_DongleState? _eCurrentBrandValue;
+        private static clsSharedProp.eSKSSBrands? _eSKSSBrand;
+
+        /// <summary>
+        /// Model number of the panel type last set on a configuration.
+        /// </summary>
+        public static string oldModelType;
 
         /// <summary>
         /// Reads two words from the dongle, the panel model first and then the extra-panel mask,
@@ -88,13 +141,33 @@ namespace SyreLix.Shared
         }
 
         /// <summary>
-        /// Maps the cached dongle value to a brand; everything not a panel model, including
-        /// NotInstalled, gives SKSS_NONE.
+        /// The brand the program works under: read from the dongle on first use, and replaced by
+        /// the brand of a loaded configuration when one is set.
         /// </summary>
-        public static clsSharedProp.eSKSSBrands SKSSBrand
+        public static ENUM_DongleState CurrentBrandValue
         {
             get
             {
+                if (_eCurrentBrandValue == null)
+                    _eCurrentBrandValue = Dongle();
+                return _eCurrentBrandValue.Value;
+            }
+            set { _eCurrentBrandValue = value; }
+        }
+
+        /// <summary>
+        /// Maps the cached dongle value to a brand; everything not a panel model, including
+        /// NotInstalled, gives SKSS_NONE. Once a configuration's panel sets a brand, that brand
+        /// is returned instead.
+        /// </summary>
+        public static clsSharedProp.eSKSSBrands SKSSBrand
+        {
+            set { _eSKSSBrand = value; }
+            get
+            {
+                if (_eSKSSBrand != null)
+                    return _eSKSSBrand.Value;
+
                 clsSharedProp.eSKSSBrands eBrand = clsSharedProp.eSKSSBrands.SKSS_NONE;
 
                 switch (_eDongleValue)
