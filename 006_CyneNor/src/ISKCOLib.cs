@@ -37,6 +37,14 @@ namespace CyneNor
         FAIL_N750_ADDUSER_CODE_IS_DURESS = 25,
         FAIL_N750_ADDUSER_ADD_TO_DB = 26,
         NOT_SUPPORTED_FIRMWARE_VERSION = 27,
+
+        // The names the v2 panel wrapper (SkPanel) uses, each pointing at the member it stands for.
+        ENUM_SK_STATUS_QUEUED = WAITING,
+        ENUM_SK_STATUS_INPROCESS = PROCESSING,
+        ENUM_SK_STATUS_COMPLETE = COMPLETE,
+        ENUM_SK_STATUS_PANEL_ERROR = SOME_ERROR,
+        ENUM_SK_STATUS_COMMERROR = MODEM_ERROR,
+        ENUM_SK_STATUS_CANCELED = USER_ABORTED,
     };
 
     /// <summary>
@@ -67,6 +75,16 @@ namespace CyneNor
         TT_UPLOAD_SPECIFIC_VOICE_MESSAGE_ID = 19, // allows one specific voice message to be read from unit
         TT_DOWNLOAD_SPECIFIC_VOICE_MESSAGE_ID = 20,// allows one specific voice message to be written to the unit
 
+        // The names the v2 panel wrapper (SkPanel) uses, each pointing at the member it stands for
+        // (its comments give the numbers); there a transfer from the panel is a download.
+        ENUM_SK_GETPANELTIME = TT_GETTIME,
+        ENUM_SK_SETPANELTIME = TT_SETTIME,
+        ENUM_SK_UPLOADFLASH = TT_NETWORK_DEFINITION,
+        ENUM_SK_DOWNLOADFLASH = TT_UPLOAD_PANELID,
+        ENUM_SK_BURNFLASH = TT_DOWNLOAD_PANELID,
+        ENUM_SK_DOWNLOADHISTORY = TT_EVENT_HISTORY_PANELID,
+        ENUM_SK_DOWNLOADSTATUS = TT_DETECTORSTATUS_PANELID,
+        ENUM_SK_UPBURNFLASH = TT_NETWORK_DEFINITION_DOWNLOAD,
     };
 
     /// <summary>
@@ -93,6 +111,11 @@ namespace CyneNor
 
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         void CPPLogErrorSpecific([In, MarshalAs(UnmanagedType.BStr)] ref string msg, [MarshalAs(UnmanagedType.BStr)] ref string file);
+
+        uint HardwareType { get; [param: In] set; }
+        uint HangupDelay { get; [param: In] set; }
+        uint RedialDelay { get; [param: In] set; }
+        sbyte UseAMB { get; [param: In] set; }
     }
 
     /// <summary>
@@ -114,6 +137,11 @@ namespace CyneNor
 
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         public virtual extern void CPPLogErrorSpecific([In, MarshalAs(UnmanagedType.BStr)] ref string msg, [MarshalAs(UnmanagedType.BStr)] ref string file);
+
+        public virtual extern uint HardwareType { get; [param: In] set; }
+        public virtual extern uint HangupDelay { get; [param: In] set; }
+        public virtual extern uint RedialDelay { get; [param: In] set; }
+        public virtual extern sbyte UseAMB { get; [param: In] set; }
     }
 
     [ComImport]
@@ -155,6 +183,11 @@ namespace CyneNor
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         void GetEmptyIStream([MarshalAs(UnmanagedType.Interface)] ref IStream ppStream);
+
+        int Count { get; }
+        SKQueueItem this[uint Index] { [return: MarshalAs(UnmanagedType.Interface)] get; }
+        sbyte KeepPanelOnHold { get; [param: In] set; }
+        sbyte IsInSession { get; }
     }
 
     [ComImport]
@@ -185,6 +218,26 @@ namespace CyneNor
 
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         public virtual extern void GetEmptyIStream([MarshalAs(UnmanagedType.Interface)] ref IStream ppStream);
+
+        public virtual extern int Count { get; }
+        public virtual extern SKQueueItem this[uint Index] { [return: MarshalAs(UnmanagedType.Interface)] get; }
+        public virtual extern sbyte KeepPanelOnHold { get; [param: In] set; }
+        public virtual extern sbyte IsInSession { get; }
+
+        public virtual extern event _ISKQueueEvents_RxBlockEventHandler RxBlock;
+        public virtual extern event _ISKQueueEvents_TxBlockEventHandler TxBlock;
+        public virtual extern event _ISKQueueEvents_SessionTimeoutEventHandler SessionTimeout;
+        public virtual extern event _ISKQueueEvents_ModemStatusEventHandler ModemStatus;
+        public virtual extern event _ISKQueueEvents_HangupEventHandler Hangup;
+        public virtual extern event _ISKQueueEvents_EndOfCommunicationEventHandler EndOfCommunication;
+        public virtual extern event _ISKQueueEvents_TAPILineClosedEventHandler TAPILineClosed;
+        public virtual extern event _ISKQueueEvents_SessionClosedEventHandler SessionClosed;
+        public virtual extern event _ISKQueueEvents_QueueItemClosedEventHandler QueueItemClosed;
+        public virtual extern event _ISKQueueEvents_QueueItemChangedEventHandler QueueItemChanged;
+        public virtual extern event _ISKQueueEvents_UndefinedErrorEventHandler UndefinedError;
+        public virtual extern event _ISKQueueEvents_StatusMessageEventHandler StatusMessage;
+        public virtual extern event _ISKQueueEvents_UpdatePercentCompleteEventHandler UpdatePercentComplete;
+        public virtual extern event _ISKQueueEvents_SessionStatusMessageEventHandler SessionStatusMessage;
     }
 
     [ComImport]
@@ -197,7 +250,7 @@ namespace CyneNor
         /// returned stream to position 0, because its cursor may sit at the end.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-        void GetUploadedData([MarshalAs(UnmanagedType.Interface)] out IStream ppData);
+        void GetUploadedData([MarshalAs(UnmanagedType.Interface)] ref IStream ppData);
 
         /// <summary>
         /// The caller builds the stream, for example by taking one from GetEmptyIStream, writing
@@ -215,6 +268,24 @@ namespace CyneNor
 
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         void WriteVoiceMessageToPanel([In, MarshalAs(UnmanagedType.Interface)] IStream pStreamData);
+
+        EnumStatus Status { get; [param: In] set; }
+        string StatusDescription { [return: MarshalAs(UnmanagedType.BStr)] get; }
+        byte PanelID { get; [param: In] set; }
+        Guid theGUID { get; [param: In] set; }
+        EnumTransactionType TransactionType { get; [param: In] set; }
+        EnumCallType CallType { get; [param: In] set; }
+        DateTime CallTime { get; [param: In] set; }
+        string AccountNumber { [return: MarshalAs(UnmanagedType.BStr)] get; [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        int ComputerCode { get; [param: In] set; }
+        string PhoneNumber { [return: MarshalAs(UnmanagedType.BStr)] get; [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        string FileName { [return: MarshalAs(UnmanagedType.BStr)] get; [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        string ModelNumber { [return: MarshalAs(UnmanagedType.BStr)] get; [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        int FlashVersion { get; [param: In] set; }
+        string PanelSoftwareDate { [return: MarshalAs(UnmanagedType.BStr)] get; }
+        string PanelSoftwareVersion { [return: MarshalAs(UnmanagedType.BStr)] get; }
+        int SetClockOffset { get; [param: In] set; }
+        string BrandDetails { [return: MarshalAs(UnmanagedType.BStr)] get; }
     }
 
     [ComImport]
@@ -225,7 +296,7 @@ namespace CyneNor
     public class SKQueueItemClass : ISKQueueItem, SKQueueItem, _ISKQueueItemEvents_Event
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-        public virtual extern void GetUploadedData([MarshalAs(UnmanagedType.Interface)] out IStream ppData);
+        public virtual extern void GetUploadedData([MarshalAs(UnmanagedType.Interface)] ref IStream ppData);
 
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         public virtual extern void PutDownloadData([In, MarshalAs(UnmanagedType.Interface)] IStream pStreamDownload);
@@ -238,6 +309,24 @@ namespace CyneNor
 
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         public virtual extern void WriteVoiceMessageToPanel([In, MarshalAs(UnmanagedType.Interface)] IStream pStreamData);
+
+        public virtual extern EnumStatus Status { get; [param: In] set; }
+        public virtual extern string StatusDescription { [return: MarshalAs(UnmanagedType.BStr)] get; }
+        public virtual extern byte PanelID { get; [param: In] set; }
+        public virtual extern Guid theGUID { get; [param: In] set; }
+        public virtual extern EnumTransactionType TransactionType { get; [param: In] set; }
+        public virtual extern EnumCallType CallType { get; [param: In] set; }
+        public virtual extern DateTime CallTime { get; [param: In] set; }
+        public virtual extern string AccountNumber { [return: MarshalAs(UnmanagedType.BStr)] get; [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        public virtual extern int ComputerCode { get; [param: In] set; }
+        public virtual extern string PhoneNumber { [return: MarshalAs(UnmanagedType.BStr)] get; [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        public virtual extern string FileName { [return: MarshalAs(UnmanagedType.BStr)] get; [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        public virtual extern string ModelNumber { [return: MarshalAs(UnmanagedType.BStr)] get; [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        public virtual extern int FlashVersion { get; [param: In] set; }
+        public virtual extern string PanelSoftwareDate { [return: MarshalAs(UnmanagedType.BStr)] get; }
+        public virtual extern string PanelSoftwareVersion { [return: MarshalAs(UnmanagedType.BStr)] get; }
+        public virtual extern int SetClockOffset { get; [param: In] set; }
+        public virtual extern string BrandDetails { [return: MarshalAs(UnmanagedType.BStr)] get; }
     }
 
     [ComImport]

@@ -1,0 +1,182 @@
+// Stand-in for a panel (a device) that the panel-communication server (SKCOLib, a driver) reaches.
+// It is no model of a real panel: it keeps, in a folder, what was downloaded to it and returns it on
+// upload. The folder is set by the appSettings key "SKCOLib.PanelFolder" or the environment
+// variable SKCOLIB_PANEL_FOLDER; by default it is "SKCOLib" under the user's temp folder.
+// There is no COM on this machine; this file is compiled into CyneNor (see 006_CyneNor/CyneNor.csproj).
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using CyneNor;
+
+namespace SKCOLib
+{
+    /// <summary>
+    /// A panel reached at an account number: a sub-folder of the panel folder. It answers once
+    /// something has been downloaded to it; a panel nothing was downloaded to does not answer.
+    /// </summary>
+    internal class Panel
+    {
+        public const string FolderSetting = "SKCOLib.PanelFolder";
+        public const string FolderVariable = "SKCOLIB_PANEL_FOLDER";
+
+        private const string InfoFile = "panel.txt";
+        private readonly string folder;
+
+        private Panel(string folder)
+        {
+            this.folder = folder;
+        }
+
+        public static string Root
+        {
+            get
+            {
+                string root = ConfigurationManager.AppSettings[FolderSetting];
+                if (string.IsNullOrEmpty(root))
+                    root = Environment.GetEnvironmentVariable(FolderVariable);
+                if (string.IsNullOrEmpty(root))
+                    root = Path.Combine(Path.GetTempPath(), "SKCOLib");
+                return root;
+            }
+        }
+
+        /// <summary>
+        /// The panel at this account, or null when none answers there. A download reaches a new
+        /// panel, which keeps what it is sent from then on.
+        /// </summary>
+        public static Panel Dial(string account, EnumTransactionType transaction)
+        {
+            string name = string.IsNullOrEmpty(account) ? "default" : account;
+            foreach (char c in Path.GetInvalidFileNameChars())
+                name = name.Replace(c, '_');
+            string folder = Path.Combine(Root, name);
+            if (!Directory.Exists(folder))
+            {
+                if (!IsSentToPanel(transaction))
+                    return null;
+                Directory.CreateDirectory(folder);
+            }
+            return new Panel(folder);
+        }
+
+        private static bool IsSentToPanel(EnumTransactionType t)
+        {
+            return t == EnumTransactionType.TT_DOWNLOAD || t == EnumTransactionType.TT_DOWNLOAD_PANELID
+                || t == EnumTransactionType.TT_NETWORK_DEFINITION_DOWNLOAD
+                || t == EnumTransactionType.TT_DOWNLOAD_SPECIFIC_VOICE_MESSAGE_ID;
+        }
+
+        /// <summary>
+        /// Runs one transaction. transfer moves bytes over the line (true: to the panel) and
+        /// returns false when the user aborted.
+        /// </summary>
+        public EnumStatus Transact(SKQueueItem item, Func<byte[], bool, bool> transfer)
+        {
+            Dictionary<string, string> info = ReadInfo();
+            string code = item.ComputerCode.ToString();
+            if (info.TryGetValue("ComputerCode", out string panelCode) && panelCode != code)
+                return EnumStatus.PASSWORD_FAILED;
+            byte id = item.PanelID;
+            switch (item.TransactionType)
+            {
+                case EnumTransactionType.TT_DOWNLOAD:
+                case EnumTransactionType.TT_DOWNLOAD_PANELID:
+                    return Receive(item, item.DownloadData, "config" + id + ".bin", info, transfer);
+                case EnumTransactionType.TT_NETWORK_DEFINITION_DOWNLOAD:
+                    return Receive(item, item.NetworkDefinitionData, "network.bin", info, transfer);
+                case EnumTransactionType.TT_DOWNLOAD_SPECIFIC_VOICE_MESSAGE_ID:
+                    return Receive(item, item.VoiceMessageData, "voice" + id + ".bin", info, transfer);
+                case EnumTransactionType.TT_UPLOAD:
+                case EnumTransactionType.TT_UPLOAD_PANELID:
+                case EnumTransactionType.TT_AUTO_UPLOAD:
+                    return Send(item, "config" + id + ".bin", EnumStatus.NO_OPERATION, info, transfer);
+                case EnumTransactionType.TT_NETWORK_DEFINITION:
+                    return Send(item, "network.bin", EnumStatus.NO_OPERATION, info, transfer);
+                case EnumTransactionType.TT_UPLOAD_SPECIFIC_VOICE_MESSAGE_ID:
+                    return Send(item, "voice" + id + ".bin", EnumStatus.NO_OPERATION, info, transfer);
+                case EnumTransactionType.TT_EVENT_HISTORY:
+                case EnumTransactionType.TT_EVENT_HISTORY_PANELID:
+                    return Send(item, "history" + id + ".bin", EnumStatus.NO_OPERATION, info, transfer);
+                case EnumTransactionType.TT_DETECTORSTATUS:
+                case EnumTransactionType.TT_DETECTORSTATUS_PANELID:
+                    return Send(item, "detector" + id + ".bin", EnumStatus.NO_DETECTOR_STATUS, info, transfer);
+                case EnumTransactionType.TT_GETTIME:
+                    item.Detail = "Panel time " + PanelTime(info).ToString("G");
+                    return EnumStatus.COMPLETE;
+                case EnumTransactionType.TT_SETTIME:
+                    info["ClockOffset"] = item.SetClockOffset.ToString();
+                    WriteInfo(info);
+                    item.Detail = "Panel time set to " + PanelTime(info).ToString("G");
+                    return EnumStatus.COMPLETE;
+                case EnumTransactionType.TT_HOLD:
+                    return EnumStatus.COMPLETE;
+                default:
+                    return EnumStatus.NO_OPERATION;
+            }
+        }
+
+        /// <summary>The panel clock: this computer's, moved by the offset (seconds) last set.</summary>
+        private static DateTime PanelTime(Dictionary<string, string> info)
+        {
+            info.TryGetValue("ClockOffset", out string offset);
+            return DateTime.Now.AddSeconds(offset == null ? 0 : int.Parse(offset));
+        }
+
+        private EnumStatus Receive(SKQueueItem item, object stream, string file, Dictionary<string, string> info, Func<byte[], bool, bool> transfer)
+        {
+            byte[] data = stream == null ? null : PanelStream.ReadAll(stream);
+            if (data == null)
+                return EnumStatus.FILE_ERROR;
+            if (!transfer(data, true))
+                return EnumStatus.USER_ABORTED;
+            File.WriteAllBytes(Path.Combine(folder, file), data);
+            info["ComputerCode"] = item.ComputerCode.ToString();
+            if (!string.IsNullOrEmpty(item.ModelNumber))
+                info["ModelNumber"] = item.ModelNumber;
+            info["FlashVersion"] = item.FlashVersion.ToString();
+            WriteInfo(info);
+            return EnumStatus.COMPLETE;
+        }
+
+        private EnumStatus Send(SKQueueItem item, string file, EnumStatus missing, Dictionary<string, string> info, Func<byte[], bool, bool> transfer)
+        {
+            string path = Path.Combine(folder, file);
+            if (!File.Exists(path))
+                return missing;
+            byte[] data = File.ReadAllBytes(path);
+            if (!transfer(data, false))
+                return EnumStatus.USER_ABORTED;
+            item.Uploaded = data;
+            if (info.TryGetValue("ModelNumber", out string model))
+                item.ModelNumber = model;
+            if (info.TryGetValue("FlashVersion", out string flash))
+                item.FlashVersion = int.Parse(flash);
+            item.SoftwareDate = info.TryGetValue("PanelSoftwareDate", out string date) ? date : "";
+            item.SoftwareVersion = info.TryGetValue("PanelSoftwareVersion", out string version) ? version : "";
+            item.Brand = info.TryGetValue("BrandDetails", out string brand) ? brand : "";
+            return EnumStatus.COMPLETE;
+        }
+
+        /// <summary>The panel's own settings, one "name=value" a line.</summary>
+        private Dictionary<string, string> ReadInfo()
+        {
+            string path = Path.Combine(folder, InfoFile);
+            var info = new Dictionary<string, string>();
+            if (File.Exists(path))
+                foreach (string line in File.ReadAllLines(path))
+                {
+                    int eq = line.IndexOf('=');
+                    if (eq > 0)
+                        info[line.Substring(0, eq)] = line.Substring(eq + 1);
+                }
+            return info;
+        }
+
+        private void WriteInfo(Dictionary<string, string> info)
+        {
+            File.WriteAllLines(Path.Combine(folder, InfoFile), info.Select(p => p.Key + "=" + p.Value));
+        }
+    }
+}
