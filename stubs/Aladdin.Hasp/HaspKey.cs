@@ -7,7 +7,7 @@ namespace Aladdin.Hasp
     /// </summary>
     public enum HaspService
     {
-        ReadWord = 3,
+        ReadWord = 1,
         HASP_READ = ReadWord
     }
 
