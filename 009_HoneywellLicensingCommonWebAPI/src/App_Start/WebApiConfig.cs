@@ -7,6 +7,7 @@ using Honeywell.Licensing.Common.WebAPI.CloudServiceProviders.Interfaces;
 using Honeywell.Licensing.Common.WebAPI.CloudServiceProviders.Services;
 using Honeywell.Licensing.Common.WebAPI.ConfigToolServiceProviders.Interfaces;
 using Honeywell.Licensing.Common.WebAPI.ConfigToolServiceProviders.Services;
+using Honeywell.RemoteProgramming.Common.RemoteProgrammingCloudServiceProvider;
 using Swashbuckle.Application;
 using System.Web.Http;
 using System.Web.Http.Cors;
@@ -21,6 +22,7 @@ namespace Honeywell.Licensing.Common.WebAPI.App_Start
 			container.Register<IConfigToolHelperService, ConfigToolHelperService>();
 			container.Register<ICloudService, CloudService>();
 			container.Register<IFlexeraLicensingService, FlexeraLicensingService>();
+			container.Register<IRemoteProgrammingService, RemoteProgrammingService>();
 			// Hooks the container into Web API so controllers get their interface dependencies
 			// resolved; registrations must come before this call, since services added afterwards
 			// are not visible to controllers.

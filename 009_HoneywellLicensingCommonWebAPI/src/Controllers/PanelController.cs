@@ -222,10 +222,10 @@ namespace Honeywell.Licensing.Common.WebAPI.Controllers
                                 var errorResponse = new DataResponse<IData>
                                 {
                                     Status = false,
-                                    Description = Convert.ToString(StatusCode.Missing_Password),
+                                    Description = Convert.ToString(Tools.StatusCode.Missing_Password),
                                     Data = new Error_Code
                                     {
-                                        statusCode = StatusCode.Missing_Password
+                                        statusCode = Tools.StatusCode.Missing_Password
                                     }
                                 };
                                 return Content(HttpStatusCode.InternalServerError, errorResponse);
@@ -256,7 +256,7 @@ namespace Honeywell.Licensing.Common.WebAPI.Controllers
                             {
                                 return Ok(panel);
                             }
-                            else if((licenseResponse?.Data as Error_Code)?.statusCode == StatusCode.Blank)
+                            else if((licenseResponse?.Data as Error_Code)?.statusCode == Tools.StatusCode.Blank)
                             {
                                 break;
                             }
@@ -278,10 +278,10 @@ namespace Honeywell.Licensing.Common.WebAPI.Controllers
             var errorCode = new DataResponse<IData>
             {
                 Status = false,
-                Description = Convert.ToString(StatusCode.Get_Panel_Failure),
+                Description = Convert.ToString(Tools.StatusCode.Get_Panel_Failure),
                 Data = new Error_Code
                 {
-                    statusCode = StatusCode.Get_Panel_Failure
+                    statusCode = Tools.StatusCode.Get_Panel_Failure
                 }
             };
             return Content(HttpStatusCode.InternalServerError, errorCode);
@@ -310,10 +310,10 @@ namespace Honeywell.Licensing.Common.WebAPI.Controllers
                 var errorResponse = new DataResponse<IData>
                 {
                     Status = false,
-                    Description = Convert.ToString(StatusCode.License_file_Invalid),
+                    Description = Convert.ToString(Tools.StatusCode.License_file_Invalid),
                     Data = new Error_Code
                     {
-                        statusCode = StatusCode.License_file_Invalid
+                        statusCode = Tools.StatusCode.License_file_Invalid
                     }
                 };
                 return Content(HttpStatusCode.InternalServerError, errorResponse);               

@@ -3,7 +3,7 @@ using Microsoft.Owin.Hosting;
 using System;
 using System.Configuration;
 using System.Windows.Forms;
-[assembly: OwinStartup(typeof(SyreLix.Ui.Forms.Startup))]
+[assembly: OwinStartup(typeof(SyreLix.Ui.Startup))]
 
 namespace SyreLix.Ui.Forms
 {
