@@ -1778,9 +1778,9 @@ namespace SyreLix.Ui.v5.Forms
         /// <param name="hlpevent"></param>
         private void tsMain_HelpRequested(object sender, HelpEventArgs hlpevent)
         {
-            ShowHelp(clsSharedProp.eTORVIBEXHelpIds.e68Help);
+            ShowHelp(clsSharedProp.eSKSSHelpIds.e68Help);
         }
-        private void ShowHelp(clsSharedProp.eTORVIBEXHelpIds id)
+        private void ShowHelp(clsSharedProp.eSKSSHelpIds id)
         {
 
             clsSharedMethods objShared = new clsSharedMethods();
@@ -1805,7 +1805,7 @@ namespace SyreLix.Ui.v5.Forms
         /// <param name="hlpevent"></param>
         private void frmMain_HelpRequested(object sender, HelpEventArgs hlpevent)
         {
-            ShowHelp(clsSharedProp.eTORVIBEXHelpIds.eAccountHelp);
+            ShowHelp(clsSharedProp.eSKSSHelpIds.eAccountHelp);
         }
 
         /// <summary>

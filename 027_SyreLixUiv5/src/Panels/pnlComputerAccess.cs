@@ -102,7 +102,7 @@ namespace SyreLix.Ui.v5.Panels
             }
 
             // The topic id is the help enum's integer value, written as a decimal string.
-            Help.ShowHelp(this, sHelpFileName, HelpNavigator.TopicId, Convert.ToInt32(clsSharedProp.eTORVIBEXHelpIds.frmSKSSfrmComputeAccessId).ToString());
+            Help.ShowHelp(this, sHelpFileName, HelpNavigator.TopicId, Convert.ToInt32(clsSharedProp.eSKSSHelpIds.frmSKSSfrmComputeAccessId).ToString());
         }
 
     }

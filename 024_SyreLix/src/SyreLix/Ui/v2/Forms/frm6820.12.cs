@@ -107,7 +107,7 @@ namespace SyreLix.Ui.v2.Forms
             catch (Exception ex)
             {
 
-                Sw.Utility.clsLogger.LogMessageToFile(ex);
+                SyreLix.Utility.clsLogger.LogMessageToFile(ex);
             }
         }
                
@@ -148,7 +148,7 @@ namespace SyreLix.Ui.v2.Forms
             }
             catch (Exception ex)
             {
-                Sw.Utility.clsLogger.LogMessageToFile(ex);
+                SyreLix.Utility.clsLogger.LogMessageToFile(ex);
             }
         }
 
@@ -209,7 +209,7 @@ namespace SyreLix.Ui.v2.Forms
             }
             catch (Exception ex)
             {
-                Sw.Utility.clsLogger.LogMessageToFile(ex);
+                SyreLix.Utility.clsLogger.LogMessageToFile(ex);
             }
         }
 
@@ -276,7 +276,7 @@ namespace SyreLix.Ui.v2.Forms
             catch (Exception ex)
             {
 
-                Sw.Utility.clsLogger.LogMessageToFile(ex);
+                SyreLix.Utility.clsLogger.LogMessageToFile(ex);
             }
         }
 
@@ -299,7 +299,7 @@ namespace SyreLix.Ui.v2.Forms
             catch (Exception ex)
             {
 
-                Sw.Utility.clsLogger.LogMessageToFile(ex);
+                SyreLix.Utility.clsLogger.LogMessageToFile(ex);
                 return bVCMPresent;
             }
 
@@ -350,7 +350,7 @@ namespace SyreLix.Ui.v2.Forms
             }
             catch (Exception ex)
             {
-                Sw.Utility.clsLogger.LogMessageToFile(ex);
+                SyreLix.Utility.clsLogger.LogMessageToFile(ex);
             }
         }
         private void FixErrorInOutputGroups()
@@ -374,7 +374,7 @@ namespace SyreLix.Ui.v2.Forms
             }
             catch (Exception ex)
             {
-                Sw.Utility.clsLogger.LogMessageToFile(ex);
+                SyreLix.Utility.clsLogger.LogMessageToFile(ex);
             }
         }
 
@@ -485,7 +485,7 @@ namespace SyreLix.Ui.v2.Forms
             }
             catch (Exception ex)
             {
-                Sw.Utility.clsLogger.LogMessageToFile(ex);
+                SyreLix.Utility.clsLogger.LogMessageToFile(ex);
             }
         }
 
@@ -504,7 +504,7 @@ namespace SyreLix.Ui.v2.Forms
             catch (Exception ex)
             {
 
-                Sw.Utility.clsLogger.LogMessageToFile(ex);
+                SyreLix.Utility.clsLogger.LogMessageToFile(ex);
             }
         }
 
@@ -529,7 +529,7 @@ namespace SyreLix.Ui.v2.Forms
             catch (Exception ex)
             {
 
-                Sw.Utility.clsLogger.LogMessageToFile(ex);
+                SyreLix.Utility.clsLogger.LogMessageToFile(ex);
             }
         }
     }

@@ -7,7 +7,6 @@ using SyreLix.Utility;
 using MT.WindowsUI.NavigationPane;
 using CyneNor;
 using BrasaNo;
-using framework = SyreLix.Utility.Framework;
 
 namespace SyreLix.Ui.v2.Forms
 {

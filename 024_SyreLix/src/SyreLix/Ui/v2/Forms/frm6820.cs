@@ -7,7 +7,7 @@ namespace SyreLix.Ui.v2.Forms
     using FarPoint.Win.Spread;
     using SyreLix.Dal.v2.Schemas;
     using SyreLix.Utility;
-    using Sw.Lang;
+    using SyreLix.Lang;
     using KnockOut.KODIS9000;
     using SyreLix.Ui.v2.UserControls;
     using System.Runtime.InteropServices;
