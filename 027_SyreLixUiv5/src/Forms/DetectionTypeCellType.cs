@@ -52,7 +52,7 @@ namespace SyreLix.Ui.v5.Forms
         /// <param name="isSelected">Whether Cell is Selected</param>
         /// <param name="isLocked">Whether Cell is Locked</param>
         /// <param name="zoomFactor">Zoom Factor</param>
-        public override void PaintCell(System.Drawing.Graphics g, System.Drawing.Rectangle r, Appearance appearance, object value, bool isSelected, bool isLocked, float zoomFactor)
+        public override void PaintCell(System.Drawing.Graphics g, System.Drawing.Rectangle r, FarPoint.Win.Spread.Appearance appearance, object value, bool isSelected, bool isLocked, float zoomFactor)
         {
             try
             {
