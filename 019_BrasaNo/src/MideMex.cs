@@ -10,7 +10,7 @@ namespace BrasaNo
 	/// <summary>
 	/// Wraps the panel communication queue and relays its events.
 	/// </summary>
-	public class MideMex
+	public partial class MideMex
 	{
 		public ISKQueue m_iskqueue = new SKQueue();
 		public CyneNor.IStream m_iStream;

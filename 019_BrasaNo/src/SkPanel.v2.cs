@@ -12,7 +12,7 @@ namespace BrasaNo
     /// QSubItem has one row per transfer step, tied to its transaction by transID and to a modem
     /// queue item by qItemGuid.
     /// </summary>
-    public class SkPanel : IDisposable
+    public partial class SkPanel : IDisposable
     {
         public MideMex mideMex;
         public DsDetector dsDetector;
@@ -28,7 +28,21 @@ namespace BrasaNo
             EVENT_HISTORY = 3,
             DETECTOR_STATUS = 4,
             GET_TIME = 5,
-            SET_TIME = 6
+            SET_TIME = 6,
+
+            // The names the queue views use for the same operations (an upload reads the panel).
+            UPLOADSETUP = UPLOAD_NETWORK,
+            UPLOAD_CONFIGURATION = UPLOAD_NETWORK,
+            DOWNLOADSETUP = DOWNLOAD_NETWORK,
+            DOWNLOAD_CONFIGURATION = DOWNLOAD_NETWORK,
+            UPLOADHISTORY = EVENT_HISTORY,
+            UPLOAD_HISTORY = EVENT_HISTORY,
+            UPLOADDETECTOR = DETECTOR_STATUS,
+            UPLOAD_DETECTORSTATUS = DETECTOR_STATUS,
+            UPLOADTIME = GET_TIME,
+            UPLOAD_CLOCK = GET_TIME,
+            DOWNLOADTIME = SET_TIME,
+            DOWNLOAD_CLOCK = SET_TIME
         }
 
         public enum ENUM_CALLTYPE
@@ -46,6 +60,7 @@ namespace BrasaNo
         public event PercentCompleteHandler OnPercentCompleteHandler;
 	    public event SessionCompleteHandler OnSessionCompleteHandler;
         public event OperationCompleteHandler OnOperationComplete;
+        public event OperationFailedHandler OnOperationFailed;
         public event QItemChangedHandler OnQItemChanged;
         public event SkP_SessionStatusMessageHandler OnSkP_SessionStatusMessage;
 
@@ -588,6 +603,7 @@ namespace BrasaNo
                     irow["status"] = iskqueueitem.Status;
                     theRow["status"] = irow["status"];
                     theRow["statusString"] = iskqueueitem.StatusDescription;
+                    if (OnOperationFailed != null) OnOperationFailed(iskqueueitem);
                     transactionID = FindNextItemWaiting(transactionID);
                     if (transactionID != 0)
                     {

@@ -18,6 +18,12 @@ namespace BrasaNo
     /// </summary>
     public delegate void OperationCompleteHandler(CyneNor.ISKQueueItem iskqueueitem);
 
+    /// <summary>
+    /// Raised when a transaction ends in error (other than a flash version mismatch, which goes
+    /// to OperationCompleteHandler) after its queue rows took the failure status.
+    /// </summary>
+    public delegate void OperationFailedHandler(CyneNor.ISKQueueItem iskqueueitem);
+
 
     public delegate void QItemChangedHandler(CyneNor.SKQueueItem pskqueueitem);
 

@@ -457,27 +457,6 @@ namespace NorsaRex
 			return true;
 		}
 
-		/// <summary>
-		/// This function tests for allowed point type and point function combinations. This will determine if a point of a
-		/// certain type is alowed for the specified point number.
-		/// </summary>
-		/// <param name="PointNumber">The physical point number of a point on a panel.</param>
-		/// <param name="PointType">This describes the type of point.</param>
-		/// <returns></returns>
-		[return: MarshalAs(UnmanagedType.U1)]
-		public bool IsPointTypeAndFunctionAllowed_780x(int PointNumber, int PointType)
-		{
-			// Only points up to 2 with type 0 or 1 pass. Zero and negative point numbers also
-			// satisfy the first test.
-			switch (PointNumber <= 2 && PointType >= 0 && PointType <= 1)
-			{
-				case true:
-					break;
-				default:
-					return false;
-			}
-			return true;
-		}
 
 		/// <summary>
 		/// This function tests for allowed point type and point function combinations. This will determine if a point of a

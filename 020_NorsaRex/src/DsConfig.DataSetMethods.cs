@@ -88,83 +88,9 @@ namespace NorsaRex
             }
         }
 
-        /// <summary>
-        /// Checks if the specified device is an ECS peripheral.
-        /// </summary>
-        /// <param name="deviceType">Specified SysDeviceType value.</param>
-        /// <returns>Returns true if the device is an ECS peripheral.</returns>
-        public bool IsDeviceECSPeripheral(int deviceType)
-        {
-            // The range is inclusive, so 1070 through 1075 are the six ECS types.
-            if ( (deviceType >= 1070) &&
-                 (deviceType <= 1075))
-            {
-                return true;
-            }
-            return false;
-        }
-
-        /// <summary>
-        /// Checks if the specified flash is installed on a panel.
-        /// </summary>
-        /// <param name="panelID">panel's id</param>
-        /// <param name="flashType">flash's type</param>
-        /// <returns>Returns the count of specified flash types.</returns>
-        public int IsFlashTypeInstalled(int panelID, int flashType)
-        {
-            System.Data.DataTable FlashHeaderTable =
-                Tables["flashHeader"];
-            StringBuilder sb = new StringBuilder();
-
-            sb.Length = 0;
-
-            // The return value is a count of matching flash records, not a bool; 0 means none
-            // installed.
-            sb.AppendFormat("{0} = '{1}' AND {2} = '{3}'",
-                "fhdrDataType", flashType, "fhdrPid", panelID);
-            DataRow[] matchingRows = FlashHeaderTable.Select(sb.ToString());
-
-            return matchingRows.Length;
-        }
 
 
-        /// <summary>
-        /// Counts how many devices of the specified type are installed on the panel.
-        /// </summary>
-        /// <param name="panelID">Specified panel Id.</param>
-        /// <param name="deviceType">Specified SysDeviceType value.</param>
-        /// <returns>Returns the number of devices of the given type installed on the given panel.</returns>
-        public int IsDeviceTypeInstalled(int panelID, int deviceType)
-        {
-            StringBuilder sb;
-            DataRow[] deviceTypes;
-            int installedDevices = 0;
-            int i;
 
-            System.Data.DataTable flashHeaderTable = Tables["flashHeader"];
-            System.Data.DataTable deviceHeaderTable = Tables["deviceHeader"];
-
-            //Find devices of the given type in device Header
-            sb = new StringBuilder();
-            sb.Length = 0;
-            sb.AppendFormat("{0} = '{1}'", "type", deviceType);
-            deviceTypes = deviceHeaderTable.Select(sb.ToString());
-            // The total adds up flash header rows on the given panel for every deviceHeader row of
-            // that type; for example, three devices of the type, two of them on panel 1, give 2
-            // for panel 1.
-            if (deviceTypes.Length > 0)
-            {
-                for (i = 0; i < deviceTypes.Length; i++)
-                {
-                    sb.Length = 0;
-                    sb.AppendFormat("{0} = '{1}' AND {2} = '{3}'",
-                        "SKId", deviceTypes[i]["SKId"], "fhdrPid", panelID);
-                    installedDevices = installedDevices +
-                        flashHeaderTable.Select(sb.ToString()).Length;
-                }
-            }
-            return installedDevices;
-        }
 
         /// <summary>
         /// Checks to see if the given quantity of the given device is installed on the panel.
