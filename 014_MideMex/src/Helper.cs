@@ -252,5 +252,19 @@ namespace MideMex
         }
 
         public enum LoggerLevels { USB, Application, ConnectionIssues, DeviceErrors, Verbose, FromUSBLibrary, Blocks };
+
+        /// <summary>
+        /// Parameters a Fetch request names; PANEL_INFORMATION asks for the network definition.
+        /// </summary>
+        public enum SKAParameter : short { PANEL_INFORMATION = 1 };
+
+        /// <summary>
+        /// Request kinds; a Fetch is answered with a NetworkDefinition packet, so it carries that
+        /// type byte.
+        /// </summary>
+        public static class RequestPacketType
+        {
+            public const int Fetch = 132;
+        }
     }
 }

@@ -73,7 +73,7 @@ namespace MideMex
         /// block, then sends the joined stream in chunks of at most 511 bytes. Example: 600 payload
         /// bytes give blocks of 255, 255 and 90 bytes; only the last is marked EndOfData.
         /// </summary>
-        public void SendPackets(Packet streamToSend, bool includeSynch)
+        public void SendPackets(Packet streamToSend, bool includeSynch = true)
         {
             // The size test is on TotalLength, while the split is over UnresolvedData, so the
             // number of blocks follows the unresolved payload length.

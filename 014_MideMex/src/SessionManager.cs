@@ -2,6 +2,7 @@ using MideMex.Interfaces;
 using MideMex.Interfaces.ApplicationFlow;
 using MideMex.Interfaces.CallParameters;
 using MideMex.Interfaces.CommunicatonMedium;
+using MideMex.Interfaces.PacketTypes;
 using SyreLix.Utility;
 using System;
 using System.Collections.Generic;

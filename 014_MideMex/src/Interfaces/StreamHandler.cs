@@ -1,4 +1,5 @@
 using SyreLix.Utility;
+using MideMex.Interfaces.ApplicationFlow;
 using MideMex.Interfaces.PacketTypes;
 using System;
 using System.Collections.Generic;

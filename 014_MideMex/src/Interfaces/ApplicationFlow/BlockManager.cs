@@ -61,7 +61,7 @@ namespace MideMex.Interfaces.ApplicationFlow
             get
             {
                 SynchPacket synch = new SynchPacket(data[1]);
-                if (synch.IsSynchPacket(data))
+                if (synch.IsSynchPacket(data, false))
                 {
                     return SynchPacket.SynchBytes.Length + 2;
                 }

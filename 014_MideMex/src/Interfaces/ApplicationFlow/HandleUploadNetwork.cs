@@ -63,7 +63,7 @@ namespace MideMex.Interfaces.ApplicationFlow
                     networkStream.Add(packet);
                     // The running total counts unresolved bytes, matching what CompletionData
                     // later concatenates.
-                    receivedDataLen += packet.GetUnresolvedLength;
+                    receivedDataLen += (int)packet.GetUnresolvedLength;
                     clsLogger.LogMessageToFile(ToString() + " Received Data ( " + receivedDataLen.ToString() + " ). Sending ZACK", "TCPLog.txt");
                     // The ZACK's first sequence byte is the packet's LastAcked plus one, wrapping
                     // through the byte cast, and the second echoes its SequenceNumber.
@@ -80,7 +80,7 @@ namespace MideMex.Interfaces.ApplicationFlow
                         networkStream.Add(packet);
                         // The definition packet resets the count, so its own unresolved bytes
                         // count towards maxDataLen.
-                        receivedDataLen = packet.GetUnresolvedLength;
+                        receivedDataLen = (int)packet.GetUnresolvedLength;
                         // networkStream[0] is read here, which assumes the definition was the
                         // first packet stored.
                         maxDataLen = ((NetworkDefinition)networkStream[0].dataPacket).PacketSize;
