@@ -37,14 +37,6 @@ namespace CyneNor
         FAIL_N750_ADDUSER_CODE_IS_DURESS = 25,
         FAIL_N750_ADDUSER_ADD_TO_DB = 26,
         NOT_SUPPORTED_FIRMWARE_VERSION = 27,
-
-        // The names the v2 panel wrapper (SkPanel) uses, each pointing at the member it stands for.
-        ENUM_SK_STATUS_QUEUED = WAITING,
-        ENUM_SK_STATUS_INPROCESS = PROCESSING,
-        ENUM_SK_STATUS_COMPLETE = COMPLETE,
-        ENUM_SK_STATUS_PANEL_ERROR = SOME_ERROR,
-        ENUM_SK_STATUS_COMMERROR = MODEM_ERROR,
-        ENUM_SK_STATUS_CANCELED = USER_ABORTED,
     };
 
     /// <summary>
@@ -74,17 +66,6 @@ namespace CyneNor
         TT_NETWORK_DEFINITION_DOWNLOAD = 18,  // write the network defintion to the unit
         TT_UPLOAD_SPECIFIC_VOICE_MESSAGE_ID = 19, // allows one specific voice message to be read from unit
         TT_DOWNLOAD_SPECIFIC_VOICE_MESSAGE_ID = 20,// allows one specific voice message to be written to the unit
-
-        // The names the v2 panel wrapper (SkPanel) uses, each pointing at the member it stands for
-        // (its comments give the numbers); there a transfer from the panel is a download.
-        ENUM_SK_GETPANELTIME = TT_GETTIME,
-        ENUM_SK_SETPANELTIME = TT_SETTIME,
-        ENUM_SK_UPLOADFLASH = TT_NETWORK_DEFINITION,
-        ENUM_SK_DOWNLOADFLASH = TT_UPLOAD_PANELID,
-        ENUM_SK_BURNFLASH = TT_DOWNLOAD_PANELID,
-        ENUM_SK_DOWNLOADHISTORY = TT_EVENT_HISTORY_PANELID,
-        ENUM_SK_DOWNLOADSTATUS = TT_DETECTORSTATUS_PANELID,
-        ENUM_SK_UPBURNFLASH = TT_NETWORK_DEFINITION_DOWNLOAD,
     };
 
     /// <summary>

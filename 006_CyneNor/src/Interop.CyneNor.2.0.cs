@@ -797,10 +797,6 @@ namespace CyneNor
         WEEKLY = 6,
         MONTHLY = 7,
         YEARLY = 8,
-
-        // The names the v2 panel wrapper (SkPanel) uses, each pointing at the member it stands for.
-        ENUM_SK_CALLTYPE_ONCE = ONCE,
-        ENUM_SK_CALLTYPE_WAIT_FOR_CALL = WAITFORCALL,
     }
 
     /// <summary>

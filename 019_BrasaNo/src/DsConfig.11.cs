@@ -147,6 +147,38 @@ namespace BrasaNo {
             SupervisorySw = 1,
 
             NotificationOutput = 0,
+            // The v5 names (callers in 022, 027, 003): other spellings of the members above, or
+            // members the v5 screens add.
+            NORMAL = NotificationOutput,
+            SYSTEM_SILENCE = SilenceSw,
+            CONT_ECS_EVENTS = 52,
+            CityTypeAuxInput5 = 62,
+            CityTypeAuxInput6 = 63,
+            DETECTOR_INPUT_2WIRE_MODULE = Func2wireDetector,
+            FOUR_WIRE_DETECTOR = Func4wireDetector,
+            LEDPOINT_FUNCTION = FuncAddrLedPoint,
+            PhotoDetector = FuncDetPhoto,
+            PhotoDuctDetector = FuncDetPhotoDuct,
+            HeatDetector = FuncDetHeat,
+            IonDetector = FuncDetIon,
+            IonDuctDetector = FuncDetIonDuct,
+            Acclimate = FuncDetAcclimate,
+            HighTempHeatDetector = FuncDetHeatHiTemp,
+            SmokeHeatDetector = FuncDetPhotoHeat,
+            BeamDetector = FuncDetBeam,
+            SupervisoryPhotoDetector = SupervisoryDetPhoto,
+            SupervisoryPhotoDuctDetector = SupervisoryDetPhotoDuct,
+            SupervisoryIonDetector = SupervisoryDetIon,
+            SupervisoryIonDuctDetector = SupervisoryDetIonDuct,
+            SupervisoryHeatDetector = SupervisoryDetHeat,
+            SupervisoryAcclimateDetector = SupervisoryDetAcclimate,
+            SupervisoryHeatHighTempDetector = SupervisoryDetHeatHiTemp,
+            SupervisoryPhotoHeatDetector = SupervisoryDetPhotoHeat,
+            SupervisoryBeamDuctDetector = SupervisoryDetBeam,
+            CODetector = 66,
+            SupervisoryCODetector = 69,
+            COHeatDetector = 70,
+            SupervisoryCOHeatDetector = 71
         }
 
         public enum ePointType : byte {
@@ -182,6 +214,25 @@ namespace BrasaNo {
             Detector = 2,
 
             Unused = 0,
+            // The v5 names (callers in 022, 027, 003): other spellings of the members above, or
+            // members the v5 screens add.
+            UNUSED = Unused,
+            CONVENTIONAL_CLASSB_CONTACT_INPUT = Switch,
+            CONVENTIONAL_CLASSB_DETECTOR_INPUT = Detector,
+            ADDRESSABLE_CONTACT_INPUT = Combo,
+            CONVENTIONAL_CLASSB_NOTIFICATION_OUTPUT = Notification,
+            CONVENTIONAL_BUILTIN_RELAY = Relay,
+            CONVENTIONAL_AUXPOWER_CONTROL = AuxPower,
+            INTELLIGENT_NAC = AddrNacModule,
+            INTELLIGENT_RELAY = AddrRelayModule,
+            CONVENTIONAL_CLASSA_CONTACT_INPUT = ClassASwitch,
+            CONVENTIONAL_CLASSA_DETECTOR_INPUT = ClassADetector,
+            CONVENTIONAL_CLASSA_NOTIFICATION_OUTPUT = ClassANotification,
+            DUCT_SUPERVISORY_DETECTOR = SupervisoryDetector,
+            LEDPOINT = AddrLedModule,
+            DUCT_DETECTOR_COFIRE = 14,
+            SBUS_SMOKE = 15,
+            DUCT_DETECTOR_2WIRE = 16
         }
 
         public enum ePulseDur : byte {
@@ -195,6 +246,10 @@ namespace BrasaNo {
             PulseDur250ms = 16,
 
             PulseDur100ms = 6,
+            // The v5 names (callers in 022, 027, 003): other spellings of the members above, or
+            // members the v5 screens add.
+            STEP_300_ES_SPM = 19,
+            STEP_1500_ES_SPM = 94
         }
 
         public enum eReceiver : byte {
@@ -231,6 +286,9 @@ namespace BrasaNo {
             RepFormatContactID = 2,
 
             RepFormatSia500 = 7,
+            // The v5 names (callers in 022, 027, 003): other spellings of the members above, or
+            // members the v5 screens add.
+            RF_SIAFSK = 3
         }
 
         public enum eSbusDeviceType : byte {
@@ -258,6 +316,42 @@ namespace BrasaNo {
             LedIo5865Device = 37,
 
             LedIo5880Device = 36,
+            // The v5 names (callers in 022, 027, 003): other spellings of the members above, or
+            // members the v5 screens add.
+            DS_7800 = 100,
+            DS_7800EX = 101,
+            DS_AUDIO_EXPANDER = 102,
+            DS_INPUT_CKT_EXPANDER = 103,
+            DS_INPUT_EXPANDER = 104,
+            DS_INPUT_GROUP = 105,
+            DS_MODBUS_READER = 106,
+            DS_OUTPUT_CKT_EXPANDER = 107,
+            DS_OUTPUT_EXPANDER = 108,
+            DS_PGX_7800_8_MODULE = 109,
+            DS_PGX_7800_EX_MODULE = 110,
+            DS_PGX_CAM_8_MODULE = 111,
+            DS_PGX_CAM_MODULE = 112,
+            DS_PGX_CAM_MODULE_2 = 113,
+            DS_PGX_CAM_MODULE_4 = 114,
+            DS_PRINTER = 115,
+            DS_SMART_KEYPAD = 116,
+            DUAL_VOICE_MODULE = 117,
+            DUAL_VOICE_MODULE_70V = 118,
+            SBUS_VIPRM = 119,
+            SCOC = 120,
+            SRCC = 121,
+            VOICE_AMP_50W = 122,
+            VOICE_MODULE = 123,
+            VOICE_MODULE_70V = 124,
+            eDevAndSbusVIP3Mod = 125,
+            eDevAndSbusVIP3Sens = 126,
+            eMODULE_COM05 = 127,
+            eMODULE_RVM = 128,
+            eMODULE_VCM = 129,
+            eRPU_P_BUS_600P_1R = 130,
+            eRPU_P_BUS_600P_1R_SD = 131,
+            eRPU_P_BUS_600P_1R_ST = 132,
+            eSbusDevicePanelStation = 133
         }
 
         public enum eSensitivity : byte {
@@ -283,6 +377,10 @@ namespace BrasaNo {
             CalibrationTimeSchedule = 2,
 
             FireTestTimeSchedule = 1,
+            // The v5 names (callers in 022, 027, 003): other spellings of the members above, or
+            // members the v5 screens add.
+            AUTOTEST_TIME = AutoTestReportSchedule,
+            SENSITIVITY_DAY_TIME = CalibrationTimeSchedule
         }
 
         public enum eToneSelection : byte {
@@ -302,6 +400,14 @@ namespace BrasaNo {
             VoiceMarchCode = 1,
 
             VoiceAnsi = 0,
+            // The v5 names (callers in 022, 027, 003): other spellings of the members above, or
+            // members the v5 screens add.
+            ANSI3300_2003 = 12,
+            Fire_EMS_1 = 13,
+            TONES_520_500_520_500 = 14,
+            TONES_520_650_520_650 = 15,
+            TONES_520_970_520_970 = 16,
+            NO_TONE = 255
         }
 
         /// <summary>
@@ -323,6 +429,18 @@ namespace BrasaNo {
             MaxHangupDelay = 1000,
 
             MinHangupDelay = 0,
+            // The v5 names (callers in 022, 027, 003): other spellings of the members above, or
+            // members the v5 screens add.
+            ACCLENMAX = AccountNumberLength,
+            computerAccessNumber = AccountNumberLength,
+            COMPCODELEN = ComputerAccessCodeLength,
+            computerAccessCode = ComputerAccessCodeLength,
+            PHNUMCHARLIMIT = PhoneNumberLength,
+            ComputerPhoneNumber = PhoneNumberLength,
+            MAXHUDELAYVALUE = MaxHangupDelay,
+            MINHUDELAYVALUE = MinHangupDelay,
+            MAXRDDELAYVALUE = MaxRedialDelay,
+            MINRDDELAYVALUE = MinRedialDelay
         }
 
         public enum eUserProfileOptions : byte {
@@ -390,6 +508,40 @@ namespace BrasaNo {
             UserOptSilenceFunction = 1,
 
             UserOptResetFunction = 0,
+            // The v5 names (callers in 022, 027, 003): other spellings of the members above, or
+            // members the v5 screens add.
+            eUPO_SystemReset = UserOptResetFunction,
+            eUPO_SystemSilence = UserOptSilenceFunction,
+            eUPO_EventAcknowledge = UserOptAckFunction,
+            eUPO_FireDrill = UserOptFireDrillFunction,
+            eUPO_SystemTests = UserOptSysTestsMenu,
+            eUPO_Pgm_FireDrill = UserOptSysTestsMenuFireDrill,
+            eUPO_Pgm_IndicatorTest = UserOptSysTestsMenuIndicatorTest,
+            eUPO_Pgm_WalkTestNoReport = UserOptSysTestsMenuWalktestNoRep,
+            eUPO_Pgm_WalkTestWithReport = UserOptSysTestsMenuWalktestWRep,
+            eUPO_Pgm_DialerTest = UserOptSysTestsMenuDialerTest,
+            eUPO_Pgm_ClearHistoryBuffer = UserOptSysTestsMenuClearHistBuf,
+            eUPO_PointFunctions = UserOptPtFuncMenu,
+            eUPO_Pgm_DisableEnablePoint = UserOptPtFuncMenuDisabEnabPt,
+            eUPO_Pgm_PointStatus = UserOptPtFuncMenuPtStatus,
+            eUPO_Pgm_SetSLCDeviceAddress = UserOptPtFuncMenuSetSlcDevAddr,
+            eUPO_Pgm_SLCDeviceLocator = UserOptPtFuncMenuSlcDevLocator,
+            eUPO_Pgm_SLCMultiDeviceLocator = UserOptPtFuncMenuSlcMultiLocator,
+            eUPO_Pgm_IOPointControl = UserOptPtFuncMenuIoPtCtrl,
+            eUPO_Pgm_EventHist = UserOptEventHistMenu,
+            eUPO_Pgm_SetTimeDate = UserOptSetTimeDateMenu,
+            eUPO_Pgm_NetworkDiagnostics = UserOptNetworkDiagnosticsMenu,
+            eUPO_Pgm_NetworkProgramming = UserOptNetworkProgrammingMenu,
+            eUPO_Pgm_PnlProgramming = UserOptPanelProgrammingMenu,
+            eUPO_Pgm_SystemInformation = UserOptSystemInfoMenu,
+            eUPO_Pgm_UploadDownload = UserOptUpDownloadMenu,
+            eUPO_Pgm_MultiSiteAccess = UserOptMultiSiteAccess,
+            eUPO_F1KeyAccess = UserOptF1KeyFunction,
+            eUPO_F2KeyAccess = UserOptF2KeyFunction,
+            eUPO_F3KeyAccess = UserOptF3KeyFunction,
+            eUPO_F4KeyAccess = UserOptF4KeyFunction,
+            eUPO_ECS_ControlRequest = 30,
+            eUPO_ECS_SuperUser = 31
         }
 
         public enum eWhichMessage : byte {
@@ -474,6 +626,68 @@ namespace BrasaNo {
             KeypadCardreaderDataType = 100,
 
             SystemDataType = 10,
+            // The v5 names (callers in 022, 027, 003): other spellings of the members above, or
+            // members the v5 screens add.
+            SYSTEMDATA = SystemDataType,
+            SystemData = SystemDataType,
+            FLASH_DATA_SYSTEM_DATA = SystemDataType,
+            FLASH_DATA_TIME_SCHEDULE = TimeScheduleDataType,
+            FLASH_DIALER_CONFIG = SkAlphaDialerConfigDataType,
+            PCACCOUNTINFO = PcAccountInfoDataType,
+            Ethernet = SkEthernetFlashDataType,
+            DT_NETWORK_MEMBER = SkAlphaNetworkFlashDataType,
+            ZONE = SkAlphaZoneDataType,
+            iOG = SkAlphaOpgDataType,
+            FHDR_OUTPUTPATTERN = CustomAudioPatternDataType,
+            AFP100_PANEL_HEADER = 6000,
+            ARGUMENT_INPUT = 6001,
+            AUDIODIGITALCONSTANT = 6002,
+            CCG_PANEL_HEADER = 6003,
+            COM_INPUT = 6004,
+            CONDITIONAL_INPUT = 6005,
+            COUNTDOWN_INPUT = 6006,
+            COUNT_UP_INPUT = 6007,
+            ECS_PANEL_HEADER = 6008,
+            EVENT_ZONE_RESTORAL = 6009,
+            FC_SYS_VOICE = 6010,
+            GLT_PANEL_HEADER = 6011,
+            MAN_PHAS_WALK = 6012,
+            MODULE_INPUT = 6013,
+            MSQ_PANEL_HEADER = 6014,
+            OPT_PANEL_HEADER = 6015,
+            PAS_TIMEOUT_SELECT = 6016,
+            RPM_PANEL_HEADER = 6017,
+            RPU_PANEL_HEADER = 6018,
+            RVM = 6019,
+            RVM_PANEL_HEADER = 6020,
+            SAS = 6021,
+            SBUS2_CONTROLLER = 6022,
+            SBUS330_CONTROLLER = 6023,
+            SBUS_CONTROLLER = 6024,
+            SILENCE_TIMEOUT = 6025,
+            SUPRL_PANEL_HEADER = 6026,
+            SYSTEM_INPUT = 6027,
+            VCM = 6028,
+            VCM_PANEL_HEADER = 6029,
+            VERIFY_PAS_TIMEOUT = 6030,
+            VIPECS_PANEL_HEADER = 6031,
+            VIPV3_PANEL_HEADER = 6032,
+            VoiceAmplifier = 6033,
+            WFT = 6034,
+            eDT_AnalogSensorReadings = 6035,
+            eDT_AnnunciatorSettings = 6036,
+            eDT_BattSettings = 6037,
+            eDT_CIEMiscSettings = 6038,
+            eDT_CabTSettings = 6039,
+            eDT_CircuitSettings = 6040,
+            eDT_DefInputSchedule = 6041,
+            eDT_DefInputSchedule_v3 = 6042,
+            eDT_DefOptionBits = 6043,
+            eDT_DefOutputGroup = 6044,
+            eDT_DefRelDriverCode = 6045,
+            eDT_LEDControlSettings = 6046,
+            eDT_ZoneRelDrivers = 6047,
+            flashPanel = 6048
         }
     }
 }

@@ -165,6 +165,8 @@ namespace BrasaNo
             table.Columns.Add("numberDescription", typeof(string));
             table.Columns.Add("typeDescription", typeof(string));
             table.Columns.Add("accFunctionDescription", typeof(string));
+            // The ECS event an ECS input point reports (v5).
+            table.Columns.Add("ECSEvtNumber", sampleByte.GetType());
 
             this.Tables.Add(table);
         }

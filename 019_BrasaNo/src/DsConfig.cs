@@ -39,7 +39,7 @@ namespace BrasaNo
         /// Initialize all the default
         /// tables.
         /// </summary>
-        private void CreateEmptyTables()
+        public void CreateEmptyTables()
         {
             // The flash header table is created first so tblFlashHdr is set before any writer
             // looks up headers by panel.

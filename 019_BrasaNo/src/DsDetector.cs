@@ -61,7 +61,27 @@ namespace BrasaNo
             NormalTroubleCode = 3,
             OpenCktTroubleCode = 2,
             CalTrbleTroubleCode = 1,
-            DisabledTroubleCode = 0
+            DisabledTroubleCode = 0,
+            // The v5 names (callers in 022, 027, 003): other spellings of the members above, or
+            // members the v5 screens add.
+            AlreadyStarted = 18,
+            CalibrateSucss = 19,
+            CalibrateTrouble = 20,
+            CalibrateWarn = 21,
+            CheckingBaseline = 22,
+            DelayCommand = 23,
+            DelayEnable = 24,
+            Delete = 25,
+            EnterCalibrateMode = 26,
+            ExitCalibrateMode = 27,
+            Identify = 28,
+            InCalibrateMod = 29,
+            PreModeStarting = 30,
+            ReadyForAdjust = 31,
+            ReadyForSer = 32,
+            RegularComm = 33,
+            StartCalibrate = 34,
+            WaitForSoftreset = 35
         };
         //---------------------------------------------------------------------------------------
         // convert numeric pt_func to description

@@ -18,7 +18,14 @@ namespace BrasaNo
             TroubleEvent,
             TestEvent,
             eEventFamilyEnd,
-            InternalEvent
+            InternalEvent,
+            // The v5 names (callers in 022, 027, 003): other spellings of the members above, or
+            // members the v5 screens add.
+            EVENT_TYPE_ALARM = AlarmEvent,
+            EVENT_TYPE_SUPERVISORY = SupervisoryEvent,
+            EVENT_TYPE_TROUBLE = TroubleEvent,
+            EVENT_TYPE_TEST = TestEvent,
+            EVENT_TYPE_LOCAL = InternalEvent
         }
         private string strExecptionError;
         // Create Table for Event History Log

@@ -50,7 +50,8 @@ namespace BrasaNo
                 Columns.Add("panelId", typeof(byte));
                 Columns.Add("messageId", typeof(int));
                 Columns.Add("supportedVersions", typeof(string));
-                Columns.Add("setBrandData", typeof(bool));
+                Columns.Add("setBrandData", typeof(string));
+                Columns.Add("admin1Password", typeof(string));
             }
 
             protected override Type GetRowType() => typeof(QItemRow);
@@ -68,6 +69,8 @@ namespace BrasaNo
             public void RemoveQItemRow(QItemRow row) => Rows.Remove(row);
 
             public QItemRow FindBytransId(int transId) => (QItemRow)Rows.Find(transId);
+
+            public System.Collections.IEnumerator GetEnumerator() => Rows.GetEnumerator();
         }
 
         public class QItemRow : DataRow
@@ -84,6 +87,12 @@ namespace BrasaNo
             public string accessNumber { get => this["accessNumber"] as string; set => this["accessNumber"] = value; }
             public string statusString { get => this["statusString"] as string; set => this["statusString"] = value; }
             public string computerCode { get => this["computerCode"] as string; set => this["computerCode"] = value; }
+            public string supportedVersions { get => this["supportedVersions"] as string; set => this["supportedVersions"] = value; }
+            public string setBrandData { get => this["setBrandData"] as string; set => this["setBrandData"] = value; }
+            public string admin1Password { get => this["admin1Password"] as string; set => this["admin1Password"] = value; }
+            /// <summary>The panel a voice message job reaches, as the queue views enter it.</summary>
+            public string panelId { get => this["panelId"].ToString(); set => this["panelId"] = Convert.ToByte(value); }
+            public string messageId { get => this["messageId"].ToString(); set => this["messageId"] = Convert.ToInt32(value); }
         }
 
         public class QSubItemDataTable : DataTable
@@ -102,6 +111,8 @@ namespace BrasaNo
             }
 
             protected override DataTable CreateInstance() => new QSubItemDataTable();
+
+            public System.Collections.IEnumerator GetEnumerator() => Rows.GetEnumerator();
         }
     }
 }

@@ -29,6 +29,8 @@ namespace BrasaNo
             DETECTOR_STATUS = 4,
             GET_TIME = 5,
             SET_TIME = 6,
+            UPLOAD_VOICE_MESSAGE = 7,
+            DOWNLOAD_VOICE_MESSAGE = 8,
 
             // The names the queue views use for the same operations (an upload reads the panel).
             UPLOADSETUP = UPLOAD_NETWORK,
@@ -42,7 +44,21 @@ namespace BrasaNo
             UPLOADTIME = GET_TIME,
             UPLOAD_CLOCK = GET_TIME,
             DOWNLOADTIME = SET_TIME,
-            DOWNLOAD_CLOCK = SET_TIME
+            DOWNLOAD_CLOCK = SET_TIME,
+            // The v5 names (callers in 022, 027, 003): other spellings of the members above, or
+            // members the v5 screens add.
+            CONFIGUPLOAD = UPLOAD_NETWORK,
+            UPLOAD_ACCOUNT = UPLOAD_NETWORK,
+            CONFIGDOWNLOAD = DOWNLOAD_NETWORK,
+            DOWNLOAD_ACCOUNT = DOWNLOAD_NETWORK,
+            DOWNLOAD = EVENT_HISTORY,
+            DOWNLOADDETECTORSTATUS = DETECTOR_STATUS,
+            UPLOAD_DETECTOR = DETECTOR_STATUS,
+            CLOCKUPLOAD = GET_TIME,
+            UPLOAD_TIME = GET_TIME,
+            CLOCKDOWNLOAD = SET_TIME,
+            DOWNLOAD_TIME = SET_TIME,
+            DIFFVALUE = 0
         }
 
         public enum ENUM_CALLTYPE
@@ -146,7 +162,7 @@ namespace BrasaNo
             for (int i = 0; i < c; i++)
             {
                 CyneNor.ISKQueueItem skqueue = mideMex.m_iskqueue[((UInt32)i)];
-                if (skqueue.Status == CyneNor.EnumStatus.ENUM_SK_STATUS_INPROCESS)
+                if (skqueue.Status == CyneNor.EnumStatus.PROCESSING)
                 {
                     theSB.Length = 0;
                     Guid guid = skqueue.theGUID;
@@ -188,7 +204,7 @@ namespace BrasaNo
             for (int i = 0; i < c; i++)
             {
                 CyneNor.ISKQueueItem skqueue = mideMex.m_iskqueue[((UInt32)i)];
-                if (skqueue.Status == CyneNor.EnumStatus.ENUM_SK_STATUS_INPROCESS)
+                if (skqueue.Status == CyneNor.EnumStatus.PROCESSING)
                 {
                     theSB.Length = 0;
                     Guid guid = skqueue.theGUID;
@@ -339,7 +355,7 @@ namespace BrasaNo
                             theRow = masterTable.Rows.Find(transactionID);
                             // A status other than COMPLETE is handled by the catch block: status
                             // is recorded and the queue is cancelled or passed on.
-                            if (iskqueueitem.Status != CyneNor.EnumStatus.ENUM_SK_STATUS_COMPLETE)
+                            if (iskqueueitem.Status != CyneNor.EnumStatus.COMPLETE)
                             {
                                 throw new Exception("Queue item not complete!");
                             }
@@ -354,10 +370,10 @@ namespace BrasaNo
 
                             CyneNor.EnumTransactionType eSTransID;
 
-                            eSTransID = CyneNor.EnumTransactionType.ENUM_SK_DOWNLOADFLASH;
+                            eSTransID = CyneNor.EnumTransactionType.TT_UPLOAD_PANELID;
                             switch (iskqueueitem.TransactionType)
                             {
-                                case CyneNor.EnumTransactionType.ENUM_SK_UPLOADFLASH:   // 13
+                                case CyneNor.EnumTransactionType.TT_NETWORK_DEFINITION:   // 13
                                     dsConfig = new DsConfig();
                                     theStream = mideMex.GetStream(iskqueueitem);
                              
@@ -382,13 +398,13 @@ namespace BrasaNo
                                     switch (eOPERATIONTYPE)
                                     {
                                         case SkPanel.ENUM_OPERATIONTYPE.UPLOAD_NETWORK:   // upload network
-                                            eSTransID = CyneNor.EnumTransactionType.ENUM_SK_DOWNLOADFLASH;
+                                            eSTransID = CyneNor.EnumTransactionType.TT_UPLOAD_PANELID;
                                             break;
                                         case SkPanel.ENUM_OPERATIONTYPE.EVENT_HISTORY:    // event history
                                             // For Event History operation, create a new dataset
                                             // containing network member and site data for
                                             // the remaining download operations in the flow.
-                                            eSTransID = CyneNor.EnumTransactionType.ENUM_SK_DOWNLOADHISTORY;
+                                            eSTransID = CyneNor.EnumTransactionType.TT_EVENT_HISTORY_PANELID;
                                             
                                             // The previous history dataset is disposed before
                                             // being replaced for this transaction.
@@ -409,7 +425,7 @@ namespace BrasaNo
                                             // For Detector Status operation, create a new dataset
                                             // containing network member, site and computer data for
                                             // the remaining download operations in the flow.
-                                            eSTransID = CyneNor.EnumTransactionType.ENUM_SK_DOWNLOADSTATUS;
+                                            eSTransID = CyneNor.EnumTransactionType.TT_DETECTORSTATUS_PANELID;
 
                                             if (dsDetector != null)
                                                 dsDetector.Dispose();
@@ -438,7 +454,7 @@ namespace BrasaNo
                                         irow["transId"] = Convert.ToInt32(theRow["transId"]);
                                         irow["transType"] = eSTransID;
                                         irow["panelId"] = Convert.ToInt32(memberRow["panelId"]);
-                                        irow["status"] = Convert.ToUInt32(CyneNor.EnumStatus.ENUM_SK_STATUS_QUEUED);
+                                        irow["status"] = Convert.ToUInt32(CyneNor.EnumStatus.WAITING);
 
                                         //Add the the sub item row to the table.
                                         iQSubItemRows.Rows.Add(irow);
@@ -451,7 +467,7 @@ namespace BrasaNo
 
                                 // Reads into the dsConfig built by the earlier UPLOADFLASH step,
                                 // so that step must have run on this instance first.
-                                case CyneNor.EnumTransactionType.ENUM_SK_DOWNLOADFLASH:     // 14 - completed
+                                case CyneNor.EnumTransactionType.TT_UPLOAD_PANELID:     // 14 - completed
                                     theStream = mideMex.GetStream(iskqueueitem);
                                     if (theStream.Length == 0)
                                     {
@@ -461,18 +477,18 @@ namespace BrasaNo
                                     {
                                         // Status is set before throwing so the catch block copies
                                         // PANEL_ERROR to the QItem and QSubItem rows.
-                                        iskqueueitem.Status = CyneNor.EnumStatus.ENUM_SK_STATUS_PANEL_ERROR;
+                                        iskqueueitem.Status = CyneNor.EnumStatus.SOME_ERROR;
                                         throw new Exception("Read flash stream error!");
                                     }
                                     // Submit next queued item to the queue
                                     SubmitItem2Queue(transactionID);
                                     break;
 
-                                case CyneNor.EnumTransactionType.ENUM_SK_BURNFLASH:         // 15 - none
+                                case CyneNor.EnumTransactionType.TT_DOWNLOAD_PANELID:         // 15 - none
                                     SubmitItem2Queue(transactionID);
                                     break;
    
-                                case CyneNor.EnumTransactionType.ENUM_SK_DOWNLOADHISTORY:   // 16 - event history
+                                case CyneNor.EnumTransactionType.TT_EVENT_HISTORY_PANELID:   // 16 - event history
                                     theStream = mideMex.GetStream(iskqueueitem);
                                     if (theStream.Length == 0)
                                     {
@@ -484,7 +500,7 @@ namespace BrasaNo
                                     SubmitItem2Queue(transactionID);
                                     break;
 
-                                case CyneNor.EnumTransactionType.ENUM_SK_DOWNLOADSTATUS:    // 17 - detector status
+                                case CyneNor.EnumTransactionType.TT_DETECTORSTATUS_PANELID:    // 17 - detector status
                                     theStream = mideMex.GetStream(iskqueueitem);
                                     if (theStream.Length == 0)
                                     {
@@ -499,7 +515,7 @@ namespace BrasaNo
                                 // The network definition was accepted. Each member now gets a
                                 // BURNFLASH step, which is written from dsConfig when it is
                                 // submitted.
-                                case CyneNor.EnumTransactionType.ENUM_SK_UPBURNFLASH:       // 18
+                                case CyneNor.EnumTransactionType.TT_NETWORK_DEFINITION_DOWNLOAD:       // 18
                                     for (int i = 0; i < dsConfig.Tables["NetworkMember"].Rows.Count; i++)
                                     {
                                         memberRow = dsConfig.Tables["NetworkMember"].Rows[i];
@@ -507,8 +523,8 @@ namespace BrasaNo
                                         // Add a row for the download panel flash to the master table.
                                         irow = iQSubItemRows.NewRow();
                                         irow["transId"] = theRow["transId"];
-                                        irow["transType"] = CyneNor.EnumTransactionType.ENUM_SK_BURNFLASH;
-                                        irow["status"] = CyneNor.EnumStatus.ENUM_SK_STATUS_QUEUED;
+                                        irow["transType"] = CyneNor.EnumTransactionType.TT_DOWNLOAD_PANELID;
+                                        irow["status"] = CyneNor.EnumStatus.WAITING;
                                         irow["panelId"] = memberRow["panelId"];
                                         irow["bytesRx"] = Convert.ToInt32(0);
                                         irow["bytesTx"] = Convert.ToInt32(0);
@@ -516,6 +532,18 @@ namespace BrasaNo
                                         iQSubItemRows.Rows.Add(irow);
                                     }
                                     // Submit next queued item to the queue
+                                    SubmitItem2Queue(transactionID);
+                                    break;
+
+                                // The message read from the panel is kept for WriteVoiceMessage.
+                                case CyneNor.EnumTransactionType.TT_UPLOAD_SPECIFIC_VOICE_MESSAGE_ID:
+                                    theStream = mideMex.GetStream(iskqueueitem);
+                                    voiceMessage = new byte[theStream.Length];
+                                    theStream.Read(voiceMessage, 0, voiceMessage.Length);
+                                    SubmitItem2Queue(transactionID);
+                                    break;
+
+                                case CyneNor.EnumTransactionType.TT_DOWNLOAD_SPECIFIC_VOICE_MESSAGE_ID:
                                     SubmitItem2Queue(transactionID);
                                     break;
                             }
@@ -541,7 +569,7 @@ namespace BrasaNo
                     // Status values must fit in a byte. A larger value throws OverflowException,
                     // which the catch block handles.
                     rowStatus = Convert.ToByte(irow["status"]);
-                    if (Convert.ToUInt32(CyneNor.EnumStatus.ENUM_SK_STATUS_QUEUED) == rowStatus)
+                    if (Convert.ToUInt32(CyneNor.EnumStatus.WAITING) == rowStatus)
                     {
                         opComplete = false;
                         break;
@@ -591,7 +619,7 @@ namespace BrasaNo
                     // On a communication error the queue and session are left as they are. For
                     // other errors, every QUEUED item that is not wait-for-call is cancelled and
                     // the session is closed.
-                    if (iskqueueitem.Status != CyneNor.EnumStatus.ENUM_SK_STATUS_COMMERROR)
+                    if (iskqueueitem.Status != CyneNor.EnumStatus.MODEM_ERROR)
                     {
                         KillQItems();
                         mideMex.CloseSession();
@@ -645,11 +673,11 @@ namespace BrasaNo
                 {
                     irow = theRows[i];
                     uint rowStatus = Convert.ToByte(irow["status"]);
-                    if (Convert.ToUInt32(CyneNor.EnumStatus.ENUM_SK_STATUS_QUEUED) == rowStatus)
+                    if (Convert.ToUInt32(CyneNor.EnumStatus.WAITING) == rowStatus)
                     {
                         uint rowCallType = Convert.ToByte(irow["callType"]);
-                        if (Convert.ToUInt32(CyneNor.EnumCallType.ENUM_SK_CALLTYPE_ONCE) == rowCallType ||
-                            Convert.ToUInt32(CyneNor.EnumCallType.ENUM_SK_CALLTYPE_WAIT_FOR_CALL) == rowCallType)
+                        if (Convert.ToUInt32(CyneNor.EnumCallType.ONCE) == rowCallType ||
+                            Convert.ToUInt32(CyneNor.EnumCallType.WAITFORCALL) == rowCallType)
                         {
                             nextQueuedTransactionID = Convert.ToInt32(irow["transID"]);
                             break;
@@ -751,7 +779,7 @@ namespace BrasaNo
                 {
                     subTableRow = markedRows[i];
                     uint u = Convert.ToByte(subTableRow["status"]);
-                    if (Convert.ToUInt32(CyneNor.EnumStatus.ENUM_SK_STATUS_QUEUED) == u)
+                    if (Convert.ToUInt32(CyneNor.EnumStatus.WAITING) == u)
                     {
                         break;
                     }
@@ -766,7 +794,7 @@ namespace BrasaNo
                     if (j >= 0)
                     {
                         iskqueueitem = mideMex.m_iskqueue[((UInt32)j)];
-                        if (iskqueueitem.CallType == CyneNor.EnumCallType.ENUM_SK_CALLTYPE_WAIT_FOR_CALL)
+                        if (iskqueueitem.CallType == CyneNor.EnumCallType.WAITFORCALL)
                         {
                             mideMex.m_iskqueue.Remove(j);
                         }
@@ -804,7 +832,7 @@ namespace BrasaNo
                         iskqueueitem.PanelID = Convert.ToByte(subTableRow["panelId"]);
                         iskqueueitem.SetClockOffset = 0;
                         iskqueueitem.FileName = "";
-                        iskqueueitem.Status = CyneNor.EnumStatus.ENUM_SK_STATUS_QUEUED;
+                        iskqueueitem.Status = CyneNor.EnumStatus.WAITING;
 
                         // This local hides the field of the same name. Null means no configuration
                         // has been read or loaded yet.
@@ -843,7 +871,7 @@ namespace BrasaNo
                             // are queued without any.
                             switch (transType)
                             {
-                                case CyneNor.EnumTransactionType.ENUM_SK_BURNFLASH:
+                                case CyneNor.EnumTransactionType.TT_DOWNLOAD_PANELID:
                                     eStream = null;
                                     theStream = mideMex.GetEmptyConfigurationStream(eStream);
                                     if (dsConfig.WriteFlash(theStream, iskqueueitem.PanelID))
@@ -854,7 +882,7 @@ namespace BrasaNo
                                         iskqueueitem.PutDownloadData(mideMex.m_iStream);
                                     }
                                     break;
-                                case CyneNor.EnumTransactionType.ENUM_SK_UPBURNFLASH:
+                                case CyneNor.EnumTransactionType.TT_NETWORK_DEFINITION_DOWNLOAD:
                                     eStream = null;
                                     theStream = mideMex.GetEmptyConfigurationStream(eStream);
                                     if (dsConfig.WriteFlash(theStream, iskqueueitem.PanelID))
@@ -864,6 +892,15 @@ namespace BrasaNo
                                     }
                                     break;
                             }
+                        }
+                        // The voice message goes out as the file named in the job.
+                        if (iskqueueitem.TransactionType == CyneNor.EnumTransactionType.TT_DOWNLOAD_SPECIFIC_VOICE_MESSAGE_ID)
+                        {
+                            byte[] message = File.ReadAllBytes(masterQueueRow["fileName"].ToString());
+                            theStream = mideMex.GetEmptyConfigurationStream(null);
+                            theStream.Write(message, 0, message.Length);
+                            theStream.Position = 0;
+                            iskqueueitem.WriteVoiceMessageToPanel(mideMex.m_iStream);
                         }
                     }
                 }
@@ -918,7 +955,7 @@ namespace BrasaNo
                         subTableRow = subTable.NewRow();
                         subTableRow["transId"] = masterTableRow["transId"];
                         subTableRow["transType"] =
-                            CyneNor.EnumTransactionType.ENUM_SK_UPLOADFLASH;
+                            CyneNor.EnumTransactionType.TT_NETWORK_DEFINITION;
                         // The row takes the QItem status, and SubmitItem2Queue only sends rows
                         // whose status is QUEUED.
                         subTableRow["status"] = masterTableRow["status"];
@@ -942,7 +979,7 @@ namespace BrasaNo
                         subTableRow["transId"] = masterTableRow["transId"];
 
                         subTableRow["transType"] =
-                            CyneNor.EnumTransactionType.ENUM_SK_UPBURNFLASH;
+                            CyneNor.EnumTransactionType.TT_NETWORK_DEFINITION_DOWNLOAD;
                         subTableRow["status"] = masterTableRow["status"];
                         subTableRow["panelId"] = Convert.ToUInt32(0);
                         subTableRow["bytesRx"] = Convert.ToInt32(0);
@@ -957,7 +994,7 @@ namespace BrasaNo
                         subTableRow["transId"] = masterTableRow["transId"];
 
                         subTableRow["transType"] =
-                            CyneNor.EnumTransactionType.ENUM_SK_UPLOADFLASH;
+                            CyneNor.EnumTransactionType.TT_NETWORK_DEFINITION;
                         subTableRow["status"] = masterTableRow["status"];
                         subTableRow["panelId"] = Convert.ToUInt32(0);
                         subTableRow["bytesRx"] = Convert.ToInt32(0);
@@ -973,7 +1010,7 @@ namespace BrasaNo
                         subTableRow["transId"] = masterTableRow["transId"];
 
                         subTableRow["transType"] =
-                            CyneNor.EnumTransactionType.ENUM_SK_UPLOADFLASH;
+                            CyneNor.EnumTransactionType.TT_NETWORK_DEFINITION;
                         subTableRow["status"] = masterTableRow["status"];
                         subTableRow["panelId"] = Convert.ToUInt32(0);
                         subTableRow["bytesRx"] = Convert.ToInt32(0);
@@ -990,7 +1027,7 @@ namespace BrasaNo
                         subTableRow["transId"] = masterTableRow["transId"];
 
                         subTableRow["transType"] =
-                            CyneNor.EnumTransactionType.ENUM_SK_GETPANELTIME;  // 7
+                            CyneNor.EnumTransactionType.TT_GETTIME;  // 7
 
                         subTableRow["status"] = masterTableRow["status"];
                         subTableRow["panelId"] = Convert.ToUInt32(0);
@@ -1006,9 +1043,27 @@ namespace BrasaNo
                         subTableRow = subTable.NewRow();
                         subTableRow["transId"] = masterTableRow["transId"];
                         subTableRow["transType"] =
-                            CyneNor.EnumTransactionType.ENUM_SK_SETPANELTIME;   // 8
+                            CyneNor.EnumTransactionType.TT_SETTIME;   // 8
                         subTableRow["status"] = masterTableRow["status"];
                         subTableRow["panelId"] = Convert.ToUInt32(0);
+                        subTableRow["bytesRx"] = Convert.ToInt32(0);
+                        subTableRow["bytesTx"] = Convert.ToInt32(0);
+
+                        subTable.Rows.Add(subTableRow);
+
+                        SubmitItem2Queue(transId);
+                        break;
+                    // UPLOAD_VOICE_MESSAGE writes the message file to the panel given in the row;
+                    // DOWNLOAD_VOICE_MESSAGE reads it from that panel, for WriteVoiceMessage.
+                    case (int)ENUM_OPERATIONTYPE.UPLOAD_VOICE_MESSAGE:
+                    case (int)ENUM_OPERATIONTYPE.DOWNLOAD_VOICE_MESSAGE:
+                        subTableRow = subTable.NewRow();
+                        subTableRow["transId"] = masterTableRow["transId"];
+                        subTableRow["transType"] = operationType == (int)ENUM_OPERATIONTYPE.UPLOAD_VOICE_MESSAGE
+                            ? CyneNor.EnumTransactionType.TT_DOWNLOAD_SPECIFIC_VOICE_MESSAGE_ID
+                            : CyneNor.EnumTransactionType.TT_UPLOAD_SPECIFIC_VOICE_MESSAGE_ID;
+                        subTableRow["status"] = masterTableRow["status"];
+                        subTableRow["panelId"] = Convert.ToUInt32(masterTableRow["panelId"]);
                         subTableRow["bytesRx"] = Convert.ToInt32(0);
                         subTableRow["bytesTx"] = Convert.ToInt32(0);
 
@@ -1046,12 +1101,12 @@ namespace BrasaNo
                     CyneNor.ISKQueueItem iskqueueitem =
                         mideMex.m_iskqueue[(UInt32)i];
 
-                    if (iskqueueitem.Status == CyneNor.EnumStatus.ENUM_SK_STATUS_QUEUED
+                    if (iskqueueitem.Status == CyneNor.EnumStatus.WAITING
                         && iskqueueitem.CallType !=
-                        CyneNor.EnumCallType.ENUM_SK_CALLTYPE_WAIT_FOR_CALL)
+                        CyneNor.EnumCallType.WAITFORCALL)
                     {
                         System.Console.WriteLine("i = {0}", i);
-                        iskqueueitem.Status = CyneNor.EnumStatus.ENUM_SK_STATUS_CANCELED;
+                        iskqueueitem.Status = CyneNor.EnumStatus.USER_ABORTED;
                     }
                 }
                 cnt = mideMex.m_iskqueue.Count;
@@ -1148,8 +1203,8 @@ namespace BrasaNo
                     // Both conditions must hold: the account must match and the status must be
                     // QUEUED or INPROCESS.
                     if (iskqueueitem.AccountNumber == strAccountNum)
-                    if (iskqueueitem.Status == CyneNor.EnumStatus.ENUM_SK_STATUS_QUEUED ||
-                        iskqueueitem.Status == CyneNor.EnumStatus.ENUM_SK_STATUS_INPROCESS)
+                    if (iskqueueitem.Status == CyneNor.EnumStatus.WAITING ||
+                        iskqueueitem.Status == CyneNor.EnumStatus.PROCESSING)
                   
                     {
                         j = i;
@@ -1189,10 +1244,10 @@ namespace BrasaNo
                 {
                     masterTableRow = masterTable.Rows[i];
                     uint u = Convert.ToByte(masterTableRow["status"]);
-                    if (Convert.ToUInt32(CyneNor.EnumStatus.ENUM_SK_STATUS_QUEUED) == u)
+                    if (Convert.ToUInt32(CyneNor.EnumStatus.WAITING) == u)
                     {
                         u = Convert.ToByte(masterTableRow["callType"]);
-                        if (Convert.ToUInt32(CyneNor.EnumCallType.ENUM_SK_CALLTYPE_WAIT_FOR_CALL) == u)
+                        if (Convert.ToUInt32(CyneNor.EnumCallType.WAITFORCALL) == u)
                         {
                             int k = FindWaitingQItem(masterTableRow["accountNum"].ToString());
                             if (k >= 0)
@@ -1259,7 +1314,7 @@ namespace BrasaNo
                 {
                     theRow = rows[i];
                     u = Convert.ToByte(theRow["status"]);
-                    if (Convert.ToUInt32(CyneNor.EnumStatus.ENUM_SK_STATUS_COMPLETE) != u)
+                    if (Convert.ToUInt32(CyneNor.EnumStatus.COMPLETE) != u)
                     {
                         theRow["status"] = skcoStatus;
                         RemoveQItems(theRow["qItemGuid"].ToString());

@@ -1,6 +1,6 @@
 // Stand-in for a panel (a device) that the panel-communication server (SKCOLib, a driver) reaches.
 // It is no model of a real panel: it keeps, in a folder, what was downloaded to it and returns it on
-// upload. The folder is set by the appSettings key "SKCOLib.PanelFolder" or the environment
+// upload, framed as a panel sends its data. The folder is set by the appSettings key "SKCOLib.PanelFolder" or the environment
 // variable SKCOLIB_PANEL_FOLDER; by default it is "SKCOLib" under the user's temp folder.
 // There is no COM on this machine; this file is compiled into CyneNor (see 006_CyneNor/CyneNor.csproj).
 using System;
@@ -91,17 +91,17 @@ namespace SKCOLib
                 case EnumTransactionType.TT_UPLOAD:
                 case EnumTransactionType.TT_UPLOAD_PANELID:
                 case EnumTransactionType.TT_AUTO_UPLOAD:
-                    return Send(item, "config" + id + ".bin", EnumStatus.NO_OPERATION, info, transfer);
+                    return Send(item, "config" + id + ".bin", EnumStatus.NO_OPERATION, info, transfer, id == 0);
                 case EnumTransactionType.TT_NETWORK_DEFINITION:
-                    return Send(item, "network.bin", EnumStatus.NO_OPERATION, info, transfer);
+                    return Send(item, "network.bin", EnumStatus.NO_OPERATION, info, transfer, id == 0);
                 case EnumTransactionType.TT_UPLOAD_SPECIFIC_VOICE_MESSAGE_ID:
-                    return Send(item, "voice" + id + ".bin", EnumStatus.NO_OPERATION, info, transfer);
+                    return Send(item, "voice" + id + ".bin", EnumStatus.NO_OPERATION, info, transfer, null);
                 case EnumTransactionType.TT_EVENT_HISTORY:
                 case EnumTransactionType.TT_EVENT_HISTORY_PANELID:
-                    return Send(item, "history" + id + ".bin", EnumStatus.NO_OPERATION, info, transfer);
+                    return Send(item, "history" + id + ".bin", EnumStatus.NO_OPERATION, info, transfer, true);
                 case EnumTransactionType.TT_DETECTORSTATUS:
                 case EnumTransactionType.TT_DETECTORSTATUS_PANELID:
-                    return Send(item, "detector" + id + ".bin", EnumStatus.NO_DETECTOR_STATUS, info, transfer);
+                    return Send(item, "detector" + id + ".bin", EnumStatus.NO_DETECTOR_STATUS, info, transfer, true);
                 case EnumTransactionType.TT_GETTIME:
                     item.Detail = "Panel time " + PanelTime(info).ToString("G");
                     return EnumStatus.COMPLETE;
@@ -140,12 +140,21 @@ namespace SKCOLib
             return EnumStatus.COMPLETE;
         }
 
-        private EnumStatus Send(SKQueueItem item, string file, EnumStatus missing, Dictionary<string, string> info, Func<byte[], bool, bool> transfer)
+        /// <summary>
+        /// Sends what the panel keeps in file. Data is sent framed, as the readers of an upload
+        /// take it: a 2-byte message id (the transaction type), the Int32 offset of the data from
+        /// the start, then the data; with pad set, one byte (the panel id) stands before the data
+        /// (the panel 0 configuration, event history and detector status). A null pad sends the
+        /// bytes as they were kept.
+        /// </summary>
+        private EnumStatus Send(SKQueueItem item, string file, EnumStatus missing, Dictionary<string, string> info, Func<byte[], bool, bool> transfer, bool? pad)
         {
             string path = Path.Combine(folder, file);
             if (!File.Exists(path))
                 return missing;
             byte[] data = File.ReadAllBytes(path);
+            if (pad != null)
+                data = Frame((ushort)item.TransactionType, pad.Value ? new[] { item.PanelID } : new byte[0], data);
             if (!transfer(data, false))
                 return EnumStatus.USER_ABORTED;
             item.Uploaded = data;
@@ -157,6 +166,19 @@ namespace SKCOLib
             item.SoftwareVersion = info.TryGetValue("PanelSoftwareVersion", out string version) ? version : "";
             item.Brand = info.TryGetValue("BrandDetails", out string brand) ? brand : "";
             return EnumStatus.COMPLETE;
+        }
+
+        private static byte[] Frame(ushort messageId, byte[] pad, byte[] data)
+        {
+            const int offset = sizeof(ushort) + sizeof(int);
+            var framed = new MemoryStream();
+            var writer = new BinaryWriter(framed);
+            writer.Write(messageId);
+            writer.Write(offset);
+            writer.Write(pad);
+            writer.Write(data);
+            writer.Flush();
+            return framed.ToArray();
         }
 
         /// <summary>The panel's own settings, one "name=value" a line.</summary>

@@ -1,178 +1,129 @@
 using System;
-using System.Collections.Concurrent;
+using System.Data;
 using System.IO;
-using System.Runtime.InteropServices;
 using System.Threading;
+using BrasaNo;
 using CyneNor;
 using Xunit;
-using ComTypes = System.Runtime.InteropServices.ComTypes;
 
 namespace CyneNor.Tests
 {
     /// <summary>
-    /// The queue as the panel wrapper (019 MideMex.cs, with SkPanel.SubmitItem2Queue) drives it:
-    /// the same calls, in the same order.
+    /// The queue as the queue views drive it: a job row in SkPanel.dsQ, SkPanel.Submit, then
+    /// SkPanel and MideMex run the steps against the stand-in server and panel.
     /// </summary>
     public class QueueTests : IDisposable
     {
         private static readonly TimeSpan Limit = TimeSpan.FromSeconds(30);
         private readonly string folder = Path.Combine(Path.GetTempPath(), "CyneNor.Tests", Guid.NewGuid().ToString("N"));
+        private readonly SkPanel panel = new SkPanel(0);
+        private readonly ManualResetEventSlim ended = new ManualResetEventSlim();
 
         public QueueTests()
         {
+            Directory.CreateDirectory(folder);
             Environment.SetEnvironmentVariable("SKCOLIB_PANEL_FOLDER", folder);
+            panel.OnOperationComplete += item => ended.Set();
+            panel.OnOperationFailed += item => ended.Set();
         }
 
         public void Dispose()
         {
-            if (Directory.Exists(folder))
-                Directory.Delete(folder, true);
+            panel.Dispose();
+            Directory.Delete(folder, true);
         }
 
-        /// <summary>The fields and event relays of MideMex, reporting the closed items.</summary>
-        private class Client
+        /// <summary>Adds the job row as the queue view does and submits it; waits for its end.</summary>
+        private DsQueue.QItemRow Run(string account, SkPanel.ENUM_OPERATIONTYPE operation, string fileName, string panelId = "0")
         {
-            public ISKQueue m_iskqueue = new SKQueue();
-            public IStream m_iStream;
-            public _ISKQueueEvents_Event iskqueueevents;
-            public ISKCommunications iskco = new SKCommunications();
-            public ValueType lastGuidChanged = new Guid();
-            public readonly BlockingCollection<SKQueueItem> Closed = new BlockingCollection<SKQueueItem>();
-            public readonly ManualResetEventSlim Transferring = new ManualResetEventSlim();
-
-            public Client()
-            {
-                iskqueueevents = (_ISKQueueEvents_Event)m_iskqueue;
-                iskqueueevents.QueueItemChanged += Queue_QueueItemChanged;
-                iskqueueevents.QueueItemClosed += Queue_QueueItemClosed;
-                iskqueueevents.UpdatePercentComplete += percent => Transferring.Set();
-            }
-
-            private void Queue_QueueItemChanged(SKQueueItem iSKQueueItem)
-            {
-                lastGuidChanged = (ValueType)iSKQueueItem.theGUID;
-            }
-
-            private void Queue_QueueItemClosed(byte PanelID)
-            {
-                for (int i = 0; i < m_iskqueue.Count; i++)
-                {
-                    SKQueueItem qitem = m_iskqueue[(uint)i];
-                    if (qitem.PanelID == PanelID && qitem.theGUID.Equals(lastGuidChanged))
-                    {
-                        Closed.Add(qitem);
-                        break;
-                    }
-                }
-            }
-
-            /// <summary>SkPanel.SubmitItem2Queue: a new item, set up, with its data to send.</summary>
-            public ISKQueueItem Submit(EnumTransactionType type, string account, byte[] download)
-            {
-                ISKQueueItem iskqueueitem = m_iskqueue.AddNew();
-                DateTime transactionTime = iskqueueitem.CallTime;
-                Guid guid = iskqueueitem.theGUID;
-                iskqueueitem.TransactionType = type;
-                iskqueueitem.CallType = EnumCallType.ONCE;
-                iskqueueitem.AccountNumber = account;
-                iskqueueitem.ComputerCode = (int)Convert.ToUInt32("1" + "1234");
-                iskqueueitem.PhoneNumber = "5550100";
-                iskqueueitem.PanelID = 1;
-                iskqueueitem.SetClockOffset = 0;
-                iskqueueitem.FileName = "";
-                iskqueueitem.Status = EnumStatus.WAITING;
-                iskqueueitem.ModelNumber = "6820";
-                iskqueueitem.FlashVersion = 6;
-                if (download != null)
-                {
-                    m_iStream = null;
-                    m_iskqueue.GetEmptyIStream(ref m_iStream);
-                    var stream = (ComTypes.IStream)m_iStream;
-                    stream.Write(download, download.Length, IntPtr.Zero);
-                    stream.Seek(0, 0, IntPtr.Zero);
-                    iskqueueitem.PutDownloadData(m_iStream);
-                }
-                return iskqueueitem;
-            }
-
-            public SKQueueItem WaitClosed()
-            {
-                Assert.True(Closed.TryTake(out SKQueueItem item, Limit), "the queue item did not close in time");
-                return item;
-            }
-
-            /// <summary>MideMex.GetStream, read as CComStream reads it.</summary>
-            public byte[] GetStream(ISKQueueItem iskqueueitem)
-            {
-                IStream iStream = null;
-                iskqueueitem.GetUploadedData(ref iStream);
-                var stream = (ComTypes.IStream)iStream;
-                stream.Stat(out ComTypes.STATSTG stat, 1);
-                var bytes = new byte[stat.cbSize];
-                IntPtr read = Marshal.AllocCoTaskMem(4);
-                try
-                {
-                    stream.Read(bytes, bytes.Length, read);
-                    Assert.Equal(bytes.Length, Marshal.ReadInt32(read));
-                }
-                finally
-                {
-                    Marshal.FreeCoTaskMem(read);
-                }
-                return bytes;
-            }
+            DsQueue.QItemDataTable dt = panel.dsQ.QItem;
+            DsQueue.QItemRow row = dt.NewQItemRow();
+            row.accountNum = account;
+            row.operationType = (byte)operation;
+            row.callType = (byte)EnumCallType.ONCE;
+            row.status = (byte)EnumStatus.WAITING;
+            row.computerCode = "1234";
+            row.accessNumber = "5550100";
+            row.fileName = fileName;
+            row.panelId = panelId;
+            dt.AddQItemRow(row);
+            ended.Reset();
+            panel.Submit(row.transId);
+            Assert.True(ended.Wait(Limit), "the job did not end in time");
+            return row;
         }
 
-        private static byte[] Configuration(int length)
+        private static byte[] Image(DsConfig ds, int panelId)
         {
-            var bytes = new byte[length];
-            new Random(length).NextBytes(bytes);
-            return bytes;
+            MemoryStream image = new MemoryStream();
+            Assert.True(ds.WriteFlash(image, panelId));
+            return image.ToArray();
         }
 
         [Fact]
-        public void DownloadThenUploadReturnsTheSameConfiguration()
+        public void DownloadThenUploadReadsTheSameConfigurationBack()
         {
-            var client = new Client();
-            byte[] configuration = Configuration(3000);
+            DsConfig ds = new DsConfig();
+            ds.NewNetwork();
+            Assert.Equal(0, ds.AddPanel(2, 1));
+            Assert.Equal(2, ds.AddZone(2, 5, 2));
+            ds.Tables["Zone"].Select("SKId = " + ds.FindZoneSKID(2) + " AND number = 5")[0]["name"] = "Lobby";
+            string file = Path.Combine(folder, "network.xml");
+            ds.WriteXml(file);
 
-            ISKQueueItem download = client.Submit(EnumTransactionType.TT_DOWNLOAD_PANELID, "1001", configuration);
-            SKQueueItem closed = client.WaitClosed();
-            Assert.Equal(download.theGUID, closed.theGUID);
-            Assert.Equal(EnumStatus.COMPLETE, closed.Status);
+            Assert.Equal((byte)EnumStatus.COMPLETE, Run("1001", SkPanel.ENUM_OPERATIONTYPE.DOWNLOAD_NETWORK, file).status);
+            Assert.Equal((byte)EnumStatus.COMPLETE, Run("1001", SkPanel.ENUM_OPERATIONTYPE.UPLOAD_NETWORK, null).status);
 
-            ISKQueueItem upload = client.Submit(EnumTransactionType.TT_UPLOAD_PANELID, "1001", null);
-            closed = client.WaitClosed();
-            Assert.Equal(upload.theGUID, closed.theGUID);
-            Assert.Equal(EnumStatus.COMPLETE, closed.Status);
-            Assert.Equal(configuration, client.GetStream(closed));
-            Assert.Equal("6820", closed.ModelNumber);
+            DsConfig read = panel.dsConfig;
+            Assert.Equal(2, read.Tables["NetworkMember"].Rows.Count);
+            Assert.Equal("Lobby", read.Tables["Zone"].Select("SKId = " + read.FindZoneSKID(2) + " AND number = 5")[0]["name"]);
+            // The firmware date and version are the ones the panel reports, not configuration.
+            DataRow computer = ds.Tables["NetworkComputer"].Rows[0];
+            computer["firmwareDate"] = read.Tables["NetworkComputer"].Rows[0]["firmwareDate"];
+            computer["firmwareVersion"] = read.Tables["NetworkComputer"].Rows[0]["firmwareVersion"];
+            for (int panelId = 0; panelId <= 2; panelId++)
+                Assert.Equal(Image(ds, panelId), Image(read, panelId));
         }
 
         [Fact]
-        public void CancelledTransactionEndsUserAborted()
+        public void VoiceMessageWrittenToAPanelIsReadBack()
         {
-            var client = new Client();
-            client.Submit(EnumTransactionType.TT_DOWNLOAD_PANELID, "1002", Configuration(400000));
-            Assert.True(client.Transferring.Wait(Limit), "the transfer did not start in time");
+            string message = Path.Combine(folder, "message.ske");
+            byte[] sound = new byte[700];
+            new Random(7).NextBytes(sound);
+            File.WriteAllBytes(message, sound);
 
-            client.m_iskqueue.CancelCurrentTask();
+            Assert.Equal((byte)EnumStatus.COMPLETE, Run("1004", SkPanel.ENUM_OPERATIONTYPE.UPLOAD_VOICE_MESSAGE, message, "2").status);
+            Assert.Equal((byte)EnumStatus.COMPLETE, Run("1004", SkPanel.ENUM_OPERATIONTYPE.DOWNLOAD_VOICE_MESSAGE, "", "2").status);
 
-            Assert.Equal(EnumStatus.USER_ABORTED, client.WaitClosed().Status);
+            string saved = Path.Combine(folder, "saved.ske");
+            panel.WriteVoiceMessage(saved);
+            Assert.Equal(sound, File.ReadAllBytes(saved));
+        }
+
+        [Fact]
+        public void CancelledJobEndsCancelled()
+        {
+            DsConfig ds = new DsConfig();
+            ds.NewNetwork();
+            string file = Path.Combine(folder, "network.xml");
+            ds.WriteXml(file);
+            // Cancelled as the user does from the queue view once the transfer shows progress.
+            panel.OnPercentCompleteHandler += (percent, transId) => panel.CancelCurrentTask();
+
+            DsQueue.QItemRow row = Run("1002", SkPanel.ENUM_OPERATIONTYPE.DOWNLOAD_NETWORK, file);
+
+            Assert.Equal((byte)EnumStatus.USER_ABORTED, row.status);
+            Assert.False(File.Exists(Path.Combine(folder, "1002", "network.bin")));
         }
 
         [Fact]
         public void UploadFromAnUnknownPanelEndsInAnErrorStatus()
         {
-            var client = new Client();
-            var ended = new BlockingCollection<EnumStatus>();
-            client.iskqueueevents.EndOfCommunication += status => ended.Add(status);
+            DsQueue.QItemRow row = Run("1003", SkPanel.ENUM_OPERATIONTYPE.UPLOAD_NETWORK, null);
 
-            client.Submit(EnumTransactionType.TT_UPLOAD_PANELID, "1003", null);
-
-            Assert.Equal(EnumStatus.NO_ANSWER, client.WaitClosed().Status);
-            Assert.True(ended.TryTake(out EnumStatus status, Limit));
-            Assert.Equal(EnumStatus.NO_ANSWER, status);
+            Assert.Equal((byte)EnumStatus.NO_ANSWER, row.status);
+            Assert.Null(panel.dsConfig);
         }
     }
 }
