@@ -1,5 +1,5 @@
 using System;
-using SkInterop = NorsaRex.DsConfig;//Actual Interop locaqtion
+using SkInterop = BrasaNo.DsConfig;//Actual Interop locaqtion
 
 namespace SyreLix.Ui.v5.Classes
 {

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Data;
 using SyreLix.Lang;
 using SyreLix.Utility;
-using NorsaRex;
+using BrasaNo;
 using System.Linq;
 using SyreLix.Dal.v5;
 

@@ -8,7 +8,6 @@ using SyreLix.Ui.v5.Classes;
 using SyreLix.Ui.v5.UserControls;
 using SyreLix.Utility;
 
-using NorsaRex = NorsaRex;
 
 namespace SyreLix.Ui.v5.Dialogs
 {
@@ -34,7 +33,7 @@ namespace SyreLix.Ui.v5.Dialogs
         private string strStartupDelayHelp_p = String.Empty;
         private string strValidNumValue_p = String.Empty;
         private dsConfigDefaults objdsConfigDefaults_p;
-        private NorsaRex.DsConfig dsconfig;
+        private BrasaNo.DsConfig dsconfig;
         private bool multipleOPGEdit = false;
         private bool voiceGroup = false;
 
@@ -188,7 +187,7 @@ namespace SyreLix.Ui.v5.Dialogs
             // Group numbers up to DSCONFIG_MAX_GROUPS are plain groups. Higher numbers address an
             // OpgTemplate, numbered from one past that limit. For example, DSCONFIG_MAX_GROUPS + 3
             // looks up template 3.
-            if (groupID <= (short)NorsaRex.DsConfig.eMinMaxMiscConstants.DSCONFIG_MAX_GROUPS)
+            if (groupID <= (short)BrasaNo.DsConfig.eMinMaxMiscConstants.DSCONFIG_MAX_GROUPS)
             {
                 System.Data.DataRow[] rows = parent.objdsConfigDefaults_f.dsConfiguration.Tables["Group"].Select("number = " + groupID +
                                                                                       " AND voice = true AND SKId = " + iSKId);
@@ -206,7 +205,7 @@ namespace SyreLix.Ui.v5.Dialogs
                 }
 
                 //If the OPGTemplate contains a mix of voice and Non voice groups, return the template to be mixed.
-                System.Data.DataRow[] ctsRows = parent.dsConfiguration_f.Tables["OpgTemplate"].Select("number = " + (groupID - (short)NorsaRex.DsConfig.eMinMaxMiscConstants.DSCONFIG_MAX_GROUPS) +
+                System.Data.DataRow[] ctsRows = parent.dsConfiguration_f.Tables["OpgTemplate"].Select("number = " + (groupID - (short)BrasaNo.DsConfig.eMinMaxMiscConstants.DSCONFIG_MAX_GROUPS) +
                                                                                                " AND SKId = " + cSKId);
                 foreach (System.Data.DataRow ctsRow in ctsRows)
                 {
@@ -214,7 +213,7 @@ namespace SyreLix.Ui.v5.Dialogs
                     mixedTemp = false;
                     // Columns opg1 up to opg(DSCONFIG_MAX_GROUPS_OPG - 1) are read; the index
                     // starts at 1. A null column counts as not set.
-                    for (int i = 1; i < (int)(NorsaRex.DsConfig.eMinMaxMiscConstants.DSCONFIG_MAX_GROUPS_OPG); i++)
+                    for (int i = 1; i < (int)(BrasaNo.DsConfig.eMinMaxMiscConstants.DSCONFIG_MAX_GROUPS_OPG); i++)
                     {
                         if ((ctsRow["opg" + i] != DBNull.Value) && Convert.ToBoolean(ctsRow["opg" + i]))
                         {
@@ -256,26 +255,26 @@ namespace SyreLix.Ui.v5.Dialogs
                 this.strAutoSilHelp_p = clsLang.strGetValue(clsLang.SKSS_VALIDATION);
                 // The validation text has %s replaced by the minimum and %d by the maximum, both
                 // written as whole numbers.
-                this.strAutoSilHelp_p = strAutoSilHelp_p.Replace("%s", Convert.ToUInt16(NorsaRex.DsConfig.eMinMaxMiscConstants.DSCONFIG_MIN_SILENCE_TIMER).ToString());
-                this.strAutoSilHelp_p = strAutoSilHelp_p.Replace("%d", Convert.ToUInt16(NorsaRex.DsConfig.eMinMaxMiscConstants.DSCONFIG_MAX_AUTOSIL_TIMER).ToString());
+                this.strAutoSilHelp_p = strAutoSilHelp_p.Replace("%s", Convert.ToUInt16(BrasaNo.DsConfig.eMinMaxMiscConstants.DSCONFIG_MIN_SILENCE_TIMER).ToString());
+                this.strAutoSilHelp_p = strAutoSilHelp_p.Replace("%d", Convert.ToUInt16(BrasaNo.DsConfig.eMinMaxMiscConstants.DSCONFIG_MAX_AUTOSIL_TIMER).ToString());
                 this.lblAutoSilHelp.Text = strAutoSilHelp_p;
                 this.lblAutoUnsilence.Text = clsLang.strGetValue(clsLang.SKSS_AUTOUNSILENCE);
                 this.lblAutoUnsilMin.Text = clsLang.strGetValue(clsLang.SKSS_MINUTES);
                 this.strAutoUnsilHelp_p = clsLang.strGetValue(clsLang.SKSS_VALIDATION);
-                this.strAutoUnsilHelp_p = strAutoUnsilHelp_p.Replace("%s", Convert.ToUInt16(NorsaRex.DsConfig.eMinMaxMiscConstants.DSCONFIG_MIN_SILENCE_TIMER).ToString());
-                this.strAutoUnsilHelp_p = strAutoUnsilHelp_p.Replace("%d", Convert.ToUInt16(NorsaRex.DsConfig.eMinMaxMiscConstants.DSCONFIG_MAX_AUTOSIL_TIMER).ToString());
+                this.strAutoUnsilHelp_p = strAutoUnsilHelp_p.Replace("%s", Convert.ToUInt16(BrasaNo.DsConfig.eMinMaxMiscConstants.DSCONFIG_MIN_SILENCE_TIMER).ToString());
+                this.strAutoUnsilHelp_p = strAutoUnsilHelp_p.Replace("%d", Convert.ToUInt16(BrasaNo.DsConfig.eMinMaxMiscConstants.DSCONFIG_MAX_AUTOSIL_TIMER).ToString());
                 this.lblAutoUnsilHelp.Text = strAutoUnsilHelp_p;
                 this.lblSilenceInhibit.Text = clsLang.strGetValue(clsLang.SKSS_SILENCEINHIBIT);
                 this.lblSilenceInhibitMin.Text = clsLang.strGetValue(clsLang.SKSS_MINUTES);
                 this.strSilInhibitHelp_p = clsLang.strGetValue(clsLang.SKSS_VALIDATION);
-                this.strSilInhibitHelp_p = strSilInhibitHelp_p.Replace("%s", Convert.ToUInt16(NorsaRex.DsConfig.eMinMaxMiscConstants.DSCONFIG_MIN_SILENCE_TIMER).ToString());
-                this.strSilInhibitHelp_p = strSilInhibitHelp_p.Replace("%d", Convert.ToUInt16(NorsaRex.DsConfig.eMinMaxMiscConstants.DSCONFIG_MAX_AUTOSIL_TIMER).ToString());
+                this.strSilInhibitHelp_p = strSilInhibitHelp_p.Replace("%s", Convert.ToUInt16(BrasaNo.DsConfig.eMinMaxMiscConstants.DSCONFIG_MIN_SILENCE_TIMER).ToString());
+                this.strSilInhibitHelp_p = strSilInhibitHelp_p.Replace("%d", Convert.ToUInt16(BrasaNo.DsConfig.eMinMaxMiscConstants.DSCONFIG_MAX_AUTOSIL_TIMER).ToString());
                 this.lblSInhibitHelp.Text = strSilInhibitHelp_p;
                 this.lblStartupDelay.Text = clsLang.strGetValue(clsLang.SKSS_STARTUPDELAY);
                 this.lblStartUpDelaySec.Text = clsLang.strGetValue(clsLang.SKSS_SECONDS);
                 this.strStartupDelayHelp_p = clsLang.strGetValue(clsLang.SKSS_VALIDATION);
-                this.strStartupDelayHelp_p = strStartupDelayHelp_p.Replace("%s", Convert.ToUInt16(NorsaRex.DsConfig.eMinMaxMiscConstants.DSCONFIG_MIN_SILENCE_TIMER).ToString());
-                this.strStartupDelayHelp_p = strStartupDelayHelp_p.Replace("%d", Convert.ToUInt16(NorsaRex.DsConfig.eMinMaxMiscConstants.DSCONFIG_MAX_STARTUP_DELAY_TIMER).ToString());
+                this.strStartupDelayHelp_p = strStartupDelayHelp_p.Replace("%s", Convert.ToUInt16(BrasaNo.DsConfig.eMinMaxMiscConstants.DSCONFIG_MIN_SILENCE_TIMER).ToString());
+                this.strStartupDelayHelp_p = strStartupDelayHelp_p.Replace("%d", Convert.ToUInt16(BrasaNo.DsConfig.eMinMaxMiscConstants.DSCONFIG_MAX_STARTUP_DELAY_TIMER).ToString());
                 this.lblStartUpDelayHelp.Text = strStartupDelayHelp_p;
                 this.strValidNumValue_p = clsLang.strGetValue(clsLang.SKSS_VALIDNUMVALUE);
             }
@@ -295,10 +294,10 @@ namespace SyreLix.Ui.v5.Dialogs
                 objdsConfigDefaults_p.Fill_Alert_Cadence(comboBoxAlertCommands);
                 // MaxLength is the digit count of the maximum. For example, a maximum of 120 would
                 // allow 3 characters.
-                this.tbSilenceInhibit.MaxLength = Convert.ToUInt16(NorsaRex.DsConfig.eMinMaxMiscConstants.DSCONFIG_MAX_AUTOSIL_TIMER).ToString().Length;
-                this.tbAutoSilence.MaxLength = Convert.ToUInt16(NorsaRex.DsConfig.eMinMaxMiscConstants.DSCONFIG_MAX_AUTOSIL_TIMER).ToString().Length;
-                this.tbAutoUnsilence.MaxLength = Convert.ToUInt16(NorsaRex.DsConfig.eMinMaxMiscConstants.DSCONFIG_MAX_AUTOSIL_TIMER).ToString().Length;
-                this.tbStartupDelay.MaxLength = Convert.ToUInt16(NorsaRex.DsConfig.eMinMaxMiscConstants.DSCONFIG_MAX_STARTUP_DELAY_TIMER).ToString().Length;
+                this.tbSilenceInhibit.MaxLength = Convert.ToUInt16(BrasaNo.DsConfig.eMinMaxMiscConstants.DSCONFIG_MAX_AUTOSIL_TIMER).ToString().Length;
+                this.tbAutoSilence.MaxLength = Convert.ToUInt16(BrasaNo.DsConfig.eMinMaxMiscConstants.DSCONFIG_MAX_AUTOSIL_TIMER).ToString().Length;
+                this.tbAutoUnsilence.MaxLength = Convert.ToUInt16(BrasaNo.DsConfig.eMinMaxMiscConstants.DSCONFIG_MAX_AUTOSIL_TIMER).ToString().Length;
+                this.tbStartupDelay.MaxLength = Convert.ToUInt16(BrasaNo.DsConfig.eMinMaxMiscConstants.DSCONFIG_MAX_STARTUP_DELAY_TIMER).ToString().Length;
 
                 // The button is usable only if the caller set bEnableTemplate_f before the dialog
                 // loads.
@@ -527,8 +526,8 @@ namespace SyreLix.Ui.v5.Dialogs
                     return bValidated;
                 }
                 uiContrlVal = UInt16.Parse(tbSilenceInhibit.Text);
-                if (uiContrlVal < ((ushort)NorsaRex.DsConfig.eMinMaxMiscConstants.DSCONFIG_MIN_SILENCE_TIMER) ||
-                    (uiContrlVal > (ushort)NorsaRex.DsConfig.eMinMaxMiscConstants.DSCONFIG_MAX_AUTOSIL_TIMER))
+                if (uiContrlVal < ((ushort)BrasaNo.DsConfig.eMinMaxMiscConstants.DSCONFIG_MIN_SILENCE_TIMER) ||
+                    (uiContrlVal > (ushort)BrasaNo.DsConfig.eMinMaxMiscConstants.DSCONFIG_MAX_AUTOSIL_TIMER))
                 {
                     epMapChar.SetError(this.tbSilenceInhibit, strSilInhibitHelp_p);
                     bValidated = false;
@@ -543,8 +542,8 @@ namespace SyreLix.Ui.v5.Dialogs
                     return bValidated;
                 }
                 uiContrlVal = UInt16.Parse(tbAutoSilence.Text);
-                if (uiContrlVal < ((ushort)NorsaRex.DsConfig.eMinMaxMiscConstants.DSCONFIG_MIN_SILENCE_TIMER) ||
-                    (uiContrlVal > (ushort)NorsaRex.DsConfig.eMinMaxMiscConstants.DSCONFIG_MAX_AUTOSIL_TIMER))
+                if (uiContrlVal < ((ushort)BrasaNo.DsConfig.eMinMaxMiscConstants.DSCONFIG_MIN_SILENCE_TIMER) ||
+                    (uiContrlVal > (ushort)BrasaNo.DsConfig.eMinMaxMiscConstants.DSCONFIG_MAX_AUTOSIL_TIMER))
                 {
                     epMapChar.SetError(this.tbAutoSilence, strAutoSilHelp_p);
                     bValidated = false;
@@ -559,8 +558,8 @@ namespace SyreLix.Ui.v5.Dialogs
                     return bValidated;
                 }
                 uiContrlVal = UInt16.Parse(tbAutoUnsilence.Text);
-                if (uiContrlVal < ((ushort)NorsaRex.DsConfig.eMinMaxMiscConstants.DSCONFIG_MIN_SILENCE_TIMER) ||
-                    (uiContrlVal > (ushort)NorsaRex.DsConfig.eMinMaxMiscConstants.DSCONFIG_MAX_AUTOSIL_TIMER))
+                if (uiContrlVal < ((ushort)BrasaNo.DsConfig.eMinMaxMiscConstants.DSCONFIG_MIN_SILENCE_TIMER) ||
+                    (uiContrlVal > (ushort)BrasaNo.DsConfig.eMinMaxMiscConstants.DSCONFIG_MAX_AUTOSIL_TIMER))
                 {
                     epMapChar.SetError(this.tbAutoUnsilence, strAutoUnsilHelp_p);
                     bValidated = false;
@@ -576,8 +575,8 @@ namespace SyreLix.Ui.v5.Dialogs
                 }
                 // The startup delay shares the silence minimum but has its own maximum.
                 uiContrlVal = UInt16.Parse(tbStartupDelay.Text);
-                if (uiContrlVal < ((ushort)NorsaRex.DsConfig.eMinMaxMiscConstants.DSCONFIG_MIN_SILENCE_TIMER) ||
-                    (uiContrlVal > (ushort)NorsaRex.DsConfig.eMinMaxMiscConstants.DSCONFIG_MAX_STARTUP_DELAY_TIMER))
+                if (uiContrlVal < ((ushort)BrasaNo.DsConfig.eMinMaxMiscConstants.DSCONFIG_MIN_SILENCE_TIMER) ||
+                    (uiContrlVal > (ushort)BrasaNo.DsConfig.eMinMaxMiscConstants.DSCONFIG_MAX_STARTUP_DELAY_TIMER))
                 {
                     epMapChar.SetError(this.tbStartupDelay, strStartupDelayHelp_p);
                     bValidated = false;

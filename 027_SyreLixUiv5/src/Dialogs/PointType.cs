@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
 using SyreLix.Dal.v5.Schemas;
-using NorsaRex;
+using BrasaNo;
 using SyreLix.Lang;
 using SyreLix.Utility;
 using SyreLix.Shared;

@@ -7,7 +7,7 @@ namespace SyreLix.Ui.v5.Dialogs
     using System.Windows.Forms;
     using SyreLix.Dal.v5.Schemas;
     using SyreLix.Lang;
-    using NorsaRex;
+    using BrasaNo;
 
 
     /// <summary>

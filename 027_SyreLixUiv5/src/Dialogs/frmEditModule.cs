@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 
 using SyreLix.Dal.v5;
-using NorsaRex;
+using BrasaNo;
 using SyreLix.Lang;
 using SyreLix.Utility;
 using SyreLix.Dal.v5.Schemas;

@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using SyreLix.Dal.v5;
-using NorsaRex;
+using BrasaNo;
 using SyreLix.Utility;
 using SyreLix.Lang;
 

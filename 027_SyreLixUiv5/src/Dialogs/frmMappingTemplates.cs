@@ -1,4 +1,4 @@
-using NorsaRex;
+using BrasaNo;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using BrightIdeasSoftware;
-using NorsaRex;
+using BrasaNo;
 using SyreLix.Lang;
 using SyreLix.Utility;
 

@@ -115,13 +115,13 @@ namespace SyreLix.Ui.v5.Dialogs
                     switch (strType_p)
                     {
                         case "Point":
-                            tbZoneRGroupName.MaxLength = Convert.ToInt16(NorsaRex.DsConfig.eMinMaxMiscConstants.minmaxLENGTH_POINTNAME);
+                            tbZoneRGroupName.MaxLength = Convert.ToInt16(BrasaNo.DsConfig.eMinMaxMiscConstants.minmaxLENGTH_POINTNAME);
                             break;
                         case "Zone":
-                            tbZoneRGroupName.MaxLength = Convert.ToInt16(NorsaRex.DsConfig.eMinMaxMiscConstants.minmaxLENGTH_ZONENAME_V2);
+                            tbZoneRGroupName.MaxLength = Convert.ToInt16(BrasaNo.DsConfig.eMinMaxMiscConstants.minmaxLENGTH_ZONENAME_V2);
                             break;
                         case "Group":
-                            tbZoneRGroupName.MaxLength = Convert.ToInt16(NorsaRex.DsConfig.eMinMaxMiscConstants.minmaxLENGTH_ZONENAME_V2);
+                            tbZoneRGroupName.MaxLength = Convert.ToInt16(BrasaNo.DsConfig.eMinMaxMiscConstants.minmaxLENGTH_ZONENAME_V2);
                             break;
                     }
                 }
@@ -131,13 +131,13 @@ namespace SyreLix.Ui.v5.Dialogs
                     {
 
                         case "Point":
-                            tbZoneRGroupName.MaxLength = Convert.ToInt16(NorsaRex.DsConfig.eMinMaxMiscConstants.minmaxLENGTH_ZONENAME_V1);
+                            tbZoneRGroupName.MaxLength = Convert.ToInt16(BrasaNo.DsConfig.eMinMaxMiscConstants.minmaxLENGTH_ZONENAME_V1);
                             break;
                         case "Zone":
-                            tbZoneRGroupName.MaxLength = Convert.ToInt16(NorsaRex.DsConfig.eMinMaxMiscConstants.minmaxLENGTH_ZONENAME_V1);
+                            tbZoneRGroupName.MaxLength = Convert.ToInt16(BrasaNo.DsConfig.eMinMaxMiscConstants.minmaxLENGTH_ZONENAME_V1);
                             break;
                         case "Group":
-                            tbZoneRGroupName.MaxLength = Convert.ToInt16(NorsaRex.DsConfig.eMinMaxMiscConstants.minmaxLENGTH_ZONENAME_V1);
+                            tbZoneRGroupName.MaxLength = Convert.ToInt16(BrasaNo.DsConfig.eMinMaxMiscConstants.minmaxLENGTH_ZONENAME_V1);
                             break;
                     }
 

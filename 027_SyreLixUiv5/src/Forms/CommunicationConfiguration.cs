@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using SyreLix.Dal.v5.Common;
 using SyreLix.Dal.v5.Schemas;
 
 namespace SyreLix.Ui.v5.Forms

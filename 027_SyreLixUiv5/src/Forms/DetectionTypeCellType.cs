@@ -8,12 +8,10 @@ using System.Media;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 
-using SyreLix.Ui.v5.CustomizedControls;
 using SyreLix.Ui.v5.Panels;
 using SyreLix.Ui.v5.UserControls;
-using SyreLix.Ui.v5.CustomDialogs;
 
-using NorsaRex;
+using BrasaNo;
 
 using SyreLix.Dal.v5.Schemas;
 using SyreLix.Shared;

@@ -7,7 +7,7 @@ using System.Drawing.Imaging;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using SyreLix.Utility;
-using NorsaRex;
+using BrasaNo;
 using FarPoint.Win.Spread;
 using SyreLix.Lang;
 using Pelbeza.CrystalReports;

@@ -9,7 +9,7 @@ using System.ComponentModel;
 using System.Collections.Generic;
 using System.Collections;
 
-using NorsaRex;
+using BrasaNo;
 
 using SyreLix.Utility;
 using Pelbeza.CrystalReports;

@@ -31,7 +31,7 @@ namespace SyreLix.Ui.v5.Forms
             try
             {
                 // The limit is inclusive: with a count of 64, 64 shows as 64 and 65 shows "SYS".
-                short nMaxValue = Convert.ToInt16(NorsaRex.DsConfig.eMinMaxMiscConstants.GROUPS_COUNT);
+                short nMaxValue = Convert.ToInt16(BrasaNo.DsConfig.eMinMaxMiscConstants.GROUPS_COUNT);
 
                 if (value != null)
                 {

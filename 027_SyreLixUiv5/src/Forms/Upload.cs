@@ -6,8 +6,7 @@ using SyreLix.Dal.v5.Schemas;
 using SyreLix.Shared;
 using SyreLix.Lang;
 using SyreLix.Utility;
-using NorsaRex;
-using NorsaRex.Enumerations;
+using BrasaNo;
 
 using CyneNor;
 

@@ -13,7 +13,7 @@ using FarPoint.Win.Spread;          //Columns
 using CyneNor;                      //EnumCallType
 using Microsoft.Win32;				//Registry
 
-using NorsaRex;
+using BrasaNo;
 using Crownwood.Magic.Docking;
 using SyreLix.Shared;
 using SyreLix.Lang;
@@ -120,7 +120,7 @@ namespace SyreLix.Ui.v5.Forms
 
             // The queue is the only content added to the docking manager, so View > Queue can use
             // ShowAllContents and HideAllContents to toggle just the queue.
-            Content dockQ = dmDockingManager_p.Contents.Add(objucQueue_fs, clsLang.strGetValue(clsLang.TORVIBEX_COMMUNICATIONQUEUE));
+            Content dockQ = dmDockingManager_p.Contents.Add(objucQueue_fs, clsLang.strGetValue(clsLang.SKSS_COMMUNICATIONQUEUE));
             dmDockingManager_p.ContentHiding += new DockingManager.ContentHidingHandler(OnContentHiding);
 
             dmDockingManager_p.AddContentWithState(dockQ, State.DockBottom);
@@ -164,76 +164,76 @@ namespace SyreLix.Ui.v5.Forms
                 // The culture is always "en-US", whatever the system language. Any failure is
                 // logged, and the designer texts stay for the remaining items.
                 clsLang.vInitialize("en-US");
-                mmnuFile.Text = clsLang.strGetValue(clsLang.TORVIBEX_FILEMENU);
-                mnuiFileNewAccnt.Text = clsLang.strGetValue(clsLang.TORVIBEX_NEWCONFIG);
-                mnuiFileOpenAccnt.Text = clsLang.strGetValue(clsLang.TORVIBEX_OPENCONFIG);
-                mnuiFileOpenDetectorStat.Text = clsLang.strGetValue(clsLang.TORVIBEX_OPENDETSTATUS);
-                mnuiFileOpenEvntHist.Text = clsLang.strGetValue(clsLang.TORVIBEX_OPENEVENTHISTORY);
-                mnuiFileClose.Text = clsLang.strGetValue(clsLang.TORVIBEX_CLOSE);
-                mnuiFileSave.Text = clsLang.strGetValue(clsLang.TORVIBEX_SAVE);
-                mnuiFileSaveAs.Text = clsLang.strGetValue(clsLang.TORVIBEX_SAVEAS);
-                mnuiFileTranslate.Text = clsLang.strGetValue(clsLang.TORVIBEX_TRANSLATE);
-                mnuiFileUploadNetwork.Text = clsLang.strGetValue(clsLang.TORVIBEX_UPLOADNW);
-                mnuiFileDownloadNetwork.Text = clsLang.strGetValue(clsLang.TORVIBEX_DOWNLOADNW);
-                mnuiFileUploadEvntHist.Text = clsLang.strGetValue(clsLang.TORVIBEX_UPLOADEVENTHIST);
-                mnuiFileUploadDetectorStat.Text = clsLang.strGetValue(clsLang.TORVIBEX_UPLOADDETSTATUS);
-                mnuiFileUploadClock.Text = clsLang.strGetValue(clsLang.TORVIBEX_UPLOADCLOCK);
-                mnuiFileDownloadClock.Text = clsLang.strGetValue(clsLang.TORVIBEX_DOWNLOADCLOCK);
-                mnuiFileReportHeader.Text = clsLang.strGetValue(clsLang.TORVIBEX_RPTHEADER);
-                mnuiFilePrintReport.Text = clsLang.strGetValue(clsLang.TORVIBEX_PRINTRPT);
-                mnuiFilePreviewReport.Text = clsLang.strGetValue(clsLang.TORVIBEX_PREVIEWRPT);
-                mnuiFileExportReport.Text = clsLang.strGetValue(clsLang.TORVIBEX_EXPORTRPT);
-                mnuiFileMRU.Text = clsLang.strGetValue(clsLang.TORVIBEX_RECENTFILES);
-                mnuiFileExit.Text = clsLang.strGetValue(clsLang.TORVIBEX_EXIT);
-                mmnuView.Text = clsLang.strGetValue(clsLang.TORVIBEX_VIEW);
-                mnuiViewNWConfig.Text = clsLang.strGetValue(clsLang.TORVIBEX_NWCONFIG);
+                mmnuFile.Text = clsLang.strGetValue(clsLang.SKSS_FILEMENU);
+                mnuiFileNewAccnt.Text = clsLang.strGetValue(clsLang.SKSS_NEWCONFIG);
+                mnuiFileOpenAccnt.Text = clsLang.strGetValue(clsLang.SKSS_OPENCONFIG);
+                mnuiFileOpenDetectorStat.Text = clsLang.strGetValue(clsLang.SKSS_OPENDETSTATUS);
+                mnuiFileOpenEvntHist.Text = clsLang.strGetValue(clsLang.SKSS_OPENEVENTHISTORY);
+                mnuiFileClose.Text = clsLang.strGetValue(clsLang.SKSS_CLOSE);
+                mnuiFileSave.Text = clsLang.strGetValue(clsLang.SKSS_SAVE);
+                mnuiFileSaveAs.Text = clsLang.strGetValue(clsLang.SKSS_SAVEAS);
+                mnuiFileTranslate.Text = clsLang.strGetValue(clsLang.SKSS_TRANSLATE);
+                mnuiFileUploadNetwork.Text = clsLang.strGetValue(clsLang.SKSS_UPLOADNW);
+                mnuiFileDownloadNetwork.Text = clsLang.strGetValue(clsLang.SKSS_DOWNLOADNW);
+                mnuiFileUploadEvntHist.Text = clsLang.strGetValue(clsLang.SKSS_UPLOADEVENTHIST);
+                mnuiFileUploadDetectorStat.Text = clsLang.strGetValue(clsLang.SKSS_UPLOADDETSTATUS);
+                mnuiFileUploadClock.Text = clsLang.strGetValue(clsLang.SKSS_UPLOADCLOCK);
+                mnuiFileDownloadClock.Text = clsLang.strGetValue(clsLang.SKSS_DOWNLOADCLOCK);
+                mnuiFileReportHeader.Text = clsLang.strGetValue(clsLang.SKSS_RPTHEADER);
+                mnuiFilePrintReport.Text = clsLang.strGetValue(clsLang.SKSS_PRINTRPT);
+                mnuiFilePreviewReport.Text = clsLang.strGetValue(clsLang.SKSS_PREVIEWRPT);
+                mnuiFileExportReport.Text = clsLang.strGetValue(clsLang.SKSS_EXPORTRPT);
+                mnuiFileMRU.Text = clsLang.strGetValue(clsLang.SKSS_RECENTFILES);
+                mnuiFileExit.Text = clsLang.strGetValue(clsLang.SKSS_EXIT);
+                mmnuView.Text = clsLang.strGetValue(clsLang.SKSS_VIEW);
+                mnuiViewNWConfig.Text = clsLang.strGetValue(clsLang.SKSS_NWCONFIG);
 
-                mnuiNWConfigAccntInfo.Text = clsLang.strGetValue(clsLang.TORVIBEX_CUSTOMERINFO);
-                mnuiNWConfigGenParams.Text = clsLang.strGetValue(clsLang.TORVIBEX_GENERALPARAMS);
-                mnuiNWConfigPhoneLine.Text = clsLang.strGetValue(clsLang.TORVIBEX_PHONELINE);
-                mnuiNWConfigSystem.Text = clsLang.strGetValue(clsLang.TORVIBEX_SYSTEM);
-                mnuiNWConfigIPZones.Text = clsLang.strGetValue(clsLang.TORVIBEX_INPUTZONES);
-                mnuiNWConfigOPGroups.Text = clsLang.strGetValue(clsLang.TORVIBEX_OUTPUTGROUPS);
-                mnuiNWConfigTemplates.Text = clsLang.strGetValue(clsLang.TORVIBEX_TEMPLATES);
-                mnuiNWConfigOPattern.Text = clsLang.strGetValue(clsLang.TORVIBEX_OUTPUTPATTERN);
-                mnuiNWConfigVoice.Text = clsLang.strGetValue(clsLang.TORVIBEX_VOICE);
+                mnuiNWConfigAccntInfo.Text = clsLang.strGetValue(clsLang.SKSS_CUSTOMERINFO);
+                mnuiNWConfigGenParams.Text = clsLang.strGetValue(clsLang.SKSS_GENERALPARAMS);
+                mnuiNWConfigPhoneLine.Text = clsLang.strGetValue(clsLang.SKSS_PHONELINE);
+                mnuiNWConfigSystem.Text = clsLang.strGetValue(clsLang.SKSS_SYSTEM);
+                mnuiNWConfigIPZones.Text = clsLang.strGetValue(clsLang.SKSS_INPUTZONES);
+                mnuiNWConfigOPGroups.Text = clsLang.strGetValue(clsLang.SKSS_OUTPUTGROUPS);
+                mnuiNWConfigTemplates.Text = clsLang.strGetValue(clsLang.SKSS_TEMPLATES);
+                mnuiNWConfigOPattern.Text = clsLang.strGetValue(clsLang.SKSS_OUTPUTPATTERN);
+                mnuiNWConfigVoice.Text = clsLang.strGetValue(clsLang.SKSS_VOICE);
 
-                mnuiViewMapping.Text = clsLang.strGetValue(clsLang.TORVIBEX_MAPPING);
+                mnuiViewMapping.Text = clsLang.strGetValue(clsLang.SKSS_MAPPING);
 
-                mnuiViewDialer.Text = clsLang.strGetValue(clsLang.TORVIBEX_DIALER);
-                mnuiViewUserProfile.Text = clsLang.strGetValue(clsLang.TORVIBEX_USERPROFILE);
-                mnuiViewComputerAccessDetails.Text = clsLang.strGetValue(clsLang.TORVIBEX_COMPACCDETAILS);
+                mnuiViewDialer.Text = clsLang.strGetValue(clsLang.SKSS_DIALER);
+                mnuiViewUserProfile.Text = clsLang.strGetValue(clsLang.SKSS_USERPROFILE);
+                mnuiViewComputerAccessDetails.Text = clsLang.strGetValue(clsLang.SKSS_COMPACCDETAILS);
                 
-                mnuiViewQueue.Text = clsLang.strGetValue(clsLang.TORVIBEX_QUEUE);
-                mnuiViewToolbar.Text = clsLang.strGetValue(clsLang.TORVIBEX_TOOLBAR);
-                mnuiViewStatusbar.Text = clsLang.strGetValue(clsLang.TORVIBEX_STATUSBAR);
-                mmnuOptions.Text = clsLang.strGetValue(clsLang.TORVIBEX_OPTIONS);
-                mnuiOptionsCommunications.Text = clsLang.strGetValue(clsLang.TORVIBEX_COMMUNICATION);
-                mnuiOptionsFile.Text = clsLang.strGetValue(clsLang.TORVIBEX_FILEMENU);
-                mmnuWindow.Text = clsLang.strGetValue(clsLang.TORVIBEX_WINDOW);
-                mnuiWindowCascade.Text = clsLang.strGetValue(clsLang.TORVIBEX_CASCADE);
-                mnuiWindowTile.Text = clsLang.strGetValue(clsLang.TORVIBEX_TILE);
-                mnuiTileHorizontal.Text = clsLang.strGetValue(clsLang.TORVIBEX_HORIZONTAL);
+                mnuiViewQueue.Text = clsLang.strGetValue(clsLang.SKSS_QUEUE);
+                mnuiViewToolbar.Text = clsLang.strGetValue(clsLang.SKSS_TOOLBAR);
+                mnuiViewStatusbar.Text = clsLang.strGetValue(clsLang.SKSS_STATUSBAR);
+                mmnuOptions.Text = clsLang.strGetValue(clsLang.SKSS_OPTIONS);
+                mnuiOptionsCommunications.Text = clsLang.strGetValue(clsLang.SKSS_COMMUNICATION);
+                mnuiOptionsFile.Text = clsLang.strGetValue(clsLang.SKSS_FILEMENU);
+                mmnuWindow.Text = clsLang.strGetValue(clsLang.SKSS_WINDOW);
+                mnuiWindowCascade.Text = clsLang.strGetValue(clsLang.SKSS_CASCADE);
+                mnuiWindowTile.Text = clsLang.strGetValue(clsLang.SKSS_TILE);
+                mnuiTileHorizontal.Text = clsLang.strGetValue(clsLang.SKSS_HORIZONTAL);
 
-                mnuiTileVertical.Text = clsLang.strGetValue(clsLang.TORVIBEX_VERTICAL);
-                mnuiWindowArrangeIcon.Text = clsLang.strGetValue(clsLang.TORVIBEX_ARRANGEICONS);
-                mmnuHelp.Text = clsLang.strGetValue(clsLang.TORVIBEX_HELP);
-                mnuiHelpAbout.Text = clsLang.strGetValue(clsLang.TORVIBEX_ABOUT);
+                mnuiTileVertical.Text = clsLang.strGetValue(clsLang.SKSS_VERTICAL);
+                mnuiWindowArrangeIcon.Text = clsLang.strGetValue(clsLang.SKSS_ARRANGEICONS);
+                mmnuHelp.Text = clsLang.strGetValue(clsLang.SKSS_HELP);
+                mnuiHelpAbout.Text = clsLang.strGetValue(clsLang.SKSS_ABOUT);
 
-                tsiNewAccnt.ToolTipText = clsLang.strGetValue(clsLang.TORVIBEX_NEWCFG);
-                tsiOpenAccount.ToolTipText = clsLang.strGetValue(clsLang.TORVIBEX_OPENCONFIGURATION);
-                tsiOpenEventHistory.ToolTipText = clsLang.strGetValue(clsLang.TORVIBEX_OPENEVENTHIST);
-                tsiOpenDetectorStatus.ToolTipText = clsLang.strGetValue(clsLang.TORVIBEX_OPENDETECTORSTATUS);
-                tsiSave.ToolTipText = clsLang.strGetValue(clsLang.TORVIBEX_SAVEFILE);
-                tsiUploadNetwork.ToolTipText = clsLang.strGetValue(clsLang.TORVIBEX_UPLOADNETWORK);
-                tsiDownloadNetwork.ToolTipText = clsLang.strGetValue(clsLang.TORVIBEX_DOWNLOADNETWORK);
-                tsiUploadEventHistory.ToolTipText = clsLang.strGetValue(clsLang.TORVIBEX_UPLOADEVENTHISTORY);
-                tsiUploadDetectorStatus.ToolTipText = clsLang.strGetValue(clsLang.TORVIBEX_UPLOADDETECTORSTATUS);
-                tsiUploadClock.ToolTipText = clsLang.strGetValue(clsLang.TORVIBEX_UPCLOCK);
-                tsiDownloadClock.ToolTipText = clsLang.strGetValue(clsLang.TORVIBEX_DWNLDCLOCK);
-                tsiPrint.ToolTipText = clsLang.strGetValue(clsLang.TORVIBEX_PRINTREPORT);
-                tsiPrintPreview.ToolTipText = clsLang.strGetValue(clsLang.TORVIBEX_PREVIEWRPT);
-                tsiHelp.ToolTipText = clsLang.strGetValue(clsLang.TORVIBEX_HELPFILE);
+                tsiNewAccnt.ToolTipText = clsLang.strGetValue(clsLang.SKSS_NEWCFG);
+                tsiOpenAccount.ToolTipText = clsLang.strGetValue(clsLang.SKSS_OPENCONFIGURATION);
+                tsiOpenEventHistory.ToolTipText = clsLang.strGetValue(clsLang.SKSS_OPENEVENTHIST);
+                tsiOpenDetectorStatus.ToolTipText = clsLang.strGetValue(clsLang.SKSS_OPENDETECTORSTATUS);
+                tsiSave.ToolTipText = clsLang.strGetValue(clsLang.SKSS_SAVEFILE);
+                tsiUploadNetwork.ToolTipText = clsLang.strGetValue(clsLang.SKSS_UPLOADNETWORK);
+                tsiDownloadNetwork.ToolTipText = clsLang.strGetValue(clsLang.SKSS_DOWNLOADNETWORK);
+                tsiUploadEventHistory.ToolTipText = clsLang.strGetValue(clsLang.SKSS_UPLOADEVENTHISTORY);
+                tsiUploadDetectorStatus.ToolTipText = clsLang.strGetValue(clsLang.SKSS_UPLOADDETECTORSTATUS);
+                tsiUploadClock.ToolTipText = clsLang.strGetValue(clsLang.SKSS_UPCLOCK);
+                tsiDownloadClock.ToolTipText = clsLang.strGetValue(clsLang.SKSS_DWNLDCLOCK);
+                tsiPrint.ToolTipText = clsLang.strGetValue(clsLang.SKSS_PRINTREPORT);
+                tsiPrintPreview.ToolTipText = clsLang.strGetValue(clsLang.SKSS_PREVIEWRPT);
+                tsiHelp.ToolTipText = clsLang.strGetValue(clsLang.SKSS_HELPFILE);
             }
             catch (Exception ex)
             {
@@ -508,7 +508,7 @@ namespace SyreLix.Ui.v5.Forms
                 // Example: if the signature string were "ABC", only files ending ".ABCConfig" (in
                 // any case) would pass the check below.
                 string fileExtn = "." + clsBrand.PanelModelSignatureString + "Config";
-                dcOpenFile.Title = clsLang.strGetValue(clsLang.TORVIBEX_OPENCONFIGURATION);
+                dcOpenFile.Title = clsLang.strGetValue(clsLang.SKSS_OPENCONFIGURATION);
                 dcOpenFile.Filter = clsBrand.PanelModelFilterString("Config");
                 DialogResult dResult = dcOpenFile.ShowDialog();
                 if ((dResult == DialogResult.OK) && (dcOpenFile.FileName != null) && (string.Compare(System.IO.Path.GetExtension(dcOpenFile.FileName), fileExtn, true) == 0))
@@ -525,7 +525,7 @@ namespace SyreLix.Ui.v5.Forms
         {
             try
             {
-                dcOpenFile.Title = clsLang.strGetValue(clsLang.TORVIBEX_OPENEVENTHIST);
+                dcOpenFile.Title = clsLang.strGetValue(clsLang.SKSS_OPENEVENTHIST);
                 dcOpenFile.Filter = clsBrand.PanelModelFilterString("History");
                 DialogResult dResult = dcOpenFile.ShowDialog();
                 if ((dResult == DialogResult.OK) && (dcOpenFile.FileName != null))
@@ -542,7 +542,7 @@ namespace SyreLix.Ui.v5.Forms
         {
             try
             {
-                dcOpenFile.Title = clsLang.strGetValue(clsLang.TORVIBEX_OPENDETECTORSTATUS);
+                dcOpenFile.Title = clsLang.strGetValue(clsLang.SKSS_OPENDETECTORSTATUS);
                 dcOpenFile.Filter = clsBrand.PanelModelFilterString("Detector");
                 DialogResult dResult = dcOpenFile.ShowDialog();
                 if ((dResult == DialogResult.OK) && (dcOpenFile.FileName != null))
@@ -659,7 +659,7 @@ namespace SyreLix.Ui.v5.Forms
             bool bFirmwareDataValid = uc6820_p.CheckforFlashandFirmwareVersion(ref bDataupdated2);
             if (!bDataupdated2)
             {
-                MessageBox.Show(clsLang.strGetValue(clsLang.TORVIBEX_AUDITFAILED_COFIRE), clsLang.strGetValue(clsLang.TORVIBEX_TORVIBEX), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(clsLang.strGetValue(clsLang.SKSS_AUDITFAILED_COFIRE), clsLang.strGetValue(clsLang.SKSS_SKSS), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             if (bDataupdated2 == true)
             {
@@ -846,7 +846,7 @@ namespace SyreLix.Ui.v5.Forms
                 bool bFirmwareDataValid = objucBase.CheckforFlashandFirmwareVersion(ref bDataupdated2);
                 if (!bDataupdated2)
                 {
-                    MessageBox.Show(clsLang.strGetValue(clsLang.TORVIBEX_AUDITFAILED_COFIRE), clsLang.strGetValue(clsLang.TORVIBEX_TORVIBEX), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(clsLang.strGetValue(clsLang.SKSS_AUDITFAILED_COFIRE), clsLang.strGetValue(clsLang.SKSS_SKSS), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 if(bDataupdated2==true)
                     {
@@ -887,7 +887,7 @@ namespace SyreLix.Ui.v5.Forms
                                     }
                                     else
                                     {
-                                        MessageBox.Show(clsLang.strGetValue(clsLang.TORVIBEX_AUDITFAILED), clsLang.strGetValue(clsLang.TORVIBEX_TORVIBEX), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                        MessageBox.Show(clsLang.strGetValue(clsLang.SKSS_AUDITFAILED), clsLang.strGetValue(clsLang.SKSS_SKSS), MessageBoxButtons.OK, MessageBoxIcon.Error);
                                         return;
                                     }
                                 }
@@ -1568,11 +1568,11 @@ namespace SyreLix.Ui.v5.Forms
                         vOpenFile(_strFileName);
                     else
                     {
-                        string strTemp = clsLang.strGetValue(clsLang.TORVIBEX_FILENOTFOUND);
+                        string strTemp = clsLang.strGetValue(clsLang.SKSS_FILENOTFOUND);
                         // The localized message holds a "%s" placeholder, which is replaced by the
                         // missing path.
                         strTemp = strTemp.Replace("%s", _strFileName);
-                        MessageBox.Show(strTemp, clsLang.strGetValue(clsLang.TORVIBEX_TORVIBEX), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(strTemp, clsLang.strGetValue(clsLang.SKSS_SKSS), MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
             }

@@ -5,7 +5,7 @@ using SyreLix.Ui.v5.UserControls;
 using SyreLix.Utility;
 using SyreLix.Lang;
 using SyreLix.Dal.v5.Schemas;
-using NorsaRex;
+using BrasaNo;
 
 namespace SyreLix.Ui.v5.Forms
 {

@@ -125,7 +125,7 @@ namespace SyreLix.Ui.v5.Panels
             // networkComputerBindingSource
             // 
             this.networkComputerBindingSource.DataMember = "NetworkComputer";
-            this.networkComputerBindingSource.DataSource = typeof(NorsaRex.DsConfig);
+            this.networkComputerBindingSource.DataSource = typeof(BrasaNo.DsConfig);
             // 
             // lblFirmwareDateValue
             // 

@@ -28,15 +28,15 @@ namespace SyreLix.Ui.v5.Panels
             try
             {
                 // Setting controls text value
-                gbCompAccessDetails.Text = clsLang.strGetValue(clsLang.TORVIBEX_COMPACCDET);
-                lblCompAccessNo.Text = clsLang.strGetValue(clsLang.TORVIBEX_COMPACCESSNUM);
-                lblComputerCode.Text = clsLang.strGetValue(clsLang.TORVIBEX_COMPCODE);
-                lblCompPhoneNo.Text = clsLang.strGetValue(clsLang.TORVIBEX_COMPPHONENUM);
-                this.gbPanelDetails.Text = clsLang.strGetValue(clsLang.TORVIBEX_PANELDETAILS);
-                this.lblModelNumber.Text = clsLang.strGetValue(clsLang.TORVIBEX_MODELNUM);
-                this.lblFlashVersion.Text = clsLang.strGetValue(clsLang.TORVIBEX_FLASHVERSION);
-                this.lblFirmwareDate.Text = clsLang.strGetValue(clsLang.TORVIBEX_FIRMWAREDATE);
-                this.lblFirmwareVersion.Text = clsLang.strGetValue(clsLang.TORVIBEX_FIRMWAREVERSION);
+                gbCompAccessDetails.Text = clsLang.strGetValue(clsLang.SKSS_COMPACCDET);
+                lblCompAccessNo.Text = clsLang.strGetValue(clsLang.SKSS_COMPACCESSNUM);
+                lblComputerCode.Text = clsLang.strGetValue(clsLang.SKSS_COMPCODE);
+                lblCompPhoneNo.Text = clsLang.strGetValue(clsLang.SKSS_COMPPHONENUM);
+                this.gbPanelDetails.Text = clsLang.strGetValue(clsLang.SKSS_PANELDETAILS);
+                this.lblModelNumber.Text = clsLang.strGetValue(clsLang.SKSS_MODELNUM);
+                this.lblFlashVersion.Text = clsLang.strGetValue(clsLang.SKSS_FLASHVERSION);
+                this.lblFirmwareDate.Text = clsLang.strGetValue(clsLang.SKSS_FIRMWAREDATE);
+                this.lblFirmwareVersion.Text = clsLang.strGetValue(clsLang.SKSS_FIRMWAREVERSION);
             }
             catch (Exception ex)
             {
@@ -57,9 +57,9 @@ namespace SyreLix.Ui.v5.Panels
                 tbCompAccessNo.DataBindings.Add("Text", networkComputerBindingSource, "account", true, DataSourceUpdateMode.OnPropertyChanged);
                 tbComputerCode.DataBindings.Add("Text", networkComputerBindingSource, "code", true, DataSourceUpdateMode.OnPropertyChanged);
                 tbCompPhoneNo.DataBindings.Add("Text", networkComputerBindingSource, "phoneNumber", true, DataSourceUpdateMode.OnPropertyChanged);
-                tbCompAccessNo.MaxLength = Convert.ToUInt16(NorsaRex.DsConfig.eUploadAccountDefaults.computerAccessNumber);
-                tbComputerCode.MaxLength = Convert.ToUInt16(NorsaRex.DsConfig.eUploadAccountDefaults.computerAccessCode);
-                tbCompPhoneNo.MaxLength = Convert.ToUInt16(NorsaRex.DsConfig.eUploadAccountDefaults.ComputerPhoneNumber);
+                tbCompAccessNo.MaxLength = Convert.ToUInt16(BrasaNo.DsConfig.eUploadAccountDefaults.computerAccessNumber);
+                tbComputerCode.MaxLength = Convert.ToUInt16(BrasaNo.DsConfig.eUploadAccountDefaults.computerAccessCode);
+                tbCompPhoneNo.MaxLength = Convert.ToUInt16(BrasaNo.DsConfig.eUploadAccountDefaults.ComputerPhoneNumber);
             }
             catch (Exception ex)
             {
@@ -77,7 +77,7 @@ namespace SyreLix.Ui.v5.Panels
             {
                 if (tbCompAccessNo.Text.Length == 0)
                 {
-                    epUserCode.SetError(tbCompAccessNo, clsLang.strGetValue(clsLang.TORVIBEX_VALIDNUMVALUE));
+                    epUserCode.SetError(tbCompAccessNo, clsLang.strGetValue(clsLang.SKSS_VALIDNUMVALUE));
                     e.Cancel = true;
                 }
                 else { epUserCode.Clear(); }

@@ -423,7 +423,7 @@ namespace SyreLix.Ui.v5.Panels
                 // The overall limit used throughout is one less than CONFIG_DIALER_MAX_REPORTING.
                 // "All" is disabled when the DialerReporting row count equals it.
                 if (frmParent_p.dsConfiguration_f.Tables["DialerReporting"].Rows.Count ==
-                    Convert.ToByte(NorsaRex.DsConfig.eMinMaxMiscConstants.CONFIG_DIALER_MAX_REPORTING - 1))
+                    Convert.ToByte(BrasaNo.DsConfig.eMinMaxMiscConstants.CONFIG_DIALER_MAX_REPORTING - 1))
                 {
                     _TSMI.Enabled = false;
                 }
@@ -445,9 +445,9 @@ namespace SyreLix.Ui.v5.Panels
 
                         // A panel can take another channel only while it is under the per-panel
                         // limit and the table as a whole is under the overall limit.
-                        if (_drsReports.Length < Convert.ToByte(NorsaRex.DsConfig.eMinMaxMiscConstants.CONFIG_DIALER_MAX_REPORTING_FOR_SINGLE_PANEL)
+                        if (_drsReports.Length < Convert.ToByte(BrasaNo.DsConfig.eMinMaxMiscConstants.CONFIG_DIALER_MAX_REPORTING_FOR_SINGLE_PANEL)
                             && frmParent_p.dsConfiguration_f.Tables["DialerReporting"].Rows.Count <
-                            Convert.ToByte(NorsaRex.DsConfig.eMinMaxMiscConstants.CONFIG_DIALER_MAX_REPORTING - 1))
+                            Convert.ToByte(BrasaNo.DsConfig.eMinMaxMiscConstants.CONFIG_DIALER_MAX_REPORTING - 1))
                         {
                             _TSMI.Enabled = true;
                         }
@@ -825,8 +825,8 @@ namespace SyreLix.Ui.v5.Panels
                             string _strMessage = clsLang.strGetValue(clsLang.SKSS_ADDCHANNELERROR);
                             // The localized text must carry %d for the overall limit and %s for
                             // the per-panel limit.
-                            _strMessage = _strMessage.Replace("%d", Convert.ToByte(NorsaRex.DsConfig.eMinMaxMiscConstants.CONFIG_DIALER_MAX_REPORTING - 1).ToString() );
-                            _strMessage = _strMessage.Replace("%s", Convert.ToByte(NorsaRex.DsConfig.eMinMaxMiscConstants.CONFIG_DIALER_MAX_REPORTING_FOR_SINGLE_PANEL).ToString());
+                            _strMessage = _strMessage.Replace("%d", Convert.ToByte(BrasaNo.DsConfig.eMinMaxMiscConstants.CONFIG_DIALER_MAX_REPORTING - 1).ToString() );
+                            _strMessage = _strMessage.Replace("%s", Convert.ToByte(BrasaNo.DsConfig.eMinMaxMiscConstants.CONFIG_DIALER_MAX_REPORTING_FOR_SINGLE_PANEL).ToString());
                             MessageBox.Show(_strMessage, clsLang.strGetValue(clsLang.SKSS_ADDCHANNEL), MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                     }
@@ -836,8 +836,8 @@ namespace SyreLix.Ui.v5.Panels
                     if (frmParent_p.dsConfiguration_f.AddReportTableEntry(_bytepanelID) < 0)
                     {
                         string _strMessage = clsLang.strGetValue(clsLang.SKSS_ADDCHANNELERROR);
-                        _strMessage = _strMessage.Replace("%d", Convert.ToByte(NorsaRex.DsConfig.eMinMaxMiscConstants.CONFIG_DIALER_MAX_REPORTING - 1).ToString() );
-                        _strMessage = _strMessage.Replace("%s", Convert.ToByte(NorsaRex.DsConfig.eMinMaxMiscConstants.CONFIG_DIALER_MAX_REPORTING_FOR_SINGLE_PANEL).ToString());
+                        _strMessage = _strMessage.Replace("%d", Convert.ToByte(BrasaNo.DsConfig.eMinMaxMiscConstants.CONFIG_DIALER_MAX_REPORTING - 1).ToString() );
+                        _strMessage = _strMessage.Replace("%s", Convert.ToByte(BrasaNo.DsConfig.eMinMaxMiscConstants.CONFIG_DIALER_MAX_REPORTING_FOR_SINGLE_PANEL).ToString());
                         MessageBox.Show(_strMessage, clsLang.strGetValue(clsLang.SKSS_ADDCHANNEL), MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
@@ -1908,7 +1908,7 @@ namespace SyreLix.Ui.v5.Panels
             try
             {
                 string _strSelect = "[fhdrPid] = " + _bytePanelID + " AND [fhdrDataType] = " + 
-                Convert.ToUInt16(NorsaRex.DsConfig.flashDataType.FLASH_DIALER_CONFIG);
+                Convert.ToUInt16(BrasaNo.DsConfig.flashDataType.FLASH_DIALER_CONFIG);
                 DataRow[] _drs = frmParent_p.dsConfiguration_f.Tables["flashHeader"].Select(_strSelect);
 
                 if (_drs != null && _drs.Length > 0)
@@ -1962,7 +1962,7 @@ namespace SyreLix.Ui.v5.Panels
             try
             {
                 string _strSelect = "[fhdrPid] = " + _bytePanelID + " AND [fhdrDataType] = " +
-                    Convert.ToUInt16(NorsaRex.DsConfig.flashDataType.FLASH_DIALER_CONFIG);
+                    Convert.ToUInt16(BrasaNo.DsConfig.flashDataType.FLASH_DIALER_CONFIG);
                 DataRow[] _drs = frmParent_p.dsConfiguration_f.Tables["flashHeader"].Select(_strSelect);
 
                 // A panel with no dialer configuration entry, or a missing PhoneLine row, gives
@@ -2018,7 +2018,7 @@ namespace SyreLix.Ui.v5.Panels
                 // True when either line has monitoring off, so a panel with one line on and one
                 // off also counts as enabled. Missing entries give false.
                 string _strSelect = "[fhdrPid] = " + _bytePanelID + " AND [fhdrDataType] = " +
-                    Convert.ToUInt16(NorsaRex.DsConfig.flashDataType.FLASH_DIALER_CONFIG);
+                    Convert.ToUInt16(BrasaNo.DsConfig.flashDataType.FLASH_DIALER_CONFIG);
                 DataRow[] _drs = frmParent_p.dsConfiguration_f.Tables["flashHeader"].Select(_strSelect);
 
                 if (_drs != null && _drs.Length > 0)
@@ -2273,7 +2273,7 @@ namespace SyreLix.Ui.v5.Panels
                 // The clicked Tag is compared as text against the decimal form of RF_SIAFSK, so
                 // the menu Tags must be plain decimal strings. Choosing this format needs
                 // confirmation, and Cancel leaves every cell unchanged.
-                if(_objReportFormat.ToString().Equals(Convert.ToByte(NorsaRex.DsConfig.eReportingFormat.RF_SIAFSK).ToString()))
+                if(_objReportFormat.ToString().Equals(Convert.ToByte(BrasaNo.DsConfig.eReportingFormat.RF_SIAFSK).ToString()))
                 {
                     if (MessageBox.Show(clsLang.strGetValue(clsLang.SKSS_SIACONFTEXT),
                         clsLang.strGetValue(clsLang.SKSS_SIACONFHDR), MessageBoxButtons.OKCancel,

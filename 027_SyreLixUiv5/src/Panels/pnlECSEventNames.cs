@@ -3,7 +3,7 @@ namespace SyreLix.Ui.v5.Panels
     using FarPoint.Win.Spread;
     using FarPoint.Win.Spread.CellType;
     using FarPoint.Win.Spread.Model;
-    using NorsaRex;
+    using BrasaNo;
     using SyreLix.Dal.v5.Schemas;
     using SyreLix.Lang;
     using SyreLix.Ui.v5.Dialogs;

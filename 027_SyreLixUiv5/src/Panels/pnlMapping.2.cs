@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using NorsaRex;
+using BrasaNo;
 using SyreLix.Ui.v5.UserControls;
 using SyreLix.Utility;
 using FarPoint.Win.Spread;

@@ -11,7 +11,7 @@ using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.Model;
 using SyreLix.Ui.v5.UserControls;
 using SyreLix.Lang;
-using NorsaRex;
+using BrasaNo;
 
 namespace SyreLix.Ui.v5.Panels
 {

@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using NorsaRex;
+using BrasaNo;
 using FarPoint.Win.Spread.CellType;
 using FarPoint.Win.Spread;
 using SyreLix.Utility;

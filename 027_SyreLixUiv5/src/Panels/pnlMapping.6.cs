@@ -9,7 +9,7 @@ using SyreLix.Ui.v5.UserControls;
 using SyreLix.Dal.v5.Schemas;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
-using NorsaRex;
+using BrasaNo;
 
 namespace SyreLix.Ui.v5.Panels
 {
@@ -186,7 +186,7 @@ namespace SyreLix.Ui.v5.Panels
                 this.fpCause_Sheet1.Columns.Get(3).Label = clsLang.strGetValue(clsLang.SKSS_ZONE);
                 // These assignments set sheet names, which appear on the sheet tabs.
                 this.fpZoneEffect.SheetName = clsLang.strGetValue(clsLang.SKSS_SYSEVENTS);
-                this.fpECSEffect.SheetName = clsLang.strGetValue(clsLang.SKSS_ECSEVENTS);
+                this.fpECSEffect.SheetName = clsLang.GET_SKSS_ECSEVENTS(false);
                 this.fpAdvisoryEffect.SheetName = clsLang.strGetValue(clsLang.SKSS_ADVEVENTS);                
                 // Columns 0, 1 and 3 of the effect sheets are given no heading here, so they keep
                 // whatever the designer set.

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using SyreLix.Ui.v5.Forms;
 using FarPoint.Win.Spread;
 using SyreLix.Utility;
-using NorsaRex;
+using BrasaNo;
 using FarPoint.Win.Spread.CellType;
 using System.Data;
 namespace SyreLix.Ui.v5.Panels

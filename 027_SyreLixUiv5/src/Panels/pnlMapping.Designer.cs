@@ -1,5 +1,5 @@
 using System;
-using NorsaRex;
+using BrasaNo;
 namespace SyreLix.Ui.v5.Panels
 {
 	public partial class pnlMapping : System.Windows.Forms.UserControl

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.Model;
-using NorsaRex;
+using BrasaNo;
 using SyreLix.Ui.v5.Classes;
 using SyreLix.Dal.v5.Schemas;
 using SyreLix.Ui.v5.Dialogs;

@@ -10,15 +10,11 @@ using FarPoint.Win.Spread;
 using System.Linq;
 using FarPoint.Win.Spread.Model;
 using SyreLix.Dal.v5.Schemas;
-using SyreLix.Dal.v5.Panels;
 using SyreLix.Ui.v5.Dialogs;
 using SyreLix.Ui.v5.Forms;
 using SyreLix.Utility;
-using SyreLix.Dal.v5.Panels.Communication;
 using SyreLix.Lang;
 using SyreLix.Dal.v5;
-using SyreLix.Dal.v5.Schemas.dsConfigSpreadTableAdapters;
-using SyreLix.Dal.v5.Schemas.dsConfigTableAdapters;
 using SyreLix.Ui.v5.UserControls;
 
 namespace SyreLix.Ui.v5.Panels

@@ -7,9 +7,7 @@ using SyreLix.Shared;
 using SyreLix.Dal;
 using SyreLix.Utility;
 using SyreLix.Ui.v5.UserControls;
-using NorsaRex;
-using NorsaRex.Configuration;
-using NorsaRex.MiscData;
+using BrasaNo;
 
 namespace SyreLix.Ui.v5.Panels
 {

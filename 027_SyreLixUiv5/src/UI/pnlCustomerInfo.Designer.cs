@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using SyreLix.Utility;
 using SyreLix.Lang;
 using SyreLix.Shared;
-using NorsaRex;
+using BrasaNo;
 
 namespace SyreLix.Ui.v5.UI
 {

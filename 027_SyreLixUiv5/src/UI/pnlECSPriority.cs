@@ -10,7 +10,6 @@ using FWSpread = FarPoint.Win.Spread;
 using SyreLix.Dal.v5.Schemas;
 using SyreLix.Utility;
 using SyreLix.Ui.v5.Classes;
-using SyreLix.Ui.v5.MainApplicationUI;
 using SyreLix.Ui.v5.Properties;
 using SyreLix.Ui.v5.UserControls;
 

@@ -6,7 +6,7 @@ using SyreLix.Ui.v5.Dialogs;
 using SyreLix.Ui.v5.UserControls;
 using SyreLix.Utility;
 using SyreLix.Lang;
-using NorsaRex.DsConfig;
+using static BrasaNo.DsConfig;
 
 namespace SyreLix.Ui.v5.UI
 {

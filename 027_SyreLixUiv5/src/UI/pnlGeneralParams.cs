@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 using SyreLix.Dal.v5.Schemas;
-using NorsaRex;
+using BrasaNo;
 using SyreLix.Ui.v5.UserControls;
 using System.Windows.Forms;
 using SyreLix.Utility;
@@ -104,7 +104,7 @@ namespace SyreLix.Ui.v5.UI
         /// SystemData row through its flashHeader SKId. If either lookup finds nothing, the method
         /// does nothing.
         /// </summary>
-        public void vSaveSystemDataDetails(ref NorsaRex.DsConfig _dsReportData)
+        public void vSaveSystemDataDetails(ref BrasaNo.DsConfig _dsReportData)
         {
             string sFilter = "[fhdrPid] = '" + byteSelPanelID_p + "' AND [fhdrDataType] = " + Convert.ToUInt16(DsConfig.flashDataType.FLASH_DATA_SYSTEM_DATA) + "";
 
@@ -166,7 +166,7 @@ namespace SyreLix.Ui.v5.UI
         /// Updates only the row with index 0 in the report DataSet. Any further interval rows keep
         /// their stored start times.
         /// </summary>
-        public void vSaveAutoTestTime(ref NorsaRex.DsConfig _dsReportData)
+        public void vSaveAutoTestTime(ref BrasaNo.DsConfig _dsReportData)
         {
             string sFilter = string.Empty;
             try
@@ -233,7 +233,7 @@ namespace SyreLix.Ui.v5.UI
         /// Writes the day and night start times for the report DataSet, using the same SKId IN list
         /// as vPopulateDayStartAndNight.
         /// </summary>
-        public void vSaveStartTime(ref NorsaRex.DsConfig _dsReportData)
+        public void vSaveStartTime(ref BrasaNo.DsConfig _dsReportData)
         {
             try
             {

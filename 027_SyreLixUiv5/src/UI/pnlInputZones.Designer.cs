@@ -768,7 +768,7 @@ namespace SyreLix.Ui.v5.UI
                     {
                         System.Windows.Forms.MessageBox.Show(SyreLix.Lang.clsLang.strGetValue(SyreLix.Lang.clsLang.SKSS_ZONEADDED).Replace("%s", iNoOfZoneAdded.ToString()), SyreLix.Lang.clsLang.strGetValue(SyreLix.Lang.clsLang.SKSS_ADDZONE), MessageBoxButtons.OK, MessageBoxIcon.Information);
                         int iMaxZoneNumber = iMinZoneNumber + iNoOfZoneAdded;
-                        string strFlashFilter = "[fhdrPid] = " + byteSelPanelID_p + " AND [fhdrDataType] = " + Convert.ToUInt16(NorsaRex.DsConfig.flashDataType.ZONE);
+                        string strFlashFilter = "[fhdrPid] = " + byteSelPanelID_p + " AND [fhdrDataType] = " + Convert.ToUInt16(BrasaNo.DsConfig.flashDataType.ZONE);
                         DataRow[] dfhRow = ucParent_p.dsConfiguration_f.Tables[ "flashHeader" ].Select(strFlashFilter);
                         int iFhdr = -1;
                         if (dfhRow.Length > 0)
@@ -937,7 +937,7 @@ namespace SyreLix.Ui.v5.UI
             try
             {
                 bool bSetValue = false;
-                if (_iTag == Convert.ToInt32(NorsaRex.DsConfig.eDetectType.INVERSE_INTERLOCK) || _iTag == Convert.ToInt32(NorsaRex.DsConfig.eDetectType.INVERSE_INTERLOCK_LATCHING))
+                if (_iTag == Convert.ToInt32(BrasaNo.DsConfig.eDetectType.INVERSE_INTERLOCK) || _iTag == Convert.ToInt32(BrasaNo.DsConfig.eDetectType.INVERSE_INTERLOCK_LATCHING))
                 {
                     DialogResult drRes = MessageBox.Show(
                         SyreLix.Lang.clsLang.strGetValue(SyreLix.Lang.clsLang.SKSS_INTERLOCKCHANGE),
@@ -955,7 +955,7 @@ namespace SyreLix.Ui.v5.UI
                 for (int i = lstiSelRow_p.Count; i > 0; i--)
                 {
                     iSelRow = lstiSelRow_p[i - 1];
-                    if (_iTag == Convert.ToInt32(NorsaRex.DsConfig.eDetectType.INVERSE_INTERLOCK) || _iTag == Convert.ToInt32(NorsaRex.DsConfig.eDetectType.INVERSE_INTERLOCK_LATCHING))
+                    if (_iTag == Convert.ToInt32(BrasaNo.DsConfig.eDetectType.INVERSE_INTERLOCK) || _iTag == Convert.ToInt32(BrasaNo.DsConfig.eDetectType.INVERSE_INTERLOCK_LATCHING))
                     {
                         if (bSetValue)
                         {
@@ -1162,14 +1162,14 @@ namespace SyreLix.Ui.v5.UI
         {
             try
             {
-                if (fpZoneList_Sheet.RowCount != Convert.ToUInt16(NorsaRex.DsConfig.eMinMaxMiscConstants.MAX_ZONE))
+                if (fpZoneList_Sheet.RowCount != Convert.ToUInt16(BrasaNo.DsConfig.eMinMaxMiscConstants.MAX_ZONE))
                 {
                     vAddZones();
                 }
                 else
                 {
                     string strMaxMsg = SyreLix.Lang.clsLang.strGetValue(SyreLix.Lang.clsLang.SKSS_MAXZONES);
-                    strMaxMsg = strMaxMsg.Replace("%s", Convert.ToUInt16(NorsaRex.DsConfig.eMinMaxMiscConstants.MAX_ZONE).ToString());
+                    strMaxMsg = strMaxMsg.Replace("%s", Convert.ToUInt16(BrasaNo.DsConfig.eMinMaxMiscConstants.MAX_ZONE).ToString());
                     System.Windows.Forms.MessageBox.Show(
                         strMaxMsg,
                         SyreLix.Lang.clsLang.strGetValue(SyreLix.Lang.clsLang.SKSS_ADDZONE),
@@ -1441,19 +1441,19 @@ namespace SyreLix.Ui.v5.UI
                 }
 
                 sFilter = "[fhdrPid] = '" + byteSelPanelID_p + "' AND [fhdrDataType] IN ('" +
-                    Convert.ToUInt16(NorsaRex.DsConfig.flashDataType.COM_INPUT) + "','" +
-                    Convert.ToUInt16(NorsaRex.DsConfig.flashDataType.MODULE_INPUT) + "','" +
-                    Convert.ToUInt16(NorsaRex.DsConfig.flashDataType.SYSTEM_INPUT) + "','" +
-                    Convert.ToUInt16(NorsaRex.DsConfig.flashDataType.ARGUMENT_INPUT) + "','" +
-                    Convert.ToUInt16(NorsaRex.DsConfig.flashDataType.WFT) + "','" +
-                    Convert.ToUInt16(NorsaRex.DsConfig.flashDataType.CONDITIONAL_INPUT) + "','" +
-                    Convert.ToUInt16(NorsaRex.DsConfig.flashDataType.COUNTDOWN_INPUT) + "','" +
-                    Convert.ToUInt16(NorsaRex.DsConfig.flashDataType.COUNT_UP_INPUT) + "','" +
-                    Convert.ToUInt16(NorsaRex.DsConfig.flashDataType.EVENT_ZONE_RESTORAL) + "','" +
-                    Convert.ToUInt16(NorsaRex.DsConfig.flashDataType.SILENCE_TIMEOUT) + "','" +
-                    Convert.ToUInt16(NorsaRex.DsConfig.flashDataType.PAS_TIMEOUT_SELECT) + "','" +
-                    Convert.ToUInt16(NorsaRex.DsConfig.flashDataType.VERIFY_PAS_TIMEOUT) + "','" +
-                    Convert.ToUInt16(NorsaRex.DsConfig.flashDataType.MAN_PHAS_WALK) + "',";
+                    Convert.ToUInt16(BrasaNo.DsConfig.flashDataType.COM_INPUT) + "','" +
+                    Convert.ToUInt16(BrasaNo.DsConfig.flashDataType.MODULE_INPUT) + "','" +
+                    Convert.ToUInt16(BrasaNo.DsConfig.flashDataType.SYSTEM_INPUT) + "','" +
+                    Convert.ToUInt16(BrasaNo.DsConfig.flashDataType.ARGUMENT_INPUT) + "','" +
+                    Convert.ToUInt16(BrasaNo.DsConfig.flashDataType.WFT) + "','" +
+                    Convert.ToUInt16(BrasaNo.DsConfig.flashDataType.CONDITIONAL_INPUT) + "','" +
+                    Convert.ToUInt16(BrasaNo.DsConfig.flashDataType.COUNTDOWN_INPUT) + "','" +
+                    Convert.ToUInt16(BrasaNo.DsConfig.flashDataType.COUNT_UP_INPUT) + "','" +
+                    Convert.ToUInt16(BrasaNo.DsConfig.flashDataType.EVENT_ZONE_RESTORAL) + "','" +
+                    Convert.ToUInt16(BrasaNo.DsConfig.flashDataType.SILENCE_TIMEOUT) + "','" +
+                    Convert.ToUInt16(BrasaNo.DsConfig.flashDataType.PAS_TIMEOUT_SELECT) + "','" +
+                    Convert.ToUInt16(BrasaNo.DsConfig.flashDataType.VERIFY_PAS_TIMEOUT) + "','" +
+                    Convert.ToUInt16(BrasaNo.DsConfig.flashDataType.MAN_PHAS_WALK) + "',";
                 sFilter += ")";
 
                 DataRow[] dfhRow = ucParent_p.dsConfiguration_f.Tables[ "flashHeader" ].Select(sFilter);

@@ -11,7 +11,7 @@ namespace SyreLix.Ui.v5.UI
     using SyreLix.Ui.v5.Forms;
     using SyreLix.Ui.v5.UserControls;
     using SyreLix.Utility;
-    using NorsaRex;
+    using BrasaNo;
     using System;
     using System.Collections;
     using System.Collections.Generic;

@@ -5,7 +5,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using SyreLix.Lang;
-using NorsaRex;
+using BrasaNo;
 using SyreLix.Utility;
 using SyreLix.Shared;
 using SyreLix.Dal.v5.Schemas;
@@ -81,7 +81,7 @@ namespace SyreLix.Ui.v5.UI
         /// by the stored panel ID instead of using the cached rows. If no flash header matches,
         /// nothing is written and nothing is accepted.
         /// </summary>
-        public void vSavePhoneLineTab(ref NorsaRex.DsConfig _dsReportData)
+        public void vSavePhoneLineTab(ref BrasaNo.DsConfig _dsReportData)
         {
             try
             {

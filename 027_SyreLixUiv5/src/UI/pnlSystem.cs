@@ -9,7 +9,7 @@ using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.Model;
 using FarPoint.Win.Spread.CellType;
 
-using NorsaRex;
+using BrasaNo;
 
 using SyreLix.Utility;
 using SyreLix.Shared;

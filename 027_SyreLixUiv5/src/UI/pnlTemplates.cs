@@ -1,7 +1,7 @@
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using FarPoint.Win.Spread.Model;
-using NorsaRex;
+using BrasaNo;
 using SyreLix.Dal.v5;
 using SyreLix.Lang;
 using SyreLix.Shared;

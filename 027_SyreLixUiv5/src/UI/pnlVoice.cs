@@ -10,7 +10,7 @@ using SyreLix.Dal.v5.Schemas;
 using SyreLix.Lang;
 using SyreLix.Ui.v5.Forms;
 using SyreLix.Ui.v5.UserControls;
-using NorsaRex;
+using BrasaNo;
 
 namespace SyreLix.Ui.v5.UI
 {

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Data;
-using NorsaRex;
+using BrasaNo;
 using SyreLix.Dal.v5.Schemas;
 using SyreLix.Ui.v5.UserControls;
 using SyreLix.Utility;
@@ -20,6 +20,25 @@ namespace SyreLix.Ui.v5.UI
     public partial class pnlVoiceCmd : UserControl
     {
         #region Members
+
+        /// <summary>The columns of fpVoiceCmd_Sheet1, in the designer's order.</summary>
+        private enum eVoiceCmdCols
+        {
+            CmdName = 0,
+            CmdTone = 1,
+            CmdRepeat = 2,
+            CmdDelay = 3,
+            CmdRepeatDelay = 4,
+            CmdMsg = 5,
+            CmdRestart = 7,
+            CmdRestartOnNewGroup = 8
+        }
+
+        /// <summary>The hidden column of fpVoiceCmd_Sheet1 that holds the message's audio type.</summary>
+        private enum eVoiceCmdCols2
+        {
+            AudioType = 6
+        }
 
         public bool bIsInitialized_f;
         private dsConfigDefaults objDefaults_p;

@@ -587,6 +587,9 @@ namespace SyreLix.Ui.v5.UserControls
             // 
             // tabConfiguration
             // 
+            // Mono reads the tab control's ImageList when a tab page gets an ImageKey; the key is not in
+            // imageList1, so no image shows, as with no list.
+            this.tabConfiguration.ImageList = this.imageList1;
             this.tabConfiguration.Controls.Add(this.tabPageCustomerInfo);
             this.tabConfiguration.Controls.Add(this.tabPageGP);
             this.tabConfiguration.Controls.Add(this.tabPagePhoneLine);

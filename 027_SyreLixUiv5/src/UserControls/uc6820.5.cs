@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using System.Security.Principal;
-using Pelbeza.FlashConfig;
 using SyreLix.Dal;
 using SyreLix.Shared;
 using SyreLix.Utility;

@@ -11,7 +11,7 @@ using SyreLix.Ui.v5;
 using SyreLix.Shared;
 using SyreLix.Lang;
 using SyreLix.Utility;
-using NorsaRex;
+using BrasaNo;
 using Pelbeza.CrystalReports;
 using SyreLix.Ui.v5.Panels;
 using SyreLix.Ui.v5.UI;

@@ -7,7 +7,7 @@ using FarPoint.Win.Spread.CellType;
 using MagicLibrary;
 using MT.WindowsUI;
 using MultiselectTreeView;
-using NorsaRex;
+using BrasaNo;
 using SyreLix.Ui.v5.Dialogs;
 using SyreLix.Lang;
 using SyreLix.Shared;

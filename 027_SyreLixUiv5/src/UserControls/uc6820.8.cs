@@ -5,7 +5,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
-using NorsaRex;
+using BrasaNo;
 
 using SyreLix.Lang;
 using SyreLix.Shared;

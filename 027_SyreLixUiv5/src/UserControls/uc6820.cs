@@ -59,8 +59,8 @@ namespace SyreLix.Ui.v5.UserControls
         private MT.WindowsUI.NavigationPane.NavigateBarButton navigbtnUserProfile;
         private MT.WindowsUI.NavigationPane.NavigateBarButton navigbtnDialer;
         private Label lblFilterZone;
-        public NorsaRex.DsConfig dsConfiguration_f;
-        private NorsaRex.DsConfig dsConfigurationInitial_p;
+        public BrasaNo.DsConfig dsConfiguration_f;
+        private BrasaNo.DsConfig dsConfigurationInitial_p;
         public bool bSelect_f;
         public bool bDataLoading_f;
         private SyreLix.Shared.clsSharedMethods objSharedMethods_p;

@@ -12,7 +12,7 @@ using SyreLix.Ui.v5.Dialogs;
 using SyreLix.Utility;
 using SyreLix.Dal.v5.Schemas;
 using SyreLix.Ui.v5.Forms;
-using NorsaRex;
+using BrasaNo;
 using SyreLix.Lang;
 
 namespace SyreLix.Ui.v5.UserControls
@@ -141,38 +141,38 @@ namespace SyreLix.Ui.v5.UserControls
         {
             try
             {
-                this.mmnuFileMappingCharacteristics.Text = clsLang.strGetValue(clsLang.TORVIBEX_FILEMENU);
-                this.mnuiFileLoadMappingCharacteristicsFile.Text = clsLang.strGetValue(clsLang.TORVIBEX_LOADMAPFILE);
-                this.mnuiFileSaveMappingCharacteristicsFile.Text = clsLang.strGetValue(clsLang.TORVIBEX_SAVEMAPFILE);
-                this.lblMappingCharacteristicsFileName.Text = clsLang.strGetValue(clsLang.TORVIBEX_FILELOADED);
+                this.mmnuFileMappingCharacteristics.Text = clsLang.strGetValue(clsLang.SKSS_FILEMENU);
+                this.mnuiFileLoadMappingCharacteristicsFile.Text = clsLang.strGetValue(clsLang.SKSS_LOADMAPFILE);
+                this.mnuiFileSaveMappingCharacteristicsFile.Text = clsLang.strGetValue(clsLang.SKSS_SAVEMAPFILE);
+                this.lblMappingCharacteristicsFileName.Text = clsLang.strGetValue(clsLang.SKSS_FILELOADED);
                 
                 // Labels are set by position, but the rest of the code finds columns by Tag.
                 // Position 3 is Aux1 and 8 is Super, as in the designer, so reordering columns
                 // means updating both.
-                this.fpMappingCharacteristics_Sheet1.Columns.Get(0).Label = clsLang.strGetValue(clsLang.TORVIBEX_MANPULL);
-                this.fpMappingCharacteristics_Sheet1.Columns.Get(1).Label = clsLang.strGetValue(clsLang.TORVIBEX_WFLOW);
-                this.fpMappingCharacteristics_Sheet1.Columns.Get(2).Label = clsLang.strGetValue(clsLang.TORVIBEX_DET);
-                this.fpMappingCharacteristics_Sheet1.Columns.Get(3).Label = clsLang.strGetValue(clsLang.TORVIBEX_AUX1);
-                this.fpMappingCharacteristics_Sheet1.Columns.Get(4).Label = clsLang.strGetValue(clsLang.TORVIBEX_AUX2);
-                this.fpMappingCharacteristics_Sheet1.Columns.Get(5).Label = clsLang.strGetValue(clsLang.TORVIBEX_PREALM);
-                this.fpMappingCharacteristics_Sheet1.Columns.Get(6).Label = clsLang.strGetValue(clsLang.TORVIBEX_ILOCKALERT);
-                this.fpMappingCharacteristics_Sheet1.Columns.Get(7).Label = clsLang.strGetValue(clsLang.TORVIBEX_ILOCKRELEASE);
-                this.fpMappingCharacteristics_Sheet1.Columns.Get(8).Label = clsLang.strGetValue(clsLang.TORVIBEX_SUPER);
-                this.fpMappingCharacteristics_Sheet1.Columns.Get(9).Label = clsLang.strGetValue(clsLang.TORVIBEX_TROUBLE);
+                this.fpMappingCharacteristics_Sheet1.Columns.Get(0).Label = clsLang.strGetValue(clsLang.SKSS_MANPULL);
+                this.fpMappingCharacteristics_Sheet1.Columns.Get(1).Label = clsLang.strGetValue(clsLang.SKSS_WFLOW);
+                this.fpMappingCharacteristics_Sheet1.Columns.Get(2).Label = clsLang.strGetValue(clsLang.SKSS_DET);
+                this.fpMappingCharacteristics_Sheet1.Columns.Get(3).Label = clsLang.strGetValue(clsLang.SKSS_AUX1);
+                this.fpMappingCharacteristics_Sheet1.Columns.Get(4).Label = clsLang.strGetValue(clsLang.SKSS_AUX2);
+                this.fpMappingCharacteristics_Sheet1.Columns.Get(5).Label = clsLang.strGetValue(clsLang.SKSS_PREALM);
+                this.fpMappingCharacteristics_Sheet1.Columns.Get(6).Label = clsLang.strGetValue(clsLang.SKSS_ILOCKALERT);
+                this.fpMappingCharacteristics_Sheet1.Columns.Get(7).Label = clsLang.strGetValue(clsLang.SKSS_ILOCKRELEASE);
+                this.fpMappingCharacteristics_Sheet1.Columns.Get(8).Label = clsLang.strGetValue(clsLang.SKSS_SUPER);
+                this.fpMappingCharacteristics_Sheet1.Columns.Get(9).Label = clsLang.strGetValue(clsLang.SKSS_TROUBLE);
                 // Row labels go by position 0 to 7, matching the designer row tags Enabled through
                 // StartupDelay.
-                this.fpMappingCharacteristics_Sheet1.Rows.Get(0).Label = clsLang.strGetValue(clsLang.TORVIBEX_ENABLED);
-                this.fpMappingCharacteristics_Sheet1.Rows.Get(1).Label = clsLang.strGetValue(clsLang.TORVIBEX_LATCHING);
-                this.fpMappingCharacteristics_Sheet1.Rows.Get(2).Label = clsLang.strGetValue(clsLang.TORVIBEX_SIL);
-                this.fpMappingCharacteristics_Sheet1.Rows.Get(3).Label = clsLang.strGetValue(clsLang.TORVIBEX_OUTPUTPATTERN);
-                this.fpMappingCharacteristics_Sheet1.Rows.Get(4).Label = clsLang.strGetValue(clsLang.TORVIBEX_SILENCEINHIBIT);
-                this.fpMappingCharacteristics_Sheet1.Rows.Get(5).Label = clsLang.strGetValue(clsLang.TORVIBEX_AUTOSILENCE);
-                this.fpMappingCharacteristics_Sheet1.Rows.Get(6).Label = clsLang.strGetValue(clsLang.TORVIBEX_AUTOUNSILENCE);
-                this.fpMappingCharacteristics_Sheet1.Rows.Get(7).Label = clsLang.strGetValue(clsLang.TORVIBEX_STARTUPDELAY);
-                this.dcSaveFile.Filter = clsLang.strGetValue(clsLang.TORVIBEX_SAVEMAPCHFILTER);
-                this.dcSaveFile.Title = clsLang.strGetValue(clsLang.TORVIBEX_SAVEMAPCHFILEAS);
-                this.dcOpenFile.Filter = clsLang.strGetValue(clsLang.TORVIBEX_SAVEMAPCHFILTER);
-                this.dcOpenFile.Title = clsLang.strGetValue(clsLang.TORVIBEX_OPENMAPCHFILEAS);
+                this.fpMappingCharacteristics_Sheet1.Rows.Get(0).Label = clsLang.strGetValue(clsLang.SKSS_ENABLED);
+                this.fpMappingCharacteristics_Sheet1.Rows.Get(1).Label = clsLang.strGetValue(clsLang.SKSS_LATCHING);
+                this.fpMappingCharacteristics_Sheet1.Rows.Get(2).Label = clsLang.strGetValue(clsLang.SKSS_SIL);
+                this.fpMappingCharacteristics_Sheet1.Rows.Get(3).Label = clsLang.strGetValue(clsLang.SKSS_OUTPUTPATTERN);
+                this.fpMappingCharacteristics_Sheet1.Rows.Get(4).Label = clsLang.strGetValue(clsLang.SKSS_SILENCEINHIBIT);
+                this.fpMappingCharacteristics_Sheet1.Rows.Get(5).Label = clsLang.strGetValue(clsLang.SKSS_AUTOSILENCE);
+                this.fpMappingCharacteristics_Sheet1.Rows.Get(6).Label = clsLang.strGetValue(clsLang.SKSS_AUTOUNSILENCE);
+                this.fpMappingCharacteristics_Sheet1.Rows.Get(7).Label = clsLang.strGetValue(clsLang.SKSS_STARTUPDELAY);
+                this.dcSaveFile.Filter = clsLang.strGetValue(clsLang.SKSS_SAVEMAPCHFILTER);
+                this.dcSaveFile.Title = clsLang.strGetValue(clsLang.SKSS_SAVEMAPCHFILEAS);
+                this.dcOpenFile.Filter = clsLang.strGetValue(clsLang.SKSS_SAVEMAPCHFILTER);
+                this.dcOpenFile.Title = clsLang.strGetValue(clsLang.SKSS_OPENMAPCHFILEAS);
             }
             catch (Exception ex)
             {
@@ -809,7 +809,7 @@ namespace SyreLix.Ui.v5.UserControls
                 // configuration stays as it was.
                 if (!bAtLeastOneEnabled())
                 {
-                    MessageBox.Show(clsLang.strGetValue(clsLang.TORVIBEX_ENABLEONEMAPPING), clsLang.strGetValue(clsLang.TORVIBEX_MAPPING), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(clsLang.strGetValue(clsLang.SKSS_ENABLEONEMAPPING), clsLang.strGetValue(clsLang.SKSS_MAPPING), MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
                 if (bValueChanged_f)

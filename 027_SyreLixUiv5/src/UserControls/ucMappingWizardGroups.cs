@@ -10,7 +10,7 @@ using SyreLix.Ui.v5.Forms;
 using SyreLix.Utility;
 using SyreLix.Shared;
 using SyreLix.Lang;
-using NorsaRex;
+using BrasaNo;
 using CyneNor;
 using BrightIdeasSoftware;
 

@@ -11,7 +11,7 @@ using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using FarPoint.Win.Spread.Model;
 
-using NorsaRex;
+using BrasaNo;
 
 using SyreLix.Utility;
 using SyreLix.Ui.v5.Classes;

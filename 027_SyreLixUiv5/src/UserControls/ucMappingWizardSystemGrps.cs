@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using NorsaRex;
+using BrasaNo;
 
 namespace SyreLix.Ui.v5.UserControls
 {

@@ -5,7 +5,7 @@ using System.Data;
 using System.Windows.Forms;
 using SyreLix.Ui.v5.Forms;
 using SyreLix.Utility;
-using NorsaRex;
+using BrasaNo;
 using SyreLix.Lang;
 
 namespace SyreLix.Ui.v5.UserControls

@@ -4,7 +4,7 @@ using System.Data;
 using System.Windows.Forms;
 using SyreLix.Utility;
 using SyreLix.Lang;
-using NorsaRex;
+using BrasaNo;
 using SyreLix.Ui.v5.Forms;
 using BrightIdeasSoftware;
 

@@ -8,7 +8,7 @@ using System.Media;
 
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
-using NorsaRex;
+using BrasaNo;
 
 namespace SyreLix.Ui.v5.UserControls
 {

@@ -8,7 +8,7 @@ using FarPoint.Win;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using FarPoint.Win.Spread.Model;
-using NorsaRex;
+using BrasaNo;
 using SyreLix.Ui.v5.Forms;
 using SyreLix.Utility;
 

@@ -165,7 +165,7 @@ namespace FarPoint.Win.Spread
 
         public FpSpread()
         {
-            SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint | ControlStyles.Selectable, true);
+            SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint | ControlStyles.Selectable | ControlStyles.SupportsTransparentBackColor, true);
             Sheets = new SheetViewCollection(this);
             BackColor = SystemColors.Control;
             vScroll.Scroll += (s, e) => { topLine = e.NewValue; EndEdit(true); Invalidate(); };

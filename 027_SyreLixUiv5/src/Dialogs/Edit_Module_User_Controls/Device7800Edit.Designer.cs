@@ -140,28 +140,28 @@ namespace SyreLix.Ui.v5.Dialogs.Edit_Module_User_Controls
             rdb70VRMS.Text = clsLang.strGetValue(clsLang.SKSS_70RMS);
         }
 
-        public void Read7800DeviceFromTable(System.Data.DataRow[] adrDevice_p,int panelID, NorsaRex.DsConfig dsConfig)
+        public void Read7800DeviceFromTable(System.Data.DataRow[] adrDevice_p,int panelID, BrasaNo.DsConfig dsConfig)
         {
             try
             {               
                 cbVIPCE4Installed.Checked = Convert.ToBoolean(adrDevice_p[0]["expander7804Installed"]);
                 rdb70VRMS.Checked = Convert.ToBoolean(adrDevice_p[0]["vrmsIs70Volts"]);
                 rdb25VRMS.Checked = !Convert.ToBoolean(adrDevice_p[0]["vrmsIs70Volts"]);               
-                if (adrDevice_p[0]["type"] != DBNull.Value && Convert.ToUInt16(adrDevice_p[0]["type"]) == Convert.ToUInt16(NorsaRex.DsConfig.eSbusDeviceType.VOICE_MODULE))
+                if (adrDevice_p[0]["type"] != DBNull.Value && Convert.ToUInt16(adrDevice_p[0]["type"]) == Convert.ToUInt16(BrasaNo.DsConfig.eSbusDeviceType.VOICE_MODULE))
                 {
                     cbVIPCE4Installed.Enabled = true;
                     rdb70VRMS.Enabled = true;
                     rdb25VRMS.Enabled = true;
                     comboBoxAmpSetup.Enabled = false;
                 }
-                else if (adrDevice_p[0]["type"] != DBNull.Value && Convert.ToUInt16(adrDevice_p[0]["type"]) == Convert.ToUInt16(NorsaRex.DsConfig.eSbusDeviceType.VOICE_MODULE_70V))
+                else if (adrDevice_p[0]["type"] != DBNull.Value && Convert.ToUInt16(adrDevice_p[0]["type"]) == Convert.ToUInt16(BrasaNo.DsConfig.eSbusDeviceType.VOICE_MODULE_70V))
                 {
                     cbVIPCE4Installed.Enabled = true;
                     rdb70VRMS.Enabled = true;
                     rdb25VRMS.Enabled = true;
                     comboBoxAmpSetup.Enabled = false;
                 }
-                else if (adrDevice_p[0]["type"] != DBNull.Value && Convert.ToUInt16(adrDevice_p[0]["type"]) == Convert.ToUInt16(NorsaRex.DsConfig.eSbusDeviceType.VOICE_AMP_50W))
+                else if (adrDevice_p[0]["type"] != DBNull.Value && Convert.ToUInt16(adrDevice_p[0]["type"]) == Convert.ToUInt16(BrasaNo.DsConfig.eSbusDeviceType.VOICE_AMP_50W))
                 {
                     cbVIPCE4Installed.Enabled = true;
                     rdb70VRMS.Enabled = false;
@@ -170,7 +170,7 @@ namespace SyreLix.Ui.v5.Dialogs.Edit_Module_User_Controls
                     rdb25VRMS.Checked = false;
                     comboBoxAmpSetup.Enabled = false;
                 }
-                else if (adrDevice_p[0]["type"] != DBNull.Value && Convert.ToUInt16(adrDevice_p[0]["type"]) == Convert.ToUInt16(NorsaRex.DsConfig.eSbusDeviceType.DUAL_VOICE_MODULE))
+                else if (adrDevice_p[0]["type"] != DBNull.Value && Convert.ToUInt16(adrDevice_p[0]["type"]) == Convert.ToUInt16(BrasaNo.DsConfig.eSbusDeviceType.DUAL_VOICE_MODULE))
                 {
                     cbVIPCE4Installed.Enabled = false;
                     rdb70VRMS.Enabled = true;
@@ -190,7 +190,7 @@ namespace SyreLix.Ui.v5.Dialogs.Edit_Module_User_Controls
                     }
                     UpdateComboBox(adrDevice_p[0]["amp2BacksUpAmp1"], adrDevice_p[0]["backupDaughtercardInstalled"], dsConfig, panelID);
                 }
-                else if (adrDevice_p[0]["type"] != DBNull.Value && Convert.ToUInt16(adrDevice_p[0]["type"]) == Convert.ToUInt16(NorsaRex.DsConfig.eSbusDeviceType.DUAL_VOICE_MODULE_70V))
+                else if (adrDevice_p[0]["type"] != DBNull.Value && Convert.ToUInt16(adrDevice_p[0]["type"]) == Convert.ToUInt16(BrasaNo.DsConfig.eSbusDeviceType.DUAL_VOICE_MODULE_70V))
                 {
                     cbVIPCE4Installed.Enabled = false;
                     rdb70VRMS.Enabled = true;
@@ -205,7 +205,7 @@ namespace SyreLix.Ui.v5.Dialogs.Edit_Module_User_Controls
             }
         }
 
-        private void UpdateComboBox(object amp2backupAmp1, object backupDaughterCard, NorsaRex.DsConfig dsConfig, int panelID)
+        private void UpdateComboBox(object amp2backupAmp1, object backupDaughterCard, BrasaNo.DsConfig dsConfig, int panelID)
         {
             bool amp2BackupAmp1 = false;
             bool backDaughterCard = false;
@@ -271,7 +271,7 @@ namespace SyreLix.Ui.v5.Dialogs.Edit_Module_User_Controls
             adrDevice_p[0]["amp2BacksUpAmp1"] = amp2BackupAmp1;
             adrDevice_p[0]["backupDaughtercardInstalled"] = backDaughterCard;
         }
-        public void SaveVoice7800Device(System.Data.DataRow[] adrDevice_p, ref bool deviceChanged, int skID, NorsaRex.DsConfig dsConfig)
+        public void SaveVoice7800Device(System.Data.DataRow[] adrDevice_p, ref bool deviceChanged, int skID, BrasaNo.DsConfig dsConfig)
         {
             try
             {
@@ -296,14 +296,14 @@ namespace SyreLix.Ui.v5.Dialogs.Edit_Module_User_Controls
             }
         }
 
-        private void vSetPoints(bool bChecked, int iSKID_p, NorsaRex.DsConfig dsConfiguration_f)
+        private void vSetPoints(bool bChecked, int iSKID_p, BrasaNo.DsConfig dsConfiguration_f)
         {
             try
             {
                 System.Data.DataTable dtDeviceHeader = dsConfiguration_f.Tables["deviceHeader"];
                 System.Data.DataRow[] drDeviceHeader = dtDeviceHeader.Select("SKId = " + iSKID_p);
                 bool b2AmpModule = false;
-                if (Convert.ToUInt16(drDeviceHeader[0]["type"]) == Convert.ToUInt16(NorsaRex.DsConfig.eSbusDeviceType.DUAL_VOICE_MODULE))
+                if (Convert.ToUInt16(drDeviceHeader[0]["type"]) == Convert.ToUInt16(BrasaNo.DsConfig.eSbusDeviceType.DUAL_VOICE_MODULE))
                 {
                     b2AmpModule = true;
                 }
