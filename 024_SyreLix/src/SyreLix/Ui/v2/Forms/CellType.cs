@@ -2,7 +2,7 @@ using System;
 using FarPoint.Win.Spread.CellType;
 using FarPoint.Win.Spread;
 using System.Drawing;
-using SyreLix.Dal.v2.Schemas;
+using SyreLix.Dal.v5.Schemas;
 using BrasaNo;
 using SyreLix.Utility;
 using System.Data;

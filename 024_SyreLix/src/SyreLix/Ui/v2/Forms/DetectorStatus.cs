@@ -8,7 +8,7 @@ using FarPoint.Win.Spread.CellType;
 using FarPoint.Win.Spread;
 
 using Pelbeza.CrystalReports;
-using SyreLix.Dal.v2.Schemas;
+using SyreLix.Dal.v5.Schemas;
 using SyreLix.Utility;
 using SyreLix.Ui.v2.Properties;
 using BrasaNo;

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using SyreLix.Utility;
-using SyreLix.Dal.v2.Schemas;
+using SyreLix.Dal.v5.Schemas;
 using BrasaNo;
 
 namespace SyreLix.Ui.v2.Forms

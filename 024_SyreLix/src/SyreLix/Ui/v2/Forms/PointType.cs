@@ -3,8 +3,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
-using SyreLix.Dal.v2;
-using SyreLix.Dal.v2.Schemas;
+using SyreLix.Dal.v5.Schemas;
 
 using BrasaNo;
 

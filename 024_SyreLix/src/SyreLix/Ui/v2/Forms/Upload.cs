@@ -10,8 +10,7 @@ using Microsoft.Win32;
 using CyneNor;
 using BrasaNo;
 using SyreLix.Utility;
-using SyreLix.Dal.v2.Communications;
-using SyreLix.Dal.v2.Schemas;
+using SyreLix.Dal.v5.Schemas;
 using SyreLix.Shared;
 using SyreLix.Ui.v2.UserControls;
 

@@ -13,12 +13,10 @@ using FarPoint.Win;
 using MT.WindowsUI;
 using System.Drawing.Printing;
 using BrasaNo;
-using SkReportsv2;
 using SyreLix.Utility;
 using SyreLix.Lang;
 using ColumnHeaderBehavior = MagicLibrary.ColumnHeaderBehavior;
 using MagicLibrary;
-using SyreLix.Dal.v2;
 
 namespace SyreLix.Ui.v2.Forms
 {

@@ -7,13 +7,10 @@ using FarPoint.Win.Spread;
 using MT.WindowsUI;
 using MagicLibrary;
 using SyreLix.Utility;
-using SyreLix.Dal.v2.Tables;
-using SyreLix.Dal.v2;
 using System.Diagnostics;
 using BrasaNo;
 using System.Linq;
 using System.Data;
-using Registries = SyreLix.Dal.v2.Utility.Registries;
 
 namespace SyreLix.Ui.v2.Forms
 {

@@ -10,13 +10,8 @@ using System.Data;
 using System.Drawing;
 using FarPoint.Win.Spread;
 using SyreLix.Shared;
-using SyreLix.Interop;
 using BrasaNo;
-using SyreLix.Dal.v2;
-using SyreLix.Dal.v2.Schemas;
-using SyreLix.Dal.v2.Logic;
-using SyreLix.Dal.v2.Services;
-using SyreLix.Dal.v2.Field_Validations;
+using SyreLix.Dal.v5.Schemas;
 using SyreLix.Utility;
 
 namespace SyreLix.Ui.v2.Forms

@@ -8,12 +8,10 @@ using System.Data;
 
 using CyneNor;
 
-using ConfigUpload.DCS;
 
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using BrasaNo;
-using SyreLix.Dal.v2;
 using SyreLix.Lang;
 using Pelbeza.CrystalReports.v2;
 using SyreLix.Shared;

@@ -6,7 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using SyreLix.Shared;
 using SyreLix.Utility;
-using SkInteropPanel = Pelbeza.Interop.Panel.v2;
+using SkInteropPanel = BrasaNo;
 using System.Globalization;
 
 namespace SyreLix.Ui.v2.Forms

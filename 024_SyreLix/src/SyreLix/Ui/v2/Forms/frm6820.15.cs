@@ -10,7 +10,6 @@ using FarPoint.Win.Spread.Model;
 using FarPoint.Win;
 using SyreLix.Ui.v2.Properties;
 using BrasaNo;
-using SyreLix.Dal.v2;
 using System.Drawing;
 
 namespace SyreLix.Ui.v2.Forms

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using System.Reflection;
 using System.Resources;
 using BrasaNo;
-using SyreLix.Dal.v2;
 using SyreLix.Utility;
 using MT.WindowsUI;
 #endregion

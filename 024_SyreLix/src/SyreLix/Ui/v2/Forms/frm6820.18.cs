@@ -8,7 +8,6 @@ using System.Resources;
 using System.Windows.Forms;
 using FarPoint.Win.Spread;
 using BrasaNo;
-using DoubleBuffer;
 using System.Data.OleDb;
 using System.Diagnostics;
 namespace SyreLix.Ui.v2.Forms

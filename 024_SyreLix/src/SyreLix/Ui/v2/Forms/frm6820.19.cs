@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using MagicLibrary;
-using SyreLix.LangLib;
 using SyreLix.Shared;
 using SyreLix.Utility;
 using FarPoint.Win.Spread;

@@ -5,9 +5,7 @@ using System.Data;
 using System.Windows.Forms;
 
 
-using SyreLix.Ui.v2.DataConversionManager;
 using Shared = SyreLix.Shared;
-using SK_DAL = SyreLix.Dal.v2;
 
 using BrasaNo;
 

@@ -5,18 +5,12 @@ namespace SyreLix.Ui.v2.Forms
     using System.Data;
     using System.Drawing;
     using System.Windows.Forms;
-    using MT2.Navigator;
     using Pelbeza;
-    using Pelbeza.Interop.Panel.v2;
-    using SyreLix.Dal.v2.SqlDao;
     using SyreLix.Shared;
     using SyreLix.Utility;
-    using SyreLix.Ui.v2.Controls;
     using FarPoint.Win.Spread;
     using FarPoint.Win.Spread.CellType;
     using System.Collections.Generic;
-    using SkAffinityUI;
-    using SkAffinityUI.Controls;
     using BrasaNo;
     using MagicLibrary;
 

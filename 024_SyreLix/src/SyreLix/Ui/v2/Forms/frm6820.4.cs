@@ -11,9 +11,6 @@ using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using FarPoint.Win.Spread.Model;
 
-using MT.Win.NetworkDesigner;
-using SyreLix.Dal.v2.Model;
-using SyreLix.Dal.v2.BLL;
 using BrasaNo;
 
 namespace SyreLix.Ui.v2.Forms

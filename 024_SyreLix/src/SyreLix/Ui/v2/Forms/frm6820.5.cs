@@ -12,14 +12,11 @@ namespace SyreLix.Ui.v2.Forms
     using FarPoint.Win.Spread.CellType;
     using FarPoint.Win.Spread.Model;
 
-    using SyreLix.Dal.v2;
-    using SyreLix.Dal.v2.Schemas;
+    using SyreLix.Dal.v5.Schemas;
     using FarPoint.Win.Spread.KeyboardProviders;
     using FarPoint.Win;
     using SyreLix.Utility;
-    using SyreLix.Shared.v2;
     using CyneNor;
-    using Pelbeza.Interop.Panel.v2;
     using SyreLix.Shared;
     #endregion
 

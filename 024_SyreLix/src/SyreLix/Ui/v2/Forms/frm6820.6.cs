@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using BrasaNo;
-using SyreLix.Dal.v2;
 using SyreLix.Utility;
 using MultiselectTreeView;
 using FarPoint.Win.Spread;

@@ -2,25 +2,18 @@ using System;
 using System.Data;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using SkSelectPanel;
-using SkyWay.Langauage;
-using SkyWay.Lang;
 using Microsoft.Win32;
 using FarPoint.Win.Spread;
 using SyreLix.Utility;
 using SyreLix.Shared;
-using SyreLix.Dal.v2.Schemas;
-using SyreLix.Dal.v2.Queries;
+using SyreLix.Dal.v5.Schemas;
 using System.Security.Policy;
 using System.Security.Permissions;
 using System.Drawing.Drawing2D;
 using FarPoint.Win.Spread.CellType;
 using FarPoint.Win;
-using SkyWay.Langauage.Local;
 using SyreLix.Ui.v2.Properties;
-using Pelbeza.Interop.Panel;
 using BrasaNo;
-using Interop.SKCOLib;
 
 namespace SyreLix.Ui.v2.Forms
 {

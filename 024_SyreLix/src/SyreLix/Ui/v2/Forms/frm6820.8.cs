@@ -10,7 +10,7 @@ using FarPoint.Win.Spread.CellType;
 using System.Resources;
 
 using BrasaNo;
-using SyreLix.Dal.v2.Schemas;
+using SyreLix.Dal.v5.Schemas;
 using SyreLix.Utility;
 
 namespace SyreLix.Ui.v2.Forms

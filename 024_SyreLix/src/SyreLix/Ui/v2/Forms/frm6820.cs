@@ -5,17 +5,15 @@ namespace SyreLix.Ui.v2.Forms
     using System.Windows.Forms;
     using System.Data;
     using FarPoint.Win.Spread;
-    using SyreLix.Dal.v2.Schemas;
+    using SyreLix.Dal.v5.Schemas;
     using SyreLix.Utility;
     using SyreLix.Lang;
-    using KnockOut.KODIS9000;
     using SyreLix.Ui.v2.UserControls;
     using System.Runtime.InteropServices;
     using System.Linq.Expressions;
     using System.Collections.Generic;
     using BrasaNo;
     using Shared;
-    using SyreLix.ILog;
     #endregion
 
     /// <summary>

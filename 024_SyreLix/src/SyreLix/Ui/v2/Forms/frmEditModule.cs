@@ -6,7 +6,7 @@ using System.Data.SqlClient;
 using System.Resources;
 using System.Reflection;
 using SyreLix.Utility;
-using SyreLix.Dal.v2.Schemas;
+using SyreLix.Dal.v5.Schemas;
 using BrasaNo;
 
 namespace SyreLix.Ui.v2.Forms

@@ -13,7 +13,6 @@ using Crownwood.Magic.Docking;
 using BrasaNo;
 using SyreLix.Ui.v2.UserControls;
 using SyreLix.Shared;
-using SyreLix.Dal.v2;
 using CyneNor;
 using FarPoint.Win.Spread;
 namespace SyreLix.Ui.v2.Forms

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using SyreLix.Dal.v2.Schemas;
+using SyreLix.Dal.v5.Schemas;
 using BrasaNo;
 using SyreLix.Ui.v2.UserControls;
 using SyreLix.Utility;

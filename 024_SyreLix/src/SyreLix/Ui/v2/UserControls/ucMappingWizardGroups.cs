@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using SyreLix.Utility;
-using SyreLix.Dal.v2;
 using SyreLix.Ui.v2.Forms;
 
 

@@ -7,7 +7,6 @@ using System.Data.SqlClient;
 using BrasaNo;
 using SyreLix.Utility;
 using SyreLix.Ui.v2.Properties;
-using SyreLix.Dal.v2;
 using BrightIdeasSoftware;
 
 namespace SyreLix.Ui.v2.UserControls

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Data;
 using System.Drawing;
 using SyreLix.Ui.v2.Forms;
-using SyreLix.Lang.v2;
 using MagicLibrary;
 using BrightIdeasSoftware;
 using BrasaNo;

@@ -1,4 +1,4 @@
-using System; using System.Collections; using System.ComponentModel; using System.Data; using System.Drawing; using System.Text; using System.Windows.Forms; using SyreLix.Dal.v2.Schemas;
+using System; using System.Collections; using System.ComponentModel; using System.Data; using System.Drawing; using System.Text; using System.Windows.Forms; using SyreLix.Dal.v5.Schemas;
 using BrasaNo;
 using SyreLix.Ui.v2.Forms;
 using System.Threading;
@@ -1825,7 +1825,7 @@ int ProgressVal;
             // bindDsQueue
             // 
             this.bindDsQueue.DataMember = "QItem";
-            this.bindDsQueue.DataSource = typeof(SyreLix.Ui.v2.UserControls.DsQueue);
+            this.bindDsQueue.DataSource = typeof(BrasaNo.DsQueue);
             this.bindDsQueue.Sort = "";
             // 
             // statusStrip1
