@@ -6,16 +6,16 @@ namespace PanelInterface
 {
     public class Detector : IDisposable
     {
-        private SkInteropPanel.DsDetector detector = new SkInteropPanel.DsDetector();
+        private BrasaNo.DsDetector detector = new BrasaNo.DsDetector();
 
         public Detector()
         {
-            detector = new SkInteropPanel.DsDetector();
+            detector = new BrasaNo.DsDetector();
         }
 
         public Detector(string s)
         {
-            detector = new SkInteropPanel.DsDetector(s);
+            detector = new BrasaNo.DsDetector(s);
         }
 
         public int ReadDetectorStatus(Stream stream, int panelId)
@@ -61,7 +61,7 @@ namespace PanelInterface
         {
             // The cast throws InvalidCastException unless the argument is a DsDetector; a null
             // argument passes and leaves DataSet returning null.
-            this.detector = (SkInteropPanel.DsDetector)detector ;
+            this.detector = (BrasaNo.DsDetector)detector ;
         }
 
         public void Dispose()

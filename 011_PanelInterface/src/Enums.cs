@@ -41,7 +41,24 @@ namespace PanelInterface
           GET_BRAND,
           SET_BRAND,
           GET_USER_PASSWORDS,
-          SET_USER_PASSWORDS
+          SET_USER_PASSWORDS,
+
+          /* The names the queue (QItem.operationType) and its views use */
+          // The queue views name each job by what it brings to the PC: DN_Config reads the
+          // panel's network (menu "Upload Network"), DN_GET_TIME sets the panel's clock with the
+          // hours offset (menu "Set Time") and DN_SET_TIME reads it (menu "Get Time").
+          UP_Config = DOWNLOAD_NETWORK,
+          DN_Config = UPLOAD_NETWORK,
+          DN_EVENT_HISTORY = EVENT_HISTORY,
+          DN_DETECTOR_STATUS = DETECTOR_STATUS,
+          DN_GET_TIME = SET_TIME,
+          DN_SET_TIME = GET_TIME,
+          UP_VOICE_MESSAGE = DOWNLOAD_VOICE_MESSAGE,
+          DN_VOICE_MESSAGE = UPLOAD_VOICE_MESSAGE,
+          DS_CC_ACCESS_NUMBER = GET_BRAND,
+          DS_CC_ACCESS_NUMBER_REBRAND = SET_BRAND,
+          DB_GETPASSWORD_PROFILE = GET_USER_PASSWORDS,
+          DS_SETPASSWORD_PROFILE = SET_USER_PASSWORDS
       }
 
       #endregion
@@ -420,6 +437,13 @@ namespace PanelInterface
           TestEvent = 3,
           eEventFamilyEnd = 4,
           InternalEvent = 5,
+
+          /* The names the event history screen uses */
+          Alarm = AlarmEvent,
+          Supervisory = SupervisoryEvent,
+          Trouble = TroubleEvent,
+          Test = TestEvent,
+          LocalUnreported = InternalEvent,
       }
 
       #endregion
@@ -499,6 +523,14 @@ namespace PanelInterface
           AutoUnsilenceDefault = 0x00, /*" not used with UL "*/
           StartupDelayDefault = 0x00, /*" not used with UL "*/
           LatchingEnabled = 0x01,
+
+          /* The names the mapping screens use */
+          SILENCEABLE = SilenceableDefault,
+          OUTPUT_PATTERN = OutputPatternDefault,
+          SILENCE_INHIBIT_DELAY = SilenceInhibitDefault,
+          AUTO_SILENCE_DELAY = AutoSilenceDefault,
+          AUTO_UNSILENCE_DELAY = AutoUnsilenceDefault,
+          STARTER_DELAY = StartupDelayDefault,
       }
 
       #endregion
@@ -761,7 +793,22 @@ namespace PanelInterface
           MaxSitesDallavia = 32,
 
           //F5 WIRELESS
-          MaxPointsWithWirelessRelay = 109
+          MaxPointsWithWirelessRelay = 109,
+
+          /* The names the template and name screens use */
+          A_PORT_NO = MinOpgID,
+          MAX_OPG = MaxVisibleOpgs,
+          eMaxFlash2PointNameLength40 = MaxNameLen,
+          eMaxFlash2ZoneNameLength25 = MaxZoneGroupNameLen,
+          eMaxFlash2GroupNameLength25 = MaxZoneGroupNameLen,
+
+          /* Addresses of the devices every panel gets (eSbusDeviceType) */
+          CommDeviceAddress = 96,
+          D6830TransponderAddress = 97,
+          D6830TransponderAddressSylefen = 97,
+          FourRepeaterAddress = 98,
+          SixRepeaterAddress = 98,
+          D6825AnnuciatorAddress = 99
       }
 
       #endregion
@@ -1355,7 +1402,8 @@ namespace PanelInterface
           RepFormatSia8 = 0,
           RepFormatCellular = 9,
           RepFormatEthernet = 8,
-          RepFormatUnusedReceiver = 0xFF
+          RepFormatUnusedReceiver = 0xFF,
+          DCID = RepFormatContactID
       }
 
       #endregion
@@ -1485,6 +1533,14 @@ namespace PanelInterface
           Voice7802NetworkECS=0x444, /*1076, used for Network ECS */
           NetworkInterfaceCard = 0xE0,
 
+          /* The devices every panel gets (UpdatePanel), at the internal addresses 96 to 99 */
+          CommDevice = 0x28, /* 40, the internal communicator (SDAC) */
+          D6830Transponder = HochikiDevice, /* the internal SLC */
+          D6830TransponderSylefen = HochikiDevice6815,
+          D6825Annunciator = Keypad6860, /* the internal annunciator */
+          FourRepeater = 0x436, /* 1078 */
+          SixRepeater = 0x437, /* 1079 */
+
       }
 
       #endregion
@@ -1608,6 +1664,7 @@ namespace PanelInterface
           VoiceAnsi_520Hz = 0x0a,
           VoiceSteady_520Hz = 0x0b,
           VoiceNoTone = 0xff,
+          None = VoiceNoTone,
       }
 
       #endregion
@@ -1628,6 +1685,12 @@ namespace PanelInterface
           PhoneNumberLength = 40,
           ComputerAccessCodeLength = 7,
 
+          /* The names the computer access and password screens use */
+          AccountLengthMax = AccountNumberLength,
+          SK_CONSTANTS_ACCOUNT_LENGTH = AccountNumberLength,
+          PhoneNumberMax = PhoneNumberLength,
+          CodeLengthMax = ComputerAccessCodeLength,
+          SK_CONSTANTS_SOFTWKEY_MAXLEN = ComputerAccessCodeLength,
       }
 
       #endregion

@@ -2,8 +2,8 @@ using System;
 using System.Data;
 using System.IO;
 
-using SkInteropPanel;
-using static SkInteropPanel.DsHistory;
+using BrasaNo;
+using static BrasaNo.DsHistory;
 
 namespace PanelInterface
 {

@@ -1,7 +1,7 @@
 using SyreLix.Lang;
 using SyreLix.Shared;
 using SyreLix.Utility;
-using SkInteropPanel;
+using BrasaNo;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -10,7 +10,7 @@ using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
-using static SkInteropPanel.DsConfig;
+using static BrasaNo.DsConfig;
 
 namespace PanelInterface
 {
@@ -58,12 +58,19 @@ namespace PanelInterface
         # region PublicMembers
 
         /// <summary>
-        /// Pushes per-model point and group limits into the native library. Several methods call
-        /// this before adding groups or devices, so the native side sees the limits of the panel
+        /// Pushes per-model point and group limits into the data library. Several methods call
+        /// this before adding groups or devices, so the library sees the limits of the panel
         /// being edited.
         /// </summary>
-        [DllImport("Sk.Interop.Panel.dll", CallingConvention = CallingConvention.StdCall)]
-        public static extern void UpdateDeviceConstants(ref clsSharedProp.SPointsGroupsInfo spointgroupinfo);
+        public static void UpdateDeviceConstants(ref clsSharedProp.SPointsGroupsInfo spointgroupinfo)
+        {
+            DeviceConstants = spointgroupinfo;
+        }
+
+        /// <summary>
+        /// The limits last pushed by UpdateDeviceConstants, shared by every instance.
+        /// </summary>
+        public static clsSharedProp.SPointsGroupsInfo DeviceConstants { get; private set; }
 
         /// <summary>
         /// Defaults for the network computer account. Being public static fields, they are shared
@@ -516,7 +523,11 @@ namespace PanelInterface
         }
         private void CreateEmptyTables()
         {
-            OLDDSCONFIG.CreateEmptyTables();
+            // The data library's DsConfig() builds its tables itself; a second build would clash.
+            if (!OLDDSCONFIG.Tables.Contains(Panel._flashHeaderTableName))
+            {
+                OLDDSCONFIG.CreateEmptyTables();
+            }
         }
 
         /// <summary>
@@ -3316,7 +3327,7 @@ namespace PanelInterface
         /// limits and adds the default devices. It then adds mapping for new panels, applies the
         /// SED schedule and zone defaults, and writes the banner. Always returns 1.
         /// </summary>
-        public int UpdatePanel(int panelId, int siteId, PanelType panelType, bool iscombine, bool changePanel)
+        public int UpdatePanel(int panelId, int siteId, PanelType panelType, bool iscombine, bool changePanel = false)
         {
             //Temporary fix for image issue 
             if (panelId > 0 && siteId > 0 && (int)panelType == -1)
@@ -3876,6 +3887,21 @@ namespace PanelInterface
             PanelType panelType = GetPanelType(panelId);
             UpdateMinMaxConstants(panelType, out spointsgroupinfo);
             UpdateDeviceConstants(ref spointsgroupinfo);
+        }
+        /// <summary>
+        /// The panel type whose description (as GetEnumDescription gives it) is the text; the
+        /// brands list their models by these texts. An unknown text gives none.
+        /// </summary>
+        public static PanelType GetPanelType(string strPanelType)
+        {
+            foreach (PanelType panelType in Enum.GetValues(typeof(PanelType)))
+            {
+                if (EnumExtnesion.GetEnumDescription(panelType) == strPanelType)
+                {
+                    return panelType;
+                }
+            }
+            return PanelType.none;
         }
         /// <summary>
         /// Reads the stored type of the panel; the last matching row wins. With no match the type

@@ -1,4 +1,4 @@
-using SkInteropPanel;
+using BrasaNo;
 using System.Data;
 
 namespace PanelInterface
@@ -32,7 +32,7 @@ namespace PanelInterface
             set { panel.mideMex = value; }
         }
 
-        public Sk.Interop.Panel.DsQueue dsQ
+        public DsQueue dsQ
         {
             get { return (panel.dsQ); }
             set { panel.dsQ = value; }

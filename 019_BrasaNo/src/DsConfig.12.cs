@@ -337,6 +337,25 @@ namespace BrasaNo
             X200BC = 250,
             _6160D = 251,
             _6160ULTRA = 252,
+            // The models the network combine check of the configuration editor (013) names.
+            ePanels_780 = 253,
+            ePanels_7720 = 254,
+            ePanels_7720SS = 255,
+            ePanels_7815 = 256,
+            ePanels_7820 = 257,
+            ePanels_7820ULE = 258,
+            ePanels_7820_840 = 259,
+            ePanels_7820_840S = 260,
+            ePanels_820CA = 261,
+            ePanels_7300CP = 262,
+            ePanels_LX5000 = 263,
+            ePanels_Lx5000_V2 = 264,
+            ePanels_Lx3000_V3 = 265,
+            ePanels_Lx3000_WT = 266,
+            ePanels_Lx3000HB_WT = 267,
+            ePanels_Lx3000HBS_WT = 268,
+            ePanels_Lx3000HBL_WT = 269,
+            IFP25 = 270,
         }
 
         /// <summary>

@@ -68,6 +68,8 @@ namespace BrasaNo
             table.Columns.Add("customBanner", typeof(string));
             table.Columns.Add("altZoneAux1Name", typeof(string));
             table.Columns.Add("altZoneAux2Name", typeof(string));
+            // The SLC device protocol of the panel (clsSharedProp.eDeviceProtocol), set with its model.
+            table.Columns.Add("bSlcFamily", typeof(int)).DefaultValue = 0;
             this.Tables.Add(table);
 
             DataTable voice = new DataTable("SystemVoice");
@@ -94,6 +96,8 @@ namespace BrasaNo
             member.Columns.Add("panelId", typeof(Byte));
             member.Columns.Add("name", typeof(string));
             member.Columns.Add("siteNumber", typeof(int));
+            // The panel's model (PanelType value), set when its type is chosen; -1 until then.
+            member.Columns.Add("panelType", typeof(int)).DefaultValue = (int)PanelType.none;
             this.Tables.Add(member);
 
             DataTable site = new DataTable("NetworkSite");
@@ -111,6 +115,8 @@ namespace BrasaNo
             computer.Columns.Add("flashVersion", typeof(string));
             computer.Columns.Add("firmwareDate", typeof(string));
             computer.Columns.Add("firmwareVersion", typeof(string));
+            // The version of the tool that saved the configuration.
+            computer.Columns.Add("toolVersion", typeof(string));
             this.Tables.Add(computer);
         }
 
@@ -124,7 +130,8 @@ namespace BrasaNo
             DataColumn column = table.Columns.Add("SKId", typeof(int));
             column.Unique = true;
             table.PrimaryKey = new DataColumn[] { column };
-            table.Columns.Add("type", typeof(Byte));
+            // Module types run past 255 (the 6815 SLC is 1077, the voice pseudo types 1070 to 1076).
+            table.Columns.Add("type", typeof(UInt16));
             table.Columns.Add("number", typeof(int));
             table.Columns.Add("serial", typeof(int));
             table.Columns.Add("visible", typeof(bool));
@@ -134,6 +141,10 @@ namespace BrasaNo
             table.Columns.Add("expander7804Installed", typeof(bool));
             table.Columns.Add("vrmsIs70Volts", typeof(bool));
             table.Columns.Add("expander7816Installed", typeof(bool));
+            // The module's two communication ports, and whether its SLC was made a 6815.
+            table.Columns.Add("port1", typeof(bool)).DefaultValue = false;
+            table.Columns.Add("port2", typeof(bool)).DefaultValue = false;
+            table.Columns.Add("6815Flag", typeof(bool)).DefaultValue = false;
 
             this.Tables.Add(table);
         }
@@ -167,6 +178,7 @@ namespace BrasaNo
             table.Columns.Add("accFunctionDescription", typeof(string));
             // The ECS event an ECS input point reports (v5).
             table.Columns.Add("ECSEvtNumber", sampleByte.GetType());
+            table.Columns.Add("fSounderVol", typeof(bool)).DefaultValue = false;
 
             this.Tables.Add(table);
         }
@@ -247,7 +259,8 @@ namespace BrasaNo
                 DataRow drHeader = AddFlashHeader(panelId, (int)eFlashDataTypes.TIMESCHEDULE, 0x1cu);
                 DataRow dr = table.NewRow();
                 dr["SKId"] = drHeader["SKId"];
-                dr["index"] = number - 1;
+                // Each schedule's own row is index 0; its holidays follow from index 1.
+                dr["index"] = 0;
                 dr["number"] = number;
                 dr["description"] = names[number - 1];
                 dr["startTime"] = DateTime.Today;

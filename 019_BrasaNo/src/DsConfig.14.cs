@@ -21,7 +21,7 @@ namespace BrasaNo
 
         private void WriteSystemDataStruct(BinaryWriter binWriter, DataRow hdrRow) => WriteStruct(binWriter, hdrRow, "SystemData", "SystemVoice");
         private void WriteTimeScheduleStruct(BinaryWriter binWriter, DataRow hdrRow) => WriteStruct(binWriter, hdrRow, "TimeSchedule");
-        private void WritePhoneLineStruct(BinaryWriter binWriter, DataRow hdrRow) => WriteStruct(binWriter, hdrRow, "PhoneLine");
+        private void WritePhoneLineStruct(BinaryWriter binWriter, DataRow hdrRow) => WriteStruct(binWriter, hdrRow, "PhoneLine", "Communications");
         private void WriteOpgTemplateStruct(BinaryWriter binWriter, DataRow hdrRow) => WriteStruct(binWriter, hdrRow, "OpgTemplate");
         private void WriteZoneStruct(BinaryWriter binWriter, DataRow hdrRow) => WriteStruct(binWriter, hdrRow, "Zone");
         private void WriteGroupStruct(BinaryWriter binWriter, DataRow hdrRow) => WriteStruct(binWriter, hdrRow, "Group");

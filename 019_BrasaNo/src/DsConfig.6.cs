@@ -197,6 +197,7 @@ namespace BrasaNo
                 i++;
             }
             while (i <= 1);
+            AddCommunications(newEntry["SKId"]);
 
             return 1;
         }
@@ -228,6 +229,9 @@ namespace BrasaNo
                 }
                 while (i < rows.Length);
             }
+            if (Tables.Contains("Communications"))
+                foreach (DataRow row in Tables["Communications"].Select(sbSql.ToString()))
+                    Tables["Communications"].Rows.Remove(row);
             return 1;
         }
 

@@ -64,6 +64,8 @@ namespace BrasaNo
             this.Create780xTable();
             this.CreateKeypadSiteTable();
             this.CreateEthernetTable();
+            this.CreateECSTables();
+            this.CreateCommunicationsTable();
 
             // Custom Tables -- compile dependant
             this.CreateSD500LedTable();
@@ -336,6 +338,9 @@ namespace BrasaNo
             tblReceiver.Columns.Add("receiverId", typeof(int));
             tblReceiver.Columns.Add("phoneNumber", typeof(string));
             tblReceiver.Columns.Add("reportingFormat", sampleByte2.GetType());
+            // The receiver's AlarmNet and eVance identities.
+            foreach (string id in new[] { "cityId", "centralStationId", "subscriberId", "eVanceAccountID", "eVancePortalID", "eVancePanelID" })
+                tblReceiver.Columns.Add(id, typeof(string)).DefaultValue = string.Empty;
 
             object sampleByte3 = (Byte)0;
 
@@ -546,6 +551,11 @@ namespace BrasaNo
             table.Columns.Add("SKId", typeof(int));
             // column for micGain
             table.Columns.Add("vMicGain", sampleByte.GetType());
+            // The 7802 ECS switches: whether switch n acts on panel p (32 panels, switches
+            // 0 to 63), read and toggled by the voice switch setup.
+            for (int n = 0; n < 64; n++)
+                for (int p = 0; p < 32; p++)
+                    table.Columns.Add("switch" + n + "panel" + p, typeof(bool)).DefaultValue = false;
 
             this.Tables.Add(table);
         }

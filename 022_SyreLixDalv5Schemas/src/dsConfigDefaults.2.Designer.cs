@@ -1,12 +1,6 @@
 namespace SyreLix.Dal.v5.Schemas {
     #pragma warning disable 1591
 
-    [global::System.Serializable()]
-    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.ComponentModel.ToolboxItem(true)]
-    [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedDataSetSchema")]
-    [global::System.Xml.Serialization.XmlRootAttribute("dsConfigDefaults")]
-    [global::System.ComponentModel.Design.HelpKeywordAttribute("vs.data.DataSet")]
     public partial class dsConfigDefaults : global::System.Data.DataSet {
         public IDP_APT_DetectorDataTable IDP_APT_Detector {
             get {

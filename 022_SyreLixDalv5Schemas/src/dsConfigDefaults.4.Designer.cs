@@ -22,7 +22,7 @@ namespace SyreLix.Dal.v5.Schemas {
                 foreach (System.Data.DataRow row in CPT_Contact_ClassB.Rows)
                 {
                     tmpPrim = row["PrimaryKey"].ToString();
-                    tmpValue = System.Enum.Parse(typeof(NorsaRex.DsConfig.ePointFunction), tmpPrim);
+                    tmpValue = System.Enum.Parse(typeof(BrasaNo.DsConfig.ePointFunction), tmpPrim);
                     row["Value"] = Convert.ToByte(tmpValue);
                 }
             }
@@ -85,7 +85,7 @@ namespace SyreLix.Dal.v5.Schemas {
                 foreach (System.Data.DataRow row in CPT_Detector.Rows)
                 {
                     tmpPrim = row["PrimaryKey"].ToString();
-                    tmpValue = System.Enum.Parse(typeof(NorsaRex.DsConfig.ePointFunction), tmpPrim);
+                    tmpValue = System.Enum.Parse(typeof(BrasaNo.DsConfig.ePointFunction), tmpPrim);
                     row["Value"] = Convert.ToByte(tmpValue);
                 }
             }
@@ -119,7 +119,7 @@ namespace SyreLix.Dal.v5.Schemas {
                 foreach (System.Data.DataRow row in CPT_Detector_2WireOnly.Rows)
                 {
                     tmpPrim = row["PrimaryKey"].ToString();
-                    tmpValue = System.Enum.Parse(typeof(NorsaRex.DsConfig.ePointFunction), tmpPrim);
+                    tmpValue = System.Enum.Parse(typeof(BrasaNo.DsConfig.ePointFunction), tmpPrim);
                     row["Value"] = Convert.ToByte(tmpValue);
                 }
             }
@@ -156,7 +156,7 @@ namespace SyreLix.Dal.v5.Schemas {
                 foreach (System.Data.DataRow row in Hochiki_CPT_Detector_ClassA.Rows)
                 {
                     tmpPrim = row["PrimaryKey"].ToString();
-                    tmpValue = System.Enum.Parse(typeof(NorsaRex.DsConfig.ePointFunction), tmpPrim);
+                    tmpValue = System.Enum.Parse(typeof(BrasaNo.DsConfig.ePointFunction), tmpPrim);
                     row["Value"] = Convert.ToByte(tmpValue);
                 }
             }
@@ -193,7 +193,7 @@ namespace SyreLix.Dal.v5.Schemas {
                 foreach (System.Data.DataRow row in IDP_CPT_Detector_ClassA.Rows)
                 {
                     tmpPrim = row["PrimaryKey"].ToString();
-                    tmpValue = System.Enum.Parse(typeof(NorsaRex.DsConfig.ePointFunction), tmpPrim);
+                    tmpValue = System.Enum.Parse(typeof(BrasaNo.DsConfig.ePointFunction), tmpPrim);
                     row["Value"] = Convert.ToByte(tmpValue);
                 }
             }
@@ -227,7 +227,7 @@ namespace SyreLix.Dal.v5.Schemas {
                 foreach (System.Data.DataRow row in CPT_Detector_ClassB.Rows)
                 {
                     tmpPrim = row["PrimaryKey"].ToString();
-                    tmpValue = System.Enum.Parse(typeof(NorsaRex.DsConfig.ePointFunction), tmpPrim);
+                    tmpValue = System.Enum.Parse(typeof(BrasaNo.DsConfig.ePointFunction), tmpPrim);
                     row["Value"] = Convert.ToByte(tmpValue);
                 }
             }
@@ -261,7 +261,7 @@ namespace SyreLix.Dal.v5.Schemas {
                 foreach (System.Data.DataRow row in CPT_Aux_Power.Rows)
                 {
                     tmpPrim = row["PrimaryKey"].ToString();
-                    tmpValue = System.Enum.Parse(typeof(NorsaRex.DsConfig.ePointFunction), tmpPrim);
+                    tmpValue = System.Enum.Parse(typeof(BrasaNo.DsConfig.ePointFunction), tmpPrim);
                     row["Value"] = Convert.ToByte(tmpValue);
                 }
             }
@@ -295,7 +295,7 @@ namespace SyreLix.Dal.v5.Schemas {
                 foreach (System.Data.DataRow row in CPT_Built_in_Relay.Rows)
                 {
                     tmpPrim = row["PrimaryKey"].ToString();
-                    tmpValue = System.Enum.Parse(typeof(NorsaRex.DsConfig.ePointFunction), tmpPrim);
+                    tmpValue = System.Enum.Parse(typeof(BrasaNo.DsConfig.ePointFunction), tmpPrim);
                     row["Value"] = Convert.ToByte(tmpValue);
                 }
             }
@@ -315,14 +315,14 @@ namespace SyreLix.Dal.v5.Schemas {
                 foreach (System.Data.DataRow row in ECS_Contact_Input.Rows)
                 {
                     tmpPrim = row["PrimaryKey"].ToString();
-                    tmpValue = System.Enum.Parse(typeof(NorsaRex.DsConfig.ePointFunction), tmpPrim);
+                    tmpValue = System.Enum.Parse(typeof(BrasaNo.DsConfig.ePointFunction), tmpPrim);
                     row["Value"] = Convert.ToByte(tmpValue);
                 }
 
                 foreach (System.Data.DataRow row in ECS_Contact_Aux_Input.Rows)
                 {
                     tmpPrim = row["PrimaryKey"].ToString();
-                    tmpValue = System.Enum.Parse(typeof(NorsaRex.DsConfig.ePointFunction), tmpPrim);
+                    tmpValue = System.Enum.Parse(typeof(BrasaNo.DsConfig.ePointFunction), tmpPrim);
                     row["Value"] = Convert.ToByte(tmpValue);
                 }
             }
@@ -356,7 +356,7 @@ namespace SyreLix.Dal.v5.Schemas {
                 foreach (System.Data.DataRow row in DST_StartWeek.Rows)
                 {
                     tmpPrim = row["PrimaryKey"].ToString();
-                    tmpValue = System.Enum.Parse(typeof(NorsaRex.DsConfig.eMonthWeeks), tmpPrim);
+                    tmpValue = System.Enum.Parse(typeof(BrasaNo.DsConfig.eMonthWeeks), tmpPrim);
                     row["Value"] = Convert.ToByte(tmpValue);
                 }
             }
@@ -415,7 +415,7 @@ namespace SyreLix.Dal.v5.Schemas {
                 foreach (System.Data.DataRow row in DST_StartMonth.Rows)
                 {
                     tmpPrim = row["PrimaryKey"].ToString();
-                    tmpValue = System.Enum.Parse(typeof(NorsaRex.DsConfig.eMonths), tmpPrim);
+                    tmpValue = System.Enum.Parse(typeof(BrasaNo.DsConfig.eMonths), tmpPrim);
                     row["Value"] = Convert.ToByte(tmpValue);
                 }
             }
@@ -474,7 +474,7 @@ namespace SyreLix.Dal.v5.Schemas {
                 foreach (System.Data.DataRow row in DST_EndWeek.Rows)
                 {
                     tmpPrim = row["PrimaryKey"].ToString();
-                    tmpValue = System.Enum.Parse(typeof(NorsaRex.DsConfig.eMonthWeeks), tmpPrim);
+                    tmpValue = System.Enum.Parse(typeof(BrasaNo.DsConfig.eMonthWeeks), tmpPrim);
                     row["Value"] = Convert.ToByte(tmpValue);
                 }
             }
@@ -533,7 +533,7 @@ namespace SyreLix.Dal.v5.Schemas {
                 foreach (System.Data.DataRow row in DST_EndMonth.Rows)
                 {
                     tmpPrim = row["PrimaryKey"].ToString();
-                    tmpValue = System.Enum.Parse(typeof(NorsaRex.DsConfig.eMonths), tmpPrim);
+                    tmpValue = System.Enum.Parse(typeof(BrasaNo.DsConfig.eMonths), tmpPrim);
                     row["Value"] = Convert.ToByte(tmpValue);
                 }
             }
@@ -592,7 +592,7 @@ namespace SyreLix.Dal.v5.Schemas {
                 foreach (System.Data.DataRow row in Phone1_DialingOption.Rows)
                 {
                     tmpPrim = row["PrimaryKey"].ToString();
-                    tmpValue = System.Enum.Parse(typeof(NorsaRex.DsConfig.eDialOption), tmpPrim);
+                    tmpValue = System.Enum.Parse(typeof(BrasaNo.DsConfig.eDialOption), tmpPrim);
                     row["Value"] = Convert.ToByte(tmpValue);
                 }
             }
@@ -651,7 +651,7 @@ namespace SyreLix.Dal.v5.Schemas {
                 foreach (System.Data.DataRow row in Phone2_DialingOption.Rows)
                 {
                     tmpPrim = row["PrimaryKey"].ToString();
-                    tmpValue = System.Enum.Parse(typeof(NorsaRex.DsConfig.eDialOption), tmpPrim);
+                    tmpValue = System.Enum.Parse(typeof(BrasaNo.DsConfig.eDialOption), tmpPrim);
                     row["Value"] = Convert.ToByte(tmpValue);
                 }
             }
@@ -725,7 +725,7 @@ namespace SyreLix.Dal.v5.Schemas {
                 foreach (System.Data.DataRow row in dtExternal_Module_Types.Rows)
                 {
                     tmpPrim = row["PrimaryKey"].ToString();
-                    tmpValue = System.Enum.Parse(typeof(NorsaRex.DsConfig.eSbusDeviceType), tmpPrim);
+                    tmpValue = System.Enum.Parse(typeof(BrasaNo.DsConfig.eSbusDeviceType), tmpPrim);
                     row["Value"] = Convert.ToUInt16(tmpValue);
                 }
             }
@@ -760,7 +760,7 @@ namespace SyreLix.Dal.v5.Schemas {
                 foreach (System.Data.DataRow row in dtInternal_Module_Types.Rows)
                 {
                     tmpPrim = row["PrimaryKey"].ToString();
-                    tmpValue = System.Enum.Parse(typeof(NorsaRex.DsConfig.eSbusDeviceType), tmpPrim);
+                    tmpValue = System.Enum.Parse(typeof(BrasaNo.DsConfig.eSbusDeviceType), tmpPrim);
                     row["Value"] = Convert.ToByte(tmpValue);
                 }
             }
@@ -896,7 +896,7 @@ namespace SyreLix.Dal.v5.Schemas {
                 foreach (System.Data.DataRow row in Detection_Characteristics.Rows)
                 {
                     tmpPrim = row["PrimaryKey"].ToString();
-                    tmpValue = System.Enum.Parse(typeof(NorsaRex.DsConfig.eDetectType), tmpPrim);
+                    tmpValue = System.Enum.Parse(typeof(BrasaNo.DsConfig.eDetectType), tmpPrim);
                     row["Value"] = Convert.ToByte(tmpValue);
                 }
             }
@@ -971,7 +971,7 @@ namespace SyreLix.Dal.v5.Schemas {
                 foreach (System.Data.DataRow row in Map_Charact_Cadence.Rows)
                 {
                     tmpPrim = row["PrimaryKey"].ToString();
-                    tmpValue = System.Enum.Parse(typeof(NorsaRex.DsConfig.eCadenceType), tmpPrim);
+                    tmpValue = System.Enum.Parse(typeof(BrasaNo.DsConfig.eCadenceType), tmpPrim);
                     row["Value"] = Convert.ToByte(tmpValue);
                 }
             }
@@ -1055,7 +1055,7 @@ namespace SyreLix.Dal.v5.Schemas {
                 foreach (System.Data.DataRow row in Alert_Cad_Tones.Rows)
                 {
                     tmpPrim = row["PrimaryKey"].ToString();
-                    tmpValue = System.Enum.Parse(typeof(NorsaRex.DsConfig.eAlertCadence), tmpPrim);
+                    tmpValue = System.Enum.Parse(typeof(BrasaNo.DsConfig.eAlertCadence), tmpPrim);
                     row["Value"] = Convert.ToByte(tmpValue);
                 }
             }
@@ -1116,7 +1116,7 @@ namespace SyreLix.Dal.v5.Schemas {
                 foreach (System.Data.DataRow row in Sensitivity.Rows)
                 {
                     tmpPrim = row["PrimaryKey"].ToString();
-                    tmpValue = System.Enum.Parse(typeof(NorsaRex.DsConfig.eSensitivity), tmpPrim);
+                    tmpValue = System.Enum.Parse(typeof(BrasaNo.DsConfig.eSensitivity), tmpPrim);
                     row["Value"] = Convert.ToByte(tmpValue);
                 }
             }
@@ -1177,7 +1177,7 @@ namespace SyreLix.Dal.v5.Schemas {
                 foreach (System.Data.DataRow row in CO_Station_Cadence.Rows)
                 {
                     tmpPrim = row["PrimaryKey"].ToString();
-                    tmpValue = System.Enum.Parse(typeof(NorsaRex.DsConfig.eCadenceType), tmpPrim);
+                    tmpValue = System.Enum.Parse(typeof(BrasaNo.DsConfig.eCadenceType), tmpPrim);
                     row["Value"] = Convert.ToByte(tmpValue);
                 }
             }

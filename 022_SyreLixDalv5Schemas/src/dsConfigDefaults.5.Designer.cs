@@ -188,7 +188,7 @@ namespace SyreLix.Dal.v5.Schemas {
                 Object objVal = 0;
                 foreach (DataRow dr in Parity.Rows) {
                     strKey = dr["PrimaryKey"].ToString();
-                    objVal = Enum.Parse(typeof(NorsaRex.DsConfig.eCommExpParity), strKey);
+                    objVal = Enum.Parse(typeof(BrasaNo.DsConfig.eCommExpParity), strKey);
                     dr["Value"] = System.Convert.ToByte(objVal);
                 }
             } catch (Exception ex) {
@@ -244,7 +244,7 @@ namespace SyreLix.Dal.v5.Schemas {
                 Object objVal = 0;
                 foreach (DataRow dr in Q_Call_Type.Rows) {
                     strKey = dr["PrimaryKey"].ToString();
-                    objVal = Enum.Parse(typeof(NorsaRex.SkPanel.ENUM_CALLTYPE), strKey, false);
+                    objVal = Enum.Parse(typeof(BrasaNo.SkPanel.ENUM_CALLTYPE), strKey, false);
                     dr["Value"] = System.Convert.ToByte(objVal);
                 }
             } catch (Exception ex) {
@@ -273,7 +273,7 @@ namespace SyreLix.Dal.v5.Schemas {
                 Object objVal = 0;
                 foreach (DataRow dr in Q_Operation_Type.Rows) {
                     strKey = dr["PrimaryKey"].ToString();
-                    objVal = Enum.Parse(typeof(NorsaRex.SkPanel.ENUM_OPERATIONTYPE), strKey, false);
+                    objVal = Enum.Parse(typeof(BrasaNo.SkPanel.ENUM_OPERATIONTYPE), strKey, false);
                     dr["Value"] = System.Convert.ToByte(objVal);
                 }
             } catch (Exception ex) {
@@ -360,7 +360,7 @@ namespace SyreLix.Dal.v5.Schemas {
                 Object objVal = 0;
                 foreach (DataRow dr in Events.Rows) {
                     strKey = dr["PrimaryKey"].ToString();
-                    objVal = Enum.Parse(typeof(NorsaRex.DsConfig.eEventCategories), strKey, false);
+                    objVal = Enum.Parse(typeof(BrasaNo.DsConfig.eEventCategories), strKey, false);
                     dr["Value"] = System.Convert.ToByte(objVal);
                 }
             } catch (Exception ex) {
@@ -389,7 +389,7 @@ namespace SyreLix.Dal.v5.Schemas {
                 Object objVal = 0;
                 foreach (DataRow dr in UserProfileOption.Rows) {
                     strKey = dr["PrimaryKey"].ToString();
-                    objVal = Enum.Parse(typeof(NorsaRex.DsConfig.eUserProfileOptions), strKey, false);
+                    objVal = Enum.Parse(typeof(BrasaNo.DsConfig.eUserProfileOptions), strKey, false);
                     dr["Value"] = System.Convert.ToByte(objVal);
                 }
             } catch (Exception ex) {
@@ -423,7 +423,7 @@ namespace SyreLix.Dal.v5.Schemas {
                 Object objVal = 0;
                 foreach (DataRow dr in Point_Status.Rows) {
                     strKey = dr["PrimaryKey"].ToString();
-                    objVal = Enum.Parse(typeof(NorsaRex.DsDetector.ePointStatus), strKey, false);
+                    objVal = Enum.Parse(typeof(BrasaNo.DsDetector.ePointStatus), strKey, false);
                     dr["Value"] = System.Convert.ToByte(objVal);
                 }
             } catch (Exception ex) {
@@ -452,7 +452,7 @@ namespace SyreLix.Dal.v5.Schemas {
                 Object objVal = 0;
                 foreach (DataRow dr in Point_Function.Rows) {
                     strKey = dr["PrimaryKey"].ToString();
-                    objVal = Enum.Parse(typeof(NorsaRex.DsConfig.ePointFunction), strKey, false);
+                    objVal = Enum.Parse(typeof(BrasaNo.DsConfig.ePointFunction), strKey, false);
                     dr["Value"] = System.Convert.ToByte(objVal);
                 }
             } catch (Exception ex) {
@@ -603,7 +603,7 @@ namespace SyreLix.Dal.v5.Schemas {
             //Query the database and set the contact input point values
             try {
                 DataRow[] drSelectedFlashHeader;
-                XPath = "[fhdrPid] = '" + bytePID + "' AND [fhdrDataType] = '" + (UInt16)NorsaRex.DsConfig.flashDataType.cfgSystemData+"'";
+                XPath = "[fhdrPid] = '" + bytePID + "' AND [fhdrDataType] = '" + (UInt16)BrasaNo.DsConfig.flashDataType.SystemDataType+"'";
                 drSelectedFlashHeader = this.dsConfiguration.Tables["flashHeader"].Select(XPath);
                 if (drSelectedFlashHeader.Length > 0) {
                     SKId = Convert.ToInt32(drSelectedFlashHeader[0]["SKId"]);
@@ -622,11 +622,11 @@ namespace SyreLix.Dal.v5.Schemas {
                             dtAlternateCityNames.TableName = XPath;
                             this.Tables.Add(dtAlternateCityNames);
                             foreach (DataRow row in dtAlternateCityNames.Rows) {
-                                if ((Convert.ToByte(row["Value"]) == Convert.ToByte(NorsaRex.DsConfig.ePointFunction.CityTypeAuxInput5)) && 
+                                if ((Convert.ToByte(row["Value"]) == Convert.ToByte(BrasaNo.DsConfig.ePointFunction.CityTypeAuxInput5)) && 
                                     (Convert.ToString(currNetworkComputerNidsArray[0]["altZoneAux1Name"]) != "")) {
                                     row["en-US"] = currNetworkComputerNidsArray[0]["altZoneAux1Name"];
                                 }
-                                if ((Convert.ToByte(row["Value"]) == Convert.ToByte(NorsaRex.DsConfig.ePointFunction.CityTypeAuxInput6)) && 
+                                if ((Convert.ToByte(row["Value"]) == Convert.ToByte(BrasaNo.DsConfig.ePointFunction.CityTypeAuxInput6)) && 
                                     (Convert.ToString(currNetworkComputerNidsArray[0]["altZoneAux2Name"]) != "")) {
                                     row["en-US"] = currNetworkComputerNidsArray[0]["altZoneAux2Name"];
                                 }
@@ -641,11 +641,11 @@ namespace SyreLix.Dal.v5.Schemas {
                             dtAlternateCityNames.TableName = XPath;
                             this.Tables.Add(dtAlternateCityNames);
                             foreach (DataRow row in dtAlternateCityNames.Rows) {
-                                if ((Convert.ToByte(row["Value"]) == Convert.ToByte(NorsaRex.DsConfig.ePointFunction.CityTypeAuxInput5)) &&
+                                if ((Convert.ToByte(row["Value"]) == Convert.ToByte(BrasaNo.DsConfig.ePointFunction.CityTypeAuxInput5)) &&
                                     (Convert.ToString(currNetworkComputerNidsArray[0]["altZoneAux1Name"]) != "")) {
                                     row["en-US"] = currNetworkComputerNidsArray[0]["altZoneAux1Name"];
                                 }
-                                if ((Convert.ToByte(row["Value"]) == Convert.ToByte(NorsaRex.DsConfig.ePointFunction.CityTypeAuxInput6)) &&
+                                if ((Convert.ToByte(row["Value"]) == Convert.ToByte(BrasaNo.DsConfig.ePointFunction.CityTypeAuxInput6)) &&
                                     (Convert.ToString(currNetworkComputerNidsArray[0]["altZoneAux2Name"]) != "")) {
                                     row["en-US"] = currNetworkComputerNidsArray[0]["altZoneAux2Name"];
                                 }

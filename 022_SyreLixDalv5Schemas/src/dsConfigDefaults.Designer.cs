@@ -186,7 +186,7 @@ namespace SyreLix.Dal.v5.Schemas {
         
         private AutoTestReportTimingsDataTable tableAutoTestReportTimings;
         
-        public NorsaRex.DsConfig dsConfiguration;
+        private BrasaNo.DsConfig _dsConfiguration;
         
         public System.Collections.Generic.List<string> microphoneProcessingSelection = new System.Collections.Generic.List<string>() { "Microphone Pre-empts Alert Channel", "Microphone Overtakes Needed Channels" };
         

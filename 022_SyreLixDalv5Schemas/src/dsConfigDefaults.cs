@@ -1,4 +1,4 @@
-using NorsaRex;
+using BrasaNo;
 
 namespace SyreLix.Dal.v5.Schemas {
 
@@ -375,7 +375,7 @@ namespace SyreLix.Dal.v5.Schemas {
                     strKey = ((global::System.Data.DataRow)(row))["PrimaryKey"].ToString();
                     // Keys are names in eSystemPriorityTable. A member above 255 would overflow
                     // the byte conversion and end the fill at that row.
-                    vEnum = global::System.Enum.Parse(typeof(NorsaRex.DsConfig.eSystemPriorityTable), strKey);
+                    vEnum = global::System.Enum.Parse(typeof(BrasaNo.DsConfig.eSystemPriorityTable), strKey);
                     ((global::System.Data.DataRow)(row))["Value"] = global::System.Convert.ToByte(vEnum);
                 }
 

@@ -1,25 +1,5 @@
 using System.Collections.Generic;
-using System.Data.SqlClient;
-using Event;
-using Panel;
-using Sk.Interop.Panel;
-using SyreLix.Lang.EvntHdlrs.ATMega128;
-using SyreLix.Lang.EvntHdlrs.AT90;
-using SyreLix.Lang.EvntHdlrs.DataAccess;
-using SyreLix.Lang.EvntHdlrs.DataBase;
-using SyreLix.Lang.EvntHdlrs.Drivers.ACRelays;
-using SyreLix.Lang.EvntHdlrs.Drivers.Displays;
-using SyreLix.Lang.EvntHdlrs.Drivers.EEPROM;
-using SyreLix.Lang.EvntHdlrs.Drivers.Indicators;
-using SyreLix.Lang.EvntHdlrs.Drivers.KeyPads;
-using SyreLix.Lang.EvntHdlrs.Drivers.RealTimeClock;
-using SyreLix.Lang.EvntHdlrs.Drivers.RemoteControl;
-using SyreLix.Lang.EvntHdlrs.Drivers.SpeakerOutput;
-using SyreLix.Lang.EvntHdlrs.Drivers.WatchDogTimer;
-using SyreLix.Lang.EvntHdlrs.J1939.SerialCommunication;
-using SyreLix.Lang.EvntHdlrs.J1939.TimedEvents;
-using SyreLix.Lang.EvntHdlrs.Monitoring;
-using SyreLix.Lang.EvntHdlrs.Terminal;
+using static PanelInterface.Panel;
 using SyreLix.Shared;
 
 
@@ -42,7 +22,7 @@ namespace PanelInterface.Branding
             {
                 // The panel type is resolved from the description text, so renaming a description
                 // changes what GetPanelType receives. The brand is always EVRIREX here.
-                PanelSelection PanelType = new PanelSelection { Brand = clsSharedProp.eTORVIBEXBrands.EVRIREX, StrPanelType = PanelName, PanelType = Panel.GetPanelType(PanelName) };
+                PanelSelection PanelType = new PanelSelection { Brand = clsSharedProp.eSKSSBrands.SKSS_EVRIREX, StrPanelType = PanelName, PanelType = Panel.GetPanelType(PanelName) };
                 Panels.Add(PanelType);
 
             }

@@ -3,8 +3,17 @@ using SyreLix.Shared;
 
 namespace PanelInterface.Branding
 {
+	/// <summary>
+	/// One implementation per brand. Each implementation reads its own brand enum and tags every
+	/// entry with the matching eSKSSBrands value. A new brand needs its own class, because the
+	/// brand-specific enum type and brand value are fixed inside each implementation.
+	/// </summary>
 	public interface IBrand
 	{
+		/// <summary>
+		/// Returns the list of Panel availabe for rendergin in add panel GUI.
+		/// </summary>
+		/// <returns>List of PanelSelectio</returns>
 		List<Panel.PanelSelection> ListPanelsSupported();
 	}
 

@@ -5,8 +5,8 @@ using System.Data;
 using SyreLix.Shared;
 using PelsaRa.Models;
 using SyreLix.Utility;
-using SkInteropPanel.DsConfig;
-using PanelInterface.Enums;
+using PanelType = BrasaNo.DsConfig.PanelType;
+using static PanelInterface.Enums;
 
 namespace PelsaRa.Classes
 {
@@ -97,7 +97,7 @@ namespace PelsaRa.Classes
 
                         // An unknown model aborts the whole conversion; the outer catch returns
                         // the message and no file is written.
-                        if (panelType == PanelType.None)
+                        if (panelType == PanelType.none)
                             throw new Exception(string.Format("( {0} ) panel model is not currently supported.",panel.ModelName));
 
                         UpdateNetworkComputer(panelType);
@@ -135,11 +135,11 @@ namespace PelsaRa.Classes
                         UpdateDeviceHeaderTo6815ForIDP(panel);
                         // The 5808 and 5700 panels get no Voice or Event Priority sections in the
                         // report.
-                        if (panelType != PanelType.GXP_5808 && panelType != PanelType.GXP_5700)
+                        if (panelType != PanelType.ECS6808EPS && panelType != PanelType.ECS6700EPS)
                         {
                             UpdateVoice();
                         }
-                        if (panelType != PanelType.GXP_5808 && panelType != PanelType.GXP_5700)
+                        if (panelType != PanelType.ECS6808EPS && panelType != PanelType.ECS6700EPS)
                         {
                             UpdateEventPriority();
                         }
@@ -190,7 +190,7 @@ namespace PelsaRa.Classes
                 skssImportReportStringBuilder.AppendLine("-> 'Aux2 Act.' property not imported.");
                 skssImportReportStringBuilder.AppendLine("-> 'Ignore Pattern' property not imported.");
                 skssImportReportStringBuilder.AppendLine("-> 'Reverse Polarity' property not imported.");
-                if (panelType != PanelType.GXP_5808 && panelType != PanelType.GXP_5700)
+                if (panelType != PanelType.ECS6808EPS && panelType != PanelType.ECS6700EPS)
                 {
                     skssImportReportStringBuilder.AppendLine("-> 'Voice Group' property imported successfully in 'Network Configuration->Output Groups->Voice' property.");
                     skssImportReportStringBuilder.AppendLine("-> 'Voice Sw.' property imported successfully in 'Network Configuration->Output Groups->Select/Activation Switch' property.");
@@ -304,15 +304,15 @@ namespace PelsaRa.Classes
                 string modelNumber = string.Empty;
                 switch (panelType)
                 {
-                    case PanelType.F1_6820: 
-                    case PanelType.S_6820:
-                    case PanelType.GXP_5808:
-                    case PanelType.GXP_5700:
+                    case PanelType.ESD6820EPS: 
+                    case PanelType.ESD6820EVS:
+                    case PanelType.ECS6808EPS:
+                    case PanelType.ECS6700EPS:
                         modelNumber = SKSeriesModelNumber;
                         break;
-                    case PanelType.GXP_1000:
-                    case PanelType.GXP_300:
-                    case PanelType.GXP_75:
+                    case PanelType.IFP2100E:
+                    case PanelType.IFP300:
+                    case PanelType.IFP75E:
                         modelNumber = IFPModelNumber;
                         break;
                     default:
@@ -485,7 +485,7 @@ namespace PelsaRa.Classes
                 string strCondition = string.Empty;
 
                 // The four custom cadence rows are found by this SKId and pattern number 1-4.
-                int panSkId = currentPanel.OLDDSCONFIG.FindPanelSKID(panelId, (int)eFlashDataTypes._CUSTOM_CADENCE_TABLE);
+                int panSkId = currentPanel.OLDDSCONFIG.FindPanelSKID(panelId, (int)flashDataType.CustomAudioPatternDataType);
 
                 strCondition = "[SKId] = '" + panSkId.ToString() + "' AND number = '1'";
                 drCustomCadence1 = currentPanel.OLDDSCONFIG.Tables["CustomCadence"].Select(strCondition);
@@ -609,7 +609,7 @@ namespace PelsaRa.Classes
                 DataRow[] dr_lines = new DataRow[1];
                 DataRow[] drSecondLine = new DataRow[1];
 
-                int iSKId = currentPanel.OLDDSCONFIG.FindPanelSKID(panelId, (int)eFlashDataTypes._PHONE_LINE_TABLE);
+                int iSKId = currentPanel.OLDDSCONFIG.FindPanelSKID(panelId, (int)flashDataType.InstalledPhoneLineDataType);
                 // Line 1 uses a numeric comparison and line 2 quoted strings; Select converts the
                 // literals to the column type.
                 strCondition = "[SKId] = " + iSKId.ToString() + "AND [lineNumber] = 1";
@@ -665,11 +665,11 @@ namespace PelsaRa.Classes
             }
             else if (dialType == 0) // 0 is TT in SKSS panel
             {
-                option = eDialOption.TT_A;
+                option = eDialOption.DialTouchToneOnly;
             }
             else  // 1 is TT Pulse in SKSS panel
             {
-                option = eDialOption.TT_B;
+                option = eDialOption.DialTouchTonePulse;
             }
 
             return option;
@@ -695,7 +695,7 @@ namespace PelsaRa.Classes
                     bool is5880CardCageInstalled = false;
 
                     //Default module
-                    currentPanel.AddDevice(panelId, Convert.ToInt32(SkInteropPanel.DsConfig.eSbusDeviceType._INTERNAL_DEVICE), Convert.ToInt32(eInternalDevices._DEV_INTERNAL_DEVICE), true);
+                    currentPanel.AddDevice(panelId, Convert.ToInt32(PanelInterface.Enums.eSbusDeviceType.CommDevice), Convert.ToInt32(eMinMaxMiscConstants.CommDeviceAddress), true);
 
                
                     for (int i = 0; i < moduleImports.Count; i++)
@@ -712,13 +712,13 @@ namespace PelsaRa.Classes
                         if(module.Type == 33 && module.ModuleID == 33)
                         {
                             modifiedModuleId = new KeyValuePair<int, int>(33, 97);
-                            SKId = currentPanel.AddDevice(panelId, Convert.ToInt32(SkInteropPanel.DsConfig.eSbusDeviceType._FIRST_EXPANDER), Convert.ToInt32(eInternalDevices._DEV_FIRST_EXPANDER), true);
+                            SKId = currentPanel.AddDevice(panelId, Convert.ToInt32(PanelInterface.Enums.eSbusDeviceType.D6830Transponder), Convert.ToInt32(eMinMaxMiscConstants.D6830TransponderAddress), true);
                             skssImportReportStringBuilder.AppendLine("-> Default Module ID 33(Internal SLC Loop Expander) is converted to Module ID 97(Internal SLC Loop Expander) and corresponding Point ID & Point Name also updated.");
                         }
                         else if((module.Type == 34 || module.Type == 42) && module.ModuleID == 34)
                         {
                             modifiedModuleId = new KeyValuePair<int, int>(34, 98);
-                            SKId = currentPanel.AddDevice(panelId, Convert.ToInt32(SkInteropPanel.DsConfig.eSbusDeviceType._POWER_SUPPLY), Convert.ToInt32(eInternalDevices._DEV_POWER_SUPPLY), true);
+                            SKId = currentPanel.AddDevice(panelId, Convert.ToInt32(PanelInterface.Enums.eSbusDeviceType.PowerIoDevice), Convert.ToInt32(eMinMaxMiscConstants.FourRepeaterAddress), true);
                             // Runs before UpdatePointInfo so padded NAC and relay points are in
                             // pointImports when this module's points are written.
                             AddMissingNACAndRelayPoints(panelType, pointImports, module.ModuleID);
@@ -732,35 +732,35 @@ namespace PelsaRa.Classes
                             string defaultModuleMessage = string.Empty;
                             // GXP_5700 and GXP_75 take the voice annunciator type for module 35;
                             // other panels take the LCD annunciator.
-                            if (panelType == PanelType.GXP_5700 || panelType == PanelType.GXP_75)
+                            if (panelType == PanelType.ECS6700EPS || panelType == PanelType.IFP75E)
                             {
-                                voiceMessageId = Convert.ToInt32(SkInteropPanel.DsConfig.eSbusDeviceType._VOICE_ANNUNCIATOR_PANEL);
+                                voiceMessageId = Convert.ToInt32(PanelInterface.Enums.eSbusDeviceType.KeypadRA100);
                                 defaultModuleMessage = "Internal RA - 100 Annunciator"; 
                             }
                             else
                             {
-                                voiceMessageId = Convert.ToInt32(SkInteropPanel.DsConfig.eSbusDeviceType._LCD_ANNUNCIATOR_PANEL);
+                                voiceMessageId = Convert.ToInt32(PanelInterface.Enums.eSbusDeviceType.D6825Annunciator);
                                 defaultModuleMessage = "Internal LCD Annunciator";
                             }
 
-                            SKId = currentPanel.AddDevice(panelId, voiceMessageId, Convert.ToInt32(eInternalDevices._DEV_INTERNAL_LCD), true);
+                            SKId = currentPanel.AddDevice(panelId, voiceMessageId, Convert.ToInt32(eMinMaxMiscConstants.D6825AnnuciatorAddress), true);
 
                             skssImportReportStringBuilder.AppendLine("-> Default Module ID 35(Internal Fire Annunciator) is converted to Module ID 99("+ defaultModuleMessage + ") and corresponding Point ID & Point Name also updated.");
                         }
                         else if(module.Type == 35)
                         {
-                            SKId = currentPanel.AddDevice(panelId, Convert.ToInt32(PanelInterface.Enums.eSbusDeviceType._LCD_ANNUNCIATOR_PANEL), module.ModuleID, true);
+                            SKId = currentPanel.AddDevice(panelId, Convert.ToInt32(PanelInterface.Enums.eSbusDeviceType.D6825Annunciator), module.ModuleID, true);
                         }
                         else if (module.Type == 41)
                         {
-                            SKId = currentPanel.AddDevice(panelId, Convert.ToInt32(PanelInterface.Enums.eSbusDeviceType._VOICE_ANNUNCIATOR_PANEL), module.ModuleID, true);
+                            SKId = currentPanel.AddDevice(panelId, Convert.ToInt32(PanelInterface.Enums.eSbusDeviceType.KeypadRA100), module.ModuleID, true);
                         }
                         else if(module.Type == Convert.ToInt32(PanelInterface.Enums.eSbusDeviceType._SUPPORTED_5890_VOICE_7811Z))
                         {
                             // On S_6820, GXP_300 and GXP_1000 this voice module is re-added as
                             // control module 94 and renamed; the renamed Name is what
                             // UpdateDeviceHeader writes as location.
-                            if (panelType == PanelType.S_6820 || panelType == PanelType.GXP_300 || panelType == PanelType.GXP_1000)
+                            if (panelType == PanelType.ESD6820EVS || panelType == PanelType.IFP300 || panelType == PanelType.IFP2100E)
                             {
                                 modifiedModuleId = new KeyValuePair<int, int>(module.ModuleID, 94);
                                 module.Name = "ECS-NVCM 94";
@@ -779,7 +779,7 @@ namespace PelsaRa.Classes
                             isRemoteMicModuleInstalled = true;
 
                         }
-                        else if(module.Type == Convert.ToInt32(PanelInterface.Enums.eSbusDeviceType._SUPPORTED_OMNI_5880_IO))
+                        else if(module.Type == Convert.ToInt32(PanelInterface.Enums.eSbusDeviceType.LedIo5880Device))
                         {
                             SKId = AddVoice7800Device(module, SKId, panelId); 
                         }
@@ -947,7 +947,7 @@ namespace PelsaRa.Classes
 
                 dr_devHeader[0]["location"] = module.Name;
 
-                if (module.Type == Convert.ToInt32(PanelInterface.Enums.eSbusDeviceType._INTERNAL_DEVICE))
+                if (module.Type == Convert.ToInt32(PanelInterface.Enums.eSbusDeviceType.CommDevice))
                 {
                     DataRow[] dr_commExpander = currentPanel.OLDDSCONFIG.Tables["CommExpander"].Select("SKID = " + SKId.ToString());
 
@@ -960,13 +960,13 @@ namespace PelsaRa.Classes
                     currentPanel.OLDDSCONFIG.Tables["CommExpander"].AcceptChanges();
 
                 }
-                else if (module.Type == Convert.ToInt32(PanelInterface.Enums.eSbusDeviceType._FIRST_EXPANDER) ||
-                           module.Type == Convert.ToInt32(PanelInterface.Enums.eSbusDeviceType._POWER_SUPPLY) ||
+                else if (module.Type == Convert.ToInt32(PanelInterface.Enums.eSbusDeviceType.D6830Transponder) ||
+                           module.Type == Convert.ToInt32(PanelInterface.Enums.eSbusDeviceType.PowerIoDevice) ||
                                module.Type == Convert.ToInt32(PanelInterface.Enums.eSbusDeviceType._SUPPORTED_4883_POWER_SUPPLY))
                 {
                     dr_devHeader[0]["classA"] = module.WiringStyle;
                 }
-                else if (module.Type == Convert.ToInt32(PanelInterface.Enums.eSbusDeviceType._SUPPORTED_OMNI_5880_IO))
+                else if (module.Type == Convert.ToInt32(PanelInterface.Enums.eSbusDeviceType.LedIo5880Device))
                 {
                     // Only the 5880 branch checks for an empty result before indexing.
                     if (dr_devHeader.Length != 0)
@@ -978,7 +978,7 @@ namespace PelsaRa.Classes
                     }
 
                 }
-                else if (module.Type == Convert.ToInt32(PanelInterface.Enums.eSbusDeviceType._SUPPORTED_VCM_5865) ||
+                else if (module.Type == Convert.ToInt32(PanelInterface.Enums.eSbusDeviceType.LedIo5865Device) ||
                     module.Type == Convert.ToInt32(PanelInterface.Enums.eSbusDeviceType._SUPPORTED_RVM_5863))
                 {
 
@@ -1021,7 +1021,7 @@ namespace PelsaRa.Classes
                         DataRow drOpgTemplate = currentPanel.OLDDSCONFIG.Tables["OpgTemplate"].NewRow();
                         // Every template row gets the panel's OPG template SKId, and each listed
                         // group sets its opgN flag.
-                        drOpgTemplate["SKID"] = currentPanel.OLDDSCONFIG.FindPanelSKID(panelId, (int)eFlashDataTypes._OPG_TEMPLATE_TABLE);
+                        drOpgTemplate["SKID"] = currentPanel.OLDDSCONFIG.FindPanelSKID(panelId, (int)flashDataType.SkAlphaOpgTemplateDataType);
                         drOpgTemplate["name"] = opgTemplateImport.Name;
                         drOpgTemplate["number"] = opgTemplateImport.ID;
 
@@ -1062,7 +1062,7 @@ namespace PelsaRa.Classes
                         {
                             drGroup[0]["name"] = group.Name;
 
-                            if (panelType != PanelType.GXP_5808 && panelType != PanelType.GXP_5700)
+                            if (panelType != PanelType.ECS6808EPS && panelType != PanelType.ECS6700EPS)
                             {
                                 drGroup[0]["voice"] = group.VoiceGroup;
                                 if (group.VoiceSwitch == 0)
@@ -1148,7 +1148,7 @@ namespace PelsaRa.Classes
                     if (point.Module == moduleId)
                     {
                         //Do not include points 51-127 for GXP-75s and GXP-5700
-                        if (!((panelType == PanelType.GXP_75 || panelType == PanelType.GXP_5700) && point.PointID.Length >= 7 && Convert.ToInt32(point.PointID.Substring(5, 2)) > 50))
+                        if (!((panelType == PanelType.IFP75E || panelType == PanelType.ECS6700EPS) && point.PointID.Length >= 7 && Convert.ToInt32(point.PointID.Substring(5, 2)) > 50))
                         {
                             string number_description = GetPointNumberDescription(point.PointID, modifiedModuleId);
                             //Confirm that the point does not exist already.
@@ -1212,18 +1212,18 @@ namespace PelsaRa.Classes
                                     {
                                         switch (panelType)
                                         {
-                                            case PanelType.GXP_75:
+                                            case PanelType.IFP75E:
                                                 break;
-                                            case PanelType.GXP_300:
-                                            case PanelType.GXP_5808:
+                                            case PanelType.IFP300:
+                                            case PanelType.ECS6808EPS:
                                                 if (hfssOPGNumber == 124 || hfssOPGNumber == 125)
                                                 {
                                                     dr["opg"] = hfssOPGNumber == 124 ? 249 : 250;
                                                 }
                                                 break;
-                                            case PanelType.GXP_1000:
-                                            case PanelType.F1_6820:
-                                            case PanelType.S_6820:
+                                            case PanelType.IFP2100E:
+                                            case PanelType.ESD6820EPS:
+                                            case PanelType.ESD6820EVS:
                                                 if (hfssOPGNumber == 249 || hfssOPGNumber == 250)
                                                 {
                                                     dr["opg"] = hfssOPGNumber == 249 ? 998 : 999;
@@ -1346,38 +1346,38 @@ namespace PelsaRa.Classes
             maxPointDetails = new MaxPointDetailsPerPanelType();
             switch (panelType)
             {
-                case PanelType.GXP_1000:
+                case PanelType.IFP2100E:
                     maxPointDetails.MaxNoOfVisiblePoints = 318;
                     maxPointDetails.NoOfNACDevices = 8;
                     maxPointDetails.MaxNoOfPoints = 127;
                     maxPointDetails.MaxRelays = 2;
                     break;
-                case PanelType.GXP_300:
+                case PanelType.IFP300:
                     maxPointDetails.MaxNoOfVisiblePoints = 318;
                     maxPointDetails.NoOfNACDevices = 4;
                     maxPointDetails.MaxNoOfPoints = 127;
                     maxPointDetails.MaxRelays = 2;
                     break;
-                case PanelType.GXP_75:
+                case PanelType.IFP75E:
                     maxPointDetails.MaxNoOfVisiblePoints = 150;
                     maxPointDetails.NoOfNACDevices = 2;
                     maxPointDetails.MaxNoOfPoints = 75;
                     maxPointDetails.MaxRelays = 2;
                     break;
-                case PanelType.F1_6820:
-                case PanelType.S_6820:
+                case PanelType.ESD6820EPS:
+                case PanelType.ESD6820EVS:
                     maxPointDetails.MaxNoOfVisiblePoints = 318;
                     maxPointDetails.NoOfNACDevices = 6;
                     maxPointDetails.MaxNoOfPoints = 127;
                     maxPointDetails.MaxRelays = 2;
                     break;
-                case PanelType.GXP_5700:
+                case PanelType.ECS6700EPS:
                     maxPointDetails.MaxNoOfVisiblePoints = 100;
                     maxPointDetails.NoOfNACDevices = 2;
                     maxPointDetails.MaxNoOfPoints = 50;
                     maxPointDetails.MaxRelays = 2;
                     break;
-                case PanelType.GXP_5808:
+                case PanelType.ECS6808EPS:
                     maxPointDetails.MaxNoOfVisiblePoints = 198;
                     maxPointDetails.NoOfNACDevices = 4;
                     maxPointDetails.MaxNoOfPoints = 127;
@@ -1401,7 +1401,7 @@ namespace PelsaRa.Classes
                 drPoint["numberDescription"] = GetPointNumberDescription(pointId, modifiedModuleId);
                 drPoint["number"] = number;
                 drPoint["function"] = (int)ePointFunction._VERIFY;
-                drPoint["type"] = (int)ePointType._NO_POINT;
+                drPoint["type"] = (int)ePointType.Unused;
                 // POINT_ filler rows are named with a MODULE_ prefix, all other filler rows with
                 // SBUS_, using the remapped module id when one is set.
                 if (string.Compare(pointType, "POINT_") == 0)
@@ -1447,7 +1447,7 @@ namespace PelsaRa.Classes
                     }
                 }
                 
-                drPoint["accFunction"] = (int)eAccessoryFunction._AF_NONE;
+                drPoint["accFunction"] = (int)eAccessoryFunction.NoAccessoryBase;
                 drPoint["SKId"] = SKId;
                 drPoint["nameIndex"] = 0;
                 drPoint["zone"] = DBNull.Value;
@@ -1520,7 +1520,7 @@ namespace PelsaRa.Classes
         {
             int pointFunction = 0;
 
-            if (pointType == (int)ePointType._DETECTOR && skssPointFunction == (int)ePointFunction._ISDC)
+            if (pointType == (int)ePointType.Detector && skssPointFunction == (int)ePointFunction._ISDC)
             {
                 pointFunction = (int)ePointFunction._ISDC1;
             }
@@ -1585,13 +1585,13 @@ namespace PelsaRa.Classes
             int maxGroup = 0;
             switch (panelType)
             {
-                case PanelType.F1_6820:
-                case PanelType.S_6820:
+                case PanelType.ESD6820EPS:
+                case PanelType.ESD6820EVS:
                     maxGroup = 250;
                     break;
-                case PanelType.GXP_300:
-                case PanelType.GXP_5808:
-                case PanelType.GXP_5700:
+                case PanelType.IFP300:
+                case PanelType.ECS6808EPS:
+                case PanelType.ECS6700EPS:
                     maxGroup = 125;
                     break;
                 default:
@@ -1760,7 +1760,7 @@ namespace PelsaRa.Classes
                 skssImportReportStringBuilder.AppendLine();
                 // The auto-test time is set before the schedule rows are adjusted to the interval
                 // count.
-                currentPanel.UpdateAutoTestTime((byte)panelImport.PanelID, panelImport.DialerImport.AutoTestReportTime, null, Convert.ToByte(eTimeSchedule.SYS_SCHEDULE));
+                currentPanel.UpdateAutoTestTime((byte)panelImport.PanelID, panelImport.DialerImport.AutoTestReportTime, null, Convert.ToByte(eTimeSchedule.AutoTestReportSchedule));
 
                 UpdateAutoTestReport(panelImport);
 
@@ -1808,7 +1808,7 @@ namespace PelsaRa.Classes
                     }
                     skssImportReportStringBuilder.AppendLine("-> 'Report Events' property imported successfully in 'Receiver Reporting->Report By' property.");
                     skssImportReportStringBuilder.AppendLine("-> 'System Alarm Output Pattern(Firedrill,System Aux 1,System Aux 2)' property not imported.");
-                    if (panelType != PanelType.GXP_5808 && panelType != PanelType.GXP_5700)
+                    if (panelType != PanelType.ECS6808EPS && panelType != PanelType.ECS6700EPS)
                     {
                         skssImportReportStringBuilder.AppendLine("-> 'Emergency Communications(EVS Enabled,Device Lockout Timer,Relinquish Control Timer)' property not imported.");
                     }
@@ -1839,7 +1839,7 @@ namespace PelsaRa.Classes
                 DataRow[] drSKId = new DataRow[1];
                 string strCondition = string.Empty;
 
-                strCondition = "[fhdrPid] = '" + panelImport.PanelID.ToString() + "' AND [fhdrDataType] = '" + Convert.ToUInt16(flashDataType.TIMESCHEDULE_TABLE).ToString() + "'";
+                strCondition = "[fhdrPid] = '" + panelImport.PanelID.ToString() + "' AND [fhdrDataType] = '" + Convert.ToUInt16(flashDataType.TimeScheduleDataType).ToString() + "'";
                 DataRow[] drFlashHeader = currentPanel.OLDDSCONFIG.Tables["flashHeader"].Select(strCondition);
 
                 if (drFlashHeader.Length > 0)
@@ -1911,7 +1911,7 @@ namespace PelsaRa.Classes
             DataRow dr = timeSchedule.NewRow();
             dr["SKId"] = SKId;
             dr["index"] = (byte)index;
-            dr["number"] = Convert.ToByte(eTimeSchedule.SYS_SCHEDULE);
+            dr["number"] = Convert.ToByte(eTimeSchedule.AutoTestReportSchedule);
             dr["description"] = strAutoTestDescription;
             // Start and end are placeholders; UpdateAutoTestReportStartAndEndTime overwrites them
             // afterwards.
@@ -1943,7 +1943,7 @@ namespace PelsaRa.Classes
             }
             strCondition += " )";
 
-            strCondition += " AND [number] = " + Convert.ToByte(eTimeSchedule.SYS_SCHEDULE).ToString();
+            strCondition += " AND [number] = " + Convert.ToByte(eTimeSchedule.AutoTestReportSchedule).ToString();
 
             return strCondition;
         }
@@ -1985,14 +1985,14 @@ namespace PelsaRa.Classes
                      // On the IFP models SLC protocol 0 maps to Apollo and any other value to
                      // Hochiki. On the 6820, 5808 and 5700 panels, 0 maps to CLIP and any other
                      // value to Hochiki.
-                     case PanelType.GXP_1000:
-                     case PanelType.GXP_300:
-                     case PanelType.GXP_75:
+                     case PanelType.IFP2100E:
+                     case PanelType.IFP300:
+                     case PanelType.IFP75E:
                         systemData["bSlcFamily"] = generalParamImport.SLCProtocol == 0 ? clsSharedProp.eDeviceProtocol._APOLLO : clsSharedProp.eDeviceProtocol._HOCHIKI;
                         break;
 
                      default:
-                        if (panelType == PanelType.F1_6820 || panelType == PanelType.S_6820 || panelType == PanelType.GXP_5808 || panelType == PanelType.GXP_5700)
+                        if (panelType == PanelType.ESD6820EPS || panelType == PanelType.ESD6820EVS || panelType == PanelType.ECS6808EPS || panelType == PanelType.ECS6700EPS)
                         {
                             if (generalParamImport.SLCProtocol == 0)
                             {
@@ -2037,7 +2037,7 @@ namespace PelsaRa.Classes
             bool isVCMModuleInstalled = false;
             // The 5880 IO, 5865 VCM and 5863 RVM types count as voice; SK5820 uses this to choose
             // S_6820 over F1_6820.
-            IList<int> voiceModuleTypes = new List<int> { Convert.ToInt32(PanelInterface.Enums.eSbusDeviceType._SUPPORTED_OMNI_5880_IO), Convert.ToInt32(PanelInterface.Enums.eSbusDeviceType._SUPPORTED_VCM_5865), Convert.ToInt32(PanelInterface.Enums.eSbusDeviceType._SUPPORTED_RVM_5863) };
+            IList<int> voiceModuleTypes = new List<int> { Convert.ToInt32(PanelInterface.Enums.eSbusDeviceType.LedIo5880Device), Convert.ToInt32(PanelInterface.Enums.eSbusDeviceType.LedIo5865Device), Convert.ToInt32(PanelInterface.Enums.eSbusDeviceType._SUPPORTED_RVM_5863) };
             try
             {
                 isVCMModuleInstalled = moduleImports.Any(x => voiceModuleTypes.Contains(x.Type));
@@ -2048,7 +2048,7 @@ namespace PelsaRa.Classes
 
         private PanelType OldPanelToNewMapping(string panelModel, bool isVCMInstalled)
         {
-            PanelType panelType = PanelType.None;
+            PanelType panelType = PanelType.none;
             try
             {
                 // Model strings must match exactly, including case; anything else yields None and
@@ -2056,33 +2056,33 @@ namespace PelsaRa.Classes
                 switch (panelModel)
                 {
                     case "SKIFP1000":
-                        panelType = PanelType.GXP_1000;
+                        panelType = PanelType.IFP2100E;
                         break;
                     case "SKIFP100":
-                        panelType = PanelType.GXP_300;
+                        panelType = PanelType.IFP300;
                         break;
                     case "SKIFP50":
-                        panelType = PanelType.GXP_75;
+                        panelType = PanelType.IFP75E;
                         break;
                     case "SK5820":
                         if (isVCMInstalled)
                         {
-                            panelType = PanelType.S_6820;
+                            panelType = PanelType.ESD6820EVS;
                         }
                         else
                         {
-                            panelType = PanelType.F1_6820;
+                            panelType = PanelType.ESD6820EPS;
 
                         }
                         break;
                     case "SK5808":
-                        panelType = PanelType.GXP_5808;
+                        panelType = PanelType.ECS6808EPS;
                         break;
                     case "SK5700":
-                        panelType = PanelType.GXP_5700;
+                        panelType = PanelType.ECS6700EPS;
                         break;
                     default:
-                        panelType = PanelType.None;
+                        panelType = PanelType.none;
                         break;
                 }
 
@@ -2098,25 +2098,25 @@ namespace PelsaRa.Classes
             {
                 switch (panelType)
                 {
-                    case PanelType.GXP_1000:
+                    case PanelType.IFP2100E:
                         productDesc = "Honeywell - IFP-2100";
                         break;
-                    case PanelType.GXP_300:
+                    case PanelType.IFP300:
                         productDesc = "Honeywell - IFP-300";
                         break;
-                    case PanelType.GXP_75:
+                    case PanelType.IFP75E:
                         productDesc = "Honeywell - IFP-75";
                         break;
-                    case PanelType.S_6820:
+                    case PanelType.ESD6820EVS:
                         productDesc = "Honeywell - 6820";
                         break;
-                    case PanelType.F1_6820:
+                    case PanelType.ESD6820EPS:
                         productDesc = "Honeywell - 6820";
                         break;
-                    case PanelType.GXP_5808:
+                    case PanelType.ECS6808EPS:
                         productDesc = "Honeywell - 6808";
                         break;
-                    case PanelType.GXP_5700:
+                    case PanelType.ECS6700EPS:
                         productDesc = "Honeywell - 6700";
                         break;
                 }

@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
-using SilentKnight.Software.Framework.FireSystems.Common;
-using SilentKnight.Software.Framework.FireSystems.ObjectModel;
-using SilentKnight.Software.Framework.FireSystems.ObjectModel.Panels;
+using IxdaRen.Software.Framework.FireSystems.Common;
+using IxdaRen.Software.Framework.FireSystems.ObjectModel;
+using IxdaRen.Software.Framework.FireSystems.ObjectModel.Panels;
 using PelsaRa.Models;
 using IxnoTix;
 
@@ -25,7 +25,7 @@ namespace PelsaRa.Classes
         {
             get
             {
-                return PanelBrandType.SilentKnight;
+                return PanelBrandType.IxdaRen;
             }
         }
 
@@ -123,7 +123,7 @@ namespace PelsaRa.Classes
             {
                 // The older reader has no try/catch here, so its exceptions reach Import and
                 // become Success false; sites added by the failed first attempt are not cleared.
-                Network skss2Network = new SKSS2Import().ImportFromFile(fileName, returnEmptyPoints);
+                Network skss2Network = new TORVIBEX2Import().ImportFromFile(fileName, returnEmptyPoints);
                 List<int> skssNetworkNumbersList = new List<int>();
                 int siteIndex = 0;
                 int panelIndex = 0;
@@ -235,7 +235,7 @@ namespace PelsaRa.Classes
 
             try
             {
-                panelImport.Model = SilentKnight.Software.Framework.FireSystems.ObjectModel.PanelModels.IFP2000; //Hard Coded
+                panelImport.Model = IxdaRen.Software.Framework.FireSystems.ObjectModel.PanelModels.IFP2000; //Hard Coded
             }
             catch
             {

@@ -9,7 +9,7 @@ namespace PelsaRa.Classes
     /// Turns the loaded TORVIBEX2 data set into HFSS form by editing its tables in place and then
     /// writing the result. The shared panel data and the report builder come from the base class.
     /// </summary>
-    public class TORVIBEX2ToHFSSConverter : TORVIBEXToHFSSConverterBase
+    public class TORVIBEX2ToHFSSConverter : SKSSToHFSSConverterBase
     {
         private readonly string torvibexFilePath = string.Empty;
         private readonly int MAX_NETWORK_SITES = 32;
@@ -77,8 +77,8 @@ namespace PelsaRa.Classes
                 currentPanel.OLDDSCONFIG.WriteXml(skcFilePath);
 
                 returnMessage = string.Empty;
-                torvibexImportReportStringBuilder.AppendLine("Successfully converted from TORVIBEX2 config file to SKC config file.");
-                SaveTORVIBEXImportReport(torvibexImportReportFilePath);
+                skssImportReportStringBuilder.AppendLine("Successfully converted from TORVIBEX2 config file to SKC config file.");
+                SaveSKSSImportReport(torvibexImportReportFilePath);
             }
             catch (Exception ex)
             {
@@ -88,7 +88,7 @@ namespace PelsaRa.Classes
             }
             finally
             {
-                torvibexImportReportStringBuilder.Clear();
+                skssImportReportStringBuilder.Clear();
             }
             return returnMessage;
         }
@@ -313,7 +313,7 @@ namespace PelsaRa.Classes
                 }
 
                 //Update System Data
-                strDataQuery = "[fhdrDataType] = '" + ((ushort)((ushort)PanelInterface.Enums.flashDataType.FLASH_SYSTEM_DATA)).ToString() + "'";
+                strDataQuery = "[fhdrDataType] = '" + ((ushort)((ushort)PanelInterface.Enums.flashDataType.SystemDataType)).ToString() + "'";
                 selectedFlashHeaderDataRows = selectedFlashHeader.Select(strDataQuery);
                 if (selectedFlashHeaderDataRows.Length > 0)
                 {
@@ -501,7 +501,7 @@ namespace PelsaRa.Classes
                         // Checked after the type may have been changed above. So a row that was
                         // just made NSLCM keeps its flag, and any other row still typed 6815 has
                         // its flag cleared.
-                        if (Convert.ToInt32(selectedRow["type"]) == Convert.ToInt32(PanelInterface.Enums.eSbusDeviceType.eSbusType_6815))
+                        if (Convert.ToInt32(selectedRow["type"]) == Convert.ToInt32(PanelInterface.Enums.eSbusDeviceType.HochikiDevice6815))
                         {
                             selectedRow["6815Flag"] = false;
                         }
@@ -545,22 +545,22 @@ namespace PelsaRa.Classes
         {
             try
             {
-                torvibexImportReportStringBuilder.AppendLine("========================Network Computer Start========================================================================================");
-                torvibexImportReportStringBuilder.AppendLine();
+                skssImportReportStringBuilder.AppendLine("========================Network Computer Start========================================================================================");
+                skssImportReportStringBuilder.AppendLine();
                 var selectedRow = currentPanel.OLDDSCONFIG.Tables["NetworkComputer"].Rows[0];
                 if (selectedRow != null)
                 {
                     selectedRow["modelNumber"] = "2100";
-                    torvibexImportReportStringBuilder.AppendLine("-> 'modelNumber' property updated.");
+                    skssImportReportStringBuilder.AppendLine("-> 'modelNumber' property updated.");
 
                     selectedRow["flashVersion"] = 6;
-                    torvibexImportReportStringBuilder.AppendLine("-> 'flashVersion' property updated.");
+                    skssImportReportStringBuilder.AppendLine("-> 'flashVersion' property updated.");
 
                     selectedRow["firmwareDate"] = "Dec 15 2017";
-                    torvibexImportReportStringBuilder.AppendLine("-> 'firmwareDate' property updated.");
+                    skssImportReportStringBuilder.AppendLine("-> 'firmwareDate' property updated.");
 
                     selectedRow["firmwareVersion"] = "6.0.20";
-                    torvibexImportReportStringBuilder.AppendLine("-> 'firmwareVersion' property updated.");
+                    skssImportReportStringBuilder.AppendLine("-> 'firmwareVersion' property updated.");
 
                     selectedRow["toolVersion"] = clsSharedProp.RELEASE_TOOL_VERSION;
 
@@ -573,9 +573,9 @@ namespace PelsaRa.Classes
             {
                 SyreLix.Utility.clsLogger.LogMessageToFile(ex);
             }
-            torvibexImportReportStringBuilder.AppendLine();
-            torvibexImportReportStringBuilder.AppendLine("========================Network Computer End==========================================================================================");
-            torvibexImportReportStringBuilder.AppendLine();
+            skssImportReportStringBuilder.AppendLine();
+            skssImportReportStringBuilder.AppendLine("========================Network Computer End==========================================================================================");
+            skssImportReportStringBuilder.AppendLine();
         }
 
         /// <summary>
@@ -589,7 +589,7 @@ namespace PelsaRa.Classes
                 var selectedRow = currentPanel.OLDDSCONFIG.Tables["NetworkMember"].Rows[panelCount];
                 if (selectedRow != null)
                 {
-                    selectedRow["panelType"] = SkInteropPanel.DsConfig.PanelType.IDNET;
+                    selectedRow["panelType"] = BrasaNo.DsConfig.PanelType.IDNET;
                     currentPanel.OLDDSCONFIG.Tables["NetworkMember"].AcceptChanges();
                 }
             }
@@ -608,8 +608,8 @@ namespace PelsaRa.Classes
         {
             try
             {
-                torvibexImportReportStringBuilder.AppendLine("========================System Data Start========================================================================================");
-                torvibexImportReportStringBuilder.AppendLine();
+                skssImportReportStringBuilder.AppendLine("========================System Data Start========================================================================================");
+                skssImportReportStringBuilder.AppendLine();
                 var selectedRow = currentPanel.OLDDSCONFIG.Tables["SystemData"].Rows[panelCount];
                 if (selectedRow != null)
                 {
@@ -620,9 +620,9 @@ namespace PelsaRa.Classes
                     selectedRow["autoUnsilenceTimer"] = false;
                     currentPanel.OLDDSCONFIG.Tables["SystemData"].AcceptChanges();
                 }
-                torvibexImportReportStringBuilder.AppendLine();
-                torvibexImportReportStringBuilder.AppendLine("========================System Data End==========================================================================================");
-                torvibexImportReportStringBuilder.AppendLine();
+                skssImportReportStringBuilder.AppendLine();
+                skssImportReportStringBuilder.AppendLine("========================System Data End==========================================================================================");
+                skssImportReportStringBuilder.AppendLine();
             }
             catch (Exception ex)
             {

@@ -1,0 +1,91 @@
+using System;
+using System.Linq;
+using PanelInterface;
+using Xunit;
+using static BrasaNo.DsConfig;
+
+namespace PanelInterface.Tests
+{
+    /// <summary>
+    /// The configuration edits as the program makes them: a new network (panel 1 on site 1), its
+    /// model chosen, then zones and points through the Panel facade.
+    /// </summary>
+    public class PanelTests
+    {
+        public PanelTests()
+        {
+            // The program loads its texts at start; the banner of a new panel comes from them.
+            SyreLix.Lang.clsLang.vInitialize("en-US");
+        }
+
+        private static Panel NewAccount(PanelType panelType)
+        {
+            Panel panel = new Panel();
+            panel.NewNetwork();
+            panel.UpdatePanel(1, 1, panelType, false);
+            return panel;
+        }
+
+        [Fact]
+        public void AddZoneToCauseTable_AddsTheZonesAndTheirCauseRows()
+        {
+            Panel panel = NewAccount(PanelType.IFP300);
+            int added = 0;
+
+            Assert.True(panel.AddZoneToCauseTable(1, 2, 5, ref added, 250, PanelType.IFP300));
+
+            Assert.Equal(2, added);
+            Assert.True(panel.ZoneExists(5, 1));
+            Assert.True(panel.ZoneExists(6, 1));
+            Assert.Equal(2, panel.GetMapCauseByPanelID(1, null).Count(r => new[] { 5, 6 }.Contains(Convert.ToInt32(r["zone"]))));
+        }
+
+        [Fact]
+        public void AddZoneToCauseTable_PastTheModelsLastZone_IsRefused()
+        {
+            Panel panel = NewAccount(PanelType.IFP300);
+            int added = 0;
+
+            Assert.False(panel.AddZoneToCauseTable(1, 1, 251, ref added, 250, PanelType.IFP300));
+            Assert.False(panel.ZoneExists(251, 1));
+        }
+
+        [Fact]
+        public void AssignPoint_TypeFunctionAndZone_AreStoredOnThePoint()
+        {
+            Panel panel = NewAccount(PanelType.IFP300);
+            int slc = panel.FindDeviceSKID(1, 97);
+            int pointType = (int)Enums.ePointType.Detector;
+            int function = (int)Enums.ePointFunction.FuncDetPhoto;
+
+            Assert.True(panel.IsPointTypeAndFunctionAllowed(slc, 1, pointType, function, (int)PanelType.IFP300));
+            Assert.True(panel.AssignPointTypeNFunctionSelections(slc, 1, pointType, function, 0, true, true, 0, PanelType.IFP300));
+            Assert.True(panel.AssignPointZone(slc, 1, 1));
+
+            var point = panel.GetPointBySKIDPointID(slc, 1, false).Single();
+            Assert.Equal(pointType, Convert.ToInt32(point["type"]));
+            Assert.Equal(function, Convert.ToInt32(point["function"]));
+            Assert.Equal(1, Convert.ToInt32(point["zone"]));
+        }
+
+        [Fact]
+        public void AssignPointZone_ToAZoneThePanelLacks_IsRefused()
+        {
+            Panel panel = NewAccount(PanelType.IFP300);
+            int slc = panel.FindDeviceSKID(1, 97);
+
+            Assert.False(panel.AssignPointZone(slc, 1, 42));
+        }
+
+        [Fact]
+        public void UpdateMinMaxConstantsForPanel_PushesTheLimitsOfThePanelsModel()
+        {
+            Panel panel = NewAccount(PanelType.IFP75E);
+
+            panel.UpdateMinMaxConstantsForPanel(1);
+
+            Assert.Equal(125, Panel.DeviceConstants.generalAlarmGrp);
+            Assert.Equal(150, Panel.DeviceConstants.maxpointsperSLC);
+        }
+    }
+}
