@@ -3,15 +3,16 @@ using System.Data;
 using System.IO;
 using System.Drawing;
 using System.Collections.Generic;
+using System.Linq;
 using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
-using SyreLix.Dal.v4.Schemas;
+using SyreLix.Dal.v5.Schemas;
 using SyreLix.Shared;
 using SyreLix.Utility;
-using SkInteropPanelv4;
+using BrasaNo;
 using Pelbeza.CrystalReports.v4;
 using ECSReport = Pelbeza.CrystalReports.v3.ECSReport;
 using EventHistory = Pelbeza.CrystalReports.v2.EventHistory;
@@ -669,7 +670,7 @@ namespace Pelbeza.CrystalReports
             // Filter text example: panels 1 and 3 give "[fhdrDataType] = N AND [fhdrPid] IN (
             // 1,3)", where N is the account info data type. The comma is left off after the last
             // ID.
-            string sWhere = "[fhdrDataType] = " + System.Convert.ToUInt16(DsConfig.flashDataType.pcAccountInfo) + " AND [fhdrPid] IN ( ";
+            string sWhere = "[fhdrDataType] = " + System.Convert.ToUInt16(DsConfig.flashDataType.PcAccountInfoDataType) + " AND [fhdrPid] IN ( ";
             int iCount = 0;
             int iRC = 0;
 
@@ -709,7 +710,7 @@ namespace Pelbeza.CrystalReports
                     dtCustomer.ImportRow(drCustomerInfo);
                     // Reverse lookup from SKId to panel ID. dr[0] assumes exactly this data type
                     // has a header row for the SKId, and it throws when there is none.
-                    DataRow[] dr = dsConfig.Tables["flashHeader"].Select("SKId = " + drCustomerInfo["SKId"] + " AND  [fhdrDataType] = " + System.Convert.ToUInt16(DsConfig.flashDataType.pcAccountInfo));
+                    DataRow[] dr = dsConfig.Tables["flashHeader"].Select("SKId = " + drCustomerInfo["SKId"] + " AND  [fhdrDataType] = " + System.Convert.ToUInt16(DsConfig.flashDataType.PcAccountInfoDataType));
                     // iInc indexes the row ImportRow just added, which holds because dtCustomer
                     // starts empty and every matching row is imported.
                     dtCustomer.Rows[iInc]["PanelID"] = dr[0]["fhdrPid"];
@@ -790,7 +791,7 @@ namespace Pelbeza.CrystalReports
                 // columns filled by the other parts.
                 try
                 {
-                    sWhere = "[fhdrPid] = " + ListSelPanel[iRC] + " AND [fhdrDataType] = " + System.Convert.ToUInt16(DsConfig.flashDataType.systemData);
+                    sWhere = "[fhdrPid] = " + ListSelPanel[iRC] + " AND [fhdrDataType] = " + System.Convert.ToUInt16(DsConfig.flashDataType.SystemDataType);
                     DataRow[] drSelGeneralSettingHeader = dsConfig.Tables["flashHeader"].Select(sWhere);
 
                     drGeneralSetting["PanelID"] = ListSelPanel[iRC];
@@ -819,11 +820,11 @@ namespace Pelbeza.CrystalReports
 
                             // Only the two mains frequencies are named. Every other stored value
                             // is reported as "Internal Clock".
-                            if (Convert.ToInt32(drSelGeneralSettingHeader[0]["clockSource"]) == System.Convert.ToUInt32(DsConfig.eClockSource.cs50HZ))
+                            if (Convert.ToInt32(drSelGeneralSettingHeader[0]["clockSource"]) == System.Convert.ToUInt32(DsConfig.eClockSource.ClockSource50Hz))
                             {
                                 drGeneralSetting["ClockSource"] = "50 Hz";
                             }
-                            else if (Convert.ToInt32(drSelGeneralSettingHeader[0]["clockSource"]) == System.Convert.ToUInt32(DsConfig.eClockSource.cs60HZ))
+                            else if (Convert.ToInt32(drSelGeneralSettingHeader[0]["clockSource"]) == System.Convert.ToUInt32(DsConfig.eClockSource.ClockSource60Hz))
                             {
                                 drGeneralSetting["ClockSource"] = "60 Hz";
                             }
@@ -871,7 +872,7 @@ namespace Pelbeza.CrystalReports
                 {
                     // The DST fields live in PcAccountInfo, not SystemData, so they need their own
                     // header lookup.
-                    sWhere = "[fhdrPid] = " + ListSelPanel[iRC] + " AND [fhdrDataType] = " + System.Convert.ToUInt16(DsConfig.flashDataType.pcAccountInfo);
+                    sWhere = "[fhdrPid] = " + ListSelPanel[iRC] + " AND [fhdrDataType] = " + System.Convert.ToUInt16(DsConfig.flashDataType.PcAccountInfoDataType);
                     DataRow[] drSelDSTHeader = dsConfig.Tables["flashHeader"].Select(sWhere);
                     if (drSelDSTHeader.Length > 0)
                     {
@@ -897,7 +898,7 @@ namespace Pelbeza.CrystalReports
                 DataRow[] dr = new DataRow[0];
                 try
                 {
-                    sWhere = "[fhdrPid] = " + ListSelPanel[iRC] + " AND [fhdrDataType] = " + System.Convert.ToUInt16(DsConfig.flashDataType.timeSchedule);
+                    sWhere = "[fhdrPid] = " + ListSelPanel[iRC] + " AND [fhdrDataType] = " + System.Convert.ToUInt16(DsConfig.flashDataType.TimeScheduleDataType);
                     dr = dsConfig.Tables["flashHeader"].Select(sWhere);
                     if (dr.Length > 0)
                     {
@@ -916,7 +917,7 @@ namespace Pelbeza.CrystalReports
                         sWhere += " )";
 
                         // Auto-test report
-                        sWhere = sWhere + " AND [number] = " + Convert.ToByte(DsConfig.eTimeSchedule.autoTestReport);
+                        sWhere = sWhere + " AND [number] = " + Convert.ToByte(DsConfig.eTimeSchedule.AutoTestReportSchedule);
                         DataRow[] drSelAutotermSetting = dsConfig.Tables["TimeSchedule"].Select(sWhere);
 
                         // The first matching row supplies the time, shown on a 12-hour clock, for
@@ -970,7 +971,7 @@ namespace Pelbeza.CrystalReports
                         sWhere += " )";
 
                         // Day/Night Start TimeS
-                        sWhere = sWhere + "AND [index] = 0 AND [number] = " + Convert.ToByte(DsConfig.eTimeSchedule.nightSensitivityTime);
+                        sWhere = sWhere + "AND [index] = 0 AND [number] = " + Convert.ToByte(DsConfig.eTimeSchedule.CalibrationTimeSchedule);
                         // Entry index 0 holds the day/night times. Day start is its startTime and
                         // night start is its endTime.
                         DataRow[] drSelDNSchedule = dsConfig.Tables["TimeSchedule"].Select(sWhere);
@@ -1005,7 +1006,7 @@ namespace Pelbeza.CrystalReports
                         }
                         sWhere += " )";
 
-                        sWhere = sWhere + " AND [index] = 0 AND [number] = " + Convert.ToByte(DsConfig.eTimeSchedule.nightSensitivityTime);
+                        sWhere = sWhere + " AND [index] = 0 AND [number] = " + Convert.ToByte(DsConfig.eTimeSchedule.CalibrationTimeSchedule);
                         DataRow[] drSelSD = dsConfig.Tables["TimeSchedule"].Select(sWhere);
                         if (drSelSD.Length > 0)
                         {
@@ -1044,7 +1045,7 @@ namespace Pelbeza.CrystalReports
                         }
                         //Holidays
                         sWhere = sWhere + " )";
-                        sWhere = sWhere + " AND [number] = " + Convert.ToByte(DsConfig.eTimeSchedule.nightSensitivityTime);
+                        sWhere = sWhere + " AND [number] = " + Convert.ToByte(DsConfig.eTimeSchedule.CalibrationTimeSchedule);
                         DataRow[] drSelHoliday = dsConfig.Tables["TimeSchedule"].Select(sWhere);
                         iPid = Convert.ToInt32(drSelHoliday[0]["SKId"]);
                         // The non-zero indexes are the holidays, listed in ascending index order.
@@ -1087,7 +1088,7 @@ namespace Pelbeza.CrystalReports
             dsConfigdata.Tables.Add(dtPhone);
             int iCount = 0;
             int iRC;
-            string sWhere = "[fhdrDataType] = " + System.Convert.ToUInt16(DsConfig.flashDataType.phoneLine) + " AND [fhdrPid]IN (";
+            string sWhere = "[fhdrDataType] = " + System.Convert.ToUInt16(DsConfig.flashDataType.InstalledPhoneLineDataType) + " AND [fhdrPid]IN (";
             for (iRC = 0; iRC < ListSelPanel.Count; iRC++)
             {
                 iCount++;
@@ -1120,7 +1121,7 @@ namespace Pelbeza.CrystalReports
                 {
                     DataRow drNewRow = dtPhone.NewRow();
                     dtPhone.Rows.Add(drNewRow);
-                    DataRow[] dr = dsConfig.Tables["flashHeader"].Select("SKId = " + drHeader["SKId"] + " AND  [fhdrDataType] = " + System.Convert.ToUInt16(DsConfig.flashDataType.phoneLine));
+                    DataRow[] dr = dsConfig.Tables["flashHeader"].Select("SKId = " + drHeader["SKId"] + " AND  [fhdrDataType] = " + System.Convert.ToUInt16(DsConfig.flashDataType.InstalledPhoneLineDataType));
                     drNewRow["PanelID1"] = dr[0]["fhdrPid"];
                     drNewRow["Prefix1"] = drHeader["prefix"];
                     drNewRow["Rings1"] = drHeader["answerRings"];
@@ -1159,7 +1160,7 @@ namespace Pelbeza.CrystalReports
 
             int iCount = 0;
             int iRC;
-            string sWhere = "[fhdrDataType] = " + System.Convert.ToUInt16(DsConfig.flashDataType.phoneLine) + " AND [fhdrPid]IN (";
+            string sWhere = "[fhdrDataType] = " + System.Convert.ToUInt16(DsConfig.flashDataType.InstalledPhoneLineDataType) + " AND [fhdrPid]IN (";
             for (iRC = 0; iRC < ListSelPanel.Count; iRC++)
             {
                 iCount++;
@@ -1192,7 +1193,7 @@ namespace Pelbeza.CrystalReports
                 {
                     DataRow drNewRow = dtPhone.NewRow();
                     dtPhone.Rows.Add(drNewRow);
-                    DataRow[] dr = dsConfig.Tables["flashHeader"].Select("SKId = " + drHeader["SKId"] + " AND  [fhdrDataType] = " + System.Convert.ToUInt16(DsConfig.flashDataType.phoneLine));
+                    DataRow[] dr = dsConfig.Tables["flashHeader"].Select("SKId = " + drHeader["SKId"] + " AND  [fhdrDataType] = " + System.Convert.ToUInt16(DsConfig.flashDataType.InstalledPhoneLineDataType));
                     drNewRow["PanelID2"] = dr[0]["fhdrPid"];
                     drNewRow["Prefix2"] = drHeader["prefix"];
                     drNewRow["Rings2"] = drHeader["answerRings"];
@@ -1231,7 +1232,7 @@ namespace Pelbeza.CrystalReports
             int iCount = 0;
             int iRC = 0;
             int iInc = 0;
-            string sWhere = "[fhdrDataType] = " + System.Convert.ToUInt16(DsConfig.flashDataType.zone) + " AND [fhdrPid] IN (";
+            string sWhere = "[fhdrDataType] = " + System.Convert.ToUInt16(DsConfig.flashDataType.SkAlphaZoneDataType) + " AND [fhdrPid] IN (";
 
             try
             {
@@ -1265,7 +1266,7 @@ namespace Pelbeza.CrystalReports
                 foreach (DataRow drZone in drZoneHeader)
                 {
                     dtZone.ImportRow(drZone);
-                    DataRow[] dr = dsConfig.Tables["flashHeader"].Select("SKId = " + drZone["SKId"] + " AND  [fhdrDataType] = " + System.Convert.ToUInt16(DsConfig.flashDataType.zone));
+                    DataRow[] dr = dsConfig.Tables["flashHeader"].Select("SKId = " + drZone["SKId"] + " AND  [fhdrDataType] = " + System.Convert.ToUInt16(DsConfig.flashDataType.SkAlphaZoneDataType));
                     // iInc follows the row just imported. This relies on dtZone starting empty and
                     // on one row being imported per zone.
                     dtZone.Rows[iInc]["PanelID"] = dr[0]["fhdrPid"];
@@ -1367,7 +1368,7 @@ namespace Pelbeza.CrystalReports
             System.Collections.Generic.List<string> msCadence = new System.Collections.Generic.List<string>();
 
             int iInc = 0;
-            string sWhere = "[fhdrDataType] = " + System.Convert.ToUInt16(DsConfig.flashDataType.Group) + " AND [fhdrPid] IN (";
+            string sWhere = "[fhdrDataType] = " + System.Convert.ToUInt16(DsConfig.flashDataType.SkAlphaOpgDataType) + " AND [fhdrPid] IN (";
 
             int iCount = 0;
             int iRC = 0;
@@ -1408,7 +1409,7 @@ namespace Pelbeza.CrystalReports
                 foreach (DataRow drGroup in drSelGroupHeader)
                 {
                     dtGroup.ImportRow(drGroup);
-                    DataRow[] dr = dsConfig.Tables["flashHeader"].Select("SKId = " + drGroup["SKId"] + " AND  [fhdrDataType] = " + System.Convert.ToUInt16(DsConfig.flashDataType.Group));
+                    DataRow[] dr = dsConfig.Tables["flashHeader"].Select("SKId = " + drGroup["SKId"] + " AND  [fhdrDataType] = " + System.Convert.ToUInt16(DsConfig.flashDataType.SkAlphaOpgDataType));
                     dtGroup.Rows[iInc]["PanelID"] = dr[0]["fhdrPid"];
                     dtGroup.Rows[iInc]["voice"] = objDSConfigDefaults.Get_Yes_No_String(drGroup["voice"]);
                     dtGroup.Rows[iInc]["systemOverride"] = objDSConfigDefaults.Get_Yes_No_String(drGroup["systemOverride"]);
@@ -1590,20 +1591,20 @@ namespace Pelbeza.CrystalReports
                     {
                         // For SLC devices a true classA flag is shown under SLCSupervision. For
                         // the two bus device types below it is shown under SBusSupervision.
-                        case DsConfig.eSbusDeviceType.slcDevice:
+                        case DsConfig.eSbusDeviceType.HochikiDevice:
                             if (Convert.ToBoolean(drModule["classA"]))
                                 dtModule.Rows[Inc]["SLCSupervision"] = "Class A";
                             else
                                 dtModule.Rows[Inc]["SLCSupervision"] = "Class B";
                             break;
                         case DsConfig.eSbusDeviceType.DCX2000AudioAmp:
-                        case DsConfig.eSbusDeviceType.DACT2:
+                        case DsConfig.eSbusDeviceType.SDacDevice:
                             if (Convert.ToBoolean(drModule["classA"]))
                                 dtModule.Rows[Inc]["SBusSupervision"] = "Class A";
                             else
                                 dtModule.Rows[Inc]["SBusSupervision"] = "Class B";
                             break;
-                        case DsConfig.eSbusDeviceType.SMT50:
+                        case DsConfig.eSbusDeviceType.ProgCommDevice:
                             // Printer settings are filled only when a CommExpander row exists for
                             // this module. Otherwise both columns stay empty.
                             DataRow[] drCommExpander = dsConfig.Tables["CommExpander"].Select("[SKId] = " + drModule["SKId"]);
@@ -1616,19 +1617,19 @@ namespace Pelbeza.CrystalReports
                                     dtModule.Rows[Inc]["PortSelected"] = "Parallel";
                             }
                             break;
-                        case DsConfig.eSbusDeviceType.vrACE:
+                        case DsConfig.eSbusDeviceType.Voice7800Device:
                         case DsConfig.eSbusDeviceType.vrDCX25V:
                             dtModule.Rows[Inc]["VIPCE4Installed"] = objDSConfigDefaults.Get_Yes_No_String(drModule["expander7804Installed"]);
                             SetOutPutVoltage(dtModule, Inc, drModule);
                             break;
-                        case DsConfig.eSbusDeviceType.DCX2025:
+                        case DsConfig.eSbusDeviceType.Voice7802Device:
                             SetAmpSetup(dtModule, Inc, drModule);
                             SetOutPutVoltage(dtModule, Inc, drModule);
                             break;
                         case DsConfig.eSbusDeviceType.amp70VMonitored:
                             dtModule.Rows[Inc]["VIPCE4Installed"] = objDSConfigDefaults.Get_Yes_No_String(drModule["expander7804Installed"]);
                             break;
-                        case DsConfig.eSbusDeviceType.microphone:
+                        case DsConfig.eSbusDeviceType.Voice7803Device:
                         case DsConfig.eSbusDeviceType.audioBooster:
                         case DsConfig.eSbusDeviceType.universalBooster:
                             // The last argument selects whether tone and message gain are also
@@ -1876,7 +1877,7 @@ namespace Pelbeza.CrystalReports
             string sString = null;
             DataRow dtDR = dtOPTemp.NewRow();
 
-            string sWhere = "[fhdrDataType] = " + System.Convert.ToUInt16(DsConfig.flashDataType.OpgTemplate) + " AND [fhdrPid] IN (";
+            string sWhere = "[fhdrDataType] = " + System.Convert.ToUInt16(DsConfig.flashDataType.SkAlphaOpgTemplateDataType) + " AND [fhdrPid] IN (";
 
             int iCount = 0;
             int iRC = 0;
@@ -1914,11 +1915,11 @@ namespace Pelbeza.CrystalReports
                     for (iRC = 0; iRC < drSelTempHeader.Length; iRC++)
                     {
                         first = true;
-                        DataRow[] dr = dsConfig.Tables["flashHeader"].Select("SKId = " + drSelTempHeader[iRC]["SKId"] + " AND  [fhdrDataType] = " + System.Convert.ToUInt16(DsConfig.flashDataType.OpgTemplate));
+                        DataRow[] dr = dsConfig.Tables["flashHeader"].Select("SKId = " + drSelTempHeader[iRC]["SKId"] + " AND  [fhdrDataType] = " + System.Convert.ToUInt16(DsConfig.flashDataType.SkAlphaOpgTemplateDataType));
                         sString = null;
                         // Scans every group column from minOpg to maxOpg. Each column is named
                         // "opg" plus the group number, for example "opg4".
-                        for (int inc = System.Convert.ToInt16(DsConfig.eMinMaxMiscConstants.minOpg); inc <= System.Convert.ToInt16(DsConfig.eMinMaxMiscConstants.maxOpg); inc++)
+                        for (int inc = System.Convert.ToInt16(DsConfig.eMinMaxMiscConstants.MinOpgID); inc <= System.Convert.ToInt16(DsConfig.eMinMaxMiscConstants.MaxVisibleOpgs); inc++)
                         {
                             dtDR = dtOPTemp.NewRow();
                             iCount++;
@@ -1935,7 +1936,7 @@ namespace Pelbeza.CrystalReports
                                 dtDR["opGroups"] = "Group ID: " + sString;
                                 first = false;
 
-                                if (iCount != Convert.ToInt16(DsConfig.eMinMaxMiscConstants.maxOpg))
+                                if (iCount != Convert.ToInt16(DsConfig.eMinMaxMiscConstants.MaxVisibleOpgs))
                                 {
                                     sString += ",";
                                 }
@@ -1972,7 +1973,7 @@ namespace Pelbeza.CrystalReports
             dtVoice.Columns.Add("allowMsgAfterMicRelease", Type.GetType("System.String"));
             dsConfigdata.Tables.Add(dtVoice);
 
-            string sWhere = "[fhdrDataType] = " + System.Convert.ToUInt16(DsConfig.flashDataType.systemData) + " AND [fhdrPid] IN (";
+            string sWhere = "[fhdrDataType] = " + System.Convert.ToUInt16(DsConfig.flashDataType.SystemDataType) + " AND [fhdrPid] IN (";
 
             int iCount = 0;
             int iRC = 0;
@@ -2011,7 +2012,7 @@ namespace Pelbeza.CrystalReports
                     {
                         DataRow drNewRow = dtVoice.NewRow();
                         dtVoice.Rows.Add(drNewRow);
-                        DataRow[] dr = dsConfig.Tables["flashHeader"].Select("SKId = " + drVoice["SKId"] + " AND  [fhdrDataType] = " + System.Convert.ToUInt16(DsConfig.flashDataType.systemData));
+                        DataRow[] dr = dsConfig.Tables["flashHeader"].Select("SKId = " + drVoice["SKId"] + " AND  [fhdrDataType] = " + System.Convert.ToUInt16(DsConfig.flashDataType.SystemDataType));
                         drNewRow["PanelID"] = dr[0]["fhdrPid"];
                         drNewRow["name"] = objDSConfigDefaults.Get_Voice_Name_String(drVoice["index"]);
                         drNewRow["tone"] = objDSConfigDefaults.Get_Voice_Tone_String(drVoice["tone"]);
@@ -2419,7 +2420,7 @@ namespace Pelbeza.CrystalReports
             dtCustomCadence.Columns.Add("bit63", Type.GetType("System.String"));
             dsConfigdata.Tables.Add(dtCustomCadence);
 
-            string sWhere = "[fhdrDataType] = " + System.Convert.ToUInt16(DsConfig.flashDataType.customCadenceParameters) + " AND [fhdrPid] IN (";
+            string sWhere = "[fhdrDataType] = " + System.Convert.ToUInt16(DsConfig.flashDataType.CustomAudioPatternDataType) + " AND [fhdrPid] IN (";
 
             int iCount = 0;
             int iRC = 0;
@@ -2457,7 +2458,7 @@ namespace Pelbeza.CrystalReports
                 foreach (DataRow drOP in drSelHeader)
                 {
                     dtCustomCadence.ImportRow(drOP);
-                    DataRow[] dr = dsConfig.Tables["flashHeader"].Select("SKId = " + drOP["SKId"] + " AND  [fhdrDataType] = " + System.Convert.ToUInt16(DsConfig.flashDataType.customCadenceParameters));
+                    DataRow[] dr = dsConfig.Tables["flashHeader"].Select("SKId = " + drOP["SKId"] + " AND  [fhdrDataType] = " + System.Convert.ToUInt16(DsConfig.flashDataType.CustomAudioPatternDataType));
                     dtCustomCadence.Rows[iInc]["PanelID"] = dr[0]["fhdrPid"];
                     dtCustomCadence.Rows[iInc]["pulseDur"] = objDSConfigDefaults.Get_Pulse_Duration_String(drOP["pulseDur"]);
 
@@ -2502,7 +2503,7 @@ namespace Pelbeza.CrystalReports
             dtEthernet.Columns.Add("networkName", Type.GetType("System.String"));
             dsConfigdata.Tables.Add(dtEthernet);
 
-            string sWhere = "[fhdrDataType] = " + System.Convert.ToUInt16(DsConfig.flashDataType.ethernet) + " AND [fhdrPid] IN (";
+            string sWhere = "[fhdrDataType] = " + System.Convert.ToUInt16(DsConfig.flashDataType.SkEthernetFlashDataType) + " AND [fhdrPid] IN (";
 
             int iCount = 0;
             int iRC = 0;
@@ -2540,7 +2541,7 @@ namespace Pelbeza.CrystalReports
                 foreach (DataRow drEvn in drSelHeader)
                 {
                     dtEthernet.Rows.Add(dtEthernet.NewRow());
-                    DataRow[] dr = dsConfig.Tables["flashHeader"].Select("SKId = " + drEvn["SKId"] + " AND  [fhdrDataType] = " + System.Convert.ToUInt16(DsConfig.flashDataType.ethernet));
+                    DataRow[] dr = dsConfig.Tables["flashHeader"].Select("SKId = " + drEvn["SKId"] + " AND  [fhdrDataType] = " + System.Convert.ToUInt16(DsConfig.flashDataType.SkEthernetFlashDataType));
                     dtEthernet.Rows[iInc]["PanelID"] = dr[0]["fhdrPid"];
 
                     IPuHex = objSharedMethods.ConvertLongtoIPAddress(Convert.ToInt64(drEvn["localip"]));
@@ -2705,7 +2706,8 @@ namespace Pelbeza.CrystalReports
                 // UserProfile2 is the transpose of the profiles: one row per option and one column
                 // per profile. Option 3 reads column "userOption3" from every profile. More than
                 // 20 profiles would name a missing column and throw.
-                foreach (byte i in Enum.GetValues(typeof(DsConfig.eUserProfileOptions)))
+                // Each option once: the one data library gives several options more than one name.
+                foreach (byte i in Enum.GetValues(typeof(DsConfig.eUserProfileOptions)).Cast<byte>().Distinct())
                 {
                     sCol = "userOption" + i.ToString();
 
@@ -2838,24 +2840,24 @@ namespace Pelbeza.CrystalReports
                                     // iCont, so no row is added for it.
                                     switch (eEventCat)
                                     {
-                                        case DsConfig.eEventCategories.siteVoiceFireAlarm:
-                                        case DsConfig.eEventCategories.siteVoiceEmergencyAlarm:
-                                        case DsConfig.eEventCategories.dualChannelPage:
+                                        case DsConfig.eEventCategories.ECS_FIRE_ALARM_1:
+                                        case DsConfig.eEventCategories.eeECSalm:
+                                        case DsConfig.eEventCategories.eeSysMic:
                                         case DsConfig.eEventCategories.leftChannelPage:
                                         case DsConfig.eEventCategories.rightChannelPage:
-                                        case DsConfig.eEventCategories.manualSiteSilence:
-                                        case DsConfig.eEventCategories.automaticSiteSilence:
+                                        case DsConfig.eEventCategories.SysGeneralSilencedCategory:
+                                        case DsConfig.eEventCategories.SysAlarmSilencedCategory:
                                         case DsConfig.eEventCategories.enableKeyDisable:
 
-                                        case DsConfig.eEventCategories.resetFunction:
+                                        case DsConfig.eEventCategories.SysResetInProgressCategory:
                                         case DsConfig.eEventCategories.measure:
                                         case DsConfig.eEventCategories.calibration:
                                         case DsConfig.eEventCategories.elevatedThreshold:
-                                        case DsConfig.eEventCategories.self_Test:
-                                        case DsConfig.eEventCategories.slcShortCircuit:
+                                        case DsConfig.eEventCategories.SYSTEM_TESTING:
+                                        case DsConfig.eEventCategories.SysSlcLoopTrblCategory:
 
                                         case DsConfig.eEventCategories.addressCollision:
-                                        case DsConfig.eEventCategories.carbonMonoxideLowTrainingAlarm:
+                                        case DsConfig.eEventCategories.eeSysCoAlarm:
                                         case DsConfig.eEventCategories.ulHFireVerificationSounderLineTroubleAlarm:
                                         case DsConfig.eEventCategories.ulHFireVerificationSounderLineSilenced:
                                         case DsConfig.eEventCategories.ulHFireVerificationSounderLineSilenceable:
@@ -2875,13 +2877,13 @@ namespace Pelbeza.CrystalReports
                                         case DsConfig.eEventCategories.enter:
                                         case DsConfig.eEventCategories.testAction:
                                         case DsConfig.eEventCategories.votingDevice:
-                                        case DsConfig.eEventCategories.waterLevelSupervisory:
+                                        case DsConfig.eEventCategories.CAT_WaterStatus:
                                         case DsConfig.eEventCategories.firePumpSupervisory:
 
                                         case DsConfig.eEventCategories.newCompatibleSystemDetected:
                                         case DsConfig.eEventCategories.newIncompatibleSystemDetected:
                                         case DsConfig.eEventCategories.dualChannelMode:
-                                        case DsConfig.eEventCategories.maxEvent:
+                                        case DsConfig.eEventCategories.Last:
                                             break;
                                         default:
                                             continue;
@@ -3105,43 +3107,43 @@ namespace Pelbeza.CrystalReports
                                             // row is still added with its event and group labels.
                                             switch (eEventCat)
                                             {
-                                                case DsConfig.eEventCategories.manualPull:
+                                                case DsConfig.eEventCategories.ZoneManualPullCategory:
                                                     drNewRow["ManualPull"] = sEvntType;
                                                     break;
-                                                case DsConfig.eEventCategories.waterFlow:
+                                                case DsConfig.eEventCategories.Zone_waterflowCategory:
                                                     drNewRow["WaterFlow"] = sEvntType;
                                                     break;
-                                                case DsConfig.eEventCategories.detector:
+                                                case DsConfig.eEventCategories.ZoneDetectorCategory:
                                                     drNewRow["Detector"] = sEvntType;
                                                     break;
-                                                case DsConfig.eEventCategories.supervisory:
+                                                case DsConfig.eEventCategories.ZoneSupervisoryCategory:
                                                     drNewRow["Super"] = sEvntType;
                                                     break;
-                                                case DsConfig.eEventCategories.auxiliaryAlarm:
+                                                case DsConfig.eEventCategories.ZoneAux1Category:
                                                     drNewRow["Aux1"] = sEvntType;
                                                     break;
-                                                case DsConfig.eEventCategories.auxiliaryAlarm2:
+                                                case DsConfig.eEventCategories.ZoneAux2Category:
                                                     drNewRow["Aux2"] = sEvntType;
                                                     break;
-                                                case DsConfig.eEventCategories.prealarm:
+                                                case DsConfig.eEventCategories.Zone_PrealarmCategory:
                                                     drNewRow["PreAlarm"] = sEvntType;
                                                     break;
-                                                case DsConfig.eEventCategories.interlockAlert:
+                                                case DsConfig.eEventCategories.ZoneIlockAlertCategory:
                                                     drNewRow["InterlockAlert"] = sEvntType;
                                                     break;
-                                                case DsConfig.eEventCategories.interlockRelease:
+                                                case DsConfig.eEventCategories.ZoneIlock_releaseCategory:
                                                     drNewRow["InterlockRelease"] = sEvntType;
                                                     break;
-                                                case DsConfig.eEventCategories.trouble:
+                                                case DsConfig.eEventCategories.ZoneTroubleCategory:
                                                     drNewRow["Trouble"] = sEvntType;
                                                     break;
-                                                case DsConfig.eEventCategories.coAlarm:
+                                                case DsConfig.eEventCategories.eeCoAlarm:
                                                     drNewRow["COAlarm"] = sEvntType;
                                                     break;
-                                                case DsConfig.eEventCategories.coSupervisory:
+                                                case DsConfig.eEventCategories.eeCoSuper:
                                                     drNewRow["COSupervisory"] = sEvntType;
                                                     break;
-                                                case DsConfig.eEventCategories.zoneStatusPoint:
+                                                case DsConfig.eEventCategories.Status_Point:
                                                     drNewRow["ZoneStatusPoint"] = sEvntType;
                                                     break;
                                             }
@@ -3168,16 +3170,16 @@ namespace Pelbeza.CrystalReports
                                             {
                                                 switch (eEventCat)
                                                 {
-                                                    case DsConfig.eEventCategories.siteVoiceFireAlarm:
-                                                    case DsConfig.eEventCategories.siteVoiceEmergencyAlarm:
-                                                    case DsConfig.eEventCategories.dualChannelPage:
+                                                    case DsConfig.eEventCategories.ECS_FIRE_ALARM_1:
+                                                    case DsConfig.eEventCategories.eeECSalm:
+                                                    case DsConfig.eEventCategories.eeSysMic:
                                                     case DsConfig.eEventCategories.leftChannelPage:
                                                     case DsConfig.eEventCategories.rightChannelPage:
                                                     case DsConfig.eEventCategories.responseVerifiedRecord:
-                                                    case DsConfig.eEventCategories.triggerBgmPlayback:
+                                                    case DsConfig.eEventCategories.eeSysBgm:
                                                     case DsConfig.eEventCategories.runCustomScript:
-                                                    case DsConfig.eEventCategories.resetSystem:
-                                                    case DsConfig.eEventCategories.manualSiteSilence:
+                                                    case DsConfig.eEventCategories.SysResetInProgressCategory:
+                                                    case DsConfig.eEventCategories.SysGeneralSilencedCategory:
                                                         continue;
                                                 }
                                             }

@@ -178,7 +178,23 @@ namespace BrasaNo {
             CODetector = 66,
             SupervisoryCODetector = 69,
             COHeatDetector = 70,
-            SupervisoryCOHeatDetector = 71
+            SupervisoryCOHeatDetector = 71,
+            // The v2 screens' names (024): other spellings of the members above, or members only they use.
+            HEAT_DET = FuncDetHeat,
+            ION_DET = FuncDetIon,
+            ION_DUCT_DET = FuncDetIonDuct,
+            PHOTO_DET = FuncDetPhoto,
+            PHOTO_DUCT_DET = FuncDetPhotoDuct,
+            SUP_ION_DUCT_DET = SupervisoryDetIonDuct,
+            SUP_PHOTO_DUCT_DET = SupervisoryDetPhotoDuct,
+            POINT_FUNCTION_CHANGEABLE_TO_ANY_OTHER_POINT_FUNCTION__DONT_USE_THIS = DontCare,
+            POINT_FUNCTION_DETECTOR_350_OHMS___2_WIRE_ONLY_ = Func2wireDetector,
+            HEAT_DET_A1R = 72,
+            PHOTO_DET_A1R = 73,
+            MAPPED_POINT = 74,
+            MONITOR_IP = 75,
+            POINT_FUNCTION_IGNORE_IF_NOT_ALREADY_IN_THIS_FUNCTION = 76,
+            POINT_FUNCTION_UNUSED = 77
         }
 
         public enum ePointType : byte {
@@ -232,7 +248,29 @@ namespace BrasaNo {
             LEDPOINT = AddrLedModule,
             DUCT_DETECTOR_COFIRE = 14,
             SBUS_SMOKE = 15,
-            DUCT_DETECTOR_2WIRE = 16
+            DUCT_DETECTOR_2WIRE = 16,
+            // The v2 screens' names (024): other spellings of the members above, or members only they use.
+            POINT_TYPE_UNUSED = Unused,
+            POINT_TYPE_CONVENTIONAL_AUX_POWER = AuxPower,
+            POINT_TYPE_CONVENTIONAL_BUILTIN_RELAY = Relay,
+            POINT_TYPE_CONVENTIONAL_CLASSA_4WIRE_DETECTOR = ClassADetector,
+            POINT_TYPE_CONVENTIONAL_CLASSB_4WIRE_DETECTOR = Detector,
+            POINT_TYPE_CONVENTIONAL_CLASSA_CONTACT_INPUT__NO_POWER_ON_OUTPUTS = ClassASwitch,
+            POINT_TYPE_CONVENTIONAL_CLASSB_CONTACT_INPUT__NO_POWER_ON_OUTPUTS = Switch,
+            POINT_TYPE_ADDRESSABLE_CONTACT_INPUT = Combo,
+            POINT_TYPE_ADDRESSABLE_NAC = AddrNacModule,
+            POINT_TYPE_ADDRESSABLE_OUTPUT_RELAY = AddrRelayModule,
+            POINT_TYPE_ADDRESSABLE_PHOTO_SUPERVISORY_DETECTOR = SupervisoryDetector,
+            POINT_TYPE_MODULE_MINI_LED = AddrLedModule,
+            POINT_TYPE_ADDRESSABLE_INPUT_CONTACT_INPUT_MINI = 17,
+            POINT_TYPE_ADDRESSABLE_INPUT_OUTPUT = 18,
+            POINT_TYPE_ADDRESSABLE_INPUT_OUTPUT_NAC = 19,
+            POINT_TYPE_ADDRESSABLE_INPUT_RELAY = 20,
+            POINT_TYPE_ADDRESSABLE_MINI_CONTACT_INPUT = 21,
+            POINT_TYPE_ADDRESSABLE_MINI_OUTPUT = 22,
+            POINT_TYPE_ADDRESSABLE_OUTPUT_NAC = 23,
+            POINT_TYPE_CONVENTIONAL_PAS__CLASSB = 24,
+            POINT_TYPE_CONVENTIONAL_ZAS__CLASSB = 25
         }
 
         public enum ePulseDur : byte {
@@ -288,7 +326,10 @@ namespace BrasaNo {
             RepFormatSia500 = 7,
             // The v5 names (callers in 022, 027, 003): other spellings of the members above, or
             // members the v5 screens add.
-            RF_SIAFSK = 3
+            RF_SIAFSK = 3,
+            // The v2 screens' names (024): other spellings of the members above, or members only they use.
+            SIA_500 = RepFormatSia500,
+            OTHER = RepFormatUnusedReceiver
         }
 
         public enum eSbusDeviceType : byte {
@@ -351,7 +392,35 @@ namespace BrasaNo {
             eRPU_P_BUS_600P_1R = 130,
             eRPU_P_BUS_600P_1R_SD = 131,
             eRPU_P_BUS_600P_1R_ST = 132,
-            eSbusDevicePanelStation = 133
+            eSbusDevicePanelStation = 133,
+            // The v4 module names of the report (018's clsReport) that no other spelling above gives.
+            DCX2000AudioAmp = 134,
+            vrDCX25V = 135,
+            amp70VMonitored = 136,
+            audioBooster = 137,
+            universalBooster = 138,
+            audioOutputModule = 139,
+            // The v2 screens' names (024): other spellings of the members above, or members only they use.
+            VCM7800 = Voice7800Device,
+            ADC_SIMC = 140,
+            CHV12 = 141,
+            CHV12L = 142,
+            EPA2020S_CIRCT = 143,
+            EPA300C = 144,
+            EPA300S = 145,
+            EPA6200 = 146,
+            EXP_SIMC = 147,
+            EZMAPNET = 148,
+            MAPNET = 149,
+            MASIMC = 150,
+            MASIMCW = 151,
+            PHONESELECT_EXPANDER = 152,
+            PRN16PRT = 153,
+            SBUSMC_EXPANDER = 154,
+            SIMC78XB_HORN_EXPANDER = 155,
+            TEMP3 = 156,
+            VIEWSCREENC = 157,
+            eSD500Led = 158
         }
 
         public enum eSensitivity : byte {
@@ -380,7 +449,12 @@ namespace BrasaNo {
             // The v5 names (callers in 022, 027, 003): other spellings of the members above, or
             // members the v5 screens add.
             AUTOTEST_TIME = AutoTestReportSchedule,
-            SENSITIVITY_DAY_TIME = CalibrationTimeSchedule
+            SENSITIVITY_DAY_TIME = CalibrationTimeSchedule,
+            // The v2 screens' names (024): other spellings of the members above, or members only they use.
+            eTimeScheduler_AutoTest = AutoTestReportSchedule,
+            tsAutoTest = AutoTestReportSchedule,
+            eTimeScheduler_Sensitivity = CalibrationTimeSchedule,
+            tsSensitivityDay = CalibrationTimeSchedule
         }
 
         public enum eToneSelection : byte {
@@ -440,7 +514,18 @@ namespace BrasaNo {
             MAXHUDELAYVALUE = MaxHangupDelay,
             MINHUDELAYVALUE = MinHangupDelay,
             MAXRDDELAYVALUE = MaxRedialDelay,
-            MINRDDELAYVALUE = MinRedialDelay
+            MINRDDELAYVALUE = MinRedialDelay,
+            // The v2 screens' names (024): other spellings of the members above, or members only they use.
+            AccountMaximum = AccountNumberLength,
+            AccountNumber = AccountNumberLength,
+            CodeMaximum = ComputerAccessCodeLength,
+            ComputerCode = ComputerAccessCodeLength,
+            HangupDelayMaximum = MaxHangupDelay,
+            HangupDelayMinimum = MinHangupDelay,
+            PHONE_NO_LIMIT = PhoneNumberLength,
+            PhoneNumMaxLen = PhoneNumberLength,
+            RedialDelayMaximum = MaxRedialDelay,
+            RedialDelayMinimum = MinRedialDelay
         }
 
         public enum eUserProfileOptions : byte {
@@ -541,7 +626,38 @@ namespace BrasaNo {
             eUPO_F3KeyAccess = UserOptF3KeyFunction,
             eUPO_F4KeyAccess = UserOptF4KeyFunction,
             eUPO_ECS_ControlRequest = 30,
-            eUPO_ECS_SuperUser = 31
+            eUPO_ECS_SuperUser = 31,
+            // The v2 screens' names (024): other spellings of the members above, or members only they use.
+            AlarmF1Key = UserOptF1KeyFunction,
+            AlarmF2Key = UserOptF2KeyFunction,
+            AlarmF3Key = UserOptF3KeyFunction,
+            AlarmF4Key = UserOptF4KeyFunction,
+            ClearHistoryBuffer = UserOptSysTestsMenuClearHistBuf,
+            DateTimeSet = UserOptSetTimeDateMenu,
+            DiallerTest = UserOptSysTestsMenuDialerTest,
+            DisableEnablePoints = UserOptPtFuncMenuDisabEnabPt,
+            EventAckReset = UserOptAckFunction,
+            EventHistory = UserOptEventHistMenu,
+            FireDrill = UserOptFireDrillFunction,
+            FireDrillTest = UserOptSysTestsMenuFireDrill,
+            IOPointControl = UserOptPtFuncMenuIoPtCtrl,
+            IndicatorTestTest = UserOptSysTestsMenuIndicatorTest,
+            MultiplePanels = UserOptMultiSiteAccess,
+            NetworkDiagnosticsMenu = UserOptNetworkDiagnosticsMenu,
+            NetworkProgrammingMenu = UserOptNetworkProgrammingMenu,
+            PanelProgrammingMenu = UserOptPanelProgrammingMenu,
+            PointFunctionsMenu = UserOptPtFuncMenu,
+            PointStatus = UserOptPtFuncMenuPtStatus,
+            SLCDeviceAdd = UserOptPtFuncMenuSetSlcDevAddr,
+            SLCDeviceLocator = UserOptPtFuncMenuSlcDevLocator,
+            SLCMultiDeviceLocator = UserOptPtFuncMenuSlcMultiLocator,
+            SysInfo = UserOptSystemInfoMenu,
+            SystemReset = UserOptResetFunction,
+            SystemSilence = UserOptSilenceFunction,
+            SystemTestsMenu = UserOptSysTestsMenu,
+            UploadDownload = UserOptUpDownloadMenu,
+            WalkTestNoReport = UserOptSysTestsMenuWalktestNoRep,
+            WalkTestReport = UserOptSysTestsMenuWalktestWRep
         }
 
         public enum eWhichMessage : byte {
@@ -687,7 +803,107 @@ namespace BrasaNo {
             eDT_DefRelDriverCode = 6045,
             eDT_LEDControlSettings = 6046,
             eDT_ZoneRelDrivers = 6047,
-            flashPanel = 6048
+            flashPanel = 6048,
+            // The v4 point blocks by function that the report's zone-point section (018's clsReport)
+            // lists; this library keeps points under their device's block, so none of these is written.
+            manualPull = 7000,
+            waterFlow = 7001,
+            smokeDetector = 7002,
+            expansionDetector = 7003,
+            wirelessDetector = 7004,
+            supervisory = 7005,
+            security = 7006,
+            preAlarmDevice = 7007,
+            interlockAlert = 7008,
+            interlockRelease = 7009,
+            coAlarm = 7010,
+            coSupervisory = 7011,
+            zoneStatusPoint = 7012,
+            // The v2 screens' names (024): other spellings of the members above, or members only they use.
+            CustomCadence = CustomAudioPatternDataType,
+            FLASH_Ethernet = SkEthernetFlashDataType,
+            PhoneLine = InstalledPhoneLineDataType,
+            Phone_Line = InstalledPhoneLineDataType,
+            flashPhoneLines = InstalledPhoneLineDataType,
+            SYSTEM_DATA = SystemDataType,
+            fdGeneralData = SystemDataType,
+            TIME_SCHEDULE = TimeScheduleDataType,
+            fdTimeSchedule = TimeScheduleDataType,
+            Zone = SkAlphaZoneDataType,
+            Zones = SkAlphaZoneDataType,
+            fdZone = SkAlphaZoneDataType,
+            fdtSystemVoice = FC_SYS_VOICE,
+            ANUNCIATOR_USAGE = 7100,
+            CLEAR_GROUP_USAGE = 7101,
+            CPU_MODULE = 7102,
+            ConfigArea11 = 7103,
+            ConfigArea12 = 7104,
+            ConfigArea13 = 7105,
+            ConfigArea14 = 7106,
+            ConfigArea15 = 7107,
+            ConfigArea16 = 7108,
+            ConfigArea17 = 7109,
+            ConfigArea19 = 7110,
+            ConfigArea4 = 7111,
+            ConfigArea6 = 7112,
+            ConfigArea8 = 7113,
+            ConfigArea9 = 7114,
+            HEAT_GROUP_USAGE = 7115,
+            INTERNAL_KEYPAD_USAGE = 7116,
+            Knot11SensitivityData = 7117,
+            LID_SENSOR = 7118,
+            LOGICAL_SWITCH = 7119,
+            MODULE_OP = 7120,
+            MODULE_USAGE = 7121,
+            NETWORK_ANNUNCIATOR_USAGE = 7122,
+            NETWORK_CONTROLLER_USAGE = 7123,
+            NETWORK_DIRECTOR_USAGE = 7124,
+            NETWORK_IDENTIFIER_USAGE = 7125,
+            NETWORK_PRINTER_USAGE = 7126,
+            NF_PNL_HDR = 7127,
+            NOTIFICATION = 7128,
+            Nw_Card_Ver_2011 = 7129,
+            POINT = 7130,
+            PRINTER_USAGE = 7131,
+            SENSE_LD_BLOK = 7132,
+            SENSE_LD_CONTROL = 7133,
+            SENSE_LD_DIFF = 7134,
+            SENSE_LD_FILT = 7135,
+            SENSE_LD_MISC = 7136,
+            SENSE_LD_OR = 7137,
+            SENSE_LD_RATE = 7138,
+            SENSE_LD_TRND = 7139,
+            SMOKE_GROUP_USAGE = 7140,
+            WFPS_GROUP_USAGE = 7141,
+            Zone_Latching = 7142,
+            Zone_MulitState = 7143,
+            eAlarmButton = 7144,
+            eFlashLampClean = 7145,
+            eLcdIndicator = 7146,
+            eLedControl = 7147,
+            eMultiStaffButtonControl = 7148,
+            ePWPointEntry = 7149,
+            ePointEntry = 7150,
+            ePointStatusColorGroupEntry = 7151,
+            ePushButtonControlEntry = 7152,
+            eRelayControlEntry = 7153,
+            eRelayStatusChoiceButton = 7154,
+            eSoundButtonAction = 7155,
+            eSwitchPointActionEntry = 7156,
+            eSwitchPointStatusColorGroupEntry = 7157,
+            flashPanelCustomPeripheralInDevice = 7158,
+            flashPanelCustomPeripheralOutDevice = 7159,
+            flashPanelDimmerDevice = 7160,
+            flashPanelInputDevice = 7161,
+            flashPanelOutputDevice = 7162,
+            flashPanelPeripheralInDevice = 7163,
+            flashPanelPeripheralOutDevice = 7164,
+            flashPanelPhoneListDevice = 7165,
+            flashPanelRS232Device = 7166,
+            flashPanelRS485Device = 7167,
+            flashPanelVipPeripheralDevice = 7168,
+            flashPanelWirelessDevice = 7169,
+            smNETSTATUS = 7170
         }
     }
 }

@@ -688,6 +688,48 @@ namespace BrasaNo
             CONFIG_AVPANEL_MENU_EVENT = 999,
         }
 
+        /// <summary>
+        /// A dialer receiver as the v2 screens (024) name it: its receiverId in DialerReceiver, the
+        /// same slots as eReceiver (Receiver1 to Receiver4).
+        /// </summary>
+        public enum eReceiverOption
+        {
+            INTEGRITY = eReceiver.Receiver1,
+            RECEIVER1 = eReceiver.Receiver2,
+            RECEIVER2 = eReceiver.Receiver3,
+            RECEIVER3 = eReceiver.Receiver4,
+        }
+
+        /// <summary>
+        /// The index of a receiver's item in the v2 primary receiver menu, which lists the
+        /// Primary_Receiver rows of dsConfigDefaults in order: unused, then Receiver4 down to Receiver1.
+        /// </summary>
+        public enum eColPrimaryReceiver
+        {
+            RECEIVER3 = 1,
+            RECEIVER2 = 2,
+            RECEIVER1 = 3,
+            INTEGRITY = 4,
+        }
+
+        /// <summary>The same for the secondary receiver menu (the Secondary_Receiver rows).</summary>
+        public enum eColSecondaryReceiver
+        {
+            RECEIVER3 = 1,
+            RECEIVER2 = 2,
+            RECEIVER1 = 3,
+            INTEGRITY = 4,
+        }
+
+        /// <summary>
+        /// The group number a v2 file may hold for the auxiliary power relay; a panel's groups end at
+        /// MaxOpgsInSystem, so this build gives it the number after.
+        /// </summary>
+        public enum eRelayGroup : ushort
+        {
+            AUX_POWER = eMinMaxMiscConstants.MaxOpgsInSystem + 1,
+        }
+
         /// <summary>The helpers 013's configuration editor imports statically; it calls none of them by name.</summary>
         public static class SkInteropPanelUtilities
         {

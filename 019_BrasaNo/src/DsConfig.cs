@@ -155,6 +155,8 @@ namespace BrasaNo
             this.tblZone.Columns.Add("nameIndex", sampleShort.GetType());
             this.tblZone.Columns.Add("name", defaultString.GetType());
             this.tblZone.Columns.Add("local", typeof(bool));
+            // The CO station cadence (v4; 003's Version4Translation gives it cadence 23 by default).
+            this.tblZone.Columns.Add("COstationCadence", sampleByte.GetType()).DefaultValue = (byte)23;
 
             this.Tables.Add(tblZone);
         }

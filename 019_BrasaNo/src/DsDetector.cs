@@ -81,7 +81,26 @@ namespace BrasaNo
             ReadyForSer = 32,
             RegularComm = 33,
             StartCalibrate = 34,
-            WaitForSoftreset = 35
+            WaitForSoftreset = 35,
+            // The v2 screens' names (024): other spellings of the members above, or members only they use.
+            EVT_NORMAL = NormalTroubleCode,
+            EVT_POINT_DISABLED = DisabledTroubleCode,
+            EVT_CALIB_MAINT = CalMaintTroubleCode,
+            EVT_WRONG_DEVICE_TYPE = WrongTypeTroubleCode,
+            EVT_NO_ANSWER = MissingTroubleCode,
+            EVT_MULTIPLE_SPINON_ADDRESS_FOUND = DBLAddrTroubleCode,
+            EVT_THRESH_EXCEEDED = AlarmTroubleCode,
+            EVT_FIRST_MEDIA_FAIL = 36,
+            EVT_FPGA_CRASH = 37,
+            EVT_FUNCT_UNKNOWN = 38,
+            EVT_HARDWARE_BAD = 39,
+            EVT_ISOLATE_MASTER_BOX = 40,
+            EVT_MAINTENANCE_AGING_DISABLED = 41,
+            EVT_MODIFIED_ADDRESS_MISMATCH = 42,
+            EVT_NO_SPINON_ADDRESS_FOUND = 43,
+            EVT_SENSOR_FAIL = 44,
+            EVT_SOFTWARE_BAD = 45,
+            EVT_TROUBLE_AGING_DISABLED = 46
         };
         //---------------------------------------------------------------------------------------
         // convert numeric pt_func to description

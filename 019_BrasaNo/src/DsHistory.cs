@@ -25,7 +25,13 @@ namespace BrasaNo
             EVENT_TYPE_SUPERVISORY = SupervisoryEvent,
             EVENT_TYPE_TROUBLE = TroubleEvent,
             EVENT_TYPE_TEST = TestEvent,
-            EVENT_TYPE_LOCAL = InternalEvent
+            EVENT_TYPE_LOCAL = InternalEvent,
+            // The v2 screens' names (024): other spellings of the members above, or members only they use.
+            Alarm = AlarmEvent,
+            Supervisory = SupervisoryEvent,
+            Trouble = TroubleEvent,
+            TestAccount = TestEvent,
+            LocalOrUnreported = InternalEvent
         }
         private string strExecptionError;
         // Create Table for Event History Log

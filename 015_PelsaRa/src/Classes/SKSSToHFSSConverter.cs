@@ -661,7 +661,7 @@ namespace PelsaRa.Classes
             // option.
             if (dialType == 2) // 2 is Rotary in SKSS panel
             {
-                option = eDialOption.Pulse;
+                option = eDialOption.DialRotary;
             }
             else if (dialType == 0) // 0 is TT in SKSS panel
             {
@@ -2011,13 +2011,13 @@ namespace PelsaRa.Classes
 
         private eClockSource GetClockSource(GeneralParamImport generalParamsImport)
         {
-            eClockSource clockSource = eClockSource._BUILTIN;
+            eClockSource clockSource = eClockSource.ClockSourceCrystal;
             try
             {
                 // 0 selects the built-in clock, 1 selects 5843, and any other value selects 5830.
                 if (generalParamsImport.ClockSource == 0)
                 {
-                    clockSource = eClockSource._BUILTIN;
+                    clockSource = eClockSource.ClockSourceCrystal;
                 }
                 else if (generalParamsImport.ClockSource == 1)
                 {

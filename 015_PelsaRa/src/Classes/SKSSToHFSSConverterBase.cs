@@ -42,21 +42,21 @@ namespace PelsaRa.Classes
         }
 
         /// <summary>
-        /// Only device headers belonging to this panel's DSCONFIG flash headers are touched;
-        /// matching IDP2000x devices become plugin bases and a "5815" in their location becomes
-        /// "6815".
+        /// Only device headers belonging to this panel's SLC (Hochiki) flash headers are touched;
+        /// matching IDP2000x devices become 6815 plugin bases and a "5815" in their location
+        /// becomes "6815".
         /// </summary>
         protected void UpdateDeviceHeaderTo6815ForIDPBase(int panelId)
         {
-            string filter = "fhdrPid=" + panelId + " AND fhdrDataType=" + Convert.ToInt32(flashDataType.DSCONFIG);
+            string filter = "fhdrPid=" + panelId + " AND fhdrDataType=" + Convert.ToInt32(flashDataType.HochikiDataType);
             // Select throws if the "flashHeader" table or its columns are missing; a panel with no
             // matching rows changes nothing.
             foreach (DataRow row in currentPanel.OLDDSCONFIG.Tables["flashHeader"].Select(filter))
             {
-                string filter2 = "SKId=" + row["SKId"] + " AND type=" + Convert.ToInt32(eSbusDeviceType.SK_DEVICE_IDP2000x);
+                string filter2 = "SKId=" + row["SKId"] + " AND type=" + Convert.ToInt32(eSbusDeviceType.HochikiDevice);
                 foreach (DataRow row2 in currentPanel.OLDDSCONFIG.Tables["deviceHeader"].Select(filter2))
                 {
-                    row2["type"] = Convert.ToInt32(eSbusDeviceType.SK_INTELLIGENT_DEVICE_BASE_PLUGIN);
+                    row2["type"] = Convert.ToInt32(eSbusDeviceType.HochikiDevice6815);
                     string location = row2["location"].ToString();
                     if (location.Contains("5815"))
                     {

@@ -495,7 +495,7 @@ namespace PelsaRa.Classes
                         }
                         if (Convert.ToInt32(selectedRow["number"]) == (int)PanelInterface.Enums.eSatelliteNetwork.eSN_6815)
                         {
-                            selectedRow["type"] = PanelInterface.Enums.eSbusDeviceType.eSbusType_NSLCM;
+                            selectedRow["type"] = PanelInterface.Enums.eSbusDeviceType.HochikiDevice6815;
                             selectedRow["6815Flag"] = true;
                         }
                         // Checked after the type may have been changed above. So a row that was

@@ -1,0 +1,86 @@
+using System.Data;
+using System.Linq;
+using BrasaNo;
+using Xunit;
+
+namespace Translator.Tests
+{
+    public class TranslationStepTests
+    {
+        private const int PanelStationSKId = 7;
+
+        /// <summary>A version 5 account with a panel station and a NAC module, each with a point.</summary>
+        internal static DsConfig Version5Account()
+        {
+            DsConfig config = new DsConfig();
+            config.Tables["NetworkComputer"].Rows.Add(1, "Account", 0, "", "", "5");
+            foreach (int skid in new[] { PanelStationSKId, 8 })
+            {
+                byte type = skid == PanelStationSKId ? (byte)DsConfig.eSbusDeviceType.eSbusDevicePanelStation : (byte)DsConfig.eSbusDeviceType.Nac5496Device;
+                DataRow header = config.Tables["flashHeader"].NewRow();
+                header["SKId"] = skid;
+                header["fhdrDataType"] = (ushort)type;
+                header["fhdrPid"] = (byte)1;
+                config.Tables["flashHeader"].Rows.Add(header);
+                config.Tables["deviceHeader"].Rows.Add(skid, type, 1);
+                config.Tables["Point"].Rows.Add(skid, 1);
+            }
+            return config;
+        }
+
+        [Fact]
+        public void Version5To4_DropsPanelStationsWithTheirFlashHeadersAndPoints()
+        {
+            DsConfig four = Version5Translation.TranslateDowntoToFour(Version5Account());
+
+            Assert.Equal(4, four.GetVersion());
+            string ofStation = "SKId = " + PanelStationSKId;
+            Assert.Empty(four.Tables["deviceHeader"].Select(ofStation));
+            Assert.Empty(four.Tables["flashHeader"].Select(ofStation));
+            Assert.Empty(four.Tables["Point"].Select(ofStation));
+            Assert.Single(four.Tables["deviceHeader"].Rows);
+            Assert.Single(four.Tables["flashHeader"].Rows);
+            Assert.Single(four.Tables["Point"].Rows);
+        }
+
+        /// <summary>
+        /// Version 4 adds output group 1003 for each panel and moves the groups above it up by one;
+        /// going back down removes it and moves them back.
+        /// </summary>
+        [Fact]
+        public void Version3To4AndBack_RenumbersTheOutputGroupsAboveTheVersion3Highest()
+        {
+            DsConfig config = new DsConfig();
+            config.Tables["NetworkComputer"].Rows.Add(1, "Account", 0, "", "", "3");
+            DataRow header = config.Tables["flashHeader"].NewRow();
+            header["SKId"] = 1;
+            header["fhdrDataType"] = (ushort)2004;
+            header["fhdrPid"] = (byte)1;
+            config.Tables["flashHeader"].Rows.Add(header);
+            DataTable groups = config.Tables["Group"];
+            groups.Columns.Add("systemOverride", typeof(bool));
+            groups.Columns.Add("useActivationCadence", typeof(bool));
+            groups.Columns.Add("activationCadence", typeof(byte));
+            groups.Rows.Add(1, (ushort)1);
+            groups.Rows.Add(1, (ushort)1000);
+            foreach (int group in new[] { 5, 1003, 1003, 1004 })
+            {
+                DataRow effect = config.Tables["OpgMapEffect"].NewRow();
+                effect["group"] = group;
+                config.Tables["OpgMapEffect"].Rows.Add(effect);
+            }
+
+            DsConfig four = Version4Translation.TranslateUptoToFour(config);
+
+            Assert.Equal(4, four.GetVersion());
+            Assert.Equal(new[] { 1, 1000, 1003 }, four.Tables["Group"].Rows.Cast<DataRow>().Select(r => System.Convert.ToInt32(r["number"])));
+            Assert.Equal(new[] { 5, 1004, 1004, 1005 }, four.Tables["OpgMapEffect"].Rows.Cast<DataRow>().Select(r => System.Convert.ToInt32(r["group"])));
+
+            DsConfig three = Version4Translation.TranslateDownToThree(four);
+
+            Assert.Equal(3, three.GetVersion());
+            Assert.Equal(new[] { 1, 1000 }, three.Tables["Group"].Rows.Cast<DataRow>().Select(r => System.Convert.ToInt32(r["number"])));
+            Assert.Equal(new[] { 5, 1003, 1003, 1004 }, three.Tables["OpgMapEffect"].Rows.Cast<DataRow>().Select(r => System.Convert.ToInt32(r["group"])));
+        }
+    }
+}
