@@ -926,9 +926,13 @@ namespace BrasaNo
             return retVal;
         }
 
+        /// <summary>
+        /// The configuration version this library writes: the one library serves the v5 programs
+        /// (020's DefaultVersion), and older files go through the translator.
+        /// </summary>
         public int DefaultVersion()
         {
-            return 2;
+            return 5;
         }
     }
 }
