@@ -1,4 +1,4 @@
-using MideMex.Helper;
+using static MideMex.Helper;
 using MideMex.Interfaces;
 using System;
 using System.Collections.Generic;

@@ -35,7 +35,12 @@ namespace SyreLix.Ui.Classes
         /// SetForm must be called first, because frmMain is passed to every new dialog as its owner
         /// form.
         /// </summary>
-        public static void SubmitOperation(MideMex.SessionManager.Operation op, MideMex.SessionManager.MainOperationTypes mainOppType, MideMex.Interfaces.CallParameters.IParameter p, string fileName ="")
+        public static void SubmitOperation(int op, int mainOppType, MideMex.Interfaces.CallParameters.IParameter p, string fileName = "")
+        {
+            SubmitOperation((MideMex.SessionManager.Operation)op, (MideMex.SessionManager.MainOperationTypes)mainOppType, p, fileName);
+        }
+
+        public static void SubmitOperation(MideMex.SessionManager.Operation op, MideMex.SessionManager.MainOperationTypes mainOppType, MideMex.Interfaces.CallParameters.IParameter p = null, string fileName ="")
         {
             mForm = new formMideMex(frmMain, op, mainOppType, p, fileName);
             // During UI automation the window is modeless and has no control box so the caller is

@@ -1,9 +1,8 @@
-using SyreLix.Dal;
 using SyreLix.Lang;
 using SyreLix.Shared;
 using SyreLix.Ui.Auth_Management;
 using SyreLix.Utility;
-using SkInteropPanel;
+using BrasaNo;
 using System;
 using System.Collections.Generic;
 using System.IO;

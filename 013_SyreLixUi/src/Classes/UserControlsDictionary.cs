@@ -7,7 +7,7 @@ namespace SyreLix.Ui.Classes
     /// </summary>
     public class UserControlBrandDSConfig
     {
-        public SkInteropPanel.DsConfig DsConfig { get; set; }
+        public BrasaNo.DsConfig DsConfig { get; set; }
         public SyreLix.Shared.clsSharedProp.eSKSSBrands SKSSBrand { get; set; }
     }
 

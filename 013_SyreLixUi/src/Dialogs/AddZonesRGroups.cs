@@ -8,8 +8,8 @@ using System.Windows.Forms;
 using System.Linq;
 
 using PanelInterface;
-using PanelInterface.Enums;
-using SkInteropPanel;
+using static PanelInterface.Enums;
+using BrasaNo;
 using SyreLix.Shared;
 using SyreLix.Utility;
 using SyreLix.Lang;

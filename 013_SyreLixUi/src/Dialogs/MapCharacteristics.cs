@@ -4,13 +4,11 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using SyreLix.Utility;
-using SyreLix.Dal.Schemas;
-using SyreLix.Dal.DataLayer;
+using SyreLix.Dal.v5.Schemas;
 using SyreLix.Ui.UserControls;
 using SyreLix.Ui.Classes;
-using SyreLix.Ui.Common;
 using PanelInterface;
-using PanelInterface.Enums;
+using static PanelInterface.Enums;
 using SyreLix.Lang;
 
 namespace SyreLix.Ui.Dialogs
@@ -91,7 +89,7 @@ namespace SyreLix.Ui.Dialogs
         private const int VASM_VOICE_DATA_CONFIG_HEADER = 2004;
         private const int OPG_TEMPLATE_CONFIG_HEADER = 2002;
 
-        private SyreLix.Dal.Schemas.dsConfigDefaults objdsConfigDefaults_p;
+        private SyreLix.Dal.v5.Schemas.dsConfigDefaults objdsConfigDefaults_p;
 
         string strAutoSilHelp_p = string.Empty;
         string strAutoUnsilHelp_p = string.Empty;

@@ -6,9 +6,9 @@ using System.Windows.Forms;
 
 using SyreLix.Shared;
 using SyreLix.Utility;
-using SyreLix.Dal.Schemas;
+using SyreLix.Dal.v5.Schemas;
 using SyreLix.Lang;
-using SkInteropPanel;
+using BrasaNo;
 
 namespace SyreLix.Ui.Dialogs
 {

@@ -1,4 +1,4 @@
-using SyreLix.Dal.Schemas;
+using SyreLix.Dal.v5.Schemas;
 using SyreLix.Lang;
 using SyreLix.Utility;
 using System;

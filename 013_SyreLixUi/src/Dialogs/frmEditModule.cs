@@ -5,14 +5,10 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using SyreLix.Ui.Dialogs.Edit_Module_User_Controls;
-using SyreLix.Ui.Dialogs.Pri_Panel;
-using SyreLix.Ui.Dialogs.Sbus_User_Controls;
-using SyreLix.Dal.Schemas;
-using SyreLix.Deviceconfig.Logic;
-using SyreLix.Panelconfig.Logic;
+using SyreLix.Dal.v5.Schemas;
 using SyreLix.Lang;
 using SyreLix.Utility;
-using PanelInterface.Enums;
+using static PanelInterface.Enums;
 
 using System.Text.RegularExpressions;
 namespace SyreLix.Ui.Dialogs
@@ -49,7 +45,7 @@ namespace SyreLix.Ui.Dialogs
         public byte iSelPanelID_p;
         string strQuery_p;
 
-        public SkInteropPanel.DsConfig.PanelType EnumPanelType;
+        public BrasaNo.DsConfig.PanelType EnumPanelType;
 
         public int panelType { get; set; }
         private const int _maxVIPRMModulessupported = 2;
@@ -465,8 +461,8 @@ namespace SyreLix.Ui.Dialogs
                         // V50PLUS and V60 panels. Save applies the same condition before rewriting
                         // the type and serial.
                         if (bIsDevInternal_p &&
-                            (EnumPanelType == SkInteropPanel.DsConfig.PanelType.V50PLUS ||
-                             EnumPanelType == SkInteropPanel.DsConfig.PanelType.V60))
+                            (EnumPanelType == BrasaNo.DsConfig.PanelType.V50PLUS ||
+                             EnumPanelType == BrasaNo.DsConfig.PanelType.V60))
                         {
                             vFillDisplayTypesFor6808And6820(enuSbusType);
                         }
@@ -675,17 +671,17 @@ namespace SyreLix.Ui.Dialogs
                 // listed get none, so selecting the stored value later finds no match.
                 switch (EnumPanelType)
                 {
-                    case SkInteropPanel.DsConfig.PanelType.SK5104:
-                    case SkInteropPanel.DsConfig.PanelType.SK5100sModular:
-                    case SkInteropPanel.DsConfig.PanelType.SK6104CH:
-                    case SkInteropPanel.DsConfig.PanelType.SK1104M100:
+                    case BrasaNo.DsConfig.PanelType.SK5104:
+                    case BrasaNo.DsConfig.PanelType.SK5100sModular:
+                    case BrasaNo.DsConfig.PanelType.SK6104CH:
+                    case BrasaNo.DsConfig.PanelType.SK1104M100:
                         comboBoxSwitchExpandersInstalled.Items.Add("0");
                         comboBoxSwitchExpandersInstalled.Items.Add("1");
                         comboBoxSwitchExpandersInstalled.Items.Add("2");
                         break;
 
-                    case SkInteropPanel.DsConfig.PanelType.SK5104trm:
-                    case SkInteropPanel.DsConfig.PanelType.SK5100sTRM:
+                    case BrasaNo.DsConfig.PanelType.SK5104trm:
+                    case BrasaNo.DsConfig.PanelType.SK5100sTRM:
                         comboBoxSwitchExpandersInstalled.Items.Add("0");
                         comboBoxSwitchExpandersInstalled.Items.Add("1");
                         // On TRM panels a VIP peripheral has its voice settings locked and is
@@ -708,21 +704,21 @@ namespace SyreLix.Ui.Dialogs
                         }
                         break;
 
-                    case SkInteropPanel.DsConfig.PanelType.SK5108sModular:
-                    case SkInteropPanel.DsConfig.PanelType.SK6108CH:
-                    case SkInteropPanel.DsConfig.PanelType.SKSX2000M1000:
-                    case SkInteropPanel.DsConfig.PanelType.SK3000Modular:
-                    case SkInteropPanel.DsConfig.PanelType.SK2000Modular:
+                    case BrasaNo.DsConfig.PanelType.SK5108sModular:
+                    case BrasaNo.DsConfig.PanelType.SK6108CH:
+                    case BrasaNo.DsConfig.PanelType.SKSX2000M1000:
+                    case BrasaNo.DsConfig.PanelType.SK3000Modular:
+                    case BrasaNo.DsConfig.PanelType.SK2000Modular:
                         comboBoxSwitchExpandersInstalled.Items.Add("0");
                         comboBoxSwitchExpandersInstalled.Items.Add("1");
                         break;
 
-                    case SkInteropPanel.DsConfig.PanelType.SK5108sTRM:
-                    case SkInteropPanel.DsConfig.PanelType.V60:
-                    case SkInteropPanel.DsConfig.PanelType.SK4104sModular:
-                    case SkInteropPanel.DsConfig.PanelType.SK2108sModular:
-                    case SkInteropPanel.DsConfig.PanelType.SK4108sCon:
-                    case SkInteropPanel.DsConfig.PanelType.SK1108sM1000:
+                    case BrasaNo.DsConfig.PanelType.SK5108sTRM:
+                    case BrasaNo.DsConfig.PanelType.V60:
+                    case BrasaNo.DsConfig.PanelType.SK4104sModular:
+                    case BrasaNo.DsConfig.PanelType.SK2108sModular:
+                    case BrasaNo.DsConfig.PanelType.SK4108sCon:
+                    case BrasaNo.DsConfig.PanelType.SK1108sM1000:
                         comboBoxSwitchExpandersInstalled.Items.Add("0");
                         break;
                 }
@@ -1226,8 +1222,8 @@ namespace SyreLix.Ui.Dialogs
 
                         if (bIsDevInternal_p)
                         {
-                            if (EnumPanelType == SkInteropPanel.DsConfig.PanelType.V50PLUS ||
-                                EnumPanelType == SkInteropPanel.DsConfig.PanelType.V60)
+                            if (EnumPanelType == BrasaNo.DsConfig.PanelType.V50PLUS ||
+                                EnumPanelType == BrasaNo.DsConfig.PanelType.V60)
                             {
                                 vSaveDisplayTypesFor6808And6820();
                             }

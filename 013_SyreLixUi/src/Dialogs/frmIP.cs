@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using PanelInterface;
-using PanelInterface.Enums;
+using static PanelInterface.Enums;
 using SyreLix.Lang;
 using SyreLix.Utility;
 

@@ -2,9 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using SyreLix.Dal;
-using SyreLix.Dal.BusinessObjects;
-using SyreLix.Dal.Schemas;
+using SyreLix.Dal.v5.Schemas;
 
 namespace SyreLix.Ui.Forms
 {

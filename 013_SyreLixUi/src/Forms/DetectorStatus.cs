@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using SyreLix.Dal.Schemas;
-using PanelInterface.Enums;
+using SyreLix.Dal.v5.Schemas;
+using static PanelInterface.Enums;
 using System.Data;
 using System.Collections;
 using PanelInterface;

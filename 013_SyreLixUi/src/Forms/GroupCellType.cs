@@ -4,11 +4,10 @@ using System.Drawing;
 using FarPoint.Win.Spread.CellType;
 using FarPoint.Win.Spread;
 
-using PanelInterface.Enums;
-using SyreLix.Dal.Schemas;
+using static PanelInterface.Enums;
+using SyreLix.Dal.v5.Schemas;
 using SyreLix.Utility;
 //Added for global resx file support
-using SyreLix.Ui.Resources;
 
 namespace SyreLix.Ui.Forms
 {

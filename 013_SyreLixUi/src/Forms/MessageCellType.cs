@@ -4,10 +4,9 @@ using System.Drawing;
 using FarPoint.Win.Spread.CellType;
 using FarPoint.Win.Spread;
 
-using SyreLix.Dal.Schemas;
+using SyreLix.Dal.v5.Schemas;
 using SyreLix.Utility;
 //Added for global resx file support
-using SyreLix.Ui.Resources;
 
 namespace SyreLix.Ui.Forms
 {

@@ -6,7 +6,6 @@ using FarPoint.Win.Spread.CellType;
 
 using SyreLix.Utility;
 //Added for global resx file support
-using SyreLix.Ui.Resources;
 
 namespace SyreLix.Ui.Forms
 {

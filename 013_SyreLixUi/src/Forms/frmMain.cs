@@ -11,11 +11,8 @@ using Crownwood.Magic.Docking;
 using SyreLix.Shared;
 using SyreLix.Lang;
 using SyreLix.Utility;
-using SyreLix.Dal;
 using FarPoint.Win.Spread;
-using SK_SS_HFSS_INtegration;
 using System.Runtime.Remoting;
-using SKSSTranslator;
 using Honeywell.RemoteProgramming.Common.RemoteProgrammingCloudServiceProvider;
 
 
@@ -24,7 +21,6 @@ using System.Resources;
 using SyreLix.Ui.Classes;
 using SyreLix.Ui.UserControls;
 using MideMex.Interfaces.CallParameters;
-using MideMex.SessionManager;
 using System.Security;
 using MideMex;
 using System.Linq;
@@ -2306,10 +2302,19 @@ namespace SyreLix.Ui.Forms {
 		}
 
 		/// <summary>
-		/// Help requests call this empty method, so no help is shown.
+		/// Opens the help file beside the program at the topic whose id is the enum's numeric
+		/// value; a missing help file is reported and no help opens.
 		/// </summary>
 		private void ShowHelp(clsSharedProp.eSKSSHelpIds id) 
 		{
+			clsSharedMethods objShared = new clsSharedMethods();
+			string strFilePath = objShared.GetHelpFilePath();
+			if (objShared.FileExists(strFilePath) == -1)
+			{
+				MessageBox.Show("The help file does not exist", clsSharedProp.HFSSAssemblyTitle + " Help", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				return;
+			}
+			Help.ShowHelp(this, strFilePath, HelpNavigator.TopicId, Convert.ToInt32(id).ToString());
 		}
 
 

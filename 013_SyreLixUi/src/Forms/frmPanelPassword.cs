@@ -102,7 +102,7 @@ namespace SyreLix.Ui.Forms
                 objucQueue_fs.m_csCCode = txtComputerCode.Text;
                 objucQueue_fs.m_csAdmin1Password = txtCrntAdminPassword.Text;
                 //HSM
-                if (objucQueue_fs.SkPanel.mideMex.iskco.HardwareType == MideMex.SKCO.HardwareTypeEnum.HSM)
+                if (objucQueue_fs.SkPanel.mideMex.iskco.HardwareType == (UInt32)SyreLix.Shared.clsSharedProp.HardwareTypeVal.RJ45)
                 {
                     // HSM hardware goes through the controller and does not attach this form's
                     // reply handler.
@@ -312,7 +312,7 @@ namespace SyreLix.Ui.Forms
                 objucQueue_fs.m_csCCode = txtComputerCode.Text;
                 objucQueue_fs.m_csAdmin1Password = txtCrntAdminPassword.Text;
                 //HSM
-                if (objucQueue_fs.SkPanel.mideMex.iskco.HardwareType == MideMex.SKCO.HardwareTypeEnum.HSM)
+                if (objucQueue_fs.SkPanel.mideMex.iskco.HardwareType == (UInt32)SyreLix.Shared.clsSharedProp.HardwareTypeVal.RJ45)
                 {
                     NewMideMexController.SubmitOperation(SessionManager.Operation.SetPanelPasswords, SessionManager.MainOperationTypes.FileControlProgramming);
                 }

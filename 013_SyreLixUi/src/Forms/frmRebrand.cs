@@ -14,8 +14,9 @@ using SyreLix.Lang;
 using SyreLix.Utility;
 using CyneNor;
 using SyreLix.Shared;
-using SkInteropPanel.DsConfig;
-using PanelInterface.Enums;
+using static BrasaNo.DsConfig;
+using eUploadAccountDefaults = PanelInterface.Enums.eUploadAccountDefaults;
+using static PanelInterface.Enums;
 
 namespace SyreLix.Ui.Forms
 {

@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using SyreLix.Ui.UserControls;
+using SyreLix.Utility;
 
 namespace MultiselectTreeView
 {

@@ -101,7 +101,7 @@ namespace SyreLix.Ui.Panels
             // networkComputerBindingSource
             // 
             this.networkComputerBindingSource.DataMember = "NetworkComputer";
-            this.networkComputerBindingSource.DataSource = typeof(SkInteropPanel.DsConfig);
+            this.networkComputerBindingSource.DataSource = typeof(BrasaNo.DsConfig);
             // 
             // lblFirmwareDateValue
             // 

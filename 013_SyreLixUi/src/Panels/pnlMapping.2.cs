@@ -1,9 +1,6 @@
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
-using PanelInterface.Enums;
-using Pelbeza.Common.Dal.DataAccess;
-using SyreLix.Application;
-using SyreLix.Dal.Bl;
+using static PanelInterface.Enums;
 using SyreLix.Lang;
 using System;
 using System.Data;

@@ -3,7 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using FarPoint.Win.Spread;
 using PanelInterface;
-using PanelInterface.Enums;
+using static PanelInterface.Enums;
 
 namespace SyreLix.Ui.Panels;
 

@@ -10,7 +10,7 @@ using FarPoint.Win.Spread;
 using System.Linq;
 using PanelInterface;
 using SyreLix.Ui.Dialogs;
-using PanelInterface.Enums;
+using static PanelInterface.Enums;
 
 namespace SyreLix.Ui.Panels
 {

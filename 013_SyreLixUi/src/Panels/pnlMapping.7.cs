@@ -102,7 +102,7 @@ namespace SyreLix.Ui.Panels
                 // The panel type is read from configuration each time this runs. For Integriti and
                 // ATES panels, the ECS columns get EVS wording, and the Point EVS columns are
                 // captioned too.
-                if(PanelManager.currentPanel.GetPanelTypeFromConfig() == SkInteropPanel.DsConfig.PanelType.Integriti || PanelManager.currentPanel.GetPanelTypeFromConfig() == SkInteropPanel.DsConfig.PanelType.ATES)
+                if(PanelManager.currentPanel.GetPanelTypeFromConfig() == BrasaNo.DsConfig.PanelType.Integriti || PanelManager.currentPanel.GetPanelTypeFromConfig() == BrasaNo.DsConfig.PanelType.ATES)
                 {
                     // These keys are the EVS counterparts of the ECS keys set in the else branch,
                     // column for column.

@@ -5,7 +5,7 @@ using System.Data;
 using SyreLix.Shared;
 using SyreLix.Utility;
 using SyreLix.Lang;
-using PanelInterface.Enums;
+using static PanelInterface.Enums;
 
 namespace SyreLix.Ui.Panels
 {

@@ -1,17 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using SyreLix.Dal.Entities;
-using SyreLix.Shared.Entities;
-using SyreLix.Dal.Controllers;
-using SyreLix.Dal.Services;
 using SyreLix.Ui.Forms;
-using SyreLix.Shared.Enums;
 using System.Diagnostics;
 using FarPoint.Win.Spread;
-using SyreLix.Shared.Constants;
 using SyreLix.Lang;
-using SyreLix.Dal.Utility;
 using FarPoint.Win.Spread.CellType;
 
 namespace SyreLix.Ui.Panels

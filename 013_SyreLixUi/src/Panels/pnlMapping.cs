@@ -9,7 +9,7 @@ using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.Model;
 
 using SyreLix.Lang;
-using SyreLix.Dal.Schemas;
+using SyreLix.Dal.v5.Schemas;
 using SyreLix.Utility;
 using SyreLix.Ui.Forms;
 using SyreLix.Ui.Dialogs;

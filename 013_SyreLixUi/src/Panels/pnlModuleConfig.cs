@@ -1,4 +1,3 @@
-using SyreLix.Dal.Cloud;
 using SyreLix.Shared;
 using SyreLix.Ui.UI;
 using SyreLix.Ui.UserControls;
@@ -12,7 +11,7 @@ namespace SyreLix.Ui.Panels
         /// Defaults, parent and panel ID stay null/0 until vSetConfigObject runs; a tab selected
         /// before then passes those values on to its page.
         /// </summary>
-        private SyreLix.Dal.Schemas.dsConfigDefaults objDefaults_p = null;
+        private SyreLix.Dal.v5.Schemas.dsConfigDefaults objDefaults_p = null;
         uc6820 ucParent_p = null;
         byte bytePanelID_p = 0;
         public byte PanelID
@@ -121,7 +120,7 @@ namespace SyreLix.Ui.Panels
         /// page already showing, so this call covers it. The other pages catch up when they are
         /// selected.
         /// </summary>
-        public void vSetConfigObject(SyreLix.Dal.Schemas.dsConfigDefaults _dsDefault, uc6820 _ucParent, byte _bytePanelID)
+        public void vSetConfigObject(SyreLix.Dal.v5.Schemas.dsConfigDefaults _dsDefault, uc6820 _ucParent, byte _bytePanelID)
         {
             objDefaults_p = _dsDefault;
             ucParent_p = _ucParent;

@@ -1,4 +1,4 @@
-using SyreLix.Dal.Schemas;
+using SyreLix.Dal.v5.Schemas;
 using SyreLix.Ui.UserControls;
 using SyreLix.Shared;
 using System.Windows.Forms;
@@ -17,7 +17,7 @@ namespace SyreLix.Ui.Panels
             InitializeComponent();
         }
 
-        public void SetConfigObject(int siteID, int panelID, SyreLix.Dal.Schemas.dsConfigDefaults dsDefault, uc6820 ucParent)
+        public void SetConfigObject(int siteID, int panelID, SyreLix.Dal.v5.Schemas.dsConfigDefaults dsDefault, uc6820 ucParent)
         {
             defaults = dsDefault;
             parent = ucParent;

@@ -2,10 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Management;
 using SyreLix.Shared;
-using SyreLix.Dal;
-using SyreLix.Dal.Schemas;
-using SyreLix.Dal.DataAccess.BL;
-using SyreLix.Shared.Enums;
+using SyreLix.Dal.v5.Schemas;
 using SyreLix.Lang;
 
 namespace SyreLix.Ui.Panels

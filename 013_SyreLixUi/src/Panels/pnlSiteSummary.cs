@@ -1,5 +1,4 @@
-using SyreLix.Dal.Cloud;
-using SyreLix.Dal.Schemas;
+using SyreLix.Dal.v5.Schemas;
 using SyreLix.Shared;
 using SyreLix.Ui.UserControls;
 using System;
@@ -53,7 +52,7 @@ namespace SyreLix.Ui.Panels
             { }
         }
 
-        public void SetConfigObject(byte siteID, SyreLix.Dal.Schemas.dsConfigDefaults dsDefault, uc6820 ucParent)
+        public void SetConfigObject(byte siteID, SyreLix.Dal.v5.Schemas.dsConfigDefaults dsDefault, uc6820 ucParent)
         {
             defaults = dsDefault;
             parent = ucParent;

@@ -1,5 +1,5 @@
 using PanelInterface;
-using PanelInterface.Enums;
+using static PanelInterface.Enums;
 using SyreLix.Shared;
 using SyreLix.Ui.UserControls;
 using System;
@@ -527,7 +527,7 @@ namespace SyreLix.Ui.Panels
                     }
                 }
                 //if it is groupbox or panel iterate through the controls
-                else if ((control is GroupBox) || (control is Panel))
+                else if ((control is GroupBox) || (control is System.Windows.Forms.Panel))
                 {
                     // Recursion lets the boxes inside gbPanelOperations and gbPanelMenus under
                     // panel1 get the same state.

@@ -3,7 +3,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
-using PanelInterface.Enums;
+using static PanelInterface.Enums;
 using SyreLix.Shared;
 using SyreLix.Utility;
 using SyreLix.Lang;
@@ -13,7 +13,6 @@ using SyreLix.Ui.UserControls;
 using System.Collections.Generic;
 using SyreLix.Ui.Auth_Management;
 using Honeywell.Licensing.Common.Framework.Models;
-using static Honeywell.Licensing.Common.Framework.CommonEnums;
 #endregion
 
 namespace SyreLix.Ui.UI

@@ -1,4 +1,4 @@
-using SyreLix.Dal.Schemas;
+using SyreLix.Dal.v5.Schemas;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using SyreLix.Ui.Classes;
 using SyreLix.Ui.UserControls;
 using SyreLix.Utility;
-using SyreLix.Lang.Resources;
 using System.Linq;
 
 namespace SyreLix.Ui.UI

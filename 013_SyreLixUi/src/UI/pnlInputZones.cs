@@ -5,10 +5,10 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using SyreLix.Ui.Dialogs;
-using SyreLix.Dal.Schemas;
+using SyreLix.Dal.v5.Schemas;
 using SyreLix.Shared;
 using SyreLix.Ui.UserControls;
-using PanelInterface.Enums;
+using static PanelInterface.Enums;
 using SyreLix.Lang;
 using SyreLix.Utility;
 
@@ -126,10 +126,10 @@ namespace SyreLix.Ui.UI
                     // The dialog is disposed only after its three values have been copied out,
                     // because they are read from its fields.
                     objfrmAddNewZoneRGroup.Dispose();
-                    SkInteropPanel.DsConfig.PanelType  _PanelType = PanelManager.currentPanel.GetCurrentSelectedPanelType(byteSelPanelID_p, PanelManager.currentPanel.CurrentPanelsLoadedList);
+                    BrasaNo.DsConfig.PanelType  _PanelType = PanelManager.currentPanel.GetCurrentSelectedPanelType(byteSelPanelID_p, PanelManager.currentPanel.CurrentPanelsLoadedList);
                     // iZoneCount is filled by the call and can differ from the requested count.
                     // The success message reports that returned number in place of "%s".
-                    if (PanelManager.currentPanel.AddZoneToCauseTable(byteSelPanelID_p, iNoOfZone_f, iZoneID_f, out iZoneCount, maxValue, _PanelType))                        
+                    if (PanelManager.currentPanel.AddZoneToCauseTable(byteSelPanelID_p, iNoOfZone_f, iZoneID_f, ref iZoneCount, maxValue, _PanelType))                        
                     {
                        MessageBox.Show(clsLang.strGetValue(clsLang.SKSS_ZONEADDED).Replace("%s", iZoneCount.ToString()), clsLang.strGetValue(clsLang.SKSS_ADDZONE), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                        ucParent_p.bNWStrutChanged_f = true;                        
@@ -283,11 +283,11 @@ namespace SyreLix.Ui.UI
                     // text.
                     switch (releasingPanelType)
                     {
-                        case SkInteropPanel.DsConfig.PanelType.FS320R:
-                        case SkInteropPanel.DsConfig.PanelType.RP1R:
-                        case SkInteropPanel.DsConfig.PanelType.NAV4W:
-                        case SkInteropPanel.DsConfig.PanelType.FS720R:
-                        case SkInteropPanel.DsConfig.PanelType.GEM:
+                        case BrasaNo.DsConfig.PanelType.FS320R:
+                        case BrasaNo.DsConfig.PanelType.RP1R:
+                        case BrasaNo.DsConfig.PanelType.NAV4W:
+                        case BrasaNo.DsConfig.PanelType.FS720R:
+                        case BrasaNo.DsConfig.PanelType.GEM:
                             bIsModulePanel = true;
                             break;
                         default:
@@ -340,13 +340,13 @@ namespace SyreLix.Ui.UI
                             string strAdditionalInfo = string.Empty;
                             // Only these panel types add a power-supply note to the confirmation
                             // text. NAV4W names a different supply from the others.
-                            if (PanelManager.currentPanel.GetPanelTypeFromConfig(byteSelPanelID_p) == SkInteropPanel.DsConfig.PanelType.RP1R
-                                || PanelManager.currentPanel.GetPanelTypeFromConfig(byteSelPanelID_p) == SkInteropPanel.DsConfig.PanelType.FS320R
-                                || PanelManager.currentPanel.GetPanelTypeFromConfig(byteSelPanelID_p) == SkInteropPanel.DsConfig.PanelType.NAV4W
-                                || PanelManager.currentPanel.GetPanelTypeFromConfig(byteSelPanelID_p) == SkInteropPanel.DsConfig.PanelType.GEM
-                                || PanelManager.currentPanel.GetPanelTypeFromConfig(byteSelPanelID_p) == SkInteropPanel.DsConfig.PanelType.FS720R)
+                            if (PanelManager.currentPanel.GetPanelTypeFromConfig(byteSelPanelID_p) == BrasaNo.DsConfig.PanelType.RP1R
+                                || PanelManager.currentPanel.GetPanelTypeFromConfig(byteSelPanelID_p) == BrasaNo.DsConfig.PanelType.FS320R
+                                || PanelManager.currentPanel.GetPanelTypeFromConfig(byteSelPanelID_p) == BrasaNo.DsConfig.PanelType.NAV4W
+                                || PanelManager.currentPanel.GetPanelTypeFromConfig(byteSelPanelID_p) == BrasaNo.DsConfig.PanelType.GEM
+                                || PanelManager.currentPanel.GetPanelTypeFromConfig(byteSelPanelID_p) == BrasaNo.DsConfig.PanelType.FS720R)
                             {
-                                if (PanelManager.currentPanel.GetPanelTypeFromConfig(byteSelPanelID_p) == SkInteropPanel.DsConfig.PanelType.NAV4W)
+                                if (PanelManager.currentPanel.GetPanelTypeFromConfig(byteSelPanelID_p) == BrasaNo.DsConfig.PanelType.NAV4W)
                                 {
                                     strAdditionalInfo = " A GFPS-6S power supply at module address " + iModuleIndex;
                                 }
@@ -678,30 +678,30 @@ namespace SyreLix.Ui.UI
                 int maxNoOfZones = (int)eMinMaxMiscConstants.MAX_NO_ZONES;
                 switch (PanelManager.currentPanel.GetCurrentSelectedPanelType(byteSelPanelID_p, PanelManager.currentPanel.CurrentPanelsLoadedList))
                 {
-                    case SkInteropPanel.DsConfig.PanelType.AX100:
-                    case SkInteropPanel.DsConfig.PanelType.SK5820XL:
-                    case SkInteropPanel.DsConfig.PanelType.FireClass:
-                    case SkInteropPanel.DsConfig.PanelType.SK2020:
-                    case SkInteropPanel.DsConfig.PanelType.FS8016:
+                    case BrasaNo.DsConfig.PanelType.AX100:
+                    case BrasaNo.DsConfig.PanelType.SK5820XL:
+                    case BrasaNo.DsConfig.PanelType.FireClass:
+                    case BrasaNo.DsConfig.PanelType.SK2020:
+                    case BrasaNo.DsConfig.PanelType.FS8016:
                         maxNoOfZones = 999;
                         break;
-                    case SkInteropPanel.DsConfig.PanelType.FC800:
-                    case SkInteropPanel.DsConfig.PanelType.SK6820XLSync:
-                    case SkInteropPanel.DsConfig.PanelType.SK2020CCONet:
+                    case BrasaNo.DsConfig.PanelType.FC800:
+                    case BrasaNo.DsConfig.PanelType.SK6820XLSync:
+                    case BrasaNo.DsConfig.PanelType.SK2020CCONet:
                         maxNoOfZones = 250;
                         break;
-                    case SkInteropPanel.DsConfig.PanelType.SK6820XLe:
+                    case BrasaNo.DsConfig.PanelType.SK6820XLe:
                         maxNoOfZones = 250;
                         break;
-                    case SkInteropPanel.DsConfig.PanelType.FS320R:
-                    case SkInteropPanel.DsConfig.PanelType.FS720R:
-                    case SkInteropPanel.DsConfig.PanelType.GEM:
+                    case BrasaNo.DsConfig.PanelType.FS320R:
+                    case BrasaNo.DsConfig.PanelType.FS720R:
+                    case BrasaNo.DsConfig.PanelType.GEM:
                         maxNoOfZones = 125;
                         break;
-                    case SkInteropPanel.DsConfig.PanelType.NAV4W:
+                    case BrasaNo.DsConfig.PanelType.NAV4W:
                         maxNoOfZones = 125;
                         break;
-                    case SkInteropPanel.DsConfig.PanelType.RP1R:
+                    case BrasaNo.DsConfig.PanelType.RP1R:
                         maxNoOfZones = 125;
                         break;
                 }

@@ -3,7 +3,7 @@ using System.Collections;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using SyreLix.Dal.Schemas;
+using SyreLix.Dal.v5.Schemas;
 using SyreLix.Ui.Dialogs;
 using SyreLix.Ui.Forms;
 using SyreLix.Ui.UserControls;
@@ -12,8 +12,8 @@ using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.Model;
 using SyreLix.Lang;
 using SyreLix.Shared;
-using PanelInterface.Enums;
-using TaltaNo.DsConfig;
+using static PanelInterface.Enums;
+using PanelType = BrasaNo.DsConfig.PanelType;
 
 namespace SyreLix.Ui.UI
 {
@@ -158,13 +158,13 @@ namespace SyreLix.Ui.UI
                     || (ePanelType >= PanelType.IFP300 && ePanelType <= PanelType.IFP2100)
                     || ePanelType == PanelType.IFP25)
                 {
-                    fpGroupList_Sheet.Columns[clsLang.strGetValue(clsLang.TORVIBEX_ALLOW_SYS_OVERRIDE)].Visible = false;
-                    fpGroupList_Sheet.Columns[clsLang.strGetValue(clsLang.TORVIBEX_VOICE_COLUMN_GROUPS)].Visible = false;
+                    fpGroupList_Sheet.Columns[clsLang.strGetValue(clsLang.SKSS_ALLOW_SYS_OVERRIDE)].Visible = false;
+                    fpGroupList_Sheet.Columns[clsLang.strGetValue(clsLang.SKSS_VOICE_COLUMN_GROUPS)].Visible = false;
                 }
                 else
                 {
-                    fpGroupList_Sheet.Columns[clsLang.strGetValue(clsLang.TORVIBEX_ALLOW_SYS_OVERRIDE)].Visible = true;
-                    fpGroupList_Sheet.Columns[clsLang.strGetValue(clsLang.TORVIBEX_VOICE_COLUMN_GROUPS)].Visible = true;
+                    fpGroupList_Sheet.Columns[clsLang.strGetValue(clsLang.SKSS_ALLOW_SYS_OVERRIDE)].Visible = true;
+                    fpGroupList_Sheet.Columns[clsLang.strGetValue(clsLang.SKSS_VOICE_COLUMN_GROUPS)].Visible = true;
                 }
             }
             catch (Exception ex)
@@ -223,30 +223,30 @@ namespace SyreLix.Ui.UI
                 tpToolTip_p.AutoPopDelay = 5000;
                 tpToolTip_p.InitialDelay = 1000;
                 tpToolTip_p.ReshowDelay = 500;
-                tpToolTip_p.SetToolTip(fpGroupList, clsLang.strGetValue(clsLang.TORVIBEX_RTCLICKCOLTTIP));
-                tpToolTip_p.SetToolTip(fpGroupPointList, clsLang.strGetValue(clsLang.TORVIBEX_RTCLICKCOLTTIP));
-                fpGroupList_Sheet.Columns.Get(0).Label = clsLang.strGetValue(clsLang.TORVIBEX_GROUP);
-                fpGroupList_Sheet.Columns.Get(1).Label = clsLang.strGetValue(clsLang.TORVIBEX_NAME);
-                fpGroupList_Sheet.Columns.Get(3).Label = clsLang.strGetValue(clsLang.TORVIBEX_VOICE);
-                fpGroupList_Sheet.Columns.Get(4).Label = clsLang.strGetValue(clsLang.TORVIBEX_VOICESWITCH);
+                tpToolTip_p.SetToolTip(fpGroupList, clsLang.strGetValue(clsLang.SKSS_RTCLICKCOLTTIP));
+                tpToolTip_p.SetToolTip(fpGroupPointList, clsLang.strGetValue(clsLang.SKSS_RTCLICKCOLTTIP));
+                fpGroupList_Sheet.Columns.Get(0).Label = clsLang.strGetValue(clsLang.SKSS_GROUP);
+                fpGroupList_Sheet.Columns.Get(1).Label = clsLang.strGetValue(clsLang.SKSS_NAME);
+                fpGroupList_Sheet.Columns.Get(3).Label = clsLang.strGetValue(clsLang.SKSS_VOICE);
+                fpGroupList_Sheet.Columns.Get(4).Label = clsLang.strGetValue(clsLang.SKSS_VOICESWITCH);
                 (this.fpGroupList_Sheet.Columns.Get(4).CellType as FarPoint.Win.Spread.CellType.NumberCellType).NullDisplay = "None";
-                gbGroupPointsFilter.Text = clsLang.strGetValue(clsLang.TORVIBEX_SHOWPNT);
-                cbPointsInSelGrp.Text = clsLang.strGetValue(clsLang.TORVIBEX_PTSSELGRP);
-                cbPointsInOtherGrp.Text = clsLang.strGetValue(clsLang.TORVIBEX_PTSOTHGRP);
-                cbGrpInitiation.Text = clsLang.strGetValue(clsLang.TORVIBEX_INITIATION);
-                cbGrpModule.Text = clsLang.strGetValue(clsLang.TORVIBEX_MODULE);
-                cbGrpSensor.Text = clsLang.strGetValue(clsLang.TORVIBEX_SENSOR);
-                cbGrpSysIO.Text = clsLang.strGetValue(clsLang.TORVIBEX_SYSIO);
-                cbGroupUnused.Text = clsLang.strGetValue(clsLang.TORVIBEX_UNUNSED);
-                lblOutputGroupPoints.Text = clsLang.strGetValue(clsLang.TORVIBEX_POINTS);
-                fpGroupPointList_Sheet1.Columns.Get(2).Label = clsLang.strGetValue(clsLang.TORVIBEX_POINTID);
-                fpGroupPointList_Sheet1.Columns.Get(3).Label = clsLang.strGetValue(clsLang.TORVIBEX_NAME);
-                fpGroupPointList_Sheet1.Columns.Get(5).Label = clsLang.strGetValue(clsLang.TORVIBEX_TYPE);
-                fpGroupPointList_Sheet1.Columns.Get(7).Label = clsLang.strGetValue(clsLang.TORVIBEX_ZONE);
-                fpGroupPointList_Sheet1.Columns.Get(8).Label = clsLang.strGetValue(clsLang.TORVIBEX_GROUP);
-                fpGroupPointList_Sheet1.Columns.Get(13).Label = clsLang.strGetValue(clsLang.TORVIBEX_ACCOPTIONS);
-                cmiAddGroup.Text = clsLang.strGetValue(clsLang.TORVIBEX_ADDNEWGRP);
-                cmiDeleteGroup.Text = clsLang.strGetValue(clsLang.TORVIBEX_DELETEGRP);
+                gbGroupPointsFilter.Text = clsLang.strGetValue(clsLang.SKSS_SHOWPNT);
+                cbPointsInSelGrp.Text = clsLang.strGetValue(clsLang.SKSS_PTSSELGRP);
+                cbPointsInOtherGrp.Text = clsLang.strGetValue(clsLang.SKSS_PTSOTHGRP);
+                cbGrpInitiation.Text = clsLang.strGetValue(clsLang.SKSS_INITIATION);
+                cbGrpModule.Text = clsLang.strGetValue(clsLang.SKSS_MODULE);
+                cbGrpSensor.Text = clsLang.strGetValue(clsLang.SKSS_SENSOR);
+                cbGrpSysIO.Text = clsLang.strGetValue(clsLang.SKSS_SYSIO);
+                cbGroupUnused.Text = clsLang.strGetValue(clsLang.SKSS_UNUNSED);
+                lblOutputGroupPoints.Text = clsLang.strGetValue(clsLang.SKSS_POINTS);
+                fpGroupPointList_Sheet1.Columns.Get(2).Label = clsLang.strGetValue(clsLang.SKSS_POINTID);
+                fpGroupPointList_Sheet1.Columns.Get(3).Label = clsLang.strGetValue(clsLang.SKSS_NAME);
+                fpGroupPointList_Sheet1.Columns.Get(5).Label = clsLang.strGetValue(clsLang.SKSS_TYPE);
+                fpGroupPointList_Sheet1.Columns.Get(7).Label = clsLang.strGetValue(clsLang.SKSS_ZONE);
+                fpGroupPointList_Sheet1.Columns.Get(8).Label = clsLang.strGetValue(clsLang.SKSS_GROUP);
+                fpGroupPointList_Sheet1.Columns.Get(13).Label = clsLang.strGetValue(clsLang.SKSS_ACCOPTIONS);
+                cmiAddGroup.Text = clsLang.strGetValue(clsLang.SKSS_ADDNEWGRP);
+                cmiDeleteGroup.Text = clsLang.strGetValue(clsLang.SKSS_DELETEGRP);
             }
             catch (Exception ex)
             {
@@ -602,7 +602,7 @@ namespace SyreLix.Ui.UI
                 {
                     // Reached when no selected cell already holds a switch and the panel is not
                     // ECS.
-                    MessageBox.Show(clsLang.strGetValue(clsLang.TORVIBEX_SWITCHASSIGNED), clsLang.strGetValue(clsLang.TORVIBEX_GROUP), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(clsLang.strGetValue(clsLang.SKSS_SWITCHASSIGNED), clsLang.strGetValue(clsLang.SKSS_GROUP), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             catch (Exception ex)
@@ -869,12 +869,12 @@ namespace SyreLix.Ui.UI
                     {
                         if (bNewValue == true)
                         {
-                            MessageBox.Show(clsLang.strGetValue(clsLang.TORVIBEX_VGTONVDERROR), clsLang.strGetValue(clsLang.TORVIBEX_CHVOICEGRP), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            MessageBox.Show(clsLang.strGetValue(clsLang.SKSS_VGTONVDERROR), clsLang.strGetValue(clsLang.SKSS_CHVOICEGRP), MessageBoxButtons.OK, MessageBoxIcon.Error);
                             break;
                         }
                         else
                         {
-                            MessageBox.Show(clsLang.strGetValue(clsLang.TORVIBEX_NVGTOVDERROR), clsLang.strGetValue(clsLang.TORVIBEX_CHVOICEGRP), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            MessageBox.Show(clsLang.strGetValue(clsLang.SKSS_NVGTOVDERROR), clsLang.strGetValue(clsLang.SKSS_CHVOICEGRP), MessageBoxButtons.OK, MessageBoxIcon.Error);
                             break;
                         }
                     }
@@ -1169,7 +1169,7 @@ namespace SyreLix.Ui.UI
                 }
                 else
                 {
-                    MessageBox.Show(clsLang.strGetValue(clsLang.TORVIBEX_MAXGRPS).Replace("%s",iMaxCount.ToString()), clsLang.strGetValue(clsLang.TORVIBEX_ADDGRP), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(clsLang.strGetValue(clsLang.SKSS_MAXGRPS).Replace("%s",iMaxCount.ToString()), clsLang.strGetValue(clsLang.SKSS_ADDGRP), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             catch (Exception ex)
@@ -1231,11 +1231,11 @@ namespace SyreLix.Ui.UI
                     iTotGrpCount = PanelManager.currentPanel.AddGroup(byteSelPanelID_p, iGID_f, iNoOfGroups_f, PanelManager.currentPanel.CurrentPanelsLoadedList);
                     if (iTotGrpCount > 0)
                     {
-                        MessageBox.Show(clsLang.strGetValue(clsLang.TORVIBEX_GRPADDED).Replace("%s", iTotGrpCount.ToString()), clsLang.strGetValue(clsLang.TORVIBEX_ADDGRP), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        MessageBox.Show(clsLang.strGetValue(clsLang.SKSS_GRPADDED).Replace("%s", iTotGrpCount.ToString()), clsLang.strGetValue(clsLang.SKSS_ADDGRP), MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
                     else
                     {
-                        MessageBox.Show(clsLang.strGetValue(clsLang.TORVIBEX_ADDGRPPRBLM), clsLang.strGetValue(clsLang.TORVIBEX_ADDGRP), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(clsLang.strGetValue(clsLang.SKSS_ADDGRPPRBLM), clsLang.strGetValue(clsLang.SKSS_ADDGRP), MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
                 catch (Exception ex)
@@ -1247,7 +1247,7 @@ namespace SyreLix.Ui.UI
 
         private void vDeleteGroups()
         {
-            if (MessageBox.Show(clsLang.strGetValue(clsLang.TORVIBEX_DELGRPCONF), clsLang.strGetValue(clsLang.TORVIBEX_DELGRP), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            if (MessageBox.Show(clsLang.strGetValue(clsLang.SKSS_DELGRPCONF), clsLang.strGetValue(clsLang.SKSS_DELGRP), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 int iRow = 0;
                 // Groups are deleted from the last selected row upwards. Groups still referenced
@@ -1264,14 +1264,14 @@ namespace SyreLix.Ui.UI
                             // the configuration as changed for the parent.
                             if (PanelManager.currentPanel.DeleteGroup(byteSelPanelID_p, iGID_f) < 0)
                             {
-                                MessageBox.Show(clsLang.strGetValue(clsLang.TORVIBEX_DELGRP1).Replace("%s", iGID_f.ToString()), clsLang.strGetValue(clsLang.TORVIBEX_DELGRP), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                MessageBox.Show(clsLang.strGetValue(clsLang.SKSS_DELGRP1).Replace("%s", iGID_f.ToString()), clsLang.strGetValue(clsLang.SKSS_DELGRP), MessageBoxButtons.OK, MessageBoxIcon.Information);
                             }
                             else
                                 ucParent_p.bNWStrutChanged_f = true;
                         }
                         else
                         {
-                            MessageBox.Show(clsLang.strGetValue(clsLang.TORVIBEX_GRPASSIGNED).Replace("%s", iGID_f.ToString()), clsLang.strGetValue(clsLang.TORVIBEX_DELGRP), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            MessageBox.Show(clsLang.strGetValue(clsLang.SKSS_GRPASSIGNED).Replace("%s", iGID_f.ToString()), clsLang.strGetValue(clsLang.SKSS_DELGRP), MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                     }
                     catch (Exception ex)
@@ -2004,16 +2004,16 @@ namespace SyreLix.Ui.UI
 
         private void pnlOutputGroups_HelpRequested(object sender, HelpEventArgs hlpevent)
         {
-            ShowHelp(clsSharedProp.eTORVIBEXHelpIds.GroupPointList);
+            ShowHelp(clsSharedProp.eSKSSHelpIds.GroupPointList);
         }
 
-        private void ShowHelp(clsSharedProp.eTORVIBEXHelpIds id)
+        private void ShowHelp(clsSharedProp.eSKSSHelpIds id)
         {
         }
 
         private void fpGroupPointList_HelpRequested(object sender, HelpEventArgs hlpevent)
         {
-            ShowHelp(clsSharedProp.eTORVIBEXHelpIds.GroupPointListOther);
+            ShowHelp(clsSharedProp.eSKSSHelpIds.GroupPointListOther);
         }
 
         #endregion

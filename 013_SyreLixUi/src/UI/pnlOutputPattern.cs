@@ -5,7 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using SyreLix;
 using SyreLix.Ui.UserControls;
-using SyreLix.Dal.Schemas;
+using SyreLix.Dal.v5.Schemas;
 using SyreLix.Shared;
 using SyreLix.Lang;
 using SyreLix.Utility;

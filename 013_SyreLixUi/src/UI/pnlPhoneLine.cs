@@ -2,14 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using SyreLix.Dal;
-using SyreLix.Dal.Schemas;
+using SyreLix.Dal.v5.Schemas;
 using SyreLix.Lang;
 using SyreLix.Shared;
 using SyreLix.Ui.UserControls;
 using SyreLix.Utility;
-using PanelInterface.Enums;
-using SkInteropPanel;
+using static PanelInterface.Enums;
+using BrasaNo;
 using static SyreLix.Shared.clsSharedProp;
 
 namespace SyreLix.Ui.UI
@@ -1384,9 +1383,9 @@ namespace SyreLix.Ui.UI
 					adrPhone2_p = new DataRow[1];
 					string strWhereClause = string.Empty;
 
-					List<SkInteropPanel.DsConfig.PanelType> extendedPanelTypes = new List<SkInteropPanel.DsConfig.PanelType>();
-					extendedPanelTypes.Add(SkInteropPanel.DsConfig.PanelType._6160D);
-					extendedPanelTypes.Add(SkInteropPanel.DsConfig.PanelType._6160ULTRA);
+					List<BrasaNo.DsConfig.PanelType> extendedPanelTypes = new List<BrasaNo.DsConfig.PanelType>();
+					extendedPanelTypes.Add(BrasaNo.DsConfig.PanelType._6160D);
+					extendedPanelTypes.Add(BrasaNo.DsConfig.PanelType._6160ULTRA);
 
 					// hide the alarmnet and communication configuration for extended panels
 					gbCommunications.Visible = true;

@@ -8,10 +8,10 @@ using System.Windows.Forms;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using FarPoint.Win.Spread.Model;
-using SkInteropPanel;
+using BrasaNo;
 using SyreLix.Ui.Forms;
 using PnlInterface = PanelInterface.Enums;
-using SyreLix.Dal.Schemas;
+using SyreLix.Dal.v5.Schemas;
 using SyreLix.Shared;
 using SyreLix.Utility;
 using SyreLix.Lang;
@@ -191,7 +191,7 @@ namespace SyreLix.Ui.UI
         /// <param name="objdsConfigDefaults_p">The reference to config defaults</param>
         /// <param name="iDeviceTypeID">The device type id</param>
         /// <param name="replicatedSKId">The SKID of the device to be replicated</param>
-        public bool vAddModule(bool replicateModule, byte panelID, SkInteropPanel.DsConfig.PanelType panelType, dsConfigDefaults objdsConfigDefaults_p, int iDeviceTypeID, int replicatedSKId)
+        public bool vAddModule(bool replicateModule, byte panelID, BrasaNo.DsConfig.PanelType panelType, dsConfigDefaults objdsConfigDefaults_p, int iDeviceTypeID = 0, int replicatedSKId = 0)
         {
             int iHostAdded = 0;
             int iChosenAddress = 0;
@@ -702,7 +702,7 @@ namespace SyreLix.Ui.UI
         /// <param name="panelID">The panel ID of the selecyted panel</param>
         /// <param name="panelType">The selected panels type</param>
         /// <param name="objdsConfigDefaults_p">The reference to config defaults</param>
-        internal void vEditModule(int iSKId, byte panelID, SkInteropPanel.DsConfig.PanelType panelType, dsConfigDefaults objdsConfigDefaults_p)
+        internal void vEditModule(int iSKId, byte panelID, BrasaNo.DsConfig.PanelType panelType, dsConfigDefaults objdsConfigDefaults_p)
         {
             try
             {
@@ -755,15 +755,15 @@ namespace SyreLix.Ui.UI
         /// This method will hide Module Configuration screen for 6820 SBUS and 6820 Audio devices
         /// </summary>
         /// <param name="panelType">The selected panels type</param>
-        private void UpdateWiringStyle(SkInteropPanel.DsConfig.PanelType panelType)
+        private void UpdateWiringStyle(BrasaNo.DsConfig.PanelType panelType)
         {
             var selectedPanelTypes =
-                       panelType == SkInteropPanel.DsConfig.PanelType.PNL_SBUS_6820 ||
-                       panelType == SkInteropPanel.DsConfig.PanelType.PNL_AUDIO_6820 ||
-                       panelType == SkInteropPanel.DsConfig.PanelType.PNL_SBUS_6820XS ||
-                       panelType == SkInteropPanel.DsConfig.PanelType.PNL_HC_6820XS ||
-                       panelType == SkInteropPanel.DsConfig.PanelType.PNL_AUDIO_6820XS ||
-                       panelType == SkInteropPanel.DsConfig.PanelType.PNL_VIP_6820;
+                       panelType == BrasaNo.DsConfig.PanelType.PNL_SBUS_6820 ||
+                       panelType == BrasaNo.DsConfig.PanelType.PNL_AUDIO_6820 ||
+                       panelType == BrasaNo.DsConfig.PanelType.PNL_SBUS_6820XS ||
+                       panelType == BrasaNo.DsConfig.PanelType.PNL_HC_6820XS ||
+                       panelType == BrasaNo.DsConfig.PanelType.PNL_AUDIO_6820XS ||
+                       panelType == BrasaNo.DsConfig.PanelType.PNL_VIP_6820;
                        
             if (selectedPanelTypes)
             {

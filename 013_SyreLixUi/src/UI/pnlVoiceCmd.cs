@@ -2,7 +2,7 @@
 
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
-using PanelInterface.Enums;
+using static PanelInterface.Enums;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -20,7 +20,7 @@ namespace SyreLix.Ui.UI
         private FarPoint.Win.Spread.FpSpread fpVoiceCmd;
         private FarPoint.Win.Spread.SheetView fpVoiceCmd_Sheet1;
 
-        private Dal.Schemas.dsConfigDefaults objDefaults_p;
+        private Dal.v5.Schemas.dsConfigDefaults objDefaults_p;
         private Ui.UserControls.uc6820 ucParent_p;
         private byte byteSiteID_p = 0;
         private ContextMenuStrip cmTone;
@@ -654,7 +654,7 @@ namespace SyreLix.Ui.UI
         /// bindings, then width capture. vSetWidths must come last so that it records the designer
         /// widths as the baseline for every later resize.
         /// </summary>
-        public void vSetConfigObject(Dal.Schemas.dsConfigDefaults _dsDefault,
+        public void vSetConfigObject(Dal.v5.Schemas.dsConfigDefaults _dsDefault,
                                         SyreLix.Ui.UserControls.uc6820 _ucParent,
                                         byte _byteSiteID)
         {

@@ -16,7 +16,7 @@ using SyreLix.Ui.UI;
 using SyreLix.Utility;
 using SyreLix.Shared;
 using SyreLix.Lang;
-using SkInteropPanel.DsConfig;
+using static BrasaNo.DsConfig;
 using System.IO;
 
 namespace SyreLix.Ui.UserControls

@@ -4,8 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using PanelInterface;
-using Pelbeza.Interop.Panel;
-using SyreLix.Dal;
+using BrasaNo;
 using SyreLix.Lang;
 using SyreLix.Shared;
 using SyreLix.Ui.Forms;
@@ -217,7 +216,7 @@ namespace SyreLix.Ui.UserControls
                                     // gave it.
                                     if (key == _bytePanelId) 
                                     {
-                                        PanelManager.currentPanel.UpdatePanel(key, byteSiteId, (SkInteropPanel.DsConfig.PanelType)frmAddPanel_p.SelectedPanelIdPanelTypes[key].PanelType, false);
+                                        PanelManager.currentPanel.UpdatePanel(key, byteSiteId, (BrasaNo.DsConfig.PanelType)frmAddPanel_p.SelectedPanelIdPanelTypes[key].PanelType, false);
                                         break;
                                     }
                                 }

@@ -1,8 +1,8 @@
 namespace SyreLix.Ui.UserControls {
     using MultiselectTreeView;
     using PanelInterface;
-    using SkInteropPanel;
-    using SyreLix.Dal.Schemas;
+    using BrasaNo;
+    using SyreLix.Dal.v5.Schemas;
     using SyreLix.Lang;
     using SyreLix.Shared;
     using SyreLix.Ui.Panels;
@@ -83,7 +83,7 @@ namespace SyreLix.Ui.UserControls {
         /// </summary>
         /// <param name="trNewNode">The tr new node</param>
         /// <param name="strPanelID">The str panel id</param>
-        private void vAddNodesUnderPanel(TreeNode trNewNode, string strPanelID, bool reverseNodes) {
+        private void vAddNodesUnderPanel(TreeNode trNewNode, string strPanelID, bool reverseNodes = false) {
             // Panel page tags have the form "<panel word> <page label> <panel id>". The output
             // group and input zone tags hold only their label, so the panel and site ids for them
             // come from the parent and grandparent nodes.

@@ -1,13 +1,12 @@
 using SyreLix.Ui.Forms;
 using SyreLix.Ui.UI;
 using SyreLix.Ui.Panels;
-using PanelInterface.Enums;
-using PanelInterface.Panel;
+using static PanelInterface.Enums;
+using static PanelInterface.Panel;
 using PanelInterface.Branding;
 using SyreLix.Shared;
 using SyreLix.Utility;
 using SyreLix.Lang;
-using SyreLix.Dal.BLL;
 using System;
 using System.Data;
 using System.Linq;

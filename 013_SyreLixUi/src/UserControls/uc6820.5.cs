@@ -1,12 +1,11 @@
-using SkInteropPanel;
-using SkInteropPanel.DsConfig;
+using BrasaNo;
+using static BrasaNo.DsConfig;
+using eMinMaxMiscConstants = PanelInterface.Enums.eMinMaxMiscConstants;
 using MultiselectTreeView;
-using SyreLix.Dal.Schemas;
-using SyreLix.Dal.SysSetupDataSetTableAdapters;
+using SyreLix.Dal.v5.Schemas;
 using SyreLix.Lang;
 using SyreLix.Ui.Dialogs;
 using SyreLix.Ui.Forms;
-using SyreLix.Ui.Helpers;
 using SyreLix.Utility;
 using System;
 using System.Data;
@@ -16,21 +15,17 @@ using PanelInterface;
 using SyreLix.Shared;
 using SyreLix.Ui.UI;
 using static PanelInterface.Enums;
-using Honeywell.Licensing.Common.Core;
 using Honeywell.Licensing.Common.Tools;
 using FarPoint.Win.Spread;
-using static SkInteropPanel.DsConfig.SkInteropPanelUtilities;
+using static BrasaNo.DsConfig.SkInteropPanelUtilities;
 using System.Data.SqlTypes;
 using System.Data.OleDb;
 using System.Xml.XPath;
 using System.Xml.Xsl;
 using System.Linq;
 using IdentityModel.OidcClient;
-using SyreLix.Dal.DatabaseManagement;
 using System.Reflection;
 using Vevac;
-using SyreLix.Ui.Dialogs.Panels;
-using SyreLix.Ui.Editors;
 
 namespace SyreLix.Ui.UserControls
 {

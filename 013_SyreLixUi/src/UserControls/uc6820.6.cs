@@ -1,5 +1,5 @@
 #region Using Directives
-using SyreLix.Dal.Schemas;
+using SyreLix.Dal.v5.Schemas;
 using SyreLix.Shared;
 using SyreLix.Ui.Forms;
 using SyreLix.Ui.Dialogs;
@@ -8,7 +8,7 @@ using SyreLix.Utility;
 using MagicLibrary;
 using MultiselectTreeView;
 using PanelInterface;
-using PanelInterface.Enums;
+using static PanelInterface.Enums;
 using SyreLix.Lang;
 using MideMex;
 using System;

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using PanelInterface;
-using SkInteropPanel;
+using BrasaNo;
 using MideMex;
 using System.Data;
 using SyreLix.Ui.Classes;
@@ -16,11 +16,7 @@ using System.IO;
 using SyreLix.Lang;
 using System.Text.RegularExpressions;
 using SyreLix.Ui.Auth_Management;
-using SyreLix.Ui.AutoRouteAssignment;
-using static SyreLix.Ui.Properties.MT_Commons;
-using SyreLix.Ui.ReportNotificationApp;
-using SyreLix.Ui.SkAppDbManager;
-using PanelType = SkInteropPanel.DsConfig.PanelType;
+using PanelType = BrasaNo.DsConfig.PanelType;
 
 namespace SyreLix.Ui.UserControls
 {

@@ -4,9 +4,7 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Pelbeza.Interop.Panel;
-using SkInteropPanel = Pelbeza.Interop.Panel;
-using SyreLix.Dal;
+using BrasaNo;
 using SyreLix.Lang;
 using SyreLix.Shared;
 using SyreLix.Ui;
@@ -795,15 +793,15 @@ namespace SyreLix.Ui.UserControls
         #region bFillingTheDC_Defaults
         private void FillValuesSED()
         {
-            SkInteropPanel.DsConfig.PanelType panelType = PanelManager.currentPanel.GetPanelTypeFromConfig();
+            BrasaNo.DsConfig.PanelType panelType = PanelManager.currentPanel.GetPanelTypeFromConfig();
             // Only the FX_2000 and NFX_2000 families, with their E variants, get external module
             // type values; other panel types are left as they are.
             switch (panelType)
             {         
-                case SkInteropPanel.DsConfig.PanelType.FX_2000:
-                case SkInteropPanel.DsConfig.PanelType.FX_2000E: 
-                case SkInteropPanel.DsConfig.PanelType.NFX_2000:
-                case SkInteropPanel.DsConfig.PanelType.NFX_2000E:
+                case BrasaNo.DsConfig.PanelType.FX_2000:
+                case BrasaNo.DsConfig.PanelType.FX_2000E: 
+                case BrasaNo.DsConfig.PanelType.NFX_2000:
+                case BrasaNo.DsConfig.PanelType.NFX_2000E:
                     objdsConfigDefaults_f.Fill_External_Module_Types_Value(true);
                     break;
                 

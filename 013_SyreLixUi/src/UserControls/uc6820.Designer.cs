@@ -100,11 +100,11 @@ namespace SyreLix.Ui.UserControls
             this.tableLayoutPanel14 = new System.Windows.Forms.TableLayoutPanel();
             this.lblLocalIP = new System.Windows.Forms.Label();
             this.cbDHCPSupport = new System.Windows.Forms.CheckBox();
-            this.ucLocalIP = new global::SyreLix.Ui.ucIPControl();
-            this.ucSubnetMask = new global::SyreLix.Ui.ucIPControl();
+            this.ucLocalIP = new global::SyreLix.Ui.UserControls.ucIPControl();
+            this.ucSubnetMask = new global::SyreLix.Ui.UserControls.ucIPControl();
             this.lblIPNWName = new System.Windows.Forms.Label();
             this.tbIPNWName = new System.Windows.Forms.TextBox();
-            this.ucDefaultGW = new global::SyreLix.Ui.ucIPControl();
+            this.ucDefaultGW = new global::SyreLix.Ui.UserControls.ucIPControl();
             this.lblDefaultGW = new System.Windows.Forms.Label();
             this.lblSubnetMask = new System.Windows.Forms.Label();
             this.epUserCode = new System.Windows.Forms.ErrorProvider(this.components);
@@ -729,7 +729,6 @@ namespace SyreLix.Ui.UserControls
             this.tabPageCustomerInfo.BackColor = System.Drawing.SystemColors.Window;
             this.tabPageCustomerInfo.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.tabPageCustomerInfo.Controls.Add(this.pnlCustomerInfo1);
-            this.tabPageCustomerInfo.ImageKey = "5820xl.gif";
             this.tabPageCustomerInfo.Location = new System.Drawing.Point(4, 24);
             this.tabPageCustomerInfo.Margin = new System.Windows.Forms.Padding(0);
             this.tabPageCustomerInfo.Name = "tabPageCustomerInfo";

@@ -4,27 +4,18 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using SyreLix.Dal.Schemas;
+using SyreLix.Dal.v5.Schemas;
 using SyreLix.Lang;
 using SyreLix.Shared;
 using SyreLix.Ui.Classes;
-using SyreLix.Ui.Classes.DebugZoneGroups.Interfaces;
 using SyreLix.Ui.Dialogs;
-using SyreLix.Ui.Features.UserManager.Forms;
 using SyreLix.Ui.Forms;
 using SyreLix.Utility;
 using Microsoft.Owin.Hosting;
-using SyreLix.Dal;
-using SyreLix.Dal.CACHE;
-using Sk.Interop.Panel;
-using SyreLix.VoiceCmdLib;
+using BrasaNo;
 using System.Runtime.InteropServices;
 using System.Threading.Tasks;
 using Owin;
-using PanelInterface.Models;
-using PanelInterface.Models.ECS;
-using PanelInterface.Models.SystemService;
-using SyreLix.Dal.HQUploadDownload;
 using System.Xml.Serialization;
 using System.Xml.Linq;
 
@@ -269,10 +260,10 @@ namespace SyreLix.Ui.UserControls
                     {
                         switch (_selectedResult.PanelSelection.PanelType)
                         {
-                            case SkInteropPanel.DsConfig.PanelType.Radionics_IP:                            
-                            case SkInteropPanel.DsConfig.PanelType.Radionics_IP_AndroidTablet:                            
-                            case SkInteropPanel.DsConfig.PanelType.Radionics_IP_IPhone:                            
-                            case SkInteropPanel.DsConfig.PanelType.Radionics_IP_WindowsTablet:
+                            case BrasaNo.DsConfig.PanelType.Radionics_IP:                            
+                            case BrasaNo.DsConfig.PanelType.Radionics_IP_AndroidTablet:                            
+                            case BrasaNo.DsConfig.PanelType.Radionics_IP_IPhone:                            
+                            case BrasaNo.DsConfig.PanelType.Radionics_IP_WindowsTablet:
                             objdsConfigDefaults_f.Fill_Values();
                             objdsConfigDefaults_f.Fill_External_Module_Types_Value(true);
                             objSharedProp_f.bDefaultsInitialized = true;

@@ -1,6 +1,6 @@
 using BrightIdeasSoftware;
 using PanelInterface;
-using PanelInterface.Enums;
+using static PanelInterface.Enums;
 using SyreLix.Lang;
 using SyreLix.Ui.Forms;
 using SyreLix.Ui.UserControls;

@@ -9,19 +9,16 @@ using System.Collections.Generic;
 
 using SyreLix.Ui.Forms;
 using SyreLix.Ui.Dialogs;
-using SyreLix.Ui.Windows;
 using SyreLix.Ui.Classes;
-using SyreLix.Ui.Constants;
 
 using SyreLix.Lang;
 using SyreLix.Utility;
-using SyreLix.Dal.Classes;
 
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.Model;
 
 using PanelInterface;
-using PanelInterface.Enums;
+using static PanelInterface.Enums;
 
 #endregion Using Directives
 

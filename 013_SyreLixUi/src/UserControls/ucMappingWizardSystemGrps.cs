@@ -1,6 +1,6 @@
 using BrightIdeasSoftware;
 using PanelInterface;
-using PanelInterface.Enums;
+using static PanelInterface.Enums;
 using SyreLix.Ui.Forms;
 using SyreLix.Utility;
 using System;

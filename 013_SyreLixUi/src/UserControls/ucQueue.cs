@@ -14,7 +14,7 @@ using System.Runtime.InteropServices;
 using System.Security;
 using System.Threading;
 using System.Windows.Forms;
-using SkP = SkInteropPanel;
+using SkP = BrasaNo;
 
 #endregion using
 
@@ -62,7 +62,7 @@ namespace SyreLix.Ui.UserControls
         /// <summary>
         /// configuration defaults used by the queue cell types
         /// </summary>
-        public SyreLix.Dal.Schemas.dsConfigDefaults objdsConfigDefaults;
+        public SyreLix.Dal.v5.Schemas.dsConfigDefaults objdsConfigDefaults;
         /// <summary>
         /// panel communication object
         /// </summary>
@@ -147,7 +147,7 @@ namespace SyreLix.Ui.UserControls
 
                 // The cell types created below need the defaults to be filled before they are
                 // built.
-                objdsConfigDefaults = new SyreLix.Dal.Schemas.dsConfigDefaults();
+                objdsConfigDefaults = new SyreLix.Dal.v5.Schemas.dsConfigDefaults();
                 objdsConfigDefaults.Initialize();
                 objdsConfigDefaults.Fill_Values();
 
@@ -340,7 +340,7 @@ namespace SyreLix.Ui.UserControls
                 string csfileName = string.Empty;
                 Console.WriteLine("ucQueue::SkPanel_OnOperationComplete");
                 PanelInterface.Enums.ENUM_OPERATIONTYPE operationType = 0;
-                Sk.Interop.Panel.DsQueue.QItemDataTable dt = SkPanel.dsQ.QItem;
+                BrasaNo.DsQueue.QItemDataTable dt = SkPanel.dsQ.QItem;
                 foreach (DataRow row in SkPanel.dsQ.QSubItem)
                 {
                     if (row["qItemGuid"].ToString() == iskqueueitem.theGUID.ToString())
@@ -433,10 +433,10 @@ namespace SyreLix.Ui.UserControls
                 string errMsg = string.Empty;
                 System.Console.WriteLine("ucQueue::SkPanel_OnOperationComplete");
                 PanelInterface.Enums.ENUM_OPERATIONTYPE operationType = 0;
-                Sk.Interop.Panel.DsQueue.QItemDataTable dt = SkPanel.dsQ.QItem;
-                Sk.Interop.Panel.DsQueue.QSubItemDataTable dtSub = SkPanel.dsQ.QSubItem;
+                BrasaNo.DsQueue.QItemDataTable dt = SkPanel.dsQ.QItem;
+                BrasaNo.DsQueue.QSubItemDataTable dtSub = SkPanel.dsQ.QSubItem;
 
-                Sk.Interop.Panel.DsQueue.QItemRow row = null;
+                BrasaNo.DsQueue.QItemRow row = null;
                 foreach (DataRow r in dtSub)
                 {
                     if (r["qItemGuid"].ToString() == iskqueueitem.theGUID.ToString())
@@ -465,7 +465,7 @@ namespace SyreLix.Ui.UserControls
                         }
                         else
                         {
-                            if (!Sw.Shared.clsBrand.IsPanelSignatureSupported(iskqueueitem.ModelNumber))
+                            if (!SyreLix.Shared.clsBrand.IsPanelSignatureSupported(iskqueueitem.ModelNumber))
                             {
                                 MessageBox.Show(clsLang.strGetValue(clsLang.SKSS_NOT_SUPPORTED_MODEL_NUMBER), clsLang.strGetValue(clsLang.WARNING), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             }
@@ -474,7 +474,7 @@ namespace SyreLix.Ui.UserControls
                                 // The name stored on the row may be empty or "<Auto-named>".
                                 // Either way it resolves to a generated file under the default
                                 // folder.
-                                strFileName = GetSaveUploadFileName(strFileName, m_csAccountNum, new List<string>() { Sw.Shared.Properties.Resources.Config_Ext }, out errMsg);
+                                strFileName = GetSaveUploadFileName(strFileName, m_csAccountNum, new List<string>() { SyreLix.Shared.Properties.Resources.Config_Ext }, out errMsg);
 
                                 if (!string.IsNullOrEmpty(strFileName))
                                 {
@@ -498,13 +498,13 @@ namespace SyreLix.Ui.UserControls
                         }
                         else
                         {
-                            if (!Sw.Shared.clsBrand.IsPanelSignatureSupported(iskqueueitem.ModelNumber))
+                            if (!SyreLix.Shared.clsBrand.IsPanelSignatureSupported(iskqueueitem.ModelNumber))
                             {
                                 MessageBox.Show(clsLang.strGetValue(clsLang.SKSS_NOT_SUPPORTED_MODEL_NUMBER), clsLang.strGetValue(clsLang.WARNING), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             }
                             else
                             {
-                                strFileName = GetSaveUploadFileName(strFileName, m_csAccountNum, new List<string>() { Sw.Shared.Properties.Resources.Detector_Ext }, out errMsg);
+                                strFileName = GetSaveUploadFileName(strFileName, m_csAccountNum, new List<string>() { SyreLix.Shared.Properties.Resources.Detector_Ext }, out errMsg);
 
                                 if (!string.IsNullOrEmpty(strFileName))
                                 {
@@ -514,7 +514,7 @@ namespace SyreLix.Ui.UserControls
                                     detectorStatus.DetectorStatusDataSet.UpdateDataSet(SkPanel.GetDsDetector());
                                     // The Tag has the form path + "AccntType" + brand + extension.
                                     // The viewer is expected to read it in that form.
-                                    detectorStatus.Tag = strFileName + "AccntType" + Sw.Shared.Properties.Resources.clsBrand_SK + Sw.Shared.Properties.Resources.Detector_Ext;
+                                    detectorStatus.Tag = strFileName + "AccntType" + SyreLix.Shared.Properties.Resources.clsBrand_SK + SyreLix.Shared.Properties.Resources.Detector_Ext;
                                     detectorStatus.Text = Path.GetFileName(strFileName);
                                     if (row != null) row["fileName"] = strFileName;
                                     detectorStatus.vShowDetectorStatus(_frmMain);
@@ -526,7 +526,7 @@ namespace SyreLix.Ui.UserControls
                         break;
 
                     case PanelInterface.Enums.ENUM_OPERATIONTYPE.DN_VOICE_MESSAGE:
-                        strFileName = GetSaveUploadFileName(strFileName, m_csAccountNum, new List<string>() { Sw.Shared.Properties.Resources.VoiceMessage_Ext_SKE_1, Sw.Shared.Properties.Resources.VoiceMessage_Ext_SKE }, out errMsg);
+                        strFileName = GetSaveUploadFileName(strFileName, m_csAccountNum, new List<string>() { SyreLix.Shared.Properties.Resources.VoiceMessage_Ext_SKE_1, SyreLix.Shared.Properties.Resources.VoiceMessage_Ext_SKE }, out errMsg);
 
                         if (!string.IsNullOrEmpty(strFileName))
                         {
@@ -545,13 +545,13 @@ namespace SyreLix.Ui.UserControls
                         }
                         else
                         {
-                            if (!Sw.Shared.clsBrand.IsPanelSignatureSupported(iskqueueitem.ModelNumber))
+                            if (!SyreLix.Shared.clsBrand.IsPanelSignatureSupported(iskqueueitem.ModelNumber))
                             {
                                 MessageBox.Show(clsLang.strGetValue(clsLang.SKSS_NOT_SUPPORTED_MODEL_NUMBER), clsLang.strGetValue(clsLang.WARNING), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             }
                             else
                             {
-                                strFileName = GetSaveUploadFileName(strFileName, m_csAccountNum, new List<string>() { Sw.Shared.Properties.Resources.History_Ext }, out errMsg);
+                                strFileName = GetSaveUploadFileName(strFileName, m_csAccountNum, new List<string>() { SyreLix.Shared.Properties.Resources.History_Ext }, out errMsg);
 
                                 if (!string.IsNullOrEmpty(strFileName))
                                 {
@@ -560,7 +560,7 @@ namespace SyreLix.Ui.UserControls
 
                                     EventHistory eventHistory = new EventHistory();
                                     eventHistory.eventHistoryDataSet.UpdateDataSet(SkPanel.GetDsHistory());
-                                    eventHistory.Tag = strFileName + "AccntType" + Sw.Shared.Properties.Resources.clsBrand_SK + Sw.Shared.Properties.Resources.History_Ext;
+                                    eventHistory.Tag = strFileName + "AccntType" + SyreLix.Shared.Properties.Resources.clsBrand_SK + SyreLix.Shared.Properties.Resources.History_Ext;
                                     eventHistory.Text = Path.GetFileName(strFileName);
                                     if (row != null) row["fileName"] = Path.GetFileName(strFileName);
                                     eventHistory.vShowEventHistory(_frmMain);
@@ -672,7 +672,7 @@ namespace SyreLix.Ui.UserControls
             // "123456 yyyy-MM-dd 14h05m09s.<brand>" plus ".x".
             if (string.IsNullOrWhiteSpace(fileName) || string.Compare(fileName, "<Auto-named>") == 0)
             {
-                fileName = strAutoFileName(Sw.Shared.Properties.Resources.clsBrand_SK, accountNumber);
+                fileName = strAutoFileName(SyreLix.Shared.Properties.Resources.clsBrand_SK, accountNumber);
 
                 fileName += extensionTypeCode[0];
                 fileName = Path.Combine(frmMain.strPathName_fs.Trim('\\'), fileName.Trim('\\'));
@@ -705,7 +705,7 @@ namespace SyreLix.Ui.UserControls
                 // "a.txt.<brand><ext0>".
                 foreach (String ext in extensionTypeCode)
                 {
-                    validExt = "." + Sw.Shared.Properties.Resources.clsBrand_SK + ext;
+                    validExt = "." + SyreLix.Shared.Properties.Resources.clsBrand_SK + ext;
                     if (fileInfo.Extension.ToUpper() == validExt.ToUpper())
                     {
                         isCorrectExt = true;
@@ -717,7 +717,7 @@ namespace SyreLix.Ui.UserControls
                 fileName = fileInfo.FullName;
                 if (!isCorrectExt)
                 {
-                    fileName = fileName + "." + Sw.Shared.Properties.Resources.clsBrand_SK + extensionTypeCode[0];
+                    fileName = fileName + "." + SyreLix.Shared.Properties.Resources.clsBrand_SK + extensionTypeCode[0];
                     fileInfo = new FileInfo(fileName);
                 }
 
@@ -753,8 +753,8 @@ namespace SyreLix.Ui.UserControls
         {
             try
             {
-                Sk.Interop.Panel.DsQueue.QItemDataTable dt = SkPanel.dsQ.QItem;
-                Sk.Interop.Panel.DsQueue.QItemRow row = dt.FindBytransId(aTransId);
+                BrasaNo.DsQueue.QItemDataTable dt = SkPanel.dsQ.QItem;
+                BrasaNo.DsQueue.QItemRow row = dt.FindBytransId(aTransId);
                 // The existing row with aTransId is updated and then added again before Submit.
                 Form form = new Upload();
                 form.ShowDialog();
@@ -798,8 +798,8 @@ namespace SyreLix.Ui.UserControls
             {
                 int iTransId;
                 string strFilter = null;
-                Sk.Interop.Panel.DsQueue.QItemDataTable dtQItem = SkPanel.dsQ.QItem;
-                Sk.Interop.Panel.DsQueue.QSubItemDataTable dt = SkPanel.dsQ.QSubItem;
+                BrasaNo.DsQueue.QItemDataTable dtQItem = SkPanel.dsQ.QItem;
+                BrasaNo.DsQueue.QSubItemDataTable dt = SkPanel.dsQ.QSubItem;
                 foreach (DataRow rw in dtQItem)
                 {
                     // Every PROCESSING or WAITING row is marked USER_ABORTED before the
@@ -862,8 +862,8 @@ namespace SyreLix.Ui.UserControls
                 if (form.DialogResult == DialogResult.Cancel)
                     return;
                 SkPanel.DisposeDsConfig();
-                Sk.Interop.Panel.DsQueue.QItemDataTable dt = SkPanel.dsQ.QItem;
-                Sk.Interop.Panel.DsQueue.QItemRow row = dt.NewQItemRow();
+                BrasaNo.DsQueue.QItemDataTable dt = SkPanel.dsQ.QItem;
+                BrasaNo.DsQueue.QItemRow row = dt.NewQItemRow();
                 // Called before the row is added. It resets the first PROCESSING row to 0, not
                 // this new row.
                 SkPanel_OnPercentCompleteHandler(0, Convert.ToInt32(row.transId));
@@ -912,8 +912,8 @@ namespace SyreLix.Ui.UserControls
                 sOperationType = Enum.GetName(typeof(PanelInterface.Enums.ENUM_OPERATIONTYPE), PanelInterface.Enums.ENUM_OPERATIONTYPE.DN_Config);
                 PanelInterface.Enums.ENUM_OPERATIONTYPE msgType = (PanelInterface.Enums.ENUM_OPERATIONTYPE)Enum.Parse(typeof(PanelInterface.Enums.ENUM_OPERATIONTYPE), sOperationType, false);
 
-                Sk.Interop.Panel.DsQueue.QItemDataTable dt = SkPanel.dsQ.QItem;
-                Sk.Interop.Panel.DsQueue.QItemRow row = dt.NewQItemRow();
+                BrasaNo.DsQueue.QItemDataTable dt = SkPanel.dsQ.QItem;
+                BrasaNo.DsQueue.QItemRow row = dt.NewQItemRow();
                 SkPanel_OnPercentCompleteHandler(0, Convert.ToInt32(row.transId));
                 row.accountNum = m_csAccountNum;
                 row.operationType = (byte)PanelInterface.Enums.ENUM_OPERATIONTYPE.DN_Config;
@@ -953,8 +953,8 @@ namespace SyreLix.Ui.UserControls
                 if (form.DialogResult == DialogResult.Cancel)
                     return;
 
-                Sk.Interop.Panel.DsQueue.QItemDataTable dt = SkPanel.dsQ.QItem;
-                Sk.Interop.Panel.DsQueue.QItemRow row = dt.NewQItemRow();
+                BrasaNo.DsQueue.QItemDataTable dt = SkPanel.dsQ.QItem;
+                BrasaNo.DsQueue.QItemRow row = dt.NewQItemRow();
                 SkPanel_OnPercentCompleteHandler(0, Convert.ToInt32(row.transId));
                 row.accountNum = m_csAccountNum;
                 row.operationType = (byte)PanelInterface.Enums.ENUM_OPERATIONTYPE.DN_VOICE_MESSAGE;
@@ -1001,8 +1001,8 @@ namespace SyreLix.Ui.UserControls
                     return;
 
                 SkPanel.DisposeDsConfig();
-                Sk.Interop.Panel.DsQueue.QItemDataTable dt = SkPanel.dsQ.QItem;
-                Sk.Interop.Panel.DsQueue.QItemRow row = dt.NewQItemRow();
+                BrasaNo.DsQueue.QItemDataTable dt = SkPanel.dsQ.QItem;
+                BrasaNo.DsQueue.QItemRow row = dt.NewQItemRow();
                 SkPanel_OnPercentCompleteHandler(0, Convert.ToInt32(row.transId));
                 row.accountNum = m_csAccountNum;
                 row.operationType = (byte)PanelInterface.Enums.ENUM_OPERATIONTYPE.UP_VOICE_MESSAGE;
@@ -1044,8 +1044,8 @@ namespace SyreLix.Ui.UserControls
                 if (form.DialogResult == DialogResult.Cancel)
                     return;
 
-                Sk.Interop.Panel.DsQueue.QItemDataTable dt = SkPanel.dsQ.QItem;
-                Sk.Interop.Panel.DsQueue.QItemRow row = dt.NewQItemRow();
+                BrasaNo.DsQueue.QItemDataTable dt = SkPanel.dsQ.QItem;
+                BrasaNo.DsQueue.QItemRow row = dt.NewQItemRow();
                 SkPanel_OnPercentCompleteHandler(0, Convert.ToInt32(row.transId));
                 row.accountNum = m_csAccountNum;
                 row.operationType = (byte)PanelInterface.Enums.ENUM_OPERATIONTYPE.DN_EVENT_HISTORY;
@@ -1080,8 +1080,8 @@ namespace SyreLix.Ui.UserControls
         {
             try
             {
-                Sk.Interop.Panel.DsQueue.QItemDataTable dt = SkPanel.dsQ.QItem;
-                Sk.Interop.Panel.DsQueue.QItemRow row = dt.NewQItemRow();
+                BrasaNo.DsQueue.QItemDataTable dt = SkPanel.dsQ.QItem;
+                BrasaNo.DsQueue.QItemRow row = dt.NewQItemRow();
                 SkPanel_OnPercentCompleteHandler(0, Convert.ToInt32(row.transId));
                 row.accountNum = m_csAccountNum;
                 row.operationType = (byte)PanelInterface.Enums.ENUM_OPERATIONTYPE.DB_GETPASSWORD_PROFILE;
@@ -1116,8 +1116,8 @@ namespace SyreLix.Ui.UserControls
         {
             try
             {
-                Sk.Interop.Panel.DsQueue.QItemDataTable dt = SkPanel.dsQ.QItem;
-                Sk.Interop.Panel.DsQueue.QItemRow row = dt.NewQItemRow();
+                BrasaNo.DsQueue.QItemDataTable dt = SkPanel.dsQ.QItem;
+                BrasaNo.DsQueue.QItemRow row = dt.NewQItemRow();
                 SkPanel_OnPercentCompleteHandler(0, Convert.ToInt32(row.transId));
                 row.accountNum = m_csAccountNum;
                 row.operationType = (byte)PanelInterface.Enums.ENUM_OPERATIONTYPE.DS_SETPASSWORD_PROFILE;
@@ -1161,8 +1161,8 @@ namespace SyreLix.Ui.UserControls
                     return;
 
 
-                Sk.Interop.Panel.DsQueue.QItemDataTable dt = SkPanel.dsQ.QItem;
-                Sk.Interop.Panel.DsQueue.QItemRow row = dt.NewQItemRow();
+                BrasaNo.DsQueue.QItemDataTable dt = SkPanel.dsQ.QItem;
+                BrasaNo.DsQueue.QItemRow row = dt.NewQItemRow();
                 SkPanel_OnPercentCompleteHandler(0, Convert.ToInt32(row.transId));
                 row.accountNum = m_csAccountNum;
                 row.operationType = (byte)PanelInterface.Enums.ENUM_OPERATIONTYPE.DN_DETECTOR_STATUS;
@@ -1201,8 +1201,8 @@ namespace SyreLix.Ui.UserControls
                 if (form.DialogResult == DialogResult.Cancel)
                     return;
 
-                Sk.Interop.Panel.DsQueue.QItemDataTable dt = SkPanel.dsQ.QItem;
-                Sk.Interop.Panel.DsQueue.QItemRow row = dt.NewQItemRow();
+                BrasaNo.DsQueue.QItemDataTable dt = SkPanel.dsQ.QItem;
+                BrasaNo.DsQueue.QItemRow row = dt.NewQItemRow();
                 SkPanel_OnPercentCompleteHandler(0, Convert.ToInt32(row.transId));
                 row.accountNum = m_csAccountNum;
                 row.operationType = (byte)PanelInterface.Enums.ENUM_OPERATIONTYPE.DN_SET_TIME;
@@ -1235,8 +1235,8 @@ namespace SyreLix.Ui.UserControls
         {
             try
             {
-                Sk.Interop.Panel.DsQueue.QItemDataTable dt = SkPanel.dsQ.QItem;
-                Sk.Interop.Panel.DsQueue.QItemRow row = dt.NewQItemRow();
+                BrasaNo.DsQueue.QItemDataTable dt = SkPanel.dsQ.QItem;
+                BrasaNo.DsQueue.QItemRow row = dt.NewQItemRow();
                 SkPanel_OnPercentCompleteHandler(0, Convert.ToInt32(row.transId));
                 row.accountNum = m_csAccountNum;
                 row.operationType = (byte)PanelInterface.Enums.ENUM_OPERATIONTYPE.DS_CC_ACCESS_NUMBER;
@@ -1278,8 +1278,8 @@ namespace SyreLix.Ui.UserControls
         {
             try
             {
-                Sk.Interop.Panel.DsQueue.QItemDataTable dt = SkPanel.dsQ.QItem;
-                Sk.Interop.Panel.DsQueue.QItemRow row = dt.NewQItemRow();
+                BrasaNo.DsQueue.QItemDataTable dt = SkPanel.dsQ.QItem;
+                BrasaNo.DsQueue.QItemRow row = dt.NewQItemRow();
                 SkPanel_OnPercentCompleteHandler(0, Convert.ToInt32(row.transId));
                 row.accountNum = m_csAccountNum;
                 row.operationType = (byte)PanelInterface.Enums.ENUM_OPERATIONTYPE.DS_CC_ACCESS_NUMBER_REBRAND;
@@ -1327,8 +1327,8 @@ namespace SyreLix.Ui.UserControls
                 if (form.DialogResult == DialogResult.Cancel)
                     return;
 
-                Sk.Interop.Panel.DsQueue.QItemDataTable dt = SkPanel.dsQ.QItem;
-                Sk.Interop.Panel.DsQueue.QItemRow row = dt.NewQItemRow();
+                BrasaNo.DsQueue.QItemDataTable dt = SkPanel.dsQ.QItem;
+                BrasaNo.DsQueue.QItemRow row = dt.NewQItemRow();
                 SkPanel_OnPercentCompleteHandler(0, Convert.ToInt32(row.transId));
                 row.accountNum = m_csAccountNum;
                 row.operationType = (byte)PanelInterface.Enums.ENUM_OPERATIONTYPE.DN_GET_TIME;
@@ -1386,8 +1386,8 @@ namespace SyreLix.Ui.UserControls
                 e.Cancel = true;
                 return;
             }
-            Sk.Interop.Panel.DsQueue.QItemDataTable dt = SkPanel.dsQ.QItem;
-            Sk.Interop.Panel.DsQueue.QSubItemDataTable dtSub = SkPanel.dsQ.QSubItem;
+            BrasaNo.DsQueue.QItemDataTable dt = SkPanel.dsQ.QItem;
+            BrasaNo.DsQueue.QSubItemDataTable dtSub = SkPanel.dsQ.QSubItem;
             ArrayList subViews = new ArrayList();
             subViews.AddRange(fpsQueue.ActiveSheet.GetChildSheets().ToArray());
             // If a child sheet holds the selection, the parent row becomes active so transId is
@@ -1415,15 +1415,15 @@ namespace SyreLix.Ui.UserControls
                     }
                     // The checks are done by extension suffix in a fixed order. The first match
                     // decides which viewer opens.
-                    if (strFileName.ToUpper(Thread.CurrentThread.CurrentCulture).EndsWith(Sw.Shared.Properties.Resources.Config_Ext.ToUpper(Thread.CurrentThread.CurrentCulture)))
+                    if (strFileName.ToUpper(Thread.CurrentThread.CurrentCulture).EndsWith(SyreLix.Shared.Properties.Resources.Config_Ext.ToUpper(Thread.CurrentThread.CurrentCulture)))
                     {
                         _frmMain.vOpenAccount(strFileName, false);
                     }
-                    else if (strFileName.ToUpper(Thread.CurrentThread.CurrentCulture).EndsWith(Sw.Shared.Properties.Resources.History_Ext.ToUpper(Thread.CurrentThread.CurrentCulture)))
+                    else if (strFileName.ToUpper(Thread.CurrentThread.CurrentCulture).EndsWith(SyreLix.Shared.Properties.Resources.History_Ext.ToUpper(Thread.CurrentThread.CurrentCulture)))
                     {
                         _frmMain.vOpenEventHistory(strFileName);
                     }
-                    else if (strFileName.ToUpper(Thread.CurrentThread.CurrentCulture).EndsWith(Sw.Shared.Properties.Resources.Detector_Ext.ToUpper(Thread.CurrentThread.CurrentCulture)))
+                    else if (strFileName.ToUpper(Thread.CurrentThread.CurrentCulture).EndsWith(SyreLix.Shared.Properties.Resources.Detector_Ext.ToUpper(Thread.CurrentThread.CurrentCulture)))
                     {
                         _frmMain.vOpenDetectorStatus(strFileName);
                     }
@@ -1502,8 +1502,8 @@ namespace SyreLix.Ui.UserControls
                 // before items, and the queue is saved.
                 SkPanel.RemoveQItems();
                 //remove items from queue
-                Sk.Interop.Panel.DsQueue.QItemDataTable dtQItem = SkPanel.dsQ.QItem;
-                Sk.Interop.Panel.DsQueue.QSubItemDataTable dtSub = SkPanel.dsQ.QSubItem;
+                BrasaNo.DsQueue.QItemDataTable dtQItem = SkPanel.dsQ.QItem;
+                BrasaNo.DsQueue.QSubItemDataTable dtSub = SkPanel.dsQ.QSubItem;
                 // Removing from the last index down keeps the lower indices valid while deleting.
                 for (int i = dtSub.Rows.Count; i > 0; i--)
                 {
@@ -1534,8 +1534,8 @@ namespace SyreLix.Ui.UserControls
             {
                 fpsQueue.ActiveSheet.ActiveRowIndex = index;
             }
-            Sk.Interop.Panel.DsQueue.QItemDataTable dtQItem = SkPanel.dsQ.QItem;
-            Sk.Interop.Panel.DsQueue.QSubItemDataTable dtSub = SkPanel.dsQ.QSubItem;
+            BrasaNo.DsQueue.QItemDataTable dtQItem = SkPanel.dsQ.QItem;
+            BrasaNo.DsQueue.QSubItemDataTable dtSub = SkPanel.dsQ.QSubItem;
             ArrayList subViews = new ArrayList();
             subViews.AddRange(fpsQueue.ActiveSheet.GetChildSheets().ToArray());
             foreach (FarPoint.Win.Spread.SheetView subSheet in fpsQueue.ActiveSheet.GetChildSheets())
@@ -1558,7 +1558,7 @@ namespace SyreLix.Ui.UserControls
                 SkPanel.RemoveQItems(strTmpGUID);//because the SubQueue items doesnt submit a delete job to the panel. only the parent QItem does.
                 dtSub.Rows.Remove(rw);
             }
-            Sk.Interop.Panel.DsQueue.QItemRow itemRow = dtQItem.FindBytransId(iTransId);
+            BrasaNo.DsQueue.QItemRow itemRow = dtQItem.FindBytransId(iTransId);
             dtQItem.RemoveQItemRow(itemRow);
         }
 
@@ -1571,8 +1571,8 @@ namespace SyreLix.Ui.UserControls
         {
             try
             {
-                Sk.Interop.Panel.DsQueue.QItemDataTable dtQItem = SkPanel.dsQ.QItem;
-                Sk.Interop.Panel.DsQueue.QSubItemDataTable dtSub = SkPanel.dsQ.QSubItem;
+                BrasaNo.DsQueue.QItemDataTable dtQItem = SkPanel.dsQ.QItem;
+                BrasaNo.DsQueue.QSubItemDataTable dtSub = SkPanel.dsQ.QSubItem;
                 ArrayList subViews = new ArrayList();
                 subViews.AddRange(fpsQueue.ActiveSheet.GetChildSheets().ToArray());
                 foreach (FarPoint.Win.Spread.SheetView subSheet in fpsQueue.ActiveSheet.GetChildSheets())
@@ -1593,7 +1593,7 @@ namespace SyreLix.Ui.UserControls
                     SkPanel.RemoveQItems(strTmpGUID);//because the SubQueue items doesnt submit a delete job to the panel. only the parent QItem does.
                     dtSub.Rows.Remove(rw);
                 }
-                Sk.Interop.Panel.DsQueue.QItemRow itemRow = dtQItem.FindBytransId(iTransId);
+                BrasaNo.DsQueue.QItemRow itemRow = dtQItem.FindBytransId(iTransId);
                 dtQItem.RemoveQItemRow(itemRow);
             }
             catch (Exception ex)
@@ -1627,8 +1627,8 @@ namespace SyreLix.Ui.UserControls
                 {
                     int rw = fpsQueue_Sheet1.ActiveRowIndex;
                     Form form = new Upload();
-                    Sk.Interop.Panel.DsQueue.QItemDataTable dtQItem = SkPanel.dsQ.QItem;
-                    Sk.Interop.Panel.DsQueue.QSubItemDataTable dtSub = SkPanel.dsQ.QSubItem;
+                    BrasaNo.DsQueue.QItemDataTable dtQItem = SkPanel.dsQ.QItem;
+                    BrasaNo.DsQueue.QSubItemDataTable dtSub = SkPanel.dsQ.QSubItem;
                     ArrayList subViews = new ArrayList();
                     subViews.AddRange(fpsQueue.ActiveSheet.GetChildSheets().ToArray());
                     foreach (FarPoint.Win.Spread.SheetView subSheet in fpsQueue.ActiveSheet.GetChildSheets())
@@ -1642,7 +1642,7 @@ namespace SyreLix.Ui.UserControls
                     int colIndx = fpsQueue.ActiveSheet.GetColumnFromTag(null, "transId").Index;
                     int iTransId = Convert.ToInt32(fpsQueue.ActiveSheet.Cells[fpsQueue.ActiveSheet.ActiveRowIndex, colIndx].Value);
 
-                    Sk.Interop.Panel.DsQueue.QItemRow itemRow = dtQItem.FindBytransId(iTransId);
+                    BrasaNo.DsQueue.QItemRow itemRow = dtQItem.FindBytransId(iTransId);
                     m_csAccountNum = itemRow.accountNum;
                     m_csCCode = itemRow.computerCode;
                     // callType and operationType are stored as bytes on the row and cast back to
@@ -1688,8 +1688,8 @@ namespace SyreLix.Ui.UserControls
         {
             try
             {
-                Sk.Interop.Panel.DsQueue.QItemDataTable dtQItem = SkPanel.dsQ.QItem;
-                Sk.Interop.Panel.DsQueue.QSubItemDataTable dtSub = SkPanel.dsQ.QSubItem;
+                BrasaNo.DsQueue.QItemDataTable dtQItem = SkPanel.dsQ.QItem;
+                BrasaNo.DsQueue.QSubItemDataTable dtSub = SkPanel.dsQ.QSubItem;
                 foreach (FarPoint.Win.Spread.SheetView subSheet in fpsQueue.ActiveSheet.GetChildSheets())
                 {
                     if (subSheet.SelectionCount > 0)
@@ -1703,7 +1703,7 @@ namespace SyreLix.Ui.UserControls
                 string sFilter = null;
                 sFilter = "[transId] =" + iTransId.ToString();
                 DataRow[] rows = dtSub.Select(sFilter);
-                Sk.Interop.Panel.DsQueue.QItemRow itemRow = dtQItem.FindBytransId(iTransId);
+                BrasaNo.DsQueue.QItemRow itemRow = dtQItem.FindBytransId(iTransId);
 
                 if (itemRow != null)
                 {
@@ -1759,7 +1759,7 @@ namespace SyreLix.Ui.UserControls
         {
             try
             {
-                Sk.Interop.Panel.DsQueue.QItemDataTable dtQItem = SkPanel.dsQ.QItem;
+                BrasaNo.DsQueue.QItemDataTable dtQItem = SkPanel.dsQ.QItem;
                 deleteToolStripMenuItem.Enabled = true;
                 deleteAllToolStripMenuItem.Enabled = true;
                 editToolStripMenuItem.Enabled = true;
@@ -2081,7 +2081,7 @@ namespace SyreLix.Ui.UserControls
             // bindDsQueue
             // 
             this.bindDsQueue.DataMember = "QItem";
-            this.bindDsQueue.DataSource = typeof(Sk.Interop.Panel.DsQueue);
+            this.bindDsQueue.DataSource = typeof(BrasaNo.DsQueue);
             this.bindDsQueue.Sort = "";
             // 
             // statusStrip1

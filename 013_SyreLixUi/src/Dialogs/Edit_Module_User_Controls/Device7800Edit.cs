@@ -5,18 +5,17 @@ using System.Drawing;
 using System.Windows.Forms;
 using SyreLix.Ui.Forms;
 using SyreLix.Ui.Classes;
-using SyreLix.Shared.Utility;
-using PanelManager = SyreLix.Ui.Classes.PanelManager;
+using PanelManager = SyreLix.Ui.PanelManager;
 
 using SyreLix.Lang;
 using SyreLix.Utility;
 using SyreLix.Shared.Properties;
 using SyreLix.Ui.UserControls;
 
-using SkInteropPanel;
+using BrasaNo;
 using PanelInterface;
-using PanelInterface.Enums;
-using Pelbeza.Interop.Panel;
+using static PanelInterface.Enums;
+using BrasaNo;
 
 namespace SyreLix.Ui.Dialogs.Edit_Module_User_Controls
 {

@@ -1,5 +1,5 @@
 using PanelInterface;
-using SkInteropPanel;
+using BrasaNo;
 using MideMex;
 using MideMex.Interfaces.CallParameters;
 using SyreLix.Ui.Classes;

@@ -1,5 +1,5 @@
 using PanelInterface;
-using SkInteropPanel;
+using BrasaNo;
 using MideMex;
 using SyreLix.Ui.Classes;
 using System;

@@ -1,6 +1,6 @@
 using SyreLix.Ui.Classes;
 using PanelInterface;
-using SkInteropPanel;
+using BrasaNo;
 using MideMex;
 using MideMex.Interfaces.CallParameters;
 using System;

@@ -3,7 +3,7 @@ using SyreLix.Ui.Classes;
 using SyreLix.Ui.UserControls;
 
 using SyreLix.Shared.Properties;
-using SkInteropPanel;
+using BrasaNo;
 
 using PanelInterface;
 
@@ -11,12 +11,11 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using PanelManager = SyreLix.Ui.Classes.PanelManager;
+using PanelManager = SyreLix.Ui.PanelManager;
 using Panel = PanelInterface.Panel;
 using MideMex;
-using PanelInterface.Enums;
-using PanelInterface.UpdatePanelLocally;
-using Pelbeza.Interop.Panel;
+using static PanelInterface.Enums;
+using BrasaNo;
 using System.IO;
 using SyreLix.Utility;
 

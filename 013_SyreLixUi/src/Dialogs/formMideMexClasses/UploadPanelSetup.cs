@@ -10,7 +10,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using PanelManager = SyreLix.Ui.Classes.PanelManager;
+using PanelManager = SyreLix.Ui.PanelManager;
 using Panel = PanelInterface.Panel;
 using MideMex;
 using System.IO;

@@ -1,6 +1,5 @@
 #region USING DIRECTIVES
 
-using Honeywell.Licensing.Common.Framework.Apis;
 using Honeywell.Licensing.Common.Framework.Models;
 using Honeywell.RemoteProgramming.Common.RemoteProgrammingCloudServiceProvider;
 using Honeywell.RemoteProgramming.Common.RemoteProgrammingCloudServiceProvider.Models;

@@ -10,13 +10,9 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using Honeywell.RemoteProgramming.Common.RemoteProgrammingCloudServiceProvider;
 using Honeywell.RemoteProgramming.Common.RemoteProgrammingCloudServiceProvider.Models;
-using Honeywell.RemoteProgramming.Common.RemoteProgrammingCloudServiceProvider.RemoteFileInfo;
 using SyreLix.Lang;
 using SyreLix.Ui.Auth_Management;
 using SyreLix.Ui.Classes;
-using SyreLix.Ui.ProjectSyncOnCLSS.Constants;
-using SyreLix.Ui.ProjectSyncOnCLSS.ProjectDataHandler;
-using SyreLix.Ui.ProjectSyncOnCLSS.Webservice.Common;
 using SyreLix.Utility;
 
 namespace SyreLix.Ui.ProjectSyncOnCLSS.Screens

@@ -1,0 +1,97 @@
+namespace SyreLix.Ui.Forms
+{
+    partial class frmAddSite
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.lblNoOfSites = new System.Windows.Forms.Label();
+            this.nudNoOfSites = new System.Windows.Forms.NumericUpDown();
+            this.btnOK = new System.Windows.Forms.Button();
+            this.btnCancel = new System.Windows.Forms.Button();
+            ((System.ComponentModel.ISupportInitialize)(this.nudNoOfSites)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // lblNoOfSites
+            // 
+            this.lblNoOfSites.AutoSize = true;
+            this.lblNoOfSites.Location = new System.Drawing.Point(12, 18);
+            this.lblNoOfSites.Name = "lblNoOfSites";
+            this.lblNoOfSites.Size = new System.Drawing.Size(88, 13);
+            this.lblNoOfSites.TabIndex = 0;
+            this.lblNoOfSites.Text = "Number of sites :";
+            // 
+            // nudNoOfSites
+            // 
+            this.nudNoOfSites.Location = new System.Drawing.Point(160, 16);
+            this.nudNoOfSites.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
+            this.nudNoOfSites.Maximum = new decimal(new int[] { 32, 0, 0, 0 });
+            this.nudNoOfSites.Name = "nudNoOfSites";
+            this.nudNoOfSites.Size = new System.Drawing.Size(60, 20);
+            this.nudNoOfSites.TabIndex = 1;
+            this.nudNoOfSites.Value = new decimal(new int[] { 1, 0, 0, 0 });
+            // 
+            // btnOK
+            // 
+            this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.btnOK.Location = new System.Drawing.Point(64, 52);
+            this.btnOK.Name = "btnOK";
+            this.btnOK.Size = new System.Drawing.Size(75, 23);
+            this.btnOK.TabIndex = 2;
+            this.btnOK.Text = "OK";
+            this.btnOK.UseVisualStyleBackColor = true;
+            // 
+            // btnCancel
+            // 
+            this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btnCancel.Location = new System.Drawing.Point(145, 52);
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Size = new System.Drawing.Size(75, 23);
+            this.btnCancel.TabIndex = 3;
+            this.btnCancel.Text = "Cancel";
+            this.btnCancel.UseVisualStyleBackColor = true;
+            // 
+            // frmAddSite
+            // 
+            this.AcceptButton = this.btnOK;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.CancelButton = this.btnCancel;
+            this.ClientSize = new System.Drawing.Size(234, 87);
+            this.Controls.Add(this.lblNoOfSites);
+            this.Controls.Add(this.nudNoOfSites);
+            this.Controls.Add(this.btnOK);
+            this.Controls.Add(this.btnCancel);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "frmAddSite";
+            this.ShowIcon = false;
+            this.ShowInTaskbar = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "Add Site";
+            ((System.ComponentModel.ISupportInitialize)(this.nudNoOfSites)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion
+
+        private System.Windows.Forms.Label lblNoOfSites;
+        private System.Windows.Forms.NumericUpDown nudNoOfSites;
+        private System.Windows.Forms.Button btnOK;
+        private System.Windows.Forms.Button btnCancel;
+    }
+}
