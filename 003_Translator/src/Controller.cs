@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
 using SyreLix.Ui.v2.Forms;
-using SyreLix.Ui.v3.Forms;
-using SyreLix.Ui.v4.Forms;
 using SyreLix.Ui.v5.Forms;
 using System.Windows.Forms;
 
@@ -120,7 +118,9 @@ namespace Translator
             {
 
                 //create a new version4 mainform
-                this.currentMainForm = new SyreLix.Ui.v4.Forms.frmMain();
+                // Versions 3 and 4 open in the v5 editor: the v3 to v5 editors share one panel data
+                // library and member names, and the v5 one is the copy the project holds.
+                this.currentMainForm = new SyreLix.Ui.v5.Forms.frmMain();
                 //if a file was passed to this method
                 if (fileName != null)
                 {
@@ -128,16 +128,16 @@ namespace Translator
                     if (!forceUploadAfterLoad)
                     {
                         //set the filename propery to cause the main form to run it's loader                    
-                        ((SyreLix.Ui.v4.Forms.frmMain)currentMainForm).strSelFileName_f = fileName;
+                        ((SyreLix.Ui.v5.Forms.frmMain)currentMainForm).strSelFileName_f = fileName;
                     }
                     else
                     {
-                        ((SyreLix.Ui.v4.Forms.frmMain)currentMainForm).forceUploadOnLoad = forceUploadAfterLoad;
+                        ((SyreLix.Ui.v5.Forms.frmMain)currentMainForm).forceUploadOnLoad = forceUploadAfterLoad;
                     }
                 }
                 else
                 {
-                    ((SyreLix.Ui.v4.Forms.frmMain)currentMainForm).forceUploadOnLoad = forceUploadAfterLoad;
+                    ((SyreLix.Ui.v5.Forms.frmMain)currentMainForm).forceUploadOnLoad = forceUploadAfterLoad;
                 }
 
                 // The firstRun test in this branch can never be true, since the v5 branch above
@@ -147,7 +147,7 @@ namespace Translator
             else if(SyreLix.Shared.TranslationPublisher.CurrentVersion == 3)
             {
                 //create a new version3 mainform
-                this.currentMainForm = new SyreLix.Ui.v3.Forms.frmMain();
+                this.currentMainForm = new SyreLix.Ui.v5.Forms.frmMain();
                 //if a file was passed to this method
                 if (fileName != null)
                 {
@@ -156,11 +156,11 @@ namespace Translator
                     if (!forceUploadAfterLoad)
                     {
                         //set the filename propery to cause the main form to run it's loader                    
-                        ((SyreLix.Ui.v3.Forms.frmMain)currentMainForm).strSelFileName_f = fileName;
+                        ((SyreLix.Ui.v5.Forms.frmMain)currentMainForm).strSelFileName_f = fileName;
                     }
                     else
                     {
-                        ((SyreLix.Ui.v3.Forms.frmMain)currentMainForm).forceUploadOnLoad = forceUploadAfterLoad;
+                        ((SyreLix.Ui.v5.Forms.frmMain)currentMainForm).forceUploadOnLoad = forceUploadAfterLoad;
                     }
                 }                
             }
@@ -221,19 +221,19 @@ namespace Translator
                     // type leaves the location as it was.
                     lastSavedTranslationFileLocation = s.strPathName + "\\" + s.strFileName;
                 }
-                else if(publisher is SyreLix.Ui.v3.UserControls.uc6820)
+                else if(publisher is SyreLix.Ui.v5.UserControls.uc6820)
                 {
 
                     //this will set the path and filename for use in the file that is to be loaded
-                    SyreLix.Ui.v3.UserControls.uc6820 s = (SyreLix.Ui.v3.UserControls.uc6820)publisher;
+                    SyreLix.Ui.v5.UserControls.uc6820 s = (SyreLix.Ui.v5.UserControls.uc6820)publisher;
                     // The path is joined with a backslash, so strPathName_f is expected without a
                     // trailing separator.
                     lastSavedTranslationFileLocation = s.strPathName_f + "\\" + s.strFName_f;
                 }
-                else if (publisher is SyreLix.Ui.v4.UserControls.uc6820)
+                else if (publisher is SyreLix.Ui.v5.UserControls.uc6820)
                 {
                     //this will set the path and filename for use in the file that is to be loaded
-                    SyreLix.Ui.v4.UserControls.uc6820 s = (SyreLix.Ui.v4.UserControls.uc6820)publisher;
+                    SyreLix.Ui.v5.UserControls.uc6820 s = (SyreLix.Ui.v5.UserControls.uc6820)publisher;
                     // Same path building as v3; these controls share the field names.
                     lastSavedTranslationFileLocation = s.strPathName_f + "\\" + s.strFName_f;
                 }
@@ -259,11 +259,11 @@ namespace Translator
             {
                     //cast and call the form filesave handler (save before translation)
                     if (currentVersion == 3)
-                        ((SyreLix.Ui.v3.Forms.frmMain)publisher).mnuiFileSave_Click(null, null);
+                        ((SyreLix.Ui.v5.Forms.frmMain)publisher).mnuiFileSave_Click(null, null);
                     else if (currentVersion == 2)
                         ((SyreLix.Ui.v2.Forms.frmMain)publisher).mnuiFileSave_Click(null, null);
                     else if(currentVersion == 4)
-                        ((SyreLix.Ui.v4.Forms.frmMain)publisher).mnuiFileSave_Click(null, null);
+                        ((SyreLix.Ui.v5.Forms.frmMain)publisher).mnuiFileSave_Click(null, null);
                     else if (currentVersion == 5)
                         ((SyreLix.Ui.v5.Forms.frmMain)publisher).mnuiFileSave_Click(null, null);
             }
@@ -299,15 +299,17 @@ namespace Translator
 
             // The dataset's concrete type must match the claimed version, or the casts inside the
             // translators would throw.
+            // The versions share one dataset type, so the dataset's own version is checked as well.
+            int fileVersion = AccountFile is BrasaNo.DsConfig ? ((BrasaNo.DsConfig)AccountFile).GetVersion() : -1;
             switch(currentVersion){
                 // Version 2 files are checked against the v2 dataset type.
-                case 2: if (AccountFile is BrasaNo.DsConfig) retVal = true; break;
+                case 2: if (AccountFile is BrasaNo.DsConfig && fileVersion <= 2) retVal = true; break;
                 // Version 3 files are checked against the v3 dataset type.
-                case 3: if (AccountFile is SkInteropPanelv3.DsConfig) retVal = true; break;
+                case 3: if (AccountFile is SkInteropPanelv3.DsConfig && fileVersion == 3) retVal = true; break;
                 // Version 4 files are checked against the v4 dataset type.
-                case 4: if (AccountFile is SkInteropPanelv4.DsConfig) retVal = true; break;
+                case 4: if (AccountFile is SkInteropPanelv4.DsConfig && fileVersion == 4) retVal = true; break;
                 // Version 5 files are checked against the v5 dataset type.
-                case 5: if (AccountFile is NorsaRex.DsConfig) retVal = true; break;
+                case 5: if (AccountFile is NorsaRex.DsConfig && fileVersion == 5) retVal = true; break;
 
             }
             

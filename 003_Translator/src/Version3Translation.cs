@@ -1,9 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using SkInteropPanelv3;
+using BrasaNo;
 using System.Windows.Forms;
-using SyreLix.UiComponents.Ui;
 
 namespace Translator
 {
@@ -56,7 +55,7 @@ namespace Translator
             for (int iEvent = currentConfig.Tables["MappingTemplate"].Rows.Count - 1; iEvent >= 0; iEvent--)
             {
                 byte Category = byte.Parse(currentConfig.Tables["MappingTemplate"].Rows[iEvent]["category"].ToString());
-                if (!Enum.IsDefined(typeof(BrasaNo.DsConfig.eEventCategories), Category))
+                if (!IsVersion2Category(Category))
                     currentConfig.Tables["MappingTemplate"].Rows.RemoveAt(iEvent);
             }
             // Same backwards removal for map effects, and it must use the same category rule so
@@ -64,7 +63,7 @@ namespace Translator
             for (int iEvent = currentConfig.Tables["OpgMapEffect"].Rows.Count - 1; iEvent >= 0; iEvent--)
             {
                 byte Category = byte.Parse(currentConfig.Tables["OpgMapEffect"].Rows[iEvent]["category"].ToString());
-                if (!Enum.IsDefined(typeof(BrasaNo.DsConfig.eEventCategories), Category))
+                if (!IsVersion2Category(Category))
                     currentConfig.Tables["OpgMapEffect"].Rows.RemoveAt(iEvent);
             }
             // Clear the retPanel tables because they're just a copy of the Version 2 tables
@@ -80,6 +79,17 @@ namespace Translator
                 retPanel.Tables.Add(table.Copy());
             }
             return retPanel;
+        }
+        /// <summary>
+        /// The event categories of version 2: the zone, system and site function-key ranges. The one
+        /// eEventCategories enum also names the later versions' categories, so Enum.IsDefined no
+        /// longer tells them apart.
+        /// </summary>
+        private static bool IsVersion2Category(byte category)
+        {
+            return (category >= (byte)BrasaNo.DsConfig.eEventCategories.ZoneManualPullCategory && category <= (byte)BrasaNo.DsConfig.eEventCategories.ZoneTroubleCategory)
+                || (category >= (byte)BrasaNo.DsConfig.eEventCategories.SysGenAlarmCategory && category <= (byte)BrasaNo.DsConfig.eEventCategories.SysPowerUpCategory)
+                || (category >= (byte)BrasaNo.DsConfig.eEventCategories.siteF1KeyCategory && category <= (byte)BrasaNo.DsConfig.eEventCategories.Last);
         }
         // Downgrade all ECS-LCDs and VIP-Amps.
         private static void DowngradeDevices(ref SkInteropPanelv3.DsConfig currentConfig, ref BrasaNo.DsConfig retPanel)
@@ -164,7 +174,10 @@ namespace Translator
         private static void DowngradeVoice(ref SkInteropPanelv3.DsConfig currentConfig, ref BrasaNo.DsConfig retPanel)
         {
             // Start from an empty SystemVoice table with the version 2 schema, cloned with no
-            // rows, and fill it from VoiceCommandStructure.
+            // rows, and fill it from VoiceCommandStructure. The one dataset type gives every version
+            // an empty SystemVoice table, which this one replaces.
+            if (currentConfig.Tables.Contains("SystemVoice"))
+                currentConfig.Tables.Remove("SystemVoice");
             currentConfig.Tables.Add(retPanel.Tables["SystemVoice"].Clone());
             //iterate network members
             foreach (DataRow row in currentConfig.Tables["NetworkMember"].Rows)
@@ -500,6 +513,11 @@ namespace Translator
             }
             // These tables are copied from retPanel only after AddSiteECS has filled them per
             // site. This must happen before UpgradeSystemVoice, which reads VoiceCommandStructure.
+            // The one dataset type may give a version 2 file empty ECS tables of its own; the
+            // template's take their place.
+            foreach (string ecsTable in new[] { "SiteOptionsFlash", "ComEvents", "ECSNames", "StatusNames", "BackgroundMusic", "VoiceCommandStructure", "VoicePriority" })
+                if (currentConfig.Tables.Contains(ecsTable))
+                    currentConfig.Tables.Remove(ecsTable);
             currentConfig.Tables.Add(retPanel.Tables["SiteOptionsFlash"].Copy());
             currentConfig.Tables.Add(retPanel.Tables["ComEvents"].Copy());
             currentConfig.Tables.Add(retPanel.Tables["ECSNames"].Copy());

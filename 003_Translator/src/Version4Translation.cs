@@ -333,7 +333,8 @@ namespace Translator
             {
                 // Groups above the v3 highest move up by one, for example 1003 becomes 1004, with
                 // rows sharing a number moved together.
-                if (Convert.ToUInt16(row["group"]) > Convert.ToUInt16(SkInteropPanelv3.DsConfig.eMinMaxMiscConstants.HighestOutputGroup))
+                // Version 3 keeps the version 2 output groups, whose highest is MaxOpgsInSystem (1002).
+                if (Convert.ToUInt16(row["group"]) > Convert.ToUInt16(SkInteropPanelv3.DsConfig.eMinMaxMiscConstants.MaxOpgsInSystem))
                 {
                     //check if this output has already bee modified so we don't modify it twice
                     if (!previouslyModified.Contains(Convert.ToUInt16(row["group"])))

@@ -1283,7 +1283,14 @@ namespace BrasaNo
             evtcatZAux1 = ZoneAux1Category,
             evtcatZAux2 = ZoneAux2Category,
             evtcatZPreAlarm = Zone_PrealarmCategory,
-            evtcatZTrouble = ZoneTroubleCategory
+            evtcatZTrouble = ZoneTroubleCategory,
+            // The version 3 status categories the translator (003) gives a MappingTemplate row. No
+            // byte value is free: they share values that only the v4 report's and the v2 screens'
+            // names use, outside the v2 ranges (so the v3->v2 downgrade drops them) and outside
+            // the v3+ mapping screens' columns.
+            ecsSystemStatus = responseVerifiedRecord,
+            ecsDatabaseStatus = runCustomScript,
+            lanStatus = ARM_DISARM
         };
 
         //Hochiki sensitivity limit
@@ -1401,8 +1408,22 @@ namespace BrasaNo
             ReportingDefaults_Latching = LatchingDefault,
             ReportingDefaults_SilenceInhibitTimer = SilenceInhibitDefault,
             ReportingDefaults_Silencing = SilenceableDefault,
-            ReportingDefaults_StartupDelayTimer = StartupDelayDefault
+            ReportingDefaults_StartupDelayTimer = StartupDelayDefault,
+            // The translator's (003) name.
+            fLatching = LatchingDefault
         };
+
+        /// <summary>
+        /// The v2 SystemVoice.whichMessage codes that the translator's (003) version 3 upgrade and
+        /// downgrade map.
+        /// </summary>
+        public enum eVoiceMessageAssignment : byte
+        {
+            toneOnly = 0,
+            longMessage = 9,
+            totalSitDownload1 = 14,
+            paClearLong2 = 15
+        }
 
         //Max, min and other integsers
         public enum eMinMaxMiscConstants : ushort
@@ -1645,7 +1666,9 @@ namespace BrasaNo
             minPageNumber = 1,
             maxPageNumber = 99,
             smMAXDIALERCHANNELS = MaxReportCfgEntriesPerPanel,
-            smMAXNETWORKS = MaxNetworkNodes
+            smMAXNETWORKS = MaxNetworkNodes,
+            // The translator's (003) name: the highest output group of v4 and v5 (v3's is MaxOpgsInSystem).
+            HighestOutputGroup = 1003
         };
 
         //The month weeks

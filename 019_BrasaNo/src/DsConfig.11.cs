@@ -420,7 +420,21 @@ namespace BrasaNo {
             SIMC78XB_HORN_EXPANDER = 155,
             TEMP3 = 156,
             VIEWSCREENC = 157,
-            eSD500Led = 158
+            eSD500Led = 158,
+            // The translator's (003) names. systemData is the 2.0 system data flash record
+            // (eFlashDataTypes.SYSTEMDATA); ecsLcd, ecsAmp and vipAmp are eDevType.aKeypadECS,
+            // aVoice50 and aVoiceAmp. The others are codes no other member or eDevType uses.
+            systemData = ProgCommDevice,
+            ecsLcd = 77,
+            ecsAmp = 74,
+            vipAmp = Voice7800Device,
+            ecsTrackball = 81,
+            ecs_50lcd = 82,
+            ecs_trackball = 83,
+            vipDraws7803 = 84,
+            vipDraws7804 = 85,
+            systemVoiceInfo = 159,
+            voice780xToneControl = 160
         }
 
         public enum eSensitivity : byte {
@@ -657,7 +671,10 @@ namespace BrasaNo {
             SystemTestsMenu = UserOptSysTestsMenu,
             UploadDownload = UserOptUpDownloadMenu,
             WalkTestNoReport = UserOptSysTestsMenuWalktestNoRep,
-            WalkTestReport = UserOptSysTestsMenuWalktestWRep
+            WalkTestReport = UserOptSysTestsMenuWalktestWRep,
+            // The translator's (003) v3 options, which its downgrade clears.
+            mandateAlertScreenPosition = 32,
+            sendAlertsToOtherScreens = 33
         }
 
         public enum eWhichMessage : byte {

@@ -76,12 +76,10 @@ namespace SyreLix.Ui.v5
                     {
                         try
                         {
-                            Forms.frmMain mainForm = new Forms.frmMain();
-                            // Only the first command-line argument is passed on; any further ones
-                            // are ignored.
-                            if (args.Length > 0)
-                                mainForm.strSelFileName_f = args[0];
-                            Application.Run(mainForm);
+                            // The translator's Controller (Translator.dll) creates frmMain, or the
+                            // main form of the version a translation asks for. Only the first
+                            // command-line argument is passed on; any further ones are ignored.
+                            SyreLix.Shared.TranslatorSingleton.Instance.Run(args.Length > 0 ? args[0] : null);
                         }
                         catch (Exception ex)
                         {

@@ -62,10 +62,17 @@ namespace Translator.Tests
                         DsConfig account = new DsConfig();
                         account.ReadXml(file);
                         account.Tables["NetworkComputer"].Rows[0]["flashVersion"] = accountVersion;
-                        TranslationPublisher.NotifyListeners(main, 4, 5, account, false);
+                        // Posted, not called here: a timer whose tick is running when the
+                        // form's message loop ends does not tick again.
+                        main.BeginInvoke((Action)(() =>
+                        {
+                            TranslationPublisher.NotifyListeners(main, 4, 5, account, false);
+                            // A form the translation did not close is closed here.
+                            if (!main.IsDisposed && main.Visible)
+                                main.Close();
+                        }));
                     }
-                    // A form the translation did not close is closed here.
-                    if (!main.IsDisposed && main.Visible)
+                    else
                         main.Close();
                 };
                 answer.Start();
@@ -82,8 +89,9 @@ namespace Translator.Tests
                 answer.Stop();
             });
             ui.SetApartmentState(ApartmentState.STA);
+            ui.IsBackground = true;
             ui.Start();
-            Assert.True(ui.Join(TimeSpan.FromMinutes(3)), "the main forms did not close");
+            Assert.True(ui.Join(TimeSpan.FromSeconds(90)), "the main forms did not close");
             Assert.Null(error);
             return shown.Select(f => f.strSelFileName_f).ToList();
         }

@@ -1086,6 +1086,11 @@ namespace MultiselectTreeView
                         break;
                 }
             }
+            catch (Exception ex) when (ex is EntryPointNotFoundException || ex is DllNotFoundException)
+            {
+                // Without user32 (Mono on Linux) the native tree paints itself.
+                base.WndProc(ref message);
+            }
             catch (Exception)
             {
             }
