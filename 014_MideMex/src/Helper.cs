@@ -251,7 +251,7 @@ namespace MideMex
 
         }
 
-        public enum LoggerLevels { USB, Application, ConnectionIssues, DeviceErrors, Verbose, FromUSBLibrary, Blocks };
+        public enum LoggerLevels { USB, Application, ConnectionIssues, DeviceErrors, Verbose, FromUSBLibrary, Blocks, Customer_Trace, Modem_Error, Modem_Trace, SW_Error, SW_Trace, Info, Result };
 
         /// <summary>
         /// Parameters a Fetch request names; PANEL_INFORMATION asks for the network definition.

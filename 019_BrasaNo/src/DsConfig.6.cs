@@ -685,7 +685,7 @@ namespace BrasaNo
                     newNetworkComputer["account"] = "123456";
                     newNetworkComputer["code"] = 0;
                     newNetworkComputer["modelNumber"] = clsBrand.PanelModelSignatureString;
-                    newNetworkComputer["flashVersion"] = "2";
+                    newNetworkComputer["flashVersion"] = DefaultVersion();
                     newNetworkComputer["firmwareDate"] = "SKSS-2 default";
                     newNetworkComputer["firmwareVersion"] = "SKSS-2 default"; 
                     tblNetworkComputer.Rows.Add(newNetworkComputer);

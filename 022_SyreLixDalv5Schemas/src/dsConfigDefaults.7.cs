@@ -380,6 +380,15 @@ namespace SyreLix.Dal.v5.Schemas {
             return Get_External_Module_Type_Name(objVal, 0, 0);
         }
 
+        /// <summary>
+        /// The main program's form: the description in the row of the value at index; the module
+        /// table is chosen by brand and SED set, not by the panel type.
+        /// </summary>
+        public string Get_External_Module_Type_Description(object objVal, int index, string panelType)
+        {
+            return Get_External_Module_Type_Description(objVal, 0, index);
+        }
+
         public string Get_Point_Type_String(object objVal)
         {
             string strReturn = null;

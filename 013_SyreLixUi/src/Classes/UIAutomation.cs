@@ -161,10 +161,10 @@ namespace SyreLix.Ui.Classes
                             o = MainOperationTypes.DownloadTime; //1;
                             break;
                         case "UC":
-                            o = MainOperationTypes.UploadConfigurations; //2;
+                            o = MainOperationTypes.UploadConfiguration; //2;
                             break;
                         case "DC":
-                            o = MainOperationTypes.DownloadConfigurations; //3;
+                            o = MainOperationTypes.DownloadConfiguration; //3;
                             break;
                         case "UE":
                             o = MainOperationTypes.UploadEventHistory;//4;
@@ -173,10 +173,10 @@ namespace SyreLix.Ui.Classes
                             o = MainOperationTypes.UploadDetectorStatus;//5;
                             break;
                         case "UV":
-                            o = MainOperationTypes.UploadVoiceByPanelIDandMsgID;//6;
+                            o = MainOperationTypes.UploadVoiceMessage;//6;
                             break;
                         case "DV":
-                            o = MainOperationTypes.DownloadVoiceByPanelIDandMsgID;//7;
+                            o = MainOperationTypes.DownloadVoiceMessage;//7;
                             break;                       
                     }
                     // If a number does not parse, TryParse sets the value to 0, not to the
@@ -281,7 +281,7 @@ namespace SyreLix.Ui.Classes
                                 case MainOperationTypes.DownloadTime:
                                     AutomationLogMessageToFile("Download Time   : " + NewMideMexController.mForm.StatusMessage, AutoTestLogName, true);
                                     break;
-                                case MainOperationTypes.UploadConfigurations:
+                                case MainOperationTypes.UploadConfiguration:
                                     AutomationLogMessageToFile("Upload Config   : " + NewMideMexController.mForm.StatusMessage + "  File Name =" + NewMideMexController.mForm.AutomationFileName, AutoTestLogName, true);
                                     // A config file from an upload is kept only when it exists on
                                     // disk. A later DownloadConfigurations step with an empty
@@ -291,7 +291,7 @@ namespace SyreLix.Ui.Classes
                                         DownloadConfigFileName = NewMideMexController.mForm.AutomationFileName;
                                     }
                                     break;
-                                case MainOperationTypes.DownloadConfigurations:
+                                case MainOperationTypes.DownloadConfiguration:
                                     AutomationLogMessageToFile("Download Config : " + NewMideMexController.mForm.StatusMessage + "  File Name =" + NewMideMexController.mForm.AutomationFileName, AutoTestLogName, true);                                    
                                     // This branch stores the name without an existence check.
                                     // Whatever the download reported becomes the fallback for
@@ -304,7 +304,7 @@ namespace SyreLix.Ui.Classes
                                 case MainOperationTypes.UploadDetectorStatus:
                                     AutomationLogMessageToFile("Upload Detector : " + NewMideMexController.mForm.StatusMessage + "  File Name =" + NewMideMexController.mForm.AutomationFileName, AutoTestLogName, true);
                                     break;
-                                case MainOperationTypes.UploadVoiceByPanelIDandMsgID:
+                                case MainOperationTypes.UploadVoiceMessage:
                                     {
                                         AutomationLogMessageToFile("Upload Voice Message : " + NewMideMexController.mForm.StatusMessage + " Panel ID=" + NewMideMexController.mForm.PanelID.ToString() + " Message ID =" + NewMideMexController.mForm.MessageID.ToString() + " File Name =" + NewMideMexController.mForm.AutomationFileName, AutoTestLogName, true);
                                         if (!string.IsNullOrEmpty(NewMideMexController.mForm.AutomationFileName) && File.Exists(NewMideMexController.mForm.AutomationFileName))
@@ -313,7 +313,7 @@ namespace SyreLix.Ui.Classes
                                         }
                                         break;
                                     }
-                                case MainOperationTypes.DownloadVoiceByPanelIDandMsgID:
+                                case MainOperationTypes.DownloadVoiceMessage:
                                     AutomationLogMessageToFile("Download Voice Message : " + NewMideMexController.mForm.StatusMessage + " Panel ID=" + NewMideMexController.mForm.PanelID.ToString() + " Message ID =" + NewMideMexController.mForm.MessageID.ToString() + " File Name =" + NewMideMexController.mForm.AutomationFileName, AutoTestLogName, true);
                                     DownloadVoiceFileName = NewMideMexController.mForm.AutomationFileName;
                                     break;
@@ -356,11 +356,11 @@ namespace SyreLix.Ui.Classes
                                     AutomationLogMessageToFile("Download Time Started" , AutoTestLogName, true);
                                     MainUI.SetTime();
                                     break;
-                                case MainOperationTypes.UploadConfigurations:
+                                case MainOperationTypes.UploadConfiguration:
                                     AutomationLogMessageToFile("Upload Config Started" , AutoTestLogName, true);
                                     MainUI.GetConfigurations();
                                     break;
-                                case MainOperationTypes.DownloadConfigurations:
+                                case MainOperationTypes.DownloadConfiguration:
                                     // A FileName on the step takes priority. Otherwise the file
                                     // captured by the last UploadConfigurations or
                                     // DownloadConfigurations step is used.
@@ -407,11 +407,11 @@ namespace SyreLix.Ui.Classes
                                     AutomationLogMessageToFile("Upload Detector  Started" , AutoTestLogName, true);
                                     MainUI.GetDetectorStatus();
                                     break;
-                                case MainOperationTypes.UploadVoiceByPanelIDandMsgID:
+                                case MainOperationTypes.UploadVoiceMessage:
                                     AutomationLogMessageToFile("Upload Voice Message  Started PanelID=" + Operation.PanelID.ToString() + " Message=" + Operation.MessageId.ToString(), AutoTestLogName, true);
                                     MainUI.GetVoiceMessage();
                                     break;
-                                case MainOperationTypes.DownloadVoiceByPanelIDandMsgID:
+                                case MainOperationTypes.DownloadVoiceMessage:
                                     // This uses the same fallback rule as the config download, but
                                     // with the voice file captured by an earlier voice upload or
                                     // download.

@@ -200,33 +200,33 @@ namespace SyreLix.Ui.Dialogs
                     return;
                 }
                 SessionManager.Operation op = currentQueueItem_p.Operation;
-                if (op == SessionManager.Operation.UploadConfig)
+                if (op == SessionManager.Operation.UploadNetwork)
                 {
                     newFileList_p.Add(new Panel());
                     workingFileNumber_p = newFileList_p.Count - 1;
                     new UploadNetworkSetup(newFileList_p, e, currentQueueItem_p, operationsQueue_p, vAddRow, ref panelCount_p, workingFileNumber_p);
                 }
-                else if (op == SessionManager.Operation.UploadProgram)
+                else if (op == SessionManager.Operation.UploadPanel)
                 {
                     new UploadPanelSetup(newFileList_p, currentQueueItem_p, workingFileNumber_p, vUpdateStatus, ref panelCount_p, mainForm_p, vOpenAccountFile, e);
                 }
-                else if (op == SessionManager.Operation.UploadEventHist)
+                else if (op == SessionManager.Operation.UploadEventHistoryNetwork)
                 {
                     newFileList_p.Add(new Panel());
                     workingFileNumber_p = newFileList_p.Count - 1;
                     new UploadEventHistorySetup(newFileList_p, e, currentQueueItem_p, operationsQueue_p, vAddRow, ref panelCount_p, workingFileNumber_p, ref dsHistory_p);
                 }
-                else if (op == SessionManager.Operation.UploadPanelEventHistory)
+                else if (op == SessionManager.Operation.UploadEventHistoryPanel)
                 {
                     new UploadPanelHistorySetup(newFileList_p, currentQueueItem_p, workingFileNumber_p, vUpdateStatus, ref panelCount_p, mainForm_p, vOpenHistoryFile, e, ref dsHistory_p);
                 }
-                else if (op == SessionManager.Operation.UploadDetectorStatus)
+                else if (op == SessionManager.Operation.UploadDetectorStatusNetwork)
                 {
                     newFileList_p.Add(new Panel());
                     workingFileNumber_p = newFileList_p.Count - 1;
                     new UploadDetectorStatusNetworkSetup(newFileList_p, e, currentQueueItem_p, operationsQueue_p, vAddRow, ref panelCount_p, workingFileNumber_p, ref dsDetector_p);
                 }
-                else if (op == SessionManager.Operation.UploadPanelDetectorStatus)
+                else if (op == SessionManager.Operation.UploadDetectorStatusPanel)
                 {
                     new UploadDetectorStatusPanelSetup(newFileList_p, currentQueueItem_p, workingFileNumber_p, vUpdateStatus, ref panelCount_p, mainForm_p, vOpenDetectorFile, e, ref dsDetector_p);
                 }

@@ -722,7 +722,7 @@ namespace SyreLix.Ui.Forms {
                 if (objucQueue_fs.SkPanel.mideMex.iskco.HardwareType == (UInt32)clsSharedProp.HardwareTypeVal.RJ45)
                 {
                     UploadPanelParameters uploadPanelParameters = new UploadPanelParameters((int)clsSharedProp.eUploadDownloadType.DETECTOR);
-                    NewMideMexController.SubmitOperation((int)SessionManager.Operation.UploadDetectorStatus, (int)SessionManager.MainOperationTypes.Upload, uploadPanelParameters);
+                    NewMideMexController.SubmitOperation((int)SessionManager.Operation.UploadDetectorStatusNetwork, (int)SessionManager.MainOperationTypes.UploadDetectorStatus, uploadPanelParameters);
                 }
                 else
                 {
@@ -782,7 +782,7 @@ namespace SyreLix.Ui.Forms {
                 if (objucQueue_fs.SkPanel.mideMex.iskco.HardwareType == (UInt32)clsSharedProp.HardwareTypeVal.RJ45)
                 {
                     UploadPanelParameters uploadPanelParameters = new UploadPanelParameters((int)clsSharedProp.eUploadDownloadType.AUTO);
-                    NewMideMexController.SubmitOperation((int)SessionManager.Operation.UploadConfig, (int)SessionManager.MainOperationTypes.UploadConfig, uploadPanelParameters);
+                    NewMideMexController.SubmitOperation((int)SessionManager.Operation.UploadNetwork, (int)SessionManager.MainOperationTypes.UploadConfiguration, uploadPanelParameters);
                 }
                 else
                 {
@@ -922,7 +922,7 @@ namespace SyreLix.Ui.Forms {
                             if (objucQueue_fs.SkPanel.mideMex.iskco.HardwareType == (UInt32)clsSharedProp.HardwareTypeVal.RJ45)
                             {
                                 DownloadNetworkParameters downloadNetworkParameters = new DownloadNetworkParameters(null);
-                                NewMideMexController.SubmitOperation((int)SessionManager.Operation.DownloadNetwork, (int)SessionManager.MainOperationTypes.Download, downloadNetworkParameters);
+                                NewMideMexController.SubmitOperation((int)SessionManager.Operation.DownloadNetwork, (int)SessionManager.MainOperationTypes.DownloadConfiguration, downloadNetworkParameters);
                             }
                             else
                             {
@@ -980,7 +980,7 @@ namespace SyreLix.Ui.Forms {
                 if (objucQueue_fs.SkPanel.mideMex.iskco.HardwareType == (UInt32)clsSharedProp.HardwareTypeVal.RJ45)
                 {
                     UploadPanelParameters uploadPanelParameters = new UploadPanelParameters((int)clsSharedProp.eUploadDownloadType.EVENTHISTORY);
-                    NewMideMexController.SubmitOperation((int)SessionManager.Operation.UploadEventHist, (int)SessionManager.MainOperationTypes.Upload, uploadPanelParameters);
+                    NewMideMexController.SubmitOperation((int)SessionManager.Operation.UploadEventHistoryNetwork, (int)SessionManager.MainOperationTypes.UploadEventHistory, uploadPanelParameters);
                 }
                 else
                 {
@@ -1033,7 +1033,7 @@ namespace SyreLix.Ui.Forms {
                 if (objucQueue_fs.SkPanel.mideMex.iskco.HardwareType == (UInt32)clsSharedProp.HardwareTypeVal.RJ45)
                 {                    
                     UploadPanelParameters uploadPanelParameters = new UploadPanelParameters((int)clsSharedProp.eUploadDownloadType.TIME);
-                    NewMideMexController.SubmitOperation((int)SessionManager.Operation.UploadTime, (int)SessionManager.MainOperationTypes.Upload, uploadPanelParameters);
+                    NewMideMexController.SubmitOperation((int)SessionManager.Operation.UploadTime, (int)SessionManager.MainOperationTypes.UploadTime, uploadPanelParameters);
                 }
                 else
                 {
@@ -1088,7 +1088,7 @@ namespace SyreLix.Ui.Forms {
                       // Setting the clock on RJ45 hardware reuses the network download parameters
                       // with a null argument, and the session operation decides what is sent.
                       DownloadNetworkParameters downloadNetworkParameters = new DownloadNetworkParameters(null);
-                      NewMideMexController.SubmitOperation((int)SessionManager.Operation.DownloadTime, (int)SessionManager.MainOperationTypes.Download, downloadNetworkParameters);
+                      NewMideMexController.SubmitOperation((int)SessionManager.Operation.DownloadTime, (int)SessionManager.MainOperationTypes.DownloadTime, downloadNetworkParameters);
                 }
                 else
                 {
@@ -1549,7 +1549,7 @@ namespace SyreLix.Ui.Forms {
                     // hardware, and that zero is passed in.
                     clsSharedProp.VoiceTrackCount = 0;
                     IParameter param = new VoiceMessageParameters((int)clsSharedProp.eUploadDownloadType.VOICE_DOWNLOAD, Convert.ToInt32(clsSharedProp.VoiceTrackCount));
-                    NewMideMexController.SubmitOperation((int)SessionManager.Operation.DownloadVoice, (int)SessionManager.MainOperationTypes.DonwloadVoice, param);
+                    NewMideMexController.SubmitOperation((int)SessionManager.Operation.DownloadVoiceMessagePanel, (int)SessionManager.MainOperationTypes.DownloadVoiceMessage, param);
                 }
                 else
                 {
@@ -2454,7 +2454,7 @@ namespace SyreLix.Ui.Forms {
                     // A voice upload sends the current track count, which is whatever the last
                     // operation left in clsSharedProp.VoiceTrackCount.
                     IParameter param = new VoiceMessageParameters((int)clsSharedProp.eUploadDownloadType.VOICE_UPLOAD, Convert.ToInt32(clsSharedProp.VoiceTrackCount));
-                    NewMideMexController.SubmitOperation((int)SessionManager.Operation.UploadVoice, (int)SessionManager.MainOperationTypes.UploadVoice, param);
+                    NewMideMexController.SubmitOperation((int)SessionManager.Operation.UploadVoiceMessagePanel, (int)SessionManager.MainOperationTypes.UploadVoiceMessage, param);
                 }
                 else
                 {

@@ -106,7 +106,7 @@ namespace SyreLix.Ui.Forms
                 {
                     // HSM hardware goes through the controller and does not attach this form's
                     // reply handler.
-                    NewMideMexController.SubmitOperation(SessionManager.Operation.GetPanelPasswords, SessionManager.MainOperationTypes.FileControlProgramming);
+                    NewMideMexController.SubmitOperation(SessionManager.Operation.GetUserPasswords, SessionManager.MainOperationTypes.GetUserPasswords);
                 }
                 else
                 {
@@ -314,7 +314,7 @@ namespace SyreLix.Ui.Forms
                 //HSM
                 if (objucQueue_fs.SkPanel.mideMex.iskco.HardwareType == (UInt32)SyreLix.Shared.clsSharedProp.HardwareTypeVal.RJ45)
                 {
-                    NewMideMexController.SubmitOperation(SessionManager.Operation.SetPanelPasswords, SessionManager.MainOperationTypes.FileControlProgramming);
+                    NewMideMexController.SubmitOperation(SessionManager.Operation.SetUserPasswords, SessionManager.MainOperationTypes.SetUserPasswords);
                 }
                 else
                 {

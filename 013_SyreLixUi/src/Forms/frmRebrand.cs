@@ -620,7 +620,7 @@ namespace SyreLix.Ui.Forms
                 if (objucQueue_fs.SkPanel.mideMex.iskco.HardwareType == 3)
                 {
                     var NumberOfParameters = new MideMex.Interfaces.CallParameters.DownloadNetworkParameters(null);
-                    Ui.Classes.NewMideMexController.SubmitOperation(MideMex.SessionManager.Operation.GetBrandDetails, MideMex.SessionManager.MainOperationTypes.ReadPanelConfigurationOperation, NumberOfParameters, "");
+                    Ui.Classes.NewMideMexController.SubmitOperation(MideMex.SessionManager.Operation.GetBrand, MideMex.SessionManager.MainOperationTypes.GetBrand, NumberOfParameters, "");
                 }
                 else
                 {
@@ -857,7 +857,7 @@ namespace SyreLix.Ui.Forms
                 if (objucQueue_fs.SkPanel.mideMex.iskco.HardwareType == 3)
                 {
                     var NumberOfParameters = new MideMex.Interfaces.CallParameters.DownloadNetworkParameters(null);
-                    Ui.Classes.NewMideMexController.SubmitOperation(MideMex.SessionManager.Operation.RebrandPanel, MideMex.SessionManager.MainOperationTypes.WritePanelConfigurationOperation, NumberOfParameters, "");
+                    Ui.Classes.NewMideMexController.SubmitOperation(MideMex.SessionManager.Operation.SetBrand, MideMex.SessionManager.MainOperationTypes.SetBrand, NumberOfParameters, "");
                 }
                 else
                 {

@@ -1030,6 +1030,7 @@ namespace MultiselectTreeView
             }
         } //OnResize
         
+        private static bool bNoUser32_s;
         protected override void WndProc(ref Message message)
         {
             try
@@ -1040,7 +1041,7 @@ namespace MultiselectTreeView
                     // internalBitmap through WM_PRINTCLIENT, OnPaint draws on top, and one
                     // DrawImage copies the result to the window, so the screen never shows a
                     // half-drawn frame.
-                    case 0x0F: //WM_PAINT
+                    case 0x0F when !bNoUser32_s: //WM_PAINT
                         // internalGraphics exists only after a resize with non-zero width and
                         // height, so the first paint creates it here.
                         if (internalGraphics == null) { OnResize(EventArgs.Empty); }
@@ -1085,6 +1086,13 @@ namespace MultiselectTreeView
                         base.WndProc(ref message);
                         break;
                 }
+            }
+            catch (DllNotFoundException)
+            {
+                // Where user32 is missing (Mono off Windows) the tree paints itself from then on;
+                // a paint message left unhandled here would come back at once, without end.
+                bNoUser32_s = true;
+                base.WndProc(ref message);
             }
             catch (Exception)
             {

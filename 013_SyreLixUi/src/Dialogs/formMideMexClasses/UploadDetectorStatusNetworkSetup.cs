@@ -59,7 +59,7 @@ namespace SyreLix.Ui.Dialogs.formMideMexClasses
                 {
                     accountCode = currentQueueItem.accountCode,
                     ComputerCode = currentQueueItem.ComputerCode,
-                    Operation = MideMex.SessionManager.Operation.UploadPanelDetectorStatus,
+                    Operation = MideMex.SessionManager.Operation.UploadDetectorStatusPanel,
                     Parameters = p,
                     FileName = currentQueueItem.FileName
                 };

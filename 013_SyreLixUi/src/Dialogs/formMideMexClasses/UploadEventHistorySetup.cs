@@ -61,7 +61,7 @@ namespace SyreLix.Ui.Dialogs.formMideMexClasses
                 {
                     accountCode = currentQueueItem.accountCode,
                     ComputerCode = currentQueueItem.ComputerCode,
-                    Operation = MideMex.SessionManager.Operation.UploadPanelEventHistory,
+                    Operation = MideMex.SessionManager.Operation.UploadEventHistoryPanel,
                     Parameters = p,
                     FileName = currentQueueItem.FileName
                 };

@@ -56,7 +56,7 @@ namespace SyreLix.Ui.Dialogs.formMideMexClasses
                 {
                     accountCode = currentQueueItem.accountCode,
                     ComputerCode = currentQueueItem.ComputerCode,
-                    Operation = MideMex.SessionManager.Operation.UploadProgram,
+                    Operation = MideMex.SessionManager.Operation.UploadPanel,
                     Parameters = p,
                     FileName = currentQueueItem.FileName
                 };
