@@ -11,6 +11,8 @@ using Microsoft.Owin.Hosting;
 using Microsoft.Owin.StaticFiles;
 using Newtonsoft.Json.Linq;
 using Owin;
+using SyreLix.LicensingService;
+using SyreLix.Shared;
 using System.Web.Http;
 using Xunit;
 
@@ -38,6 +40,9 @@ namespace LicensingWebApi.Tests
             // Web API finds controllers in the loaded assemblies; the program loads this one with
             // the licence web API.
             Assert.NotNull(typeof(RemoteProgrammingController).Assembly);
+            // The program's IConfigToolService, which ConfigToolHelperService finds among the
+            // loaded assemblies.
+            Assert.NotNull(typeof(HFSSService).Assembly);
 
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
@@ -95,6 +100,21 @@ namespace LicensingWebApi.Tests
             Assert.Equal(HttpStatusCode.OK, response.StatusCode);
             Assert.Equal("text/html", response.Content.Headers.ContentType.MediaType);
             Assert.Equal(LicensingHost.PageText, await response.Content.ReadAsStringAsync());
+        }
+
+        [Fact]
+        public async Task PanelsRouteReturnsTheRebrandPanelWithoutConnection()
+        {
+            clsRebrand.PanelDetailsObj = new PanelDetails { SerialNumber = "7654321", Brand = "Brand A", PanelTypeId = 3 };
+
+            var response = await this.host.Client.GetAsync("api/v1/panels");
+
+            Assert.Equal(HttpStatusCode.OK, response.StatusCode);
+            var body = JObject.Parse(await response.Content.ReadAsStringAsync());
+            Assert.True((bool)body["Status"]);
+            var panel = Assert.Single((JArray)body["Data"]);
+            Assert.Equal("7654321", (string)panel["SerialNumber"]);
+            Assert.Equal("Brand A", (string)panel["BrandName"]);
         }
 
         [Fact]
