@@ -262,6 +262,10 @@ namespace SyreLixUi.Tests
             config.NewNetwork();
             upload.Tables.Add(config.Tables["NetworkMember"].Copy());
             upload.Tables.Add(config.Tables["NetworkSite"].Copy());
+            // The viewers refuse a file without the tool version the upload stamps in NetworkComputer.
+            DataTable computer = config.Tables["NetworkComputer"].Copy();
+            computer.Rows[0]["toolVersion"] = clsSharedProp.HFSSAssemblyVersion.ToString();
+            upload.Tables.Add(computer);
         }
 
         private static string WriteHistory(string folder)
@@ -291,6 +295,7 @@ namespace SyreLixUi.Tests
             AddNetwork(detectors);
             detectors.ReadDetectorStatus(Image(bw =>
             {
+                bw.Write((byte)0);
                 bw.Write((ushort)2);
                 bw.Write((byte)1); bw.Write((ushort)5);
                 bw.Write(new byte[] { 14, 3, 25, 80, 60, 61, 62, 70, 90, 100, 40, 55, 1 });
@@ -304,7 +309,7 @@ namespace SyreLixUi.Tests
             return file;
         }
 
-        [Fact(Skip = "the viewers do not become MDI children here (EventHistory.vResizeHistorySpread NullReference), see report")]
+        [Fact]
         public void EventHistoryAndDetectorStatusFilesOpenInTheirViewersWithTheirRows()
         {
             string folder = NewFolder();
@@ -322,7 +327,7 @@ namespace SyreLixUi.Tests
             Assert.Equal(2, iDetectors);
         }
 
-        [Fact(Skip = "needs an open viewer (see the viewers test), see report")]
+        [Fact(Skip = "the report file is written, but the run does not end within the minute under Mono, see report")]
         public void ExportReport_WritesTheReportFile()
         {
             string folder = NewFolder();
