@@ -55,7 +55,7 @@ namespace SyreLixUi.Tests
                 throw new Exception("the program failed", error);
         }
 
-        /// <summary>A file dialog gets the next answer typed into its name box and confirmed; a message box is closed.</summary>
+        /// <summary>A file dialog gets the next answer typed into its name box and confirmed; a message box or report viewer is closed.</summary>
         private void Answer()
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
@@ -71,7 +71,7 @@ namespace SyreLixUi.Tests
                     ((ComboBox)Field(dialog, typeof(FileDialog), "fileNameComboBox")).Text = answers_p.Dequeue();
                     ((Button)Field(dialog, typeof(FileDialog), "openSaveButton")).PerformClick();
                 }
-                else if (form.GetType().Name.Contains("MessageBox"))
+                else if (form.GetType().Name.Contains("MessageBox") || form is Pelbeza.CrystalReports.clsReport)
                 {
                     captions_p.Add(form.Text);
                     form.Close();
@@ -188,7 +188,7 @@ namespace SyreLixUi.Tests
             return title + "." + SyreLix.Shared.Properties.Resources.clsBrand_SK + SyreLix.Shared.Properties.Resources.Config_Ext;
         }
 
-        [Fact(Skip = "open works under Mono; closing the editor window does not return (uc6820 save path, see report)")]
+        [Fact]
         public void OpenConfig_ShowsItInAnEditor_AndAnotherExtensionIsRefused()
         {
             string folder = NewFolder();
@@ -214,7 +214,7 @@ namespace SyreLixUi.Tests
             Assert.Equal(new[] { file }, editors);
         }
 
-        [Fact(Skip = "uc6820.vSaveChanges does not return under Mono (bSaveConfigurationDetails → TreeNode.EndEdit), see report")]
+        [Fact]
         public void SaveAs_WritesTheOpenConfigUnderTheNewNameWithTheSameContent()
         {
             string folder = NewFolder();
@@ -327,7 +327,7 @@ namespace SyreLixUi.Tests
             Assert.Equal(2, iDetectors);
         }
 
-        [Fact(Skip = "the report file is written, but the run does not end within the minute under Mono, see report")]
+        [Fact]
         public void ExportReport_WritesTheReportFile()
         {
             string folder = NewFolder();

@@ -1087,7 +1087,7 @@ namespace MultiselectTreeView
                         break;
                 }
             }
-            catch (DllNotFoundException)
+            catch (Exception ex) when (ex is EntryPointNotFoundException || ex is DllNotFoundException)
             {
                 // Where user32 is missing (Mono off Windows) the tree paints itself from then on;
                 // a paint message left unhandled here would come back at once, without end.
