@@ -417,7 +417,13 @@ namespace BrasaNo
                 int skId = i < to.Length ? Convert.ToInt32(to[i]["SKId"])
                     : Convert.ToInt32(AddFlashHeader(panelId, dataType, Convert.ToUInt32(from[i]["fhdrLength"]))["SKId"]);
                 foreach (string table in tables)
+                {
                     CopyRows(source.Tables[table], Tables[table], "SKId = " + from[i]["SKId"], "SKId = " + skId, "SKId", skId);
+                    // A copied row that names its panel (SystemData) names the new one.
+                    if (Tables[table] != null && Tables[table].Columns.Contains("panelId"))
+                        foreach (DataRow row in Tables[table].Select("SKId = " + skId))
+                            row["panelId"] = panelId;
+                }
             }
             return true;
         }

@@ -280,7 +280,38 @@ namespace SyreLix.Shared
             [Description("SYLEFEN-2100")]
             sylefen2100E = 19,
             [Description("SCSS-700")]
-            SCSS700 = 20
+            SCSS700 = 20,
+            // The models a panel type change goes from or to.
+            [Description("MS9050UDLS")]
+            MS9050UDLS = 162,
+            [Description("MS9200UDLS")]
+            MS9200UDLS = 163,
+            [Description("SK2100")]
+            SK2100 = 203,
+            [Description("SK2100D")]
+            SK2100D = 204,
+            [Description("SK300")]
+            SK300 = 206,
+            [Description("SK6700")]
+            SK6700 = 219,
+            [Description("SK6808")]
+            SK6808 = 220,
+            [Description("SK6820")]
+            SK6820 = 221,
+            [Description("SK6820IOD")]
+            SK6820IOD = 223,
+            [Description("SK75")]
+            SK75 = 226,
+            [Description("SK75D")]
+            SK75D = 227,
+            [Description("SKIO7")]
+            SKIO7 = 228,
+            [Description("SKIO75D")]
+            SKIO75D = 229,
+            [Description("SKIOD2100")]
+            SKIOD2100 = 230,
+            [Description("SKIOD300")]
+            SKIOD300 = 231
         }
 
         // The panel models of each brand, with the numbers and names of PanelType. The first

@@ -756,6 +756,8 @@ namespace SyreLix.Ui.UserControls
                         newtag = vFormatText(newPanelId, panelName, true);
                         tn.Text = newtag;
                         tn.Name = newPanelId.ToString();
+                        // The panel's page nodes carry its ID in their tags: they are built again under the new one.
+                        vAddModulestoTV(tn, newStartPanelId);
                         UpdateSelectedPanelId(newPanelId);
                         mstvPanelNwConfig.SelectedNode = tn;
 
