@@ -528,6 +528,27 @@ namespace PanelInterface
             {
                 OLDDSCONFIG.CreateEmptyTables();
             }
+            // Tables of the current version carry columns that the data library's v2 tables lack:
+            // the dual channel and microphone settings, the group override and activation
+            // cadence, and the mapping effects' site function-key and alert flags.
+            var lstColumns = new[]
+            {
+                Tuple.Create("SystemData", "dualChannelEnabled", typeof(bool), (object)false),
+                Tuple.Create("SystemData", "microphoneProcessingSelection", typeof(bool), (object)false),
+                Tuple.Create("Group", "systemOverride", typeof(bool), (object)true),
+                Tuple.Create("Group", "useActivationCadence", typeof(bool), (object)false),
+                Tuple.Create("Group", "activationCadence", typeof(byte), (object)(byte)0),
+                Tuple.Create("OpgMapEffect", "siteF1keyDisableFlag", typeof(bool), (object)false),
+                Tuple.Create("OpgMapEffect", "siteF2keyDisableFlag", typeof(bool), (object)false),
+                Tuple.Create("OpgMapEffect", "siteF3keyDisableFlag", typeof(bool), (object)false),
+                Tuple.Create("OpgMapEffect", "siteF4keyDisableFlag", typeof(bool), (object)false),
+                Tuple.Create("OpgMapEffect", "alertOutputFlag", typeof(bool), (object)false),
+            };
+            foreach (var column in lstColumns)
+            {
+                if (!OLDDSCONFIG.Tables[column.Item1].Columns.Contains(column.Item2))
+                    OLDDSCONFIG.Tables[column.Item1].Columns.Add(column.Item2, column.Item3).DefaultValue = column.Item4;
+            }
         }
 
         /// <summary>
