@@ -1,6 +1,7 @@
 // Stand-in for a panel (a device) that the panel-communication server (SKCOLib, a driver) reaches.
 // It is no model of a real panel: it keeps, in a folder, what was downloaded to it and returns it on
-// upload, framed as a panel sends its data. The folder is set by the appSettings key "SKCOLib.PanelFolder" or the environment
+// upload, framed as a panel sends its data; its own event history records each download and clock
+// setting. The folder is set by the appSettings key "SKCOLib.PanelFolder" or the environment
 // variable SKCOLIB_PANEL_FOLDER; by default it is "SKCOLib" under the user's temp folder.
 // There is no COM on this machine; this file is compiled into CyneNor (see 006_CyneNor/CyneNor.csproj).
 using System;
@@ -108,6 +109,7 @@ namespace SKCOLib
                 case EnumTransactionType.TT_SETTIME:
                     info["ClockOffset"] = item.SetClockOffset.ToString();
                     WriteInfo(info);
+                    Record(id, "Time set", info);
                     item.Detail = "Panel time set to " + PanelTime(info).ToString("G");
                     return EnumStatus.COMPLETE;
                 case EnumTransactionType.TT_HOLD:
@@ -137,7 +139,33 @@ namespace SKCOLib
                 info["ModelNumber"] = item.ModelNumber;
             info["FlashVersion"] = item.FlashVersion.ToString();
             WriteInfo(info);
+            Record(item.PanelID, "Data downloaded", info);
             return EnumStatus.COMPLETE;
+        }
+
+        /// <summary>
+        /// Adds an event to the panel's own history (history{id}.bin), kept as an upload returns it:
+        /// a 2-byte count, then each event's 2-byte number, type (5, an internal event), time
+        /// (year less 2000, month, day, hour, minute, second) and 40 characters of text.
+        /// </summary>
+        private void Record(byte id, string text, Dictionary<string, string> info)
+        {
+            string path = Path.Combine(folder, "history" + id + ".bin");
+            byte[] kept = File.Exists(path) ? File.ReadAllBytes(path) : new byte[2];
+            ushort count = (ushort)(BitConverter.ToUInt16(kept, 0) + 1);
+            DateTime t = PanelTime(info);
+            var history = new MemoryStream();
+            var writer = new BinaryWriter(history);
+            writer.Write(count);
+            writer.Write(kept, 2, kept.Length - 2);
+            writer.Write(count);
+            writer.Write((byte)5);
+            writer.Write(new[] { (byte)(t.Year - 2000), (byte)t.Month, (byte)t.Day, (byte)t.Hour, (byte)t.Minute, (byte)t.Second });
+            byte[] description = new byte[40];
+            System.Text.Encoding.ASCII.GetBytes(text, 0, Math.Min(text.Length, 40), description, 0);
+            writer.Write(description);
+            writer.Flush();
+            File.WriteAllBytes(path, history.ToArray());
         }
 
         /// <summary>

@@ -27,7 +27,8 @@ namespace SKCOLib
 
         private readonly object sync = new object();
         private readonly List<SKQueueItem> items = new List<SKQueueItem>();
-        private readonly SynchronizationContext context;
+        /// <summary>A hidden control of the client's thread, through which events reach that thread.</summary>
+        private readonly Control context;
         private SKQueueItem current;
         private volatile bool abort;
         private bool stopped, disconnect;
@@ -38,7 +39,13 @@ namespace SKCOLib
 
         public SKQueue()
         {
-            context = SynchronizationContext.Current as WindowsFormsSynchronizationContext;
+            // Mono's WindowsFormsSynchronizationContext sends to the first thread that used one,
+            // so the client's own thread is reached through a control created on it.
+            if (SynchronizationContext.Current is WindowsFormsSynchronizationContext)
+            {
+                context = new Control();
+                _ = context.Handle;
+            }
             new Thread(Run) { IsBackground = true, Name = "SKCOLib queue" }.Start();
         }
 
@@ -257,7 +264,7 @@ namespace SKCOLib
             try
             {
                 if (context != null)
-                    context.Send(call, null);
+                    context.Invoke(call, new object[] { null });
                 else
                     call(null);
             }

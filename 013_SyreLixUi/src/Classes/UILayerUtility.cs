@@ -264,7 +264,7 @@ namespace SyreLix.Ui.Classes
 
         /// <summary>
         /// Returns the drive root including the separator, e.g. "C:\proj\a.xml" gives "C:\". A path
-        /// without ':' gives an empty string.
+        /// without ':' gives an empty string, or its root where paths have no drive.
         /// </summary>
         internal static string GetRootDirectory(string fileName)
         {
@@ -276,6 +276,9 @@ namespace SyreLix.Ui.Classes
                     // Substring(0, 3).
                     return fileName.Substring(0, fileName.IndexOf(':') + 2);
                 }
+                // Where paths have no drive (Mono on Linux), a rooted path's root is "/".
+                if (Path.VolumeSeparatorChar == Path.DirectorySeparatorChar)
+                    return Path.GetPathRoot(fileName);
             }
             catch (Exception ex)
             {

@@ -103,8 +103,8 @@ namespace SyreLix.Ui.Dialogs
         }
 
         /// <summary>
-        /// Queues the first job and starts the session. A download first turns the configuration
-        /// file into one job per panel.
+        /// Queues the first job and starts the session. A download also turns the configuration
+        /// file into one job per panel, run after it.
         /// </summary>
         public void StartOperation()
         {
@@ -137,6 +137,9 @@ namespace SyreLix.Ui.Dialogs
                     Parameters = parameter_p,
                     FileName = string.IsNullOrEmpty(fileName_p) ? queue.strFileName : fileName_p
                 };
+                // The job itself runs first; a download adds its panels' jobs after it.
+                operationsQueue_p.Enqueue(item);
+                vAddRow();
                 if (item.Operation == SessionManager.Operation.DownloadNetwork)
                 {
                     newFileList_p.Add(new Panel());
@@ -148,12 +151,11 @@ namespace SyreLix.Ui.Dialogs
                         return;
                     }
                 }
-                else
-                {
-                    operationsQueue_p.Enqueue(item);
-                    vAddRow();
-                }
                 vRunNextJob();
+                // The session's medium connects once the first job is set up, so the panel's
+                // first message finds it.
+                if (bRunning_p)
+                    modem_p.Start();
             }
             catch (Exception ex)
             {
@@ -229,6 +231,10 @@ namespace SyreLix.Ui.Dialogs
                 else if (op == SessionManager.Operation.UploadDetectorStatusPanel)
                 {
                     new UploadDetectorStatusPanelSetup(newFileList_p, currentQueueItem_p, workingFileNumber_p, vUpdateStatus, ref panelCount_p, mainForm_p, vOpenDetectorFile, e, ref dsDetector_p);
+                }
+                else if (op == SessionManager.Operation.UploadTime)
+                {
+                    lbJobs.Items.Add("Panel time " + e.PanelTime.ToString("G"));
                 }
                 else
                 {

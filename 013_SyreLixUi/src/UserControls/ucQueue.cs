@@ -689,9 +689,9 @@ namespace SyreLix.Ui.UserControls
             }
 
             fDirName = Ui.Classes.UILayerUtility.GetRootDirectory(fileName);
-            // The root must be exactly three characters, such as "C:\", and must exist. UNC paths
-            // and relative roots end up here as an invalid directory.
-            if (string.IsNullOrWhiteSpace(fDirName) || fDirName.Length != 3 || !Directory.Exists(fDirName))
+            // The root must be a whole drive root, such as "C:\" (or "/" where paths have no
+            // drive), and must exist. UNC paths and relative roots end up here as an invalid directory.
+            if (string.IsNullOrWhiteSpace(fDirName) || fDirName != Path.GetPathRoot(fDirName) || !Directory.Exists(fDirName))
             {
                 errMsg = "Invalid directory name. Please verify the directory name entered or check the defalut location of the configuration file set in the option";
             }

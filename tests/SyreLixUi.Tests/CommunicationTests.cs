@@ -1,0 +1,342 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using BrasaNo;
+using SyreLix.Shared;
+using SyreLix.Ui.Forms;
+using Xunit;
+
+namespace SyreLixUi.Tests
+{
+    /// <summary>
+    /// The main window's panel communication through its queue pane (ucQueue, the Upload dialog,
+    /// SkPanel) against the stand-in communication server and panel (stubs/SKCOLib), whose panel
+    /// folder each test points at a temporary folder.
+    /// </summary>
+    public class CommunicationTests : UiTest
+    {
+        private static string PanelFolder(string folder)
+        {
+            string panels = Path.Combine(folder, "panels");
+            Environment.SetEnvironmentVariable("SKCOLIB_PANEL_FOLDER", panels);
+            return panels;
+        }
+
+        /// <summary>Answers the next Upload dialog as a user does: a file name if given, then OK.</summary>
+        private static void AnswerUpload(string fileName = null)
+        {
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                Upload upload = Application.OpenForms.OfType<Upload>().FirstOrDefault(f => f.Visible);
+                if (upload == null)
+                    return;
+                timer.Stop();
+                if (fileName != null)
+                    ((TextBox)Field(upload, typeof(Upload), "tbSelFile")).Text = fileName;
+                ((Button)Field(upload, typeof(Upload), "btnOk")).PerformClick();
+            };
+            timer.Start();
+        }
+
+        /// <summary>A step that runs once.</summary>
+        private static Func<frmMain, bool> Do(Action<frmMain> action)
+        {
+            return main => { action(main); return true; };
+        }
+
+        /// <summary>
+        /// Runs the main window as the program does; each step is taken from a timer, again and
+        /// again until it returns true (at most 20 seconds a step), with the program's own message
+        /// loop running in between. The window closes after the last step.
+        /// </summary>
+        private void Run(params Func<frmMain, bool>[] steps)
+        {
+            RunOnUi(() =>
+            {
+                var main = new frmMain();
+                var queue = new System.Collections.Generic.Queue<Func<frmMain, bool>>(steps);
+                Exception failure = null;
+                DateTime deadline = DateTime.MaxValue;
+                var stepper = new Timer { Interval = 200 };
+                bool bBusy = false;
+                stepper.Tick += (s, e) =>
+                {
+                    if (bBusy)
+                        return;
+                    bBusy = true;
+                    try
+                    {
+                        if (queue.Count > 0 && failure == null)
+                        {
+                            if (deadline == DateTime.MaxValue)
+                                deadline = DateTime.Now.AddSeconds(20);
+                            if (queue.Peek()(main))
+                            {
+                                queue.Dequeue();
+                                deadline = DateTime.MaxValue;
+                            }
+                            else if (DateTime.Now > deadline)
+                                throw new TimeoutException("the program did not get there in time: " + string.Join(";", frmMain.objucQueue_fs.SkPanel.dsQ.QItem.Rows.Cast<DataRow>().Select(r => r["operationType"] + "/" + (CyneNor.EnumStatus)Convert.ToInt32(r["status"]))));
+                            return;
+                        }
+                        stepper.Stop();
+                        foreach (frmIPF2K editor in main.MdiChildren.OfType<frmIPF2K>())
+                            editor.objIFP2K.bIgnoreSave = true;
+                        main.Close();
+                    }
+                    catch (Exception ex)
+                    {
+                        failure = ex;
+                    }
+                    finally
+                    {
+                        bBusy = false;
+                    }
+                };
+                main.Shown += (s, e) => stepper.Start();
+                Application.Run(main);
+                if (failure != null)
+                    throw failure;
+            });
+        }
+
+        private static DsQueue.QItemRow LastJob(frmMain main)
+        {
+            return frmMain.objucQueue_fs.SkPanel.dsQ.QItem.Rows.Cast<DsQueue.QItemRow>().Last();
+        }
+
+        private static bool Ended(DsQueue.QItemRow row)
+        {
+            var status = (CyneNor.EnumStatus)row.status;
+            return status != CyneNor.EnumStatus.WAITING && status != CyneNor.EnumStatus.PROCESSING;
+        }
+
+        private static bool Idle(frmMain main)
+        {
+            return frmMain.objucQueue_fs.SkPanel.dsQ.QItem.Rows.Count > 0 && Ended(LastJob(main)) && !frmMain.objucQueue_fs.SkPanel.IsQueueBussy();
+        }
+
+        /// <summary>A network of two panels with a named zone, from panels of a firmware the tool supports.</summary>
+        private static string WriteNetwork(string folder)
+        {
+            DsConfig config = new DsConfig();
+            config.NewNetwork();
+            config.SetVersion(TranslationPublisher.CurrentVersion);
+            config.Tables["NetworkComputer"].Rows[0]["firmwareVersion"] = "7.1";
+            config.AddPanel(2, 1);
+            config.AddZone(2, 5, 2);
+            config.Tables["Zone"].Select("SKId = " + config.FindZoneSKID(2) + " AND number = 5")[0]["name"] = "Lobby";
+            string file = Path.Combine(folder, ConfigName("Site"));
+            config.WriteXml(file);
+            return file;
+        }
+
+        /// <summary>Opens the network and downloads it to the panel with Download Network, as a user does.</summary>
+        private static Func<frmMain, bool>[] Download(string file)
+        {
+            return new[]
+            {
+                Do(main => main.vOpenAccount(file, false)),
+                Do(main => { AnswerUpload(); Choose(main, "tsSetConfiguration_Click"); }),
+                Idle,
+                Do(main => Assert.Equal(CyneNor.EnumStatus.COMPLETE, (CyneNor.EnumStatus)LastJob(main).status)),
+            };
+        }
+
+        [Fact]
+        public void DownloadNetworkThenUploadNetwork_ReadsTheSameNetworkBack_ThatItsChecksKeepFromAWindowHere()
+        {
+            string folder = NewFolder();
+            PanelFolder(folder);
+            string file = WriteNetwork(folder);
+            DsConfig read = null;
+            int iEditors = 0;
+            Run(Download(file).Concat(new[]
+            {
+                Do(main => { captions_p.Clear(); AnswerUpload(Path.Combine(folder, ConfigName("Uploaded"))); Choose(main, "tsGetConfigurations_Click"); }),
+                main => Idle(main) && captions_p.Count > 0,
+                Do(main => { read = frmMain.objucQueue_fs.SkPanel.panel.dsConfig; iEditors = main.MdiChildren.OfType<frmIPF2K>().Count(); }),
+            }).ToArray());
+
+            Assert.Equal(2, read.Tables["NetworkMember"].Rows.Count);
+            Assert.Equal("Lobby", read.Tables["Zone"].Select("SKId = " + read.FindZoneSKID(2) + " AND number = 5")[0]["name"]);
+            // The upload's checks refuse to open it here: the panel reports the flash version it was
+            // sent (5, where the check wants 6), and with no hardware key no panel model is supported.
+            Assert.Equal(new[] { "Warning" }, captions_p);
+            Assert.Equal(1, iEditors);
+        }
+
+        [Fact]
+        public void UploadEventHistory_ReadsThePanelsOwnHistory()
+        {
+            string folder = NewFolder();
+            PanelFolder(folder);
+            DataTable events = null;
+            Run(Download(WriteNetwork(folder)).Concat(new[]
+            {
+                Do(main => { captions_p.Clear(); AnswerUpload(); Choose(main, "tsGetEventHistory_Click"); }),
+                main => Idle(main) && captions_p.Count > 0,
+                Do(main => events = frmMain.objucQueue_fs.SkPanel.GetDsHistory().Tables["EventHistory"]),
+            }).ToArray());
+
+            // Each panel of the network recorded the download it took; the same checks keep it from a window.
+            Assert.Equal(new[] { "1 Data downloaded", "2 Data downloaded" }, events.Rows.Cast<DataRow>().Select(r => r["panelId"] + " " + r["description"]));
+            Assert.Equal(new[] { "Warning" }, captions_p);
+        }
+
+        private static DateTime PanelTime(frmMain main)
+        {
+            return DateTime.Parse(LastJob(main).fileName.Substring("Panel time ".Length));
+        }
+
+        [Fact]
+        public void DownloadClockThenUploadClock_GivesThePanelThisComputersTime()
+        {
+            string folder = NewFolder();
+            string panel = Path.Combine(PanelFolder(folder), PanelInterface.Panel.DefaultComputerAccount);
+            Directory.CreateDirectory(panel);
+            // The panel's clock is two days behind.
+            File.WriteAllText(Path.Combine(panel, "panel.txt"), "ClockOffset=-172800");
+            DateTime before = DateTime.MinValue, after = DateTime.MinValue;
+            Run(
+                Do(main => { AnswerUpload(); Choose(main, "tsGetTime_Click"); }),
+                Idle,
+                Do(main => { before = PanelTime(main); AnswerUpload(); Choose(main, "tsSetTime_Click"); }),
+                Idle,
+                Do(main => Assert.Equal(CyneNor.EnumStatus.COMPLETE, (CyneNor.EnumStatus)LastJob(main).status)),
+                Do(main => { AnswerUpload(); Choose(main, "tsGetTime_Click"); }),
+                Idle,
+                Do(main => after = PanelTime(main)));
+
+            Assert.InRange((DateTime.Now - before).TotalHours, 47, 49);
+            Assert.InRange((DateTime.Now - after).TotalMinutes, -1, 1);
+        }
+
+        [Fact]
+        public void CancelledDownload_EndsCancelled()
+        {
+            string folder = NewFolder();
+            PanelFolder(folder);
+            string file = WriteNetwork(folder);
+            CyneNor.EnumStatus ended = 0;
+            Run(
+                Do(main => main.vOpenAccount(file, false)),
+                Do(main => { AnswerUpload(); Choose(main, "tsSetConfiguration_Click"); }),
+                main => frmMain.objucQueue_fs.SkPanel.dsQ.QItem.Rows.Count > 0 && LastJob(main).status == (byte)CyneNor.EnumStatus.PROCESSING,
+                Do(main => ((ToolStripMenuItem)Field(frmMain.objucQueue_fs, typeof(SyreLix.Ui.UserControls.ucQueue), "cancelToolStripMenuItem")).PerformClick()),
+                Idle,
+                Do(main => ended = (CyneNor.EnumStatus)LastJob(main).status));
+            Assert.Equal(CyneNor.EnumStatus.USER_ABORTED, ended);
+        }
+
+        /// <summary>
+        /// Runs the next session window of the Ethernet (RJ45) path as a user does: the panel's MAC
+        /// address, Start; once its jobs have ended, hands it to finished and closes it.
+        /// </summary>
+        private static void AnswerSession(Action<SyreLix.Ui.Dialogs.formMideMex> finished)
+        {
+            var timer = new Timer { Interval = 200 };
+            bool bStarted = false;
+            timer.Tick += (s, e) =>
+            {
+                var session = Application.OpenForms.OfType<SyreLix.Ui.Dialogs.formMideMex>().FirstOrDefault(f => f.Visible);
+                if (session == null || (bStarted && session.IsAutomationInProgress))
+                    return;
+                if (!bStarted)
+                {
+                    bStarted = true;
+                    session.MacAddress = "00-11-22-33-44-55";
+                    session.StartOperation();
+                    return;
+                }
+                timer.Stop();
+                finished(session);
+                session.Close();
+            };
+            timer.Start();
+        }
+
+        private static DateTime SessionPanelTime(SyreLix.Ui.Dialogs.formMideMex session)
+        {
+            var jobs = (ListBox)Field(session, typeof(SyreLix.Ui.Dialogs.formMideMex), "lbJobs");
+            return DateTime.Parse(jobs.Items.Cast<string>().Last().Substring("Panel time ".Length));
+        }
+
+        [Fact]
+        public void Rj45_DownloadClockThenUploadClock_GivesThePanelThisComputersTime()
+        {
+            string folder = NewFolder();
+            string file = WriteNetwork(folder);
+            DateTime before = DateTime.MinValue, after = DateTime.MinValue;
+            string status = null;
+            using (var panel = new PanelSimulator.SimulatedPanel())
+            {
+                panel.Start();
+                Environment.SetEnvironmentVariable("AlarmentPort", panel.Port.ToString());
+                panel.Clock = DateTime.Now.AddDays(-2);
+                try
+                {
+                    Run(
+                        Do(main => main.vOpenAccount(file, false)),
+                        Do(main =>
+                        {
+                            // The communication settings name the Ethernet hardware; the panel answers to the window's account.
+                            frmMain.objucQueue_fs.SkPanel.mideMex.iskco.HardwareType = (uint)clsSharedProp.HardwareTypeVal.RJ45;
+                            var account = main.MdiChildren.OfType<frmIPF2K>().Single().objIFP2K;
+                            panel.AccountCode = int.Parse(account.strAccountNo_f);
+                            panel.ComputerCode = int.Parse(account.strCompCode_f);
+                        }),
+                        Do(main => { AnswerSession(s => before = SessionPanelTime(s)); Choose(main, "tsGetTime_Click"); }),
+                        Do(main => { AnswerSession(s => status = s.StatusMessage); Choose(main, "tsSetTime_Click"); }),
+                        Do(main => { AnswerSession(s => after = SessionPanelTime(s)); Choose(main, "tsGetTime_Click"); }));
+                }
+                finally
+                {
+                    frmMain.objucQueue_fs.SkPanel.mideMex.iskco.HardwareType = 4;
+                }
+            }
+            Assert.Equal("Success", status);
+            Assert.InRange((DateTime.Now - before).TotalHours, 47, 49);
+            Assert.InRange((DateTime.Now - after).TotalMinutes, -1, 1);
+        }
+
+        [Fact]
+        public void Rj45_DownloadNetwork_GivesThePanelTheNetwork()
+        {
+            string folder = NewFolder();
+            string file = WriteNetwork(folder);
+            string status = null;
+            byte[] network;
+            using (var panel = new PanelSimulator.SimulatedPanel())
+            {
+                panel.Start();
+                Environment.SetEnvironmentVariable("AlarmentPort", panel.Port.ToString());
+                try
+                {
+                    Run(
+                        Do(main => main.vOpenAccount(file, false)),
+                        Do(main =>
+                        {
+                            frmMain.objucQueue_fs.SkPanel.mideMex.iskco.HardwareType = (uint)clsSharedProp.HardwareTypeVal.RJ45;
+                            var account = main.MdiChildren.OfType<frmIPF2K>().Single().objIFP2K;
+                            panel.AccountCode = int.Parse(account.strAccountNo_f);
+                            panel.ComputerCode = int.Parse(account.strCompCode_f);
+                        }),
+                        Do(main => { AnswerSession(s => status = s.StatusMessage); Choose(main, "tsSetConfiguration_Click"); }));
+                }
+                finally
+                {
+                    frmMain.objucQueue_fs.SkPanel.mideMex.iskco.HardwareType = 4;
+                }
+                network = panel.Network;
+            }
+            Assert.Equal("Success", status);
+            var image = new MemoryStream();
+            Assert.True(((DsConfig)Read(file)).WriteFlash(image, 0));
+            Assert.Equal(image.ToArray(), network);
+        }
+    }
+}
