@@ -530,7 +530,8 @@ namespace PanelInterface
             }
             // Tables of the current version carry columns that the data library's v2 tables lack:
             // the dual channel and microphone settings, the group override and activation
-            // cadence, and the mapping effects' site function-key and alert flags.
+            // cadence, the mapping effects' site function-key and alert flags, the auto-unsilence
+            // setting, and the voice and device settings of version 3.
             var lstColumns = new[]
             {
                 Tuple.Create("SystemData", "dualChannelEnabled", typeof(bool), (object)false),
@@ -543,6 +544,21 @@ namespace PanelInterface
                 Tuple.Create("OpgMapEffect", "siteF3keyDisableFlag", typeof(bool), (object)false),
                 Tuple.Create("OpgMapEffect", "siteF4keyDisableFlag", typeof(bool), (object)false),
                 Tuple.Create("OpgMapEffect", "alertOutputFlag", typeof(bool), (object)false),
+                Tuple.Create("SystemData", "autoUnsilenceTimer", typeof(bool), (object)false),
+                Tuple.Create("Voice780x", "bToneGain", typeof(byte), (object)(byte)5),
+                Tuple.Create("Voice780x", "bDmrGain", typeof(byte), (object)(byte)5),
+                Tuple.Create("Voice780x", "locName", typeof(string), (object)""),
+                Tuple.Create("Voice780x", "bAssociatedKeypad", typeof(byte), (object)(byte)0),
+                Tuple.Create("Voice780x", "bAuxInputGain", typeof(byte), (object)(byte)5),
+                Tuple.Create("Voice780x", "voiceNetworkID", typeof(byte), (object)(byte)0),
+                Tuple.Create("Voice780x", "switchExpandersInstalled", typeof(byte), (object)(byte)0),
+                Tuple.Create("deviceHeader", "ecsPriorityLow", typeof(bool), (object)false),
+                Tuple.Create("deviceHeader", "ecsPriorityMedium", typeof(bool), (object)false),
+                Tuple.Create("deviceHeader", "ecsPriorityHigh", typeof(bool), (object)false),
+                Tuple.Create("deviceHeader", "dualChannelSupport", typeof(bool), (object)false),
+                Tuple.Create("deviceHeader", "microphoneType", typeof(bool), (object)false),
+                Tuple.Create("deviceHeader", "amp2BacksUpAmp1", typeof(bool), (object)false),
+                Tuple.Create("deviceHeader", "backupDaughtercardInstalled", typeof(bool), (object)false),
             };
             foreach (var column in lstColumns)
             {

@@ -117,6 +117,8 @@ namespace BrasaNo
             computer.Columns.Add("firmwareVersion", typeof(string));
             // The version of the tool that saved the configuration.
             computer.Columns.Add("toolVersion", typeof(string));
+            // Whether a silence or reset at one site acts across all sites (Customer Info).
+            computer.Columns.Add("SilenceResetAcrossSites", typeof(bool)).DefaultValue = false;
             this.Tables.Add(computer);
         }
 
@@ -274,7 +276,7 @@ namespace BrasaNo
 
         /// <summary>
         /// Adds the panel's custom cadences (flash type 5004): four, numbered 1 to 4, with 250 ms
-        /// pulses and an empty pattern.
+        /// pulses and one step that is off (the pattern screen takes 1 to 64 steps).
         /// </summary>
         public int AddCadence(int panelId)
         {
@@ -286,7 +288,7 @@ namespace BrasaNo
                 dr["SKId"] = drHeader["SKId"];
                 dr["number"] = number;
                 dr["pulseDur"] = (byte)ePulseDur.PulseDur250ms;
-                dr["length"] = 0;
+                dr["length"] = 1;
                 for (int p = 0; p < 8; p++)
                     dr["pattern" + p] = 0;
                 table.Rows.Add(dr);

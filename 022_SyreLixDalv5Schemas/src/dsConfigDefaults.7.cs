@@ -323,14 +323,27 @@ namespace SyreLix.Dal.v5.Schemas {
             Fill_Combo(ComboBox, SLC_Protocol_BRARANIX);
         }
 
+        /// <summary>
+        /// A table of the phone line's supervision choices ("24 Hours"): PrimaryKey is the row's
+        /// place in the list, ValueTime and ValueUnits the time and unit stored for it.
+        /// </summary>
+        private static DataTable SupervisionTable(string name)
+        {
+            DataTable table = new DataTable(name);
+            AddLookupColumns(table);
+            table.Columns.Add("ValueTime", typeof(byte));
+            table.Columns.Add("ValueUnits", typeof(byte));
+            return table;
+        }
+
         public void Fill_AlarmnetSupervisionUnit(ComboBox ComboBox)
         {
-            Fill_Combo(ComboBox, Supervision_Unit);
+            Fill_Combo(ComboBox, Tables["EthernetSupervision"]);
         }
 
         public void Fill_OldAlarmSupervisionUnit(ComboBox ComboBox)
         {
-            Fill_Combo(ComboBox, Supervision_Unit);
+            Fill_Combo(ComboBox, Tables["OldAlarmSupervision"]);
         }
 
         public void Fill_CommunicationsGainDialer(ComboBox ComboBox)

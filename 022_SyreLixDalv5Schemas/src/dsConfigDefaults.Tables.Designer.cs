@@ -276,6 +276,8 @@ namespace SyreLix.Dal.v5.Schemas {
             base.Tables.Add(this.tableWireless_Supervisory_Detector);
             this.tableSupervision_Unit = new Supervision_UnitDataTable();
             base.Tables.Add(this.tableSupervision_Unit);
+            base.Tables.Add(SupervisionTable("EthernetSupervision"));
+            base.Tables.Add(SupervisionTable("OldAlarmSupervision"));
             this.tableCommunications_Gain = new Communications_GainDataTable();
             base.Tables.Add(this.tableCommunications_Gain);
             this.tablePoint_Type = new Point_TypeDataTable();
@@ -1371,6 +1373,8 @@ namespace SyreLix.Dal.v5.Schemas {
 
             private void InitClass() {
                 AddLookupColumns(this);
+                // Value holds the panel's dial option byte, the type of PhoneLine.TT_Pulse.
+                this.Columns["Value"].DataType = typeof(byte);
             }
 
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -1413,6 +1417,8 @@ namespace SyreLix.Dal.v5.Schemas {
 
             private void InitClass() {
                 AddLookupColumns(this);
+                // Value holds the panel's dial option byte, the type of PhoneLine.TT_Pulse.
+                this.Columns["Value"].DataType = typeof(byte);
             }
 
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -4497,6 +4503,8 @@ namespace SyreLix.Dal.v5.Schemas {
 
             private void InitClass() {
                 AddLookupColumns(this);
+                // Value holds the gain byte, the type of the Communications gain columns.
+                this.Columns["Value"].DataType = typeof(byte);
             }
 
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
