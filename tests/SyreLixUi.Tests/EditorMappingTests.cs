@@ -1,0 +1,228 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using FarPoint.Win.Spread;
+using SyreLix.Ui.Forms;
+using SyreLix.Ui.UserControls;
+using Xunit;
+
+namespace SyreLixUi.Tests
+{
+    /// <summary>
+    /// The mapping tab's effect grid (map characteristics, remove effect) and the point dialogs'
+    /// type rule, driven through the editor's own menus and dialogs as a user does.
+    /// </summary>
+    public class EditorMappingTests : UiTest
+    {
+        private readonly List<KeyValuePair<Type, Action<Form>>> dialogs_p = new List<KeyValuePair<Type, Action<Form>>>();
+        private Exception failure_p;
+
+        /// <summary>The next dialog of type T that shows is filled by fill.</summary>
+        private void When<T>(Action<T> fill) where T : Form
+        {
+            dialogs_p.Add(new KeyValuePair<Type, Action<Form>>(typeof(T), f => fill((T)f)));
+        }
+
+        /// <summary>Runs the editor step with a timer that fills the queued dialogs as they show.</summary>
+        private Action<frmMain> Step(Action<uc6820> act)
+        {
+            return main =>
+            {
+                var timer = new Timer { Interval = 150 };
+                timer.Tick += (s, e) =>
+                {
+                    Form form = dialogs_p.Count == 0 ? null : Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType() == dialogs_p[0].Key);
+                    if (form == null)
+                        return;
+                    Action<Form> fill = dialogs_p[0].Value;
+                    dialogs_p.RemoveAt(0);
+                    try
+                    {
+                        fill(form);
+                    }
+                    catch (Exception ex)
+                    {
+                        failure_p = failure_p ?? ex;
+                        form.Close();
+                    }
+                };
+                timer.Start();
+                try
+                {
+                    act(main.MdiChildren.OfType<frmIPF2K>().Single().objIFP2K);
+                }
+                finally
+                {
+                    timer.Stop();
+                }
+                if (failure_p != null)
+                    throw new Exception("a dialog could not be filled", failure_p);
+            };
+        }
+
+        private static T Get<T>(object target, string name)
+        {
+            for (Type type = target.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                if (field != null)
+                    return (T)field.GetValue(target);
+            }
+            throw new MissingFieldException(target.GetType().Name, name);
+        }
+
+        private static void Click(object target, string button)
+        {
+            object item = Get<object>(target, button);
+            if (item is ToolStripItem tsi)
+                tsi.PerformClick();
+            else
+                ((Button)item).PerformClick();
+        }
+
+        /// <summary>A configuration of the current version whose panel is an ESD 6820EPS (its modules need no key brand).</summary>
+        private static string WriteSedConfig(string folder)
+        {
+            var panel = new PanelInterface.Panel();
+            panel.OLDDSCONFIG.NewNetwork();
+            panel.OLDDSCONFIG.SetVersion(SyreLix.Shared.TranslationPublisher.CurrentVersion);
+            panel.OLDDSCONFIG.Tables["NetworkComputer"].Rows[0]["firmwareVersion"] = "7.1";
+            panel.OLDDSCONFIG.Tables["NetworkMember"].Rows[0]["panelType"] = (int)BrasaNo.DsConfig.PanelType.ESD6820EPS;
+            string file = Path.Combine(folder, ConfigName("Site"));
+            panel.OLDDSCONFIG.WriteXml(file);
+            return file;
+        }
+
+        /// <summary>The effects that map zone 1 of panel 1 to the group.</summary>
+        private static DataRow[] Effects(uc6820 editor, int group)
+        {
+            DataSet config = editor.dsGetConfiguration();
+            int opgId = Convert.ToInt32(config.Tables["OpgMapCause"].Select("panelId = 1 AND zone = 1").Single()["opgId"]);
+            return config.Tables["OpgMapEffect"].Select("opgId = " + opgId + " AND group = " + group);
+        }
+
+        [Fact]
+        public void MappedZone_MapCharacteristicsChangesItsEffectAndRemoveEffectRemovesIt()
+        {
+            string file = WriteSedConfig(NewFolder());
+            int iGroup = 0, iEffects = 0, iEffectsAfterRemove = -1;
+            bool bLatchingBefore = false, bLatchingAfter = false;
+            RunMainWindow(
+                main => main.vOpenAccount(file, false),
+                Step(editor =>
+                {
+                    // Zone 1's event gets the first output group it is not yet mapped to.
+                    ((MT.WindowsUI.NavigationPane.NavigateBarButton)Get<object>(editor, "navigbtnMapping")).PerformClick();
+                    var mapping = Get<SyreLix.Ui.Panels.pnlMapping>(editor, "pnlMapping1");
+                    var causes = Get<SheetView>(mapping, "fpCause_Sheet1");
+                    int iCause = Enumerable.Range(0, causes.RowCount).First(r => Convert.ToInt32(causes.Cells[r, causes.Columns["ZID"].Index].Value) == 1);
+                    causes.Models.Selection.SetSelection(iCause, 0, 1, causes.ColumnCount);
+                    When<SyreLix.Ui.Dialogs.AddZonesRGroups>(f =>
+                    {
+                        var list = Get<BrightIdeasSoftware.FastObjectListView>(f, "lvAvailableList");
+                        object group = Get<System.Collections.ArrayList>(list, "objects")[0];
+                        iGroup = Convert.ToInt32(group.GetType().GetProperty("uintZRGID_f").GetValue(group));
+                        list.SelectedIndices.Add(0);
+                        Click(f, "btnSelOne");
+                        Click(f, "btnOK");
+                    });
+                    Click(mapping, "cmiAddEffect");
+                    iEffects = Effects(editor, iGroup).Length;
+
+                    // A right-click on the row's first mapped category cell opens the characteristics dialog.
+                    var spread = Get<FpSpread>(mapping, "fpEffect");
+                    var zoneEffects = Get<SheetView>(mapping, "fpZoneEffect");
+                    spread.ActiveSheet = zoneEffects;
+                    int iRow = Enumerable.Range(0, zoneEffects.RowCount).First(r => Convert.ToInt32(zoneEffects.Cells[r, 3].Value) == iGroup);
+                    int iCol = Enumerable.Range(5, zoneEffects.ColumnCount - 6).First(c => zoneEffects.Cells[iRow, c].Tag != null);
+                    DataRow effect = Effects(editor, iGroup).Single(r => r["EffectId"].Equals(zoneEffects.Cells[iRow, iCol].Tag));
+                    bLatchingBefore = Convert.ToBoolean(effect["latching"]);
+                    zoneEffects.SetActiveCell(iRow, iCol);
+                    zoneEffects.Models.Selection.SetSelection(iRow, iCol, 1, 1);
+                    When<SyreLix.Ui.Dialogs.MapCharacteristics>(f =>
+                    {
+                        Get<CheckBox>(f, "cbLatching").Checked = !bLatchingBefore;
+                        Click(f, "btnOK");
+                    });
+                    typeof(SyreLix.Ui.Panels.pnlMapping).GetMethod("fpEffect_CellClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(mapping, new object[] { spread, new CellClickEventArgs(null, iRow, iCol, 0, 0, MouseButtons.Right, false, false) });
+                    bLatchingAfter = Convert.ToBoolean(effect["latching"]);
+
+                    // Remove Effect on the whole row.
+                    zoneEffects.Models.Selection.SetSelection(iRow, 0, 1, zoneEffects.ColumnCount);
+                    Click(mapping, "cmiRemoveEffect");
+                    iEffectsAfterRemove = Effects(editor, iGroup).Length;
+                }));
+
+            Assert.True(iEffects > 0, "zone 1 was not mapped to the group");
+            Assert.Equal(!bLatchingBefore, bLatchingAfter);
+            Assert.Equal(0, iEffectsAfterRemove);
+        }
+
+        /// <summary>
+        /// Point Type on the points of a module (its tree node's point list, from the point before
+        /// to the point after, a right-click on their type cell), the dialog filled by fill.
+        /// </summary>
+        private void EditPointType(uc6820 editor, int module, int first, int last, Action<SyreLix.Ui.Dialogs.PointType> fill)
+        {
+            var tree = Get<MultiselectTreeView.MultiselectTreeView>(editor, "mstvPanelNwConfig");
+            TreeNode panel = tree.Nodes[0].Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => "Panel 1" == n.Tag?.ToString());
+            tree.SelectedNode = panel.Nodes.Cast<TreeNode>().First(n => "Module " + module == n.Tag?.ToString());
+            var system = Get<SyreLix.Ui.UI.pnlSystem>(Get<object>(editor, "pnlModuleConfig1"), "pnlSystem1");
+            var points = Get<SheetView>(system, "fpSysPointList_Sheet1");
+            int iSKId = SyreLix.Ui.PanelManager.currentPanel.FindDeviceSKID(1, module);
+            int iRow = Enumerable.Range(0, points.RowCount).First(r => Convert.ToInt32(points.Cells[r, 0].Value) == iSKId && Convert.ToInt32(points.Cells[r, 1].Value) == first);
+            int iCol = points.Columns["TypeDes"].Index;
+            points.SetActiveCell(iRow, iCol);
+            points.Models.Selection.SetSelection(iRow, iCol, last - first + 1, 1);
+            When(fill);
+            typeof(SyreLix.Ui.UI.pnlSystem).GetMethod("fpSysPointList_CellClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(system, new object[] { Get<FpSpread>(system, "fpSysPointList"), new CellClickEventArgs(null, iRow, iCol, 0, 0, MouseButtons.Right, false, false) });
+        }
+
+        private static int[] TypeAndFunction(uc6820 editor, int module, int number)
+        {
+            DataRow point = editor.dsGetConfiguration().Tables["Point"].Select("SKId = " + SyreLix.Ui.PanelManager.currentPanel.FindDeviceSKID(1, module) + " AND number = " + number).Single();
+            return new[] { Convert.ToInt32(point["type"]), Convert.ToInt32(point["function"]) };
+        }
+
+        [Fact]
+        public void PointType_AllowedTypeIsSetAndOneNotAllowedOnThePointIsRefused()
+        {
+            string file = WriteSedConfig(NewFolder());
+            int[] sensor = null, circuit8 = null, relay9 = null;
+            object detectorFunction = null;
+            RunMainWindow(
+                main => main.vOpenAccount(file, false),
+                Step(editor =>
+                {
+                    // An internal SLC sensor becomes a detector with the dialog's first detector function.
+                    EditPointType(editor, 97, 1, 1, f =>
+                    {
+                        Get<RadioButton>(f, "rdbAPTDetector").Checked = true;
+                        detectorFunction = Get<ComboBox>(f, "cboAPTDetectorTypes").SelectedValue;
+                        Click(f, "btnOK");
+                    });
+                    sensor = TypeAndFunction(editor, 97, 1);
+
+                    // The power supply's circuit 8 and relay 9 become class B contact inputs:
+                    // allowed on circuits 1 to 8 only, so relay 9 keeps its type.
+                    EditPointType(editor, 98, 8, 9, f =>
+                    {
+                        Get<RadioButton>(f, "rdbCPTContactIPClassB").Checked = true;
+                        Click(f, "btnOK");
+                    });
+                    circuit8 = TypeAndFunction(editor, 98, 8);
+                    relay9 = TypeAndFunction(editor, 98, 9);
+                }));
+
+            Assert.Equal(new[] { (int)PanelInterface.Enums.ePointType.ClassBDetector, Convert.ToInt32(detectorFunction) }, sensor);
+            Assert.Equal((int)PanelInterface.Enums.ePointType.ClassBInput, circuit8[0]);
+            Assert.Equal(new[] { (int)PanelInterface.Enums.ePointType.Relay, 0 }, relay9);
+        }
+    }
+}
