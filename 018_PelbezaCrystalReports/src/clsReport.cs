@@ -3315,6 +3315,22 @@ namespace Pelbeza.CrystalReports
         }
 
         /// <summary>
+        /// The printer's measurement graphics, for the margins. Where the runtime has none (Mono),
+        /// the screen graphics of this form stands in.
+        /// </summary>
+        private Graphics MeasurementGraphics(PrinterSettings settings)
+        {
+            try
+            {
+                return settings.CreateMeasurementGraphics();
+            }
+            catch (NotImplementedException)
+            {
+                return CreateGraphics();
+            }
+        }
+
+        /// <summary>
         /// Asks for a file name and exports the report in the format matching the chosen extension.
         /// </summary>
         private void ExportReport(ReportClass objReport)
@@ -3386,7 +3402,7 @@ namespace Pelbeza.CrystalReports
                 if (dlgPrint.ShowDialog() == DialogResult.OK)
                 {
                     printDoc.PrinterSettings = dlgPrint.PrinterSettings;
-                    Graphics g = dlgPrint.PrinterSettings.CreateMeasurementGraphics();
+                    Graphics g = MeasurementGraphics(dlgPrint.PrinterSettings);
                     // Formatting must come before CallReportHeaders, which reads the "Image" table
                     // that formatting creates.
                     FormatConfigurationReport();
@@ -3436,7 +3452,7 @@ namespace Pelbeza.CrystalReports
                 if (dlgPrint.ShowDialog() == DialogResult.OK)
                 {
                     printDoc.PrinterSettings = dlgPrint.PrinterSettings;
-                    Graphics g = dlgPrint.PrinterSettings.CreateMeasurementGraphics();
+                    Graphics g = MeasurementGraphics(dlgPrint.PrinterSettings);
                     FormatECSReport();
 
                     CallReportHeaders(rptECSReport, "ECS Report");
@@ -3472,7 +3488,7 @@ namespace Pelbeza.CrystalReports
                 if (dlgPrint.ShowDialog() == DialogResult.OK)
                 {
                     printDoc.PrinterSettings = dlgPrint.PrinterSettings;
-                    Graphics g = dlgPrint.PrinterSettings.CreateMeasurementGraphics();
+                    Graphics g = MeasurementGraphics(dlgPrint.PrinterSettings);
                     // The history table is added to a fresh DataSet. It must not already belong to
                     // another DataSet, or Add throws and the catch only logs.
                     dsConfigdata = new DataSet();
@@ -3514,7 +3530,7 @@ namespace Pelbeza.CrystalReports
                 if (dlgPrint.ShowDialog() == DialogResult.OK)
                 {
                     printDoc.PrinterSettings = dlgPrint.PrinterSettings;
-                    Graphics g = dlgPrint.PrinterSettings.CreateMeasurementGraphics();
+                    Graphics g = MeasurementGraphics(dlgPrint.PrinterSettings);
                     // The detector table must not already belong to another DataSet, or Add throws
                     // and the catch only logs.
                     dsConfigdata = new DataSet();
