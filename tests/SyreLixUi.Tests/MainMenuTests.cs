@@ -60,6 +60,8 @@ namespace SyreLixUi.Tests
             ds.Tables["NetworkMember"].Select("panelId = 2")[0]["name"] = "West Wing Panel";
             ds.AddZone(2, 5, 2);
             ds.Tables["Zone"].Select("SKId = " + ds.FindZoneSKID(2) + " AND number = 5")[0]["name"] = "Lobby Smoke";
+            foreach (System.Data.DataRow account in ds.Tables["PcAccountInfo"].Rows)
+                account["name"] = "Mill Road Works";
             string file = Path.Combine(folder, ConfigName("Mill"));
             ds.WriteXml(file);
             return file;
@@ -98,6 +100,7 @@ namespace SyreLixUi.Tests
 
             string text = File.ReadAllText(report);
             Assert.Contains("Beacon Fire Ltd", text);
+            Assert.Contains("Mill Road Works", text);
             Assert.Contains("West Wing Panel", text);
             Assert.Contains("Lobby Smoke", text);
             Assert.Contains("Beacon Fire Ltd", File.ReadAllText(ecs));
