@@ -15,10 +15,18 @@ namespace SyreLixUi.Tests
     /// <summary>
     /// The configuration editor's pages on an open configuration: every page of the network view,
     /// the User Profile, Dialer and Computer Access views visited as a user does, a phone line
-    /// setting saved and reopened, and Change Panel Type from the network tree.
+    /// setting and the customer's name saved and reopened, and Change Panel Type from the network tree.
     /// </summary>
-    public class EditorPagesTests : UiTest
+    public class EditorPagesTests : UiTest, IDisposable
     {
+        /// <summary>The brand the tests give the opened configurations (as a key would) is put back after each.</summary>
+        private readonly clsSharedProp.eSKSSBrands brand_p = clsBrand.SKSSBrand;
+
+        public void Dispose()
+        {
+            clsBrand.SKSSBrand = brand_p;
+        }
+
         /// <summary>
         /// What the log holds that no page fault causes: no hardware key or offline token here, and
         /// two entries the program's own code logs on every platform (a pulse-duration combo gets its
@@ -115,7 +123,7 @@ namespace SyreLixUi.Tests
         }
 
         [Fact]
-        public void EveryPage_IsShownWithoutAnError_AndAPhoneLineChangeIsSavedAndReopens()
+        public void EveryPage_IsShownWithoutAnError_AndPhoneLineAndCustomerChangesAreSavedAndReopen()
         {
             string folder = NewFolder();
             string file = WritePanelConfig(folder, BrasaNo.DsConfig.PanelType.SK6820);
@@ -132,6 +140,10 @@ namespace SyreLixUi.Tests
                     var page = Get<SyreLix.Ui.UI.pnlPhoneLine>(Editor(main), "pnlPhoneLine2");
                     Get<ComboBox>(page, "cboSupervisionUnits").Text = "6 Hours";
                     Get<ComboBox>(page, "cboLine1TTOrPulseDialing").SelectedValue = (byte)BrasaNo.DsConfig.eDialOption.DialTouchTonePulse;
+                    // The customer info page: a name typed in.
+                    Tree(main).SelectedNode = Tree(main).Nodes[0];
+                    Get<TabControl>(Editor(main), "tabConfiguration").SelectedTab = Get<TabPage>(Editor(main), "tabPageCustomerInfo");
+                    Get<TextBox>(Get<SyreLix.Ui.UI.pnlCustomerInfo>(Editor(main), "pnlCustomerInfo2"), "tbName").Text = "Mill Road Works";
                     Choose(main, "mnuiFileSave_Click");
                 });
             RunMainWindow(
@@ -148,6 +160,7 @@ namespace SyreLixUi.Tests
             DataRow communications = Read(file).Tables["Communications"].Rows[0];
             Assert.Equal(new object[] { (byte)6, (byte)1 }, new[] { communications["alarmnetSupervisionTime"], communications["alarmnetSupervisionUnit"] });
             Assert.Equal("6 Hours", supervision);
+            Assert.Equal("Mill Road Works", Read(file).Tables["PcAccountInfo"].Rows[0]["name"]);
             Assert.Equal("8", dialing);
         }
 
