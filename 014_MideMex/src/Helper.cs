@@ -41,8 +41,9 @@ namespace MideMex
             // sized.
             int LZSS_FROZEN1 = 9;
 
-            // Every call overwrites the same file next to the entry assembly.
-            File.WriteAllBytes(Path.Combine(Path.GetDirectoryName(Assembly.GetEntryAssembly().Location), "compressedFile"), input);
+            // Every call overwrites the same file in the program's folder (a host with no entry
+            // assembly, such as a test runner, has that folder too).
+            File.WriteAllBytes(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "compressedFile"), input);
 
             byte[] expanded = new byte[0];
             byte[] dataStream = new byte[input.Length - LZSS_FROZEN1];

@@ -30,12 +30,6 @@ namespace BrasaNo
         {
             public QItemDataTable() : base("QItem")
             {
-                DataColumn key = Columns.Add("transId", typeof(int));
-                key.AutoIncrement = true;
-                key.AutoIncrementSeed = 1;
-                key.AllowDBNull = false;
-                key.Unique = true;
-                PrimaryKey = new[] { key };
                 Columns.Add("accountNum", typeof(string));
                 Columns.Add("operationType", typeof(byte));
                 Columns.Add("fileName", typeof(string));
@@ -45,6 +39,13 @@ namespace BrasaNo
                 Columns.Add("nextCallTime", typeof(DateTime));
                 Columns.Add("lastCallTime", typeof(DateTime));
                 Columns.Add("accessNumber", typeof(string));
+                // The queue pane finds transId at column 9 (its hidden key column).
+                DataColumn key = Columns.Add("transId", typeof(int));
+                key.AutoIncrement = true;
+                key.AutoIncrementSeed = 1;
+                key.AllowDBNull = false;
+                key.Unique = true;
+                PrimaryKey = new[] { key };
                 Columns.Add("statusString", typeof(string));
                 Columns.Add("computerCode", typeof(string));
                 Columns.Add("panelId", typeof(byte));

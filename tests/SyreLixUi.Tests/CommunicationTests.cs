@@ -338,5 +338,41 @@ namespace SyreLixUi.Tests
             Assert.True(((DsConfig)Read(file)).WriteFlash(image, 0));
             Assert.Equal(image.ToArray(), network);
         }
+
+        [Fact]
+        public void Rj45_DownloadNetworkThenUploadNetwork_ReadsTheSameNetworkBack()
+        {
+            string folder = NewFolder();
+            string file = WriteNetwork(folder);
+            string status = null, uploaded = null;
+            using (var panel = new PanelSimulator.SimulatedPanel())
+            {
+                panel.Start();
+                Environment.SetEnvironmentVariable("AlarmentPort", panel.Port.ToString());
+                try
+                {
+                    Run(
+                        Do(main => main.vOpenAccount(file, false)),
+                        Do(main =>
+                        {
+                            frmMain.objucQueue_fs.SkPanel.mideMex.iskco.HardwareType = (uint)clsSharedProp.HardwareTypeVal.RJ45;
+                            var account = main.MdiChildren.OfType<frmIPF2K>().Single().objIFP2K;
+                            panel.AccountCode = int.Parse(account.strAccountNo_f);
+                            panel.ComputerCode = int.Parse(account.strCompCode_f);
+                        }),
+                        Do(main => { AnswerSession(s => { }); Choose(main, "tsSetConfiguration_Click"); }),
+                        Do(main => { AnswerSession(s => { status = s.StatusMessage; uploaded = s.AutomationFileName; }); Choose(main, "tsGetConfigurations_Click"); }));
+                }
+                finally
+                {
+                    frmMain.objucQueue_fs.SkPanel.mideMex.iskco.HardwareType = 4;
+                }
+            }
+            Assert.Equal("Success", status);
+            Assert.NotEqual(file, uploaded);
+            DsConfig read = (DsConfig)Read(uploaded);
+            Assert.Equal(2, read.Tables["NetworkMember"].Rows.Count);
+            Assert.Equal("Lobby", read.Tables["Zone"].Select("SKId = " + read.FindZoneSKID(2) + " AND number = 5")[0]["name"]);
+        }
     }
 }

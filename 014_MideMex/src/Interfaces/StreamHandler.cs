@@ -146,11 +146,12 @@ namespace MideMex.Interfaces
             {
                 // oldBlocks is captured before the split adds a block.
                 List<Block> oldBlocks = previousReadDataChunks.UnprocessedBlocks;
-                string sPacketTillNow = System.Text.Encoding.Default.GetString(previousReadData.GetData());
+                string sPacketTillNow = System.Text.Encoding.GetEncoding(28591).GetString(previousReadData.GetData());
 
-                // Default encoding maps each byte to one char here, so string indexes equal byte
-                // offsets when searching for the 55 AA 55 AA sync marker.
-                string sPacketIdentifier = System.Text.Encoding.Default.GetString(new byte[] { 0x55, 0xAA, 0x55, 0xAA });
+                // Latin-1 maps each byte to one char (the default encoding need not: UTF-8 does
+                // not), so string indexes equal byte offsets when searching for the 55 AA 55 AA
+                // sync marker.
+                string sPacketIdentifier = System.Text.Encoding.GetEncoding(28591).GetString(new byte[] { 0x55, 0xAA, 0x55, 0xAA });
                 int indexOfSynch = sPacketTillNow.LastIndexOf(sPacketIdentifier);
 
                 // A split happens only when a later sync marker follows more than 10 bytes; the
