@@ -99,6 +99,8 @@ namespace SyreLixUi.Tests
         {
             RunOnUi(() =>
             {
+                // The program reads the report header once a process; each window here starts as a new process does.
+                clsSharedProp.dsReportHeader.dtReportHeader.Clear();
                 var main = new frmMain();
                 var queue = new Queue<Action<frmMain>>(steps);
                 Exception failure = null;
