@@ -36,6 +36,8 @@ namespace SyreLixUi.Tests
                 timer.Start();
                 try
                 {
+                    // The program reads the report header once a process; each window here starts as a new process does.
+                    clsSharedProp.dsReportHeader.dtReportHeader.Clear();
                     body();
                 }
                 catch (Exception ex)
@@ -99,8 +101,6 @@ namespace SyreLixUi.Tests
         {
             RunOnUi(() =>
             {
-                // The program reads the report header once a process; each window here starts as a new process does.
-                clsSharedProp.dsReportHeader.dtReportHeader.Clear();
                 var main = new frmMain();
                 var queue = new Queue<Action<frmMain>>(steps);
                 Exception failure = null;
