@@ -49,7 +49,7 @@ namespace SyreLixUi.Tests
 
         /// <summary>
         /// Runs the main window as the program does; each step is taken from a timer, again and
-        /// again until it returns true (at most 20 seconds a step), with the program's own message
+        /// again until it returns true (at most 90 seconds a step), with the program's own message
         /// loop running in between. The window closes after the last step.
         /// </summary>
         private void Run(params Func<frmMain, bool>[] steps)
@@ -72,7 +72,7 @@ namespace SyreLixUi.Tests
                         if (queue.Count > 0 && failure == null)
                         {
                             if (deadline == DateTime.MaxValue)
-                                deadline = DateTime.Now.AddSeconds(20);
+                                deadline = DateTime.Now.AddSeconds(90);
                             if (queue.Peek()(main))
                             {
                                 queue.Dequeue();

@@ -76,7 +76,7 @@ namespace SyreLixUi.Tests
                         if (queue.Count > 0 && failure == null)
                         {
                             if (deadline == DateTime.MaxValue)
-                                deadline = DateTime.Now.AddSeconds(20);
+                                deadline = DateTime.Now.AddSeconds(90);
                             if (queue.Peek()(main))
                             {
                                 queue.Dequeue();

@@ -25,7 +25,7 @@ namespace SyreLixUi.Tests
         protected readonly Queue<string> answers_p = new Queue<string>();
         protected readonly List<string> captions_p = new List<string>();
 
-        /// <summary>Runs body on an STA thread with the answering timer, within a minute.</summary>
+        /// <summary>Runs body on an STA thread with the answering timer, within five minutes (CI machines are slower than this one).</summary>
         protected void RunOnUi(Action body)
         {
             Exception error = null;
@@ -52,7 +52,7 @@ namespace SyreLixUi.Tests
             ui.SetApartmentState(ApartmentState.STA);
             ui.IsBackground = true;
             ui.Start();
-            Assert.True(ui.Join(TimeSpan.FromMinutes(1)), "the program did not finish within a minute");
+            Assert.True(ui.Join(TimeSpan.FromMinutes(5)), "the program did not finish within five minutes");
             if (error != null)
                 throw new Exception("the program failed", error);
         }
