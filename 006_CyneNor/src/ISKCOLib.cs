@@ -66,6 +66,10 @@ namespace CyneNor
         TT_NETWORK_DEFINITION_DOWNLOAD = 18,  // write the network defintion to the unit
         TT_UPLOAD_SPECIFIC_VOICE_MESSAGE_ID = 19, // allows one specific voice message to be read from unit
         TT_DOWNLOAD_SPECIFIC_VOICE_MESSAGE_ID = 20,// allows one specific voice message to be written to the unit
+        TT_GET_BRAND = 21, // read the unit's brand details
+        TT_SET_BRAND = 22, // write a new brand to the unit
+        TT_GET_PASSWORD_PROFILE = 23, // read the unit's user profile passwords and computer codes
+        TT_SET_PASSWORD_PROFILE = 24, // write the unit's user profile passwords and computer codes
     };
 
     /// <summary>

@@ -31,6 +31,10 @@ namespace BrasaNo
             SET_TIME = 6,
             UPLOAD_VOICE_MESSAGE = 7,
             DOWNLOAD_VOICE_MESSAGE = 8,
+            GET_BRAND = 9,
+            SET_BRAND = 10,
+            GET_USER_PASSWORDS = 11,
+            SET_USER_PASSWORDS = 12,
 
             // The names the queue views use for the same operations (an upload reads the panel).
             UPLOADSETUP = UPLOAD_NETWORK,
@@ -546,6 +550,24 @@ namespace BrasaNo
                                 case CyneNor.EnumTransactionType.TT_DOWNLOAD_SPECIFIC_VOICE_MESSAGE_ID:
                                     SubmitItem2Queue(transactionID);
                                     break;
+
+                                // The profiles read from the panel are kept for GetUserProfileData.
+                                case CyneNor.EnumTransactionType.TT_GET_PASSWORD_PROFILE:
+                                    ReadPasswordProfile(mideMex.GetStream(iskqueueitem));
+                                    UpdateProfilePasswordRetVal = 0;
+                                    SubmitItem2Queue(transactionID);
+                                    break;
+
+                                case CyneNor.EnumTransactionType.TT_SET_PASSWORD_PROFILE:
+                                    UpdateProfilePasswordRetVal = 0;
+                                    SubmitItem2Queue(transactionID);
+                                    break;
+
+                                // The panel's answer stands in the item's BrandDetails.
+                                case CyneNor.EnumTransactionType.TT_GET_BRAND:
+                                case CyneNor.EnumTransactionType.TT_SET_BRAND:
+                                    SubmitItem2Queue(transactionID);
+                                    break;
                             }
                             // A GUID identifies a single queue item, so the scan stops at the
                             // first matching row.
@@ -902,6 +924,16 @@ namespace BrasaNo
                             theStream.Position = 0;
                             iskqueueitem.WriteVoiceMessageToPanel(mideMex.m_iStream);
                         }
+                        // The brand and password jobs send what the panel checks and keeps.
+                        string request = PanelDataRequest(iskqueueitem.TransactionType, masterQueueRow);
+                        if (request != null)
+                        {
+                            byte[] data = Encoding.ASCII.GetBytes(request);
+                            theStream = mideMex.GetEmptyConfigurationStream(null);
+                            theStream.Write(data, 0, data.Length);
+                            theStream.Position = 0;
+                            iskqueueitem.PutDownloadData(mideMex.m_iStream);
+                        }
                     }
                 }
             }
@@ -1053,17 +1085,35 @@ namespace BrasaNo
 
                         SubmitItem2Queue(transId);
                         break;
-                    // UPLOAD_VOICE_MESSAGE writes the message file to the panel given in the row;
-                    // DOWNLOAD_VOICE_MESSAGE reads it from that panel, for WriteVoiceMessage.
+                    // UPLOAD_VOICE_MESSAGE (incoming) reads the message from the panel given in the
+                    // row, for WriteVoiceMessage; DOWNLOAD_VOICE_MESSAGE writes the message file to it.
                     case (int)ENUM_OPERATIONTYPE.UPLOAD_VOICE_MESSAGE:
                     case (int)ENUM_OPERATIONTYPE.DOWNLOAD_VOICE_MESSAGE:
                         subTableRow = subTable.NewRow();
                         subTableRow["transId"] = masterTableRow["transId"];
                         subTableRow["transType"] = operationType == (int)ENUM_OPERATIONTYPE.UPLOAD_VOICE_MESSAGE
-                            ? CyneNor.EnumTransactionType.TT_DOWNLOAD_SPECIFIC_VOICE_MESSAGE_ID
-                            : CyneNor.EnumTransactionType.TT_UPLOAD_SPECIFIC_VOICE_MESSAGE_ID;
+                            ? CyneNor.EnumTransactionType.TT_UPLOAD_SPECIFIC_VOICE_MESSAGE_ID
+                            : CyneNor.EnumTransactionType.TT_DOWNLOAD_SPECIFIC_VOICE_MESSAGE_ID;
                         subTableRow["status"] = masterTableRow["status"];
                         subTableRow["panelId"] = Convert.ToUInt32(masterTableRow["panelId"]);
+                        subTableRow["bytesRx"] = Convert.ToInt32(0);
+                        subTableRow["bytesTx"] = Convert.ToInt32(0);
+
+                        subTable.Rows.Add(subTableRow);
+
+                        SubmitItem2Queue(transId);
+                        break;
+                    // The brand and password jobs are one transaction each, with the panel at the
+                    // row's account; their transaction types stand in the same order.
+                    case (int)ENUM_OPERATIONTYPE.GET_BRAND:
+                    case (int)ENUM_OPERATIONTYPE.SET_BRAND:
+                    case (int)ENUM_OPERATIONTYPE.GET_USER_PASSWORDS:
+                    case (int)ENUM_OPERATIONTYPE.SET_USER_PASSWORDS:
+                        subTableRow = subTable.NewRow();
+                        subTableRow["transId"] = masterTableRow["transId"];
+                        subTableRow["transType"] = CyneNor.EnumTransactionType.TT_GET_BRAND + (operationType - (int)ENUM_OPERATIONTYPE.GET_BRAND);
+                        subTableRow["status"] = masterTableRow["status"];
+                        subTableRow["panelId"] = Convert.ToUInt32(0);
                         subTableRow["bytesRx"] = Convert.ToInt32(0);
                         subTableRow["bytesTx"] = Convert.ToInt32(0);
 

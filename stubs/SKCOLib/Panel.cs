@@ -1,8 +1,9 @@
 // Stand-in for a panel (a device) that the panel-communication server (SKCOLib, a driver) reaches.
 // It is no model of a real panel: it keeps, in a folder, what was downloaded to it and returns it on
 // upload, framed as a panel sends its data; its own event history records each download and clock
-// setting. The folder is set by the appSettings key "SKCOLib.PanelFolder" or the environment
-// variable SKCOLIB_PANEL_FOLDER; by default it is "SKCOLib" under the user's temp folder.
+// setting. Its brand details and user passwords are among the settings in its panel.txt. The folder
+// is set by the appSettings key "SKCOLib.PanelFolder" or the environment variable
+// SKCOLIB_PANEL_FOLDER; by default it is "SKCOLib" under the user's temp folder.
 // There is no COM on this machine; this file is compiled into CyneNor (see 006_CyneNor/CyneNor.csproj).
 using System;
 using System.Collections.Generic;
@@ -114,6 +115,14 @@ namespace SKCOLib
                     return EnumStatus.COMPLETE;
                 case EnumTransactionType.TT_HOLD:
                     return EnumStatus.COMPLETE;
+                case EnumTransactionType.TT_GET_BRAND:
+                    item.Brand = info.TryGetValue("BrandDetails", out string details) ? details : "";
+                    return EnumStatus.COMPLETE;
+                case EnumTransactionType.TT_SET_BRAND:
+                    return SetBrand(item, info, transfer);
+                case EnumTransactionType.TT_GET_PASSWORD_PROFILE:
+                case EnumTransactionType.TT_SET_PASSWORD_PROFILE:
+                    return Passwords(item, info, transfer);
                 default:
                     return EnumStatus.NO_OPERATION;
             }
@@ -193,6 +202,81 @@ namespace SKCOLib
             item.SoftwareDate = info.TryGetValue("PanelSoftwareDate", out string date) ? date : "";
             item.SoftwareVersion = info.TryGetValue("PanelSoftwareVersion", out string version) ? version : "";
             item.Brand = info.TryGetValue("BrandDetails", out string brand) ? brand : "";
+            return EnumStatus.COMPLETE;
+        }
+
+        /// <summary>What the client sent with a brand or password job: one "name=value" a line.</summary>
+        private static Dictionary<string, string> Request(SKQueueItem item)
+        {
+            byte[] data = item.DownloadData == null ? new byte[0] : PanelStream.ReadAll(item.DownloadData);
+            var request = new Dictionary<string, string>();
+            foreach (string line in System.Text.Encoding.ASCII.GetString(data).Split('\n'))
+            {
+                int eq = line.IndexOf('=');
+                if (eq > 0)
+                    request[line.Substring(0, eq)] = line.Substring(eq + 1);
+            }
+            return request;
+        }
+
+        /// <summary>
+        /// Takes a new brand: the request names the serial number, hardware type and current type
+        /// of the panel it is meant for (fields 2 to 4 of the panel's BrandDetails, which hold the
+        /// licence version, date, serial number, hardware type, current type, new type and
+        /// features); the answer is 0, or 1 to 3 for the first of those that differs.
+        /// </summary>
+        private EnumStatus SetBrand(SKQueueItem item, Dictionary<string, string> info, Func<byte[], bool, bool> transfer)
+        {
+            Request(item).TryGetValue("setBrandData", out string sent);
+            string[] request = (sent ?? "").Split('|');
+            info.TryGetValue("BrandDetails", out string kept);
+            string[] details = (kept ?? "").Split('|');
+            if (!transfer(System.Text.Encoding.ASCII.GetBytes(sent ?? ""), true))
+                return EnumStatus.USER_ABORTED;
+            for (int field = 2; field <= 4; field++)
+            {
+                if (request.Length < 6 || details.Length < 7 || request[field] != details[field])
+                {
+                    item.Brand = (field - 1).ToString();
+                    return EnumStatus.COMPLETE;
+                }
+            }
+            info["BrandDetails"] = string.Join("|", request[0], request[1], details[2], details[3], request[5], request[5], details[6]);
+            WriteInfo(info);
+            Record(item.PanelID, "Brand set", info);
+            item.Brand = "0";
+            return EnumStatus.COMPLETE;
+        }
+
+        /// <summary>
+        /// Reads or sets the user profile passwords (userCode1 to userCode20) and computer codes;
+        /// either needs the admin 1 password (profile 19). The computer access number is the
+        /// account the panel answers at until one is set.
+        /// </summary>
+        private EnumStatus Passwords(SKQueueItem item, Dictionary<string, string> info, Func<byte[], bool, bool> transfer)
+        {
+            Dictionary<string, string> request = Request(item);
+            info.TryGetValue("userCode19", out string admin);
+            if (!request.TryGetValue("admin1Password", out string password) || password != (admin ?? ""))
+                return EnumStatus.PASSWORD_FAILED;
+            if (item.TransactionType == EnumTransactionType.TT_SET_PASSWORD_PROFILE)
+            {
+                if (!transfer(PanelStream.ReadAll(item.DownloadData), true))
+                    return EnumStatus.USER_ABORTED;
+                foreach (KeyValuePair<string, string> value in request.Where(p => p.Key != "admin1Password"))
+                    info[value.Key == "computerCode" ? "ComputerCode" : value.Key] = value.Value;
+                WriteInfo(info);
+                Record(item.PanelID, "Passwords set", info);
+                return EnumStatus.COMPLETE;
+            }
+            info.TryGetValue("ComputerCode", out string code);
+            string number = info.TryGetValue("computerAccessNumber", out string access) ? access : Path.GetFileName(folder);
+            string answer = string.Concat(info.Where(p => p.Key.StartsWith("userCode")).Select(p => p.Key + "=" + p.Value + "\n"))
+                + "computerAccessNumber=" + number + "\ncomputerCode=" + code + "\n";
+            byte[] data = System.Text.Encoding.ASCII.GetBytes(answer);
+            if (!transfer(data, false))
+                return EnumStatus.USER_ABORTED;
+            item.Uploaded = data;
             return EnumStatus.COMPLETE;
         }
 

@@ -93,8 +93,8 @@ namespace CyneNor.Tests
             new Random(7).NextBytes(sound);
             File.WriteAllBytes(message, sound);
 
-            Assert.Equal((byte)EnumStatus.COMPLETE, Run("1004", SkPanel.ENUM_OPERATIONTYPE.UPLOAD_VOICE_MESSAGE, message, "2").status);
-            Assert.Equal((byte)EnumStatus.COMPLETE, Run("1004", SkPanel.ENUM_OPERATIONTYPE.DOWNLOAD_VOICE_MESSAGE, "", "2").status);
+            Assert.Equal((byte)EnumStatus.COMPLETE, Run("1004", SkPanel.ENUM_OPERATIONTYPE.DOWNLOAD_VOICE_MESSAGE, message, "2").status);
+            Assert.Equal((byte)EnumStatus.COMPLETE, Run("1004", SkPanel.ENUM_OPERATIONTYPE.UPLOAD_VOICE_MESSAGE, "", "2").status);
 
             string saved = Path.Combine(folder, "saved.ske");
             panel.WriteVoiceMessage(saved);

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 using BrasaNo;
 using MideMex;
@@ -137,6 +138,15 @@ namespace SyreLix.Ui.Dialogs
                     Parameters = parameter_p,
                     FileName = string.IsNullOrEmpty(fileName_p) ? queue.strFileName : fileName_p
                 };
+                // A voice job is for the panel and message set on the window; a download sends the
+                // message file named by AutomationFileName.
+                if (item.Parameters is VoiceMessageParameters voice)
+                {
+                    voice.PanelID = PanelID;
+                    voice.MessageID = MessageID;
+                    if (item.Operation == SessionManager.Operation.DownloadVoiceMessagePanel)
+                        voice.Data = new List<byte>(File.ReadAllBytes(AutomationFileName));
+                }
                 // The job itself runs first; a download adds its panels' jobs after it.
                 operationsQueue_p.Enqueue(item);
                 vAddRow();
@@ -231,6 +241,15 @@ namespace SyreLix.Ui.Dialogs
                 else if (op == SessionManager.Operation.UploadDetectorStatusPanel)
                 {
                     new UploadDetectorStatusPanelSetup(newFileList_p, currentQueueItem_p, workingFileNumber_p, vUpdateStatus, ref panelCount_p, mainForm_p, vOpenDetectorFile, e, ref dsDetector_p);
+                }
+                else if (op == SessionManager.Operation.UploadVoiceMessagePanel)
+                {
+                    // The message read is saved as the queue saves one, under the account's name.
+                    string strError;
+                    AutomationFileName = UserControls.ucQueue.GetSaveUploadFileName(currentQueueItem_p.FileName, currentQueueItem_p.accountCode.ToString(),
+                        new List<string>() { Shared.Properties.Resources.VoiceMessage_Ext_SKE_1, Shared.Properties.Resources.VoiceMessage_Ext_SKE }, out strError);
+                    File.WriteAllBytes(AutomationFileName, e.Data);
+                    lbJobs.Items.Add(AutomationFileName);
                 }
                 else if (op == SessionManager.Operation.UploadTime)
                 {

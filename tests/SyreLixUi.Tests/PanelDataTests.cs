@@ -1,0 +1,228 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using BrasaNo;
+using SyreLix.Shared;
+using SyreLix.Ui.Forms;
+using Xunit;
+
+namespace SyreLixUi.Tests
+{
+    /// <summary>
+    /// The main window's panel data jobs: the panel passwords through the queue pane against the
+    /// stand-in communication server and panel (stubs/SKCOLib), and the detector status upload
+    /// through the Ethernet (RJ45) session window against the stand-in panel (stubs/PanelSimulator).
+    /// </summary>
+    public class PanelDataTests : UiTest
+    {
+        private static Func<frmMain, bool> Do(Action<frmMain> action)
+        {
+            return main => { action(main); return true; };
+        }
+
+        /// <summary>
+        /// Runs the main window as the program does; each step is taken from a timer until it
+        /// returns true (at most 15 seconds a step). The window closes after the last step.
+        /// </summary>
+        private void Run(params Func<frmMain, bool>[] steps)
+        {
+            RunOnUi(() =>
+            {
+                var main = new frmMain();
+                var queue = new Queue<Func<frmMain, bool>>(steps);
+                Exception failure = null;
+                DateTime deadline = DateTime.MaxValue;
+                var stepper = new Timer { Interval = 200 };
+                bool bBusy = false;
+                stepper.Tick += (s, e) =>
+                {
+                    if (bBusy)
+                        return;
+                    bBusy = true;
+                    try
+                    {
+                        if (queue.Count > 0 && failure == null)
+                        {
+                            if (deadline == DateTime.MaxValue)
+                                deadline = DateTime.Now.AddSeconds(15);
+                            if (queue.Peek()(main))
+                            {
+                                queue.Dequeue();
+                                deadline = DateTime.MaxValue;
+                            }
+                            else if (DateTime.Now > deadline)
+                                throw new TimeoutException("step " + (steps.Length - queue.Count) + " did not end in time");
+                            return;
+                        }
+                        stepper.Stop();
+                        foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                            form.Close();
+                        foreach (frmIPF2K editor in main.MdiChildren.OfType<frmIPF2K>())
+                            editor.objIFP2K.bIgnoreSave = true;
+                        main.Close();
+                    }
+                    catch (Exception ex)
+                    {
+                        failure = ex;
+                    }
+                    finally
+                    {
+                        bBusy = false;
+                    }
+                };
+                main.Shown += (s, e) => stepper.Start();
+                Application.Run(main);
+                if (failure != null)
+                    throw failure;
+            });
+        }
+
+        private static T Control<T>(Form form, string name)
+        {
+            return (T)Field(form, form.GetType(), name);
+        }
+
+        /// <summary>
+        /// Fills in the next dialog of type T as a user does: each step is taken from a timer until
+        /// it returns true; the dialog is closed after the last.
+        /// </summary>
+        private static void AnswerDialog<T>(params Func<T, bool>[] steps) where T : Form
+        {
+            var queue = new Queue<Func<T, bool>>(steps);
+            var timer = new Timer { Interval = 200 };
+            DateTime deadline = DateTime.Now.AddSeconds(15);
+            timer.Tick += (s, e) =>
+            {
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (dialog == null)
+                    return;
+                if (queue.Count > 0 && DateTime.Now < deadline)
+                {
+                    if (queue.Peek()(dialog))
+                        queue.Dequeue();
+                    return;
+                }
+                timer.Stop();
+                dialog.Close();
+            };
+            timer.Start();
+        }
+
+        private static Func<T, bool> Once<T>(Action<T> action)
+        {
+            return dialog => { action(dialog); return true; };
+        }
+
+        [Fact]
+        public void PanelPassword_SetThenGet_ThePanelKeepsTheNewPasswords()
+        {
+            string folder = NewFolder();
+            string panel = Path.Combine(folder, "panels", "135792");
+            Environment.SetEnvironmentVariable("SKCOLIB_PANEL_FOLDER", Path.GetDirectoryName(panel));
+            Directory.CreateDirectory(panel);
+            // The panel at computer access number 135792, with computer code 0 and its passwords.
+            File.WriteAllLines(Path.Combine(panel, "panel.txt"), new[] { "ComputerCode=10", "userCode1=1357913", "userCode2=2468024", "userCode3=1357924", "userCode19=9753186" });
+            string read = null, reread = null;
+            var texts = new List<string>();
+            Run(Do(main =>
+            {
+                captions_p.Clear();
+                AnswerDialog<frmPanelPassword>(
+                    // A wrong admin password is refused.
+                    Once<frmPanelPassword>(f => { Control<TextBox>(f, "txtComputerAccess").Text = "135792"; Control<TextBox>(f, "txtCrntAdminPassword").Text = "1357911"; Control<Button>(f, "btnGetPanelPasswords").PerformClick(); }),
+                    f => captions_p.Count == 1,
+                    Once<frmPanelPassword>(f => { Control<TextBox>(f, "txtCrntAdminPassword").Text = "9753186"; Control<Button>(f, "btnGetPanelPasswords").PerformClick(); }),
+                    f => Control<TextBox>(f, "txtProfile2").Enabled,
+                    Once<frmPanelPassword>(f =>
+                    {
+                        read = Control<TextBox>(f, "txtProfile2").Text;
+                        Control<TextBox>(f, "txtProfile2").Text = "2461357";
+                        Control<Button>(f, "btnSetPanelPasswords").PerformClick();
+                    }),
+                    f => Control<Button>(f, "btnGetPanelPasswords").Enabled,
+                    Once<frmPanelPassword>(f => { Control<TextBox>(f, "txtProfile2").Text = ""; Control<Button>(f, "btnGetPanelPasswords").PerformClick(); }),
+                    f => Control<TextBox>(f, "txtProfile2").Enabled,
+                    Once<frmPanelPassword>(f => reread = Control<TextBox>(f, "txtProfile2").Text));
+                Choose(main, "panelPasswordToolStripMenuItem_Click");
+            }));
+
+            Assert.Equal("2468024", read);
+            Assert.Equal("2461357", reread);
+            Assert.Equal(new[] { "Error", "Set User Profiles" }, captions_p);
+            Assert.Contains("userCode2=2461357", File.ReadAllLines(Path.Combine(panel, "panel.txt")));
+        }
+
+        [Fact]
+        public void Rj45_SetVoiceMessageThenGetVoiceMessage_ReadsTheSameMessageBack()
+        {
+            string folder = NewFolder();
+            string message = Path.Combine(folder, "message.ske");
+            byte[] sound = new byte[700];
+            new Random(7).NextBytes(sound);
+            File.WriteAllBytes(message, sound);
+            string status = null, uploaded = null;
+            using (var panel = new PanelSimulator.SimulatedPanel())
+            {
+                panel.Start();
+                Environment.SetEnvironmentVariable("AlarmentPort", panel.Port.ToString());
+                // With no configuration open, the session logs on with account and computer code 0.
+                panel.AccountCode = 0;
+                panel.ComputerCode = 0;
+                try
+                {
+                    Run(
+                        Do(main => frmMain.objucQueue_fs.SkPanel.mideMex.iskco.HardwareType = (uint)clsSharedProp.HardwareTypeVal.RJ45),
+                        Do(main =>
+                        {
+                            AnswerSession(s => { s.PanelID = 2; s.MessageID = 5; s.AutomationFileName = message; }, s => status = s.StatusMessage);
+                            Choose(main, "tsSetVoiceMessage_Click");
+                        }),
+                        Do(main =>
+                        {
+                            AnswerSession(s => { s.PanelID = 2; s.MessageID = 5; }, s => uploaded = s.AutomationFileName);
+                            Choose(main, "tsGetVoiceMessage_Click");
+                        }));
+                }
+                finally
+                {
+                    frmMain.objucQueue_fs.SkPanel.mideMex.iskco.HardwareType = 4;
+                }
+            }
+            Assert.Equal("Success", status);
+            // The upload flow sizes what it read by the packet's whole length, header bytes included.
+            Assert.Equal(sound.Concat(new byte[7]), File.ReadAllBytes(uploaded));
+        }
+
+        /// <summary>
+        /// Runs the next session window of the Ethernet (RJ45) path as a user does: the panel's MAC
+        /// address and what prepare sets, Start; once its jobs have ended, hands it to finished and
+        /// closes it.
+        /// </summary>
+        private static void AnswerSession(Action<SyreLix.Ui.Dialogs.formMideMex> prepare, Action<SyreLix.Ui.Dialogs.formMideMex> finished)
+        {
+            var timer = new Timer { Interval = 200 };
+            bool bStarted = false;
+            timer.Tick += (s, e) =>
+            {
+                var session = Application.OpenForms.OfType<SyreLix.Ui.Dialogs.formMideMex>().FirstOrDefault(f => f.Visible);
+                if (session == null || (bStarted && session.IsAutomationInProgress))
+                    return;
+                if (!bStarted)
+                {
+                    bStarted = true;
+                    session.MacAddress = "00-11-22-33-44-55";
+                    prepare(session);
+                    session.StartOperation();
+                    return;
+                }
+                timer.Stop();
+                finished(session);
+                session.Close();
+            };
+            timer.Start();
+        }
+    }
+}
