@@ -41,68 +41,6 @@ namespace SyreLixUi.Tests
             timer.Start();
         }
 
-        /// <summary>A step that runs once.</summary>
-        private static Func<frmMain, bool> Do(Action<frmMain> action)
-        {
-            return main => { action(main); return true; };
-        }
-
-        /// <summary>
-        /// Runs the main window as the program does; each step is taken from a timer, again and
-        /// again until it returns true (at most 90 seconds a step), with the program's own message
-        /// loop running in between. The window closes after the last step.
-        /// </summary>
-        private void Run(params Func<frmMain, bool>[] steps)
-        {
-            RunOnUi(() =>
-            {
-                var main = new frmMain();
-                var queue = new System.Collections.Generic.Queue<Func<frmMain, bool>>(steps);
-                Exception failure = null;
-                DateTime deadline = DateTime.MaxValue;
-                var stepper = new Timer { Interval = 200 };
-                bool bBusy = false;
-                stepper.Tick += (s, e) =>
-                {
-                    if (bBusy)
-                        return;
-                    bBusy = true;
-                    try
-                    {
-                        if (queue.Count > 0 && failure == null)
-                        {
-                            if (deadline == DateTime.MaxValue)
-                                deadline = DateTime.Now.AddSeconds(90);
-                            if (queue.Peek()(main))
-                            {
-                                queue.Dequeue();
-                                deadline = DateTime.MaxValue;
-                            }
-                            else if (DateTime.Now > deadline)
-                                throw new TimeoutException("the program did not get there in time: " + string.Join(";", frmMain.objucQueue_fs.SkPanel.dsQ.QItem.Rows.Cast<DataRow>().Select(r => r["operationType"] + "/" + (CyneNor.EnumStatus)Convert.ToInt32(r["status"]))));
-                            return;
-                        }
-                        stepper.Stop();
-                        foreach (frmIPF2K editor in main.MdiChildren.OfType<frmIPF2K>())
-                            editor.objIFP2K.bIgnoreSave = true;
-                        main.Close();
-                    }
-                    catch (Exception ex)
-                    {
-                        failure = ex;
-                    }
-                    finally
-                    {
-                        bBusy = false;
-                    }
-                };
-                main.Shown += (s, e) => stepper.Start();
-                Application.Run(main);
-                if (failure != null)
-                    throw failure;
-            });
-        }
-
         private static DsQueue.QItemRow LastJob(frmMain main)
         {
             return frmMain.objucQueue_fs.SkPanel.dsQ.QItem.Rows.Cast<DsQueue.QItemRow>().Last();

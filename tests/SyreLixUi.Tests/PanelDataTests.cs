@@ -18,68 +18,6 @@ namespace SyreLixUi.Tests
     /// </summary>
     public class PanelDataTests : UiTest
     {
-        private static Func<frmMain, bool> Do(Action<frmMain> action)
-        {
-            return main => { action(main); return true; };
-        }
-
-        /// <summary>
-        /// Runs the main window as the program does; each step is taken from a timer until it
-        /// returns true (at most 15 seconds a step). The window closes after the last step.
-        /// </summary>
-        private void Run(params Func<frmMain, bool>[] steps)
-        {
-            RunOnUi(() =>
-            {
-                var main = new frmMain();
-                var queue = new Queue<Func<frmMain, bool>>(steps);
-                Exception failure = null;
-                DateTime deadline = DateTime.MaxValue;
-                var stepper = new Timer { Interval = 200 };
-                bool bBusy = false;
-                stepper.Tick += (s, e) =>
-                {
-                    if (bBusy)
-                        return;
-                    bBusy = true;
-                    try
-                    {
-                        if (queue.Count > 0 && failure == null)
-                        {
-                            if (deadline == DateTime.MaxValue)
-                                deadline = DateTime.Now.AddSeconds(15);
-                            if (queue.Peek()(main))
-                            {
-                                queue.Dequeue();
-                                deadline = DateTime.MaxValue;
-                            }
-                            else if (DateTime.Now > deadline)
-                                throw new TimeoutException("step " + (steps.Length - queue.Count) + " did not end in time");
-                            return;
-                        }
-                        stepper.Stop();
-                        foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                            form.Close();
-                        foreach (frmIPF2K editor in main.MdiChildren.OfType<frmIPF2K>())
-                            editor.objIFP2K.bIgnoreSave = true;
-                        main.Close();
-                    }
-                    catch (Exception ex)
-                    {
-                        failure = ex;
-                    }
-                    finally
-                    {
-                        bBusy = false;
-                    }
-                };
-                main.Shown += (s, e) => stepper.Start();
-                Application.Run(main);
-                if (failure != null)
-                    throw failure;
-            });
-        }
-
         private static T Control<T>(Form form, string name)
         {
             return (T)Field(form, form.GetType(), name);

@@ -50,61 +50,6 @@ namespace SyreLixUi.Tests
             timer.Start();
         }
 
-        private static Func<frmMain, bool> Do(Action<frmMain> action)
-        {
-            return main => { action(main); return true; };
-        }
-
-        /// <summary>Runs the main window; each step is retried from a timer until it returns true (20 s at most).</summary>
-        private void Run(params Func<frmMain, bool>[] steps)
-        {
-            RunOnUi(() =>
-            {
-                var main = new frmMain();
-                var queue = new Queue<Func<frmMain, bool>>(steps);
-                Exception failure = null;
-                DateTime deadline = DateTime.MaxValue;
-                var stepper = new Timer { Interval = 200 };
-                bool bBusy = false;
-                stepper.Tick += (s, e) =>
-                {
-                    if (bBusy)
-                        return;
-                    bBusy = true;
-                    try
-                    {
-                        if (queue.Count > 0 && failure == null)
-                        {
-                            if (deadline == DateTime.MaxValue)
-                                deadline = DateTime.Now.AddSeconds(90);
-                            if (queue.Peek()(main))
-                            {
-                                queue.Dequeue();
-                                deadline = DateTime.MaxValue;
-                            }
-                            else if (DateTime.Now > deadline)
-                                throw new TimeoutException("the program did not get there in time");
-                            return;
-                        }
-                        stepper.Stop();
-                        main.Close();
-                    }
-                    catch (Exception ex)
-                    {
-                        failure = ex;
-                    }
-                    finally
-                    {
-                        bBusy = false;
-                    }
-                };
-                main.Shown += (s, e) => stepper.Start();
-                Application.Run(main);
-                if (failure != null)
-                    throw failure;
-            });
-        }
-
         private static DsQueue.QItemDataTable Items
         {
             get { return frmMain.objucQueue_fs.SkPanel.dsQ.QItem; }

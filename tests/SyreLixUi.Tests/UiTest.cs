@@ -93,18 +93,35 @@ namespace SyreLixUi.Tests
                 .Invoke(main, new object[] { main, EventArgs.Empty });
         }
 
+        /// <summary>A step that runs once.</summary>
+        protected static Func<frmMain, bool> Do(Action<frmMain> action)
+        {
+            return main => { action(main); return true; };
+        }
+
         /// <summary>
         /// Runs the main window as the program does (Application.Run) and takes the steps one by one
         /// from a timer once it is shown; the window closes after the last step.
         /// </summary>
         protected void RunMainWindow(params Action<frmMain>[] steps)
         {
+            Run(steps.Select(Do).ToArray());
+        }
+
+        /// <summary>
+        /// Runs the main window as the program does; each step is taken from a timer, again and
+        /// again until it returns true (at most 90 seconds a step), with the program's own message
+        /// loop running in between. The window closes after the last step.
+        /// </summary>
+        protected void Run(params Func<frmMain, bool>[] steps)
+        {
             RunOnUi(() =>
             {
                 var main = new frmMain();
-                var queue = new Queue<Action<frmMain>>(steps);
+                var queue = new Queue<Func<frmMain, bool>>(steps);
                 Exception failure = null;
-                var stepper = new System.Windows.Forms.Timer { Interval = 300 };
+                DateTime deadline = DateTime.MaxValue;
+                var stepper = new System.Windows.Forms.Timer { Interval = 200 };
                 bool bBusy = false;
                 stepper.Tick += (s, e) =>
                 {
@@ -115,7 +132,15 @@ namespace SyreLixUi.Tests
                     {
                         if (queue.Count > 0 && failure == null)
                         {
-                            queue.Dequeue()(main);
+                            if (deadline == DateTime.MaxValue)
+                                deadline = DateTime.Now.AddSeconds(90);
+                            if (queue.Peek()(main))
+                            {
+                                queue.Dequeue();
+                                deadline = DateTime.MaxValue;
+                            }
+                            else if (DateTime.Now > deadline)
+                                throw new TimeoutException("step " + (steps.Length - queue.Count) + " did not end in time");
                             return;
                         }
                         stepper.Stop();
