@@ -11,7 +11,8 @@ namespace SyreLix.Ui.Dialogs
     /// <summary>
     /// Assigns the switches of a voice module to the network panels: one row per switch, one check
     /// column per loaded panel. The state is the module's Voice780x "switch{n}panel{p}" flags, with
-    /// panel ID p stored in slot p - 1. OK toggles the changed flags in the current configuration.
+    /// panel ID p stored in slot p - 1. OK toggles the changed flags in the configuration the module
+    /// dialog edits (tempPanel), which that dialog's OK copies into the current one.
     /// </summary>
     public partial class frmVoiceSwitchSetup : Form
     {
@@ -45,7 +46,7 @@ namespace SyreLix.Ui.Dialogs
             dictInitialState_p.Clear();
             try
             {
-                List<Tuple<int, int, bool>> lstSwitches = PanelManager.currentPanel.GetVoiceSwitches(_iSKID);
+                List<Tuple<int, int, bool>> lstSwitches = PanelManager.tempPanel.GetVoiceSwitches(_iSKID);
                 foreach (Tuple<int, int, bool> switchState in lstSwitches)
                 {
                     dictInitialState_p[Tuple.Create(switchState.Item1, switchState.Item2)] = switchState.Item3;
@@ -90,11 +91,11 @@ namespace SyreLix.Ui.Dialogs
                         if (Convert.ToBoolean(dgvSwitches.Rows[iRow].Cells[iCol].Value) != bInitial)
                         {
                             // UpdateVoiceSwitches flips the stored flag of one switch and panel slot.
-                            PanelManager.currentPanel.UpdateVoiceSwitches(new List<int> { iRow }, iSlot, iSKID_p);
+                            PanelManager.tempPanel.UpdateVoiceSwitches(new List<int> { iRow }, iSlot, iSKID_p);
                         }
                     }
                 }
-                PanelManager.currentPanel.OLDDSCONFIG.Tables["Voice780x"].AcceptChanges();
+                PanelManager.tempPanel.OLDDSCONFIG.Tables["Voice780x"].AcceptChanges();
             }
             catch (Exception ex)
             {
