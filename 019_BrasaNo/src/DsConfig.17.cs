@@ -439,7 +439,7 @@ namespace BrasaNo
                 return;
             List<object[]> values = source.Select(sourceFilter).Select(row => row.ItemArray).ToList();
             foreach (DataRow row in target.Select(targetFilter))
-                row.Delete();
+                target.Rows.Remove(row);
             foreach (object[] value in values)
             {
                 DataRow row = target.NewRow();
@@ -543,8 +543,8 @@ namespace BrasaNo
             foreach (DataRow cause in LocalCauses(this, PanelId))
             {
                 foreach (DataRow effect in Tables["OpgMapEffect"].Select("opgId = " + cause["opgId"]))
-                    effect.Delete();
-                cause.Delete();
+                    Tables["OpgMapEffect"].Rows.Remove(effect);
+                Tables["OpgMapCause"].Rows.Remove(cause);
             }
             foreach (object[] value in causes)
             {

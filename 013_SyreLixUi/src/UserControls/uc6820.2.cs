@@ -631,7 +631,7 @@ namespace SyreLix.Ui.UserControls
                                     {
                                         htTreeCheckState_p.Remove(trSelNode.Tag.ToString());
                                     }
-                                    mstvPanelNwConfig.Nodes.Remove(trSelNode);
+                                    trSelNode.Remove();
                                 }
                                 catch (Exception ex)
                                 {
@@ -696,7 +696,7 @@ namespace SyreLix.Ui.UserControls
                                     htTreeCheckState_p.Remove(trSelNode.Tag.ToString());
 
                                 }
-                                mstvPanelNwConfig.Nodes.Remove(trSelNode);
+                                trSelNode.Remove();
 
                                 pnlNWConfig.Hide();
 

@@ -1,0 +1,348 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using SyreLix.Shared;
+using SyreLix.Ui;
+using SyreLix.Ui.Dialogs;
+using SyreLix.Ui.Forms;
+using SyreLix.Ui.UserControls;
+using Xunit;
+
+namespace SyreLixUi.Tests
+{
+    /// <summary>
+    /// The network tree's other commands on an open configuration: replicate site and panel,
+    /// delete, drag of a panel to another site, rename, combine network and the module commands,
+    /// chosen from the context menu with their dialogs and questions answered as a user does.
+    /// </summary>
+    public class EditorTreeCommandsTests : UiTest
+    {
+        private readonly List<Func<Form, bool>> answers_f = new List<Func<Form, bool>>();
+
+        private static uc6820 Editor(frmMain main)
+        {
+            return main.MdiChildren.OfType<frmIPF2K>().First().objIFP2K;
+        }
+
+        private static MultiselectTreeView.MultiselectTreeView Tree(frmMain main)
+        {
+            return (MultiselectTreeView.MultiselectTreeView)Field(Editor(main), typeof(uc6820), "mstvPanelNwConfig");
+        }
+
+        private static TreeNode[] Nodes(TreeNodeCollection nodes)
+        {
+            return nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes))).ToArray();
+        }
+
+        private static TreeNode Node(frmMain main, string tag)
+        {
+            TreeNode[] nodes = Nodes(Tree(main).Nodes);
+            return nodes.FirstOrDefault(n => n.Tag.ToString() == tag)
+                ?? throw new InvalidOperationException("no node " + tag + " in " + string.Join(", ", nodes.Select(n => n.Tag)));
+        }
+
+        /// <summary>The tags of the site and panel nodes, each panel under its site: "site/panel".</summary>
+        private static string[] Layout(frmMain main)
+        {
+            return Tree(main).Nodes[0].Nodes.Cast<TreeNode>().SelectMany(s => new[] { s.Tag.ToString() }
+                .Concat(s.Nodes.Cast<TreeNode>().Where(p => p.Tag.ToString().StartsWith("Panel ") && p.Tag.ToString().Split(' ').Length == 2)
+                .Select(p => s.Tag + "/" + p.Tag))).ToArray();
+        }
+
+        /// <summary>Selects the node with the tag and chooses the context-menu command.</summary>
+        private static void Command(frmMain main, string tag, string handler)
+        {
+            Tree(main).SelectedNode = Node(main, tag);
+            typeof(uc6820).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(Editor(main), new object[] { Editor(main), EventArgs.Empty });
+        }
+
+        /// <summary>Drags the panel node onto the target node and drops it there.</summary>
+        private static void Drag(frmMain main, string tag, string target)
+        {
+            var tree = Tree(main);
+            tree.SelectedNode = Node(main, tag);
+            System.Drawing.Rectangle bounds = Node(main, target).Bounds;
+            System.Drawing.Point at = tree.PointToScreen(new System.Drawing.Point(bounds.X + 2, bounds.Y + bounds.Height / 2));
+            typeof(uc6820).GetMethod("mstvPanelNwConfig_DragDrop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Editor(main),
+                new object[] { tree, new DragEventArgs(new DataObject(tree.SelectedNode), 0, at.X, at.Y, DragDropEffects.Move, DragDropEffects.Move) });
+        }
+
+        /// <summary>
+        /// The harness's answering timer closes every message box, which answers Cancel; while a step
+        /// answers questions itself, that timer rests. It is the one whose Tick the harness's RunOnUi
+        /// set, in the thread's timers or, until a window of the thread was activated, the unattached ones.
+        /// </summary>
+        private static Timer HarnessTimer()
+        {
+            BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+            object driver = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI").GetField("driver", flags).GetValue(null);
+            object queue = driver.GetType().GetMethod("ThreadQueue", flags).Invoke(driver, new object[] { System.Threading.Thread.CurrentThread });
+            var timers = ((System.Collections.ArrayList)queue.GetType().GetField("timer_list", flags).GetValue(queue)).Cast<Timer>()
+                .Concat(((System.Collections.ArrayList)driver.GetType().GetField("unattached_timer_list", flags).GetValue(null)).Cast<Timer>());
+            return timers.Single(t => typeof(Timer).GetField("thread", flags).GetValue(t) == System.Threading.Thread.CurrentThread
+                && ((EventHandler)typeof(Timer).GetField("Tick", flags).GetValue(t))
+                .GetInvocationList().Any(d => d.Method.Name.Contains("RunOnUi")));
+        }
+
+        /// <summary>Runs the step with a timer that answers the awaited dialogs and questions in order.</summary>
+        private Action<frmMain> Step(Action<frmMain> act)
+        {
+            return main =>
+            {
+                Timer harness = HarnessTimer();
+                harness.Enabled = false;
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) => Serve();
+                timer.Start();
+                try
+                {
+                    act(main);
+                }
+                finally
+                {
+                    timer.Stop();
+                    harness.Enabled = true;
+                }
+                Assert.True(answers_f.Count == 0, "an awaited dialog did not show");
+            };
+        }
+
+        /// <summary>Fills the next awaited dialog; with none awaited, the harness's answers apply.</summary>
+        private void Serve()
+        {
+            if (answers_f.Count == 0)
+            {
+                Answer();
+                return;
+            }
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (answers_f.Count > 0 && answers_f[0](form))
+                    answers_f.RemoveAt(0);
+            }
+        }
+
+        /// <summary>The next message box is answered with the button that gives result.</summary>
+        private void Answer(DialogResult result)
+        {
+            answers_f.Add(f =>
+            {
+                if (!f.GetType().Name.Contains("MessageBox"))
+                    return false;
+                f.DialogResult = result;
+                return true;
+            });
+        }
+
+        /// <summary>The next dialog of type T is filled by fill.</summary>
+        private void Fill<T>(Action<T> fill) where T : Form
+        {
+            answers_f.Add(f =>
+            {
+                if (!(f is T) || !f.Visible)
+                    return false;
+                try
+                {
+                    fill((T)f);
+                }
+                finally
+                {
+                    if (f.Visible)
+                        f.Close();
+                }
+                return true;
+            });
+        }
+
+        private static void Click(Form form, string button)
+        {
+            ((Button)Field(form, form.GetType(), button)).PerformClick();
+        }
+
+        private static void Type(Form form, string box, string text)
+        {
+            ((TextBox)Field(form, form.GetType(), box)).Text = text;
+        }
+
+        private static string[] Rows(DataSet config, string table, params string[] columns)
+        {
+            return config.Tables[table].Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted)
+                .Select(r => string.Join("@", columns.Select(c => r[c].ToString()))).OrderBy(s => s).ToArray();
+        }
+
+        /// <summary>The panel's modules as "number@location".</summary>
+        private static string[] Modules(int panelId)
+        {
+            return PanelManager.currentPanel.GetModulesConfiguredByPanelID((byte)panelId).Select(r => r["number"] + "@" + r["location"]).OrderBy(s => s).ToArray();
+        }
+
+        /// <summary>Opens the configuration under the brand the hardware key gives, which no key gives here.</summary>
+        private static void Open(frmMain main, string file)
+        {
+            main.vOpenAccount(file, false);
+            clsBrand.SKSSBrand = clsSharedProp.eSKSSBrands.SKSS_SK;
+        }
+
+        private void RunWithBrand(params Action<frmMain>[] steps)
+        {
+            clsSharedProp.eSKSSBrands brand = clsBrand.SKSSBrand;
+            try
+            {
+                RunMainWindow(steps);
+            }
+            finally
+            {
+                clsBrand.SKSSBrand = brand;
+            }
+        }
+
+        [Fact]
+        public void ReplicateSiteAndPanel_DeleteAndDrag_ChangeTheNetwork_AndTheSavedConfigReopensWithIt()
+        {
+            string folder = NewFolder();
+            string file = WriteConfig(folder, ConfigName("Site"));
+            string[] replicated = null, modules = null, after = null, members = null, reopened = null;
+            List<string> refused = new List<string>();
+
+            RunWithBrand(
+                main => Open(main, file),
+                Step(main =>
+                {
+                    Answer(DialogResult.OK);
+                    Fill<frmReplicatePanel>(f => { ((NumericUpDown)Field(f, typeof(frmReplicatePanel), "nudStartPanelId")).Value = 3; Click(f, "btnOK"); });
+                    Command(main, "Panel 1", "cmiNWReplicatePanel_Click");
+                }),
+                Step(main =>
+                {
+                    Answer(DialogResult.OK);
+                    Fill<frmAddSite>(f => Click(f, "btnOK"));
+                    Command(main, "DefaultSite 1", "cmiNWReplicateSite_Click");
+                    replicated = Layout(main);
+                    modules = Modules(4);
+                }),
+                Step(main => { Answer(DialogResult.Yes); Command(main, "Panel 3", "cmiNWDelete_Click"); }),
+                Step(main => Drag(main, "Panel 4", "DefaultSite 1")),
+                Step(main =>
+                {
+                    captions_p.Clear();
+                    Command(main, "Site 2", "cmiNWDelete_Click");
+                    refused.AddRange(captions_p);
+                    Answer(DialogResult.Yes);
+                    Command(main, "Panel 2", "cmiNWDelete_Click");
+                }),
+                Step(main => Command(main, "Site 2", "cmiNWDelete_Click")),
+                main =>
+                {
+                    after = Layout(main);
+                    members = Rows(PanelManager.currentPanel.OLDDSCONFIG, "NetworkMember", "panelId", "siteNumber");
+                    Choose(main, "mnuiFileSave_Click");
+                });
+            RunMainWindow(
+                main => main.vOpenAccount(file, false),
+                main => reopened = Layout(main));
+
+            Assert.Equal(new[] { "DefaultSite 1", "DefaultSite 1/Panel 1", "DefaultSite 1/Panel 3", "Site 2", "Site 2/Panel 2", "Site 2/Panel 4" }, replicated);
+            Assert.Equal(new[] { "97@Internal SLC", "98@Int. Pwr Sup", "99@Int. Annunc." }, modules);
+            Assert.Equal(new[] { SyreLix.Lang.clsLang.strGetValue(SyreLix.Lang.clsLang.SKSS_DELETESITE) }, refused);
+            Assert.Equal(new[] { "DefaultSite 1", "DefaultSite 1/Panel 1", "DefaultSite 1/Panel 4" }, after);
+            Assert.Equal(new[] { "1@1", "4@1" }, members);
+            Assert.Equal(after, reopened);
+            Assert.Equal(new[] { "1" }, Rows(Read(file), "NetworkSite", "siteNumber"));
+            Assert.Equal(new[] { "1@1", "4@1" }, Rows(Read(file), "NetworkMember", "panelId", "siteNumber"));
+        }
+
+        /// <summary>
+        /// A configuration whose panel is an ESD 6820EPS: its module list does not depend on the
+        /// hardware key's brand. name gives the panel a name of its own.
+        /// </summary>
+        private static string WriteSedConfig(string folder, string title, string name)
+        {
+            var panel = new PanelInterface.Panel();
+            panel.OLDDSCONFIG.NewNetwork();
+            panel.OLDDSCONFIG.SetVersion(TranslationPublisher.CurrentVersion);
+            panel.OLDDSCONFIG.Tables["NetworkComputer"].Rows[0]["firmwareVersion"] = "7.1";
+            panel.OLDDSCONFIG.Tables["NetworkMember"].Rows[0]["panelType"] = (int)BrasaNo.DsConfig.PanelType.ESD6820EPS;
+            panel.OLDDSCONFIG.Tables["NetworkMember"].Rows[0]["name"] = name;
+            string file = Path.Combine(folder, ConfigName(title));
+            panel.OLDDSCONFIG.WriteXml(file);
+            return file;
+        }
+
+        /// <summary>Rename: the node's label is edited in place and the edit ended as Enter does.</summary>
+        private static void Rename(frmMain main, string tag, string name)
+        {
+            Command(main, tag, "cmiNWRename_Click");
+            ((TextBox)Field(Tree(main), typeof(TreeView), "edit_text_box")).Text = name;
+            Node(main, tag).EndEdit(false);
+        }
+
+        [Fact]
+        public void ModuleEditReplicateDelete_RenameAndCombineNetwork_ChangeTheConfig_AndItReopensWithThem()
+        {
+            string folder = NewFolder();
+            string file = WriteSedConfig(folder, "Site", "Panel 1");
+            string other = WriteSedConfig(folder, "Other", "Annex");
+            string[] edited = null, replicated = null, deleted = null, refused = null, layout = null, reopened = null, modules = null, combined = null;
+
+            RunWithBrand(
+                main => Open(main, file),
+                Step(main =>
+                {
+                    Fill<frmAddModule>(f => Click(f, "btnOK"));
+                    Fill<frmEditModule>(f => Click(f, "btnOK"));
+                    Command(main, "Panel 1", "cmiNWAddModule_Click");
+                    Fill<frmEditModule>(f => { Type(f, "tbModName", "Lobby"); Type(f, "tbModID", "5"); Click(f, "btnOK"); });
+                    Command(main, "Module 1", "cmiNWEditModule_Click");
+                    edited = Modules(1);
+                }),
+                Step(main =>
+                {
+                    Fill<frmEditModule>(f => Click(f, "btnOK"));
+                    Command(main, "Module 5", "cmiNWReplicateModule_Click");
+                    replicated = Modules(1);
+                    Command(main, "Module 1", "cmiNWDelete_Click");
+                    deleted = Modules(1);
+                }),
+                Step(main =>
+                {
+                    captions_p.Clear();
+                    Rename(main, "Panel 1", "Hall|1");
+                    refused = captions_p.ToArray();
+                    Rename(main, "Panel 1", "Hall");
+                    Rename(main, "DefaultSite 1", "North");
+                }),
+                Step(main =>
+                {
+                    ((OpenFileDialog)Field(main, typeof(frmMain), "dcOpenFile")).InitialDirectory = folder;
+                    answers_p.Enqueue(other);
+                    Command(main, "Network", "cmiNWCombineNetwork_Click");
+                    combined = Modules(2);
+                }),
+                main =>
+                {
+                    layout = Layout(main);
+                    Choose(main, "mnuiFileSave_Click");
+                });
+            RunMainWindow(
+                main => main.vOpenAccount(file, false),
+                main => { reopened = Layout(main); modules = Modules(1); });
+
+            Assert.Equal(new[] { "5@Lobby", "97@Internal SLC", "98@Int. Pwr Sup", "99@Int. Annunc." }, edited);
+            Assert.Equal(new[] { "1@Keypad 6860 01", "5@Lobby", "97@Internal SLC", "98@Int. Pwr Sup", "99@Int. Annunc." }, replicated);
+            Assert.Equal(edited, deleted);
+            Assert.Equal(new[] { SyreLix.Lang.clsLang.strGetValue(SyreLix.Lang.clsLang.SKSS_INVNAME) }, refused);
+            Assert.Equal(new[] { "97@Internal SLC", "98@Int. Pwr Sup", "99@Int. Annunc." }, combined);
+            Assert.Equal(new[] { "DefaultSite 1", "DefaultSite 1/Panel 1", "Site 2", "Site 2/Panel 2" }, layout);
+            Assert.Equal(layout, reopened);
+            Assert.Equal(edited, modules);
+            DataSet saved = Read(file);
+            Assert.Equal(new[] { "1@North", "2@Site 2" }, Rows(saved, "NetworkSite", "siteNumber", "name"));
+            Assert.Equal(new[] { "1@1@Hall", "2@2@Annex" }, Rows(saved, "NetworkMember", "panelId", "siteNumber", "name"));
+        }
+    }
+}
