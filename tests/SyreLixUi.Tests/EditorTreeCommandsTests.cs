@@ -21,8 +21,6 @@ namespace SyreLixUi.Tests
     /// </summary>
     public class EditorTreeCommandsTests : UiTest
     {
-        private readonly List<Func<Form, bool>> answers_f = new List<Func<Form, bool>>();
-
         private static uc6820 Editor(frmMain main)
         {
             return main.MdiChildren.OfType<frmIPF2K>().First().objIFP2K;
@@ -72,65 +70,20 @@ namespace SyreLixUi.Tests
                 new object[] { tree, new DragEventArgs(new DataObject(tree.SelectedNode), 0, at.X, at.Y, DragDropEffects.Move, DragDropEffects.Move) });
         }
 
-        /// <summary>
-        /// The harness's answering timer closes every message box, which answers Cancel; while a step
-        /// answers questions itself, that timer rests. It is the one whose Tick the harness's RunOnUi
-        /// set, in the thread's timers or, until a window of the thread was activated, the unattached ones.
-        /// </summary>
-        private static Timer HarnessTimer()
-        {
-            BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
-            object driver = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI").GetField("driver", flags).GetValue(null);
-            object queue = driver.GetType().GetMethod("ThreadQueue", flags).Invoke(driver, new object[] { System.Threading.Thread.CurrentThread });
-            var timers = ((System.Collections.ArrayList)queue.GetType().GetField("timer_list", flags).GetValue(queue)).Cast<Timer>()
-                .Concat(((System.Collections.ArrayList)driver.GetType().GetField("unattached_timer_list", flags).GetValue(null)).Cast<Timer>());
-            return timers.Single(t => typeof(Timer).GetField("thread", flags).GetValue(t) == System.Threading.Thread.CurrentThread
-                && ((EventHandler)typeof(Timer).GetField("Tick", flags).GetValue(t))
-                .GetInvocationList().Any(d => d.Method.Name.Contains("RunOnUi")));
-        }
-
-        /// <summary>Runs the step with a timer that answers the awaited dialogs and questions in order.</summary>
+        /// <summary>Runs the step; the dialogs and questions it awaits must all have shown.</summary>
         private Action<frmMain> Step(Action<frmMain> act)
         {
             return main =>
             {
-                Timer harness = HarnessTimer();
-                harness.Enabled = false;
-                var timer = new Timer { Interval = 50 };
-                timer.Tick += (s, e) => Serve();
-                timer.Start();
-                try
-                {
-                    act(main);
-                }
-                finally
-                {
-                    timer.Stop();
-                    harness.Enabled = true;
-                }
-                Assert.True(answers_f.Count == 0, "an awaited dialog did not show");
+                act(main);
+                Assert.True(awaited_p.Count == 0, "an awaited dialog did not show");
             };
-        }
-
-        /// <summary>Fills the next awaited dialog; with none awaited, the harness's answers apply.</summary>
-        private void Serve()
-        {
-            if (answers_f.Count == 0)
-            {
-                Answer();
-                return;
-            }
-            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-            {
-                if (answers_f.Count > 0 && answers_f[0](form))
-                    answers_f.RemoveAt(0);
-            }
         }
 
         /// <summary>The next message box is answered with the button that gives result.</summary>
         private void Answer(DialogResult result)
         {
-            answers_f.Add(f =>
+            awaited_p.Add(f =>
             {
                 if (!f.GetType().Name.Contains("MessageBox"))
                     return false;
@@ -142,7 +95,7 @@ namespace SyreLixUi.Tests
         /// <summary>The next dialog of type T is filled by fill.</summary>
         private void Fill<T>(Action<T> fill) where T : Form
         {
-            answers_f.Add(f =>
+            awaited_p.Add(f =>
             {
                 if (!(f is T) || !f.Visible)
                     return false;

@@ -24,6 +24,11 @@ namespace SyreLixUi.Tests
     {
         protected readonly Queue<string> answers_p = new Queue<string>();
         protected readonly List<string> captions_p = new List<string>();
+        /// <summary>
+        /// Fillers of the dialogs and questions a step awaits, in order. While one waits, the answering
+        /// timer serves only it; a filler returns true when it took the form.
+        /// </summary>
+        protected readonly List<Func<Form, bool>> awaited_p = new List<Func<Form, bool>>();
 
         /// <summary>Runs body on an STA thread with the answering timer, within five minutes (CI machines are slower than this one).</summary>
         protected void RunOnUi(Action body)
@@ -57,9 +62,16 @@ namespace SyreLixUi.Tests
                 throw new Exception("the program failed", error);
         }
 
-        /// <summary>A file dialog gets the next answer typed into its name box and confirmed; a message box or report viewer is closed.</summary>
+        /// <summary>An awaited dialog is filled; else a file dialog gets the next answer typed into its name box and confirmed, and a message box or report viewer is closed.</summary>
         protected void Answer()
         {
+            if (awaited_p.Count > 0)
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    if (awaited_p.Count > 0 && awaited_p[0](form))
+                        awaited_p.RemoveAt(0);
+                return;
+            }
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
             {
                 FieldInfo owner = form.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance);
