@@ -727,6 +727,8 @@ namespace SyreLix.Dal.v5.Schemas {
 
             private void InitClass() {
                 AddLookupColumns(this);
+                // Value holds the month or week byte of PcAccountInfo's DST columns.
+                this.Columns["Value"].DataType = typeof(byte);
             }
 
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -769,6 +771,8 @@ namespace SyreLix.Dal.v5.Schemas {
 
             private void InitClass() {
                 AddLookupColumns(this);
+                // Value holds the month or week byte of PcAccountInfo's DST columns.
+                this.Columns["Value"].DataType = typeof(byte);
             }
 
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -1289,6 +1293,8 @@ namespace SyreLix.Dal.v5.Schemas {
 
             private void InitClass() {
                 AddLookupColumns(this);
+                // Value holds the month or week byte of PcAccountInfo's DST columns.
+                this.Columns["Value"].DataType = typeof(byte);
             }
 
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -1331,6 +1337,8 @@ namespace SyreLix.Dal.v5.Schemas {
 
             private void InitClass() {
                 AddLookupColumns(this);
+                // Value holds the month or week byte of PcAccountInfo's DST columns.
+                this.Columns["Value"].DataType = typeof(byte);
             }
 
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {

@@ -162,6 +162,8 @@ namespace SyreLix.Ui.UserControls {
                 // always shows the panel selected at that moment.
                 pnlCompAccDetails.networkComputerBindingSource.DataSource =
                     PanelManager.currentPanel.OLDDSCONFIG;
+                // Mono drops the designer's member while the source is still the DsConfig type.
+                pnlCompAccDetails.networkComputerBindingSource.DataMember = "NetworkComputer";
 
                 pnlCompAccDetails.Visible = true;
                 pnlCompAccDetails.Dock = DockStyle.Fill;
