@@ -565,6 +565,9 @@ namespace PanelInterface
                 if (!OLDDSCONFIG.Tables[column.Item1].Columns.Contains(column.Item2))
                     OLDDSCONFIG.Tables[column.Item1].Columns.Add(column.Item2, column.Item3).DefaultValue = column.Item4;
             }
+            // The screens fill mapping effects by position: the alert flag follows activeOnReset.
+            DataColumnCollection effectColumns = OLDDSCONFIG.Tables["OpgMapEffect"].Columns;
+            effectColumns["alertOutputFlag"].SetOrdinal(effectColumns["activeOnReset"].Ordinal + 1);
         }
 
         /// <summary>

@@ -1717,6 +1717,8 @@ namespace SyreLix.Dal.v5.Schemas {
 
             private void InitClass() {
                 AddLookupColumns(this);
+                // Value holds the flag itself, the type of the yes/no columns the screens set from it.
+                this.Columns["Value"].DataType = typeof(bool);
             }
 
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {

@@ -200,8 +200,9 @@ namespace BrightIdeasSoftware
         {
             if (this.VirtualMode)
             {
-                this.SelectedIndices.Clear();
+                // The new size comes first: the selection it drops is not read back from the new rows.
                 this.VirtualListSize = this.objects.Count;
+                this.SelectedIndices.Clear();
                 this.Invalidate();
                 return;
             }

@@ -66,6 +66,7 @@ namespace SyreLix.Ui.Panels
             this.cmiAddEffect = new System.Windows.Forms.ToolStripMenuItem();
             this.cmiAddEvent = new System.Windows.Forms.ToolStripMenuItem();
             this.cmRemoveEvent = new System.Windows.Forms.ToolStripMenuItem();
+            this.cmiMappingWizard = new System.Windows.Forms.ToolStripMenuItem();
             this.fpCause_Sheet1 = new FarPoint.Win.Spread.SheetView();
             this.chbViewAll = new System.Windows.Forms.CheckBox();
             this.lblSWMapping = new System.Windows.Forms.Label();
@@ -303,7 +304,8 @@ namespace SyreLix.Ui.Panels
             this.cmEvent.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.cmiAddEffect,
             this.cmiAddEvent,
-            this.cmRemoveEvent});
+            this.cmRemoveEvent,
+            this.cmiMappingWizard});
             this.cmEvent.Name = "cmCause";
             this.cmEvent.Size = new System.Drawing.Size(246, 70);
             this.cmEvent.Opening += new System.ComponentModel.CancelEventHandler(this.cmEvent_Opening);
@@ -328,6 +330,13 @@ namespace SyreLix.Ui.Panels
             this.cmRemoveEvent.Size = new System.Drawing.Size(245, 22);
             this.cmRemoveEvent.Text = "Remove Selected Zone Mapping";
             this.cmRemoveEvent.Click += new System.EventHandler(this.cmRemoveEvent_Click);
+            // 
+            // cmiMappingWizard
+            // 
+            this.cmiMappingWizard.Name = "cmiMappingWizard";
+            this.cmiMappingWizard.Size = new System.Drawing.Size(245, 22);
+            this.cmiMappingWizard.Text = "Mapping Wizard";
+            this.cmiMappingWizard.Click += new System.EventHandler(this.cmiMappingWizard_Click);
             // 
             // fpCause_Sheet1
             // 

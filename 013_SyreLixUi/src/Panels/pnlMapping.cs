@@ -79,6 +79,7 @@ namespace SyreLix.Ui.Panels
         private ToolStripMenuItem cmiAddEvent;
         private ToolStripMenuItem cmRemoveEvent;
         private ToolStripMenuItem cmiAddEffect;
+        private ToolStripMenuItem cmiMappingWizard;
         private ContextMenuStrip cmEffect;
         private ToolStripMenuItem cmiRemoveEffect;
         private ToolStripMenuItem cmiDisplayZEvents;

@@ -2,9 +2,9 @@ namespace SyreLix.Ui.UserControls
 {
     /// <summary>
     /// Column positions of the OpgMapEffect table (EffectId, opgId, panelId, group, category,
-    /// cadence, latching, activeOnReset, silencing, silenceInhibitTimer, autoSilenceTimer,
-    /// autoUnsilenceTimer, startupDelayTimer, sameAsDefault), under the names the mapping wizard
-    /// fills them by. The table has one column, activeOnReset, for both pulsed and tempOnly.
+    /// cadence, latching, activeOnReset, alertOutputFlag, silencing, silenceInhibitTimer,
+    /// autoSilenceTimer, autoUnsilenceTimer, startupDelayTimer, sameAsDefault), under the names the
+    /// mapping wizard fills them by. The table has one column, activeOnReset, for both pulsed and tempOnly.
     /// </summary>
     public enum eOPGMAPEFFECTs
     {
@@ -17,12 +17,12 @@ namespace SyreLix.Ui.UserControls
         Latching = 6,
         pulsed = 7,
         tempOnly = 7,
-        Silenceable = 8,
-        SMK = 9,
-        CO = 10,
-        HEAT = 11,
-        Other = 12,
-        eOT = 13
+        Silenceable = 9,
+        SMK = 10,
+        CO = 11,
+        HEAT = 12,
+        Other = 13,
+        eOT = 14
     }
 
     /// <summary>
