@@ -111,21 +111,23 @@ namespace BrasaNo
         /// <summary>
         /// Voice, ECS and keypad devices as the site and ECS counts (020's pieces) look them up:
         /// the flash kinds are fhdrDataType codes (the 7800, 7802 and 7803 voice structures), the
-        /// others deviceHeader "type" codes. aKeypadGraphic and aVoiceAmp are the annunciator
-        /// and VIP-AMP types AddDevice writes; the ECS and voice-amplifier kinds that AddDevice
-        /// does not add lie above its types.
+        /// others deviceHeader "type" codes. aKeypadGraphic, aVoiceAmp, aKeypadVCSM and aKeypadRVM
+        /// are the annunciator, VIP-AMP, VIP-VCM and VIP-RM types AddDevice writes (the last two
+        /// with the aVCMRVM and aVCMRVM5 flash kinds that GetTotalNonDualChannelByPanel pairs
+        /// with them); the ECS and voice-amplifier kinds that AddDevice does not add lie above
+        /// its types.
         /// </summary>
         public enum eDevType
         {
             aKeypadGraphic = 31,
             aVoiceAmp = 70,
+            aKeypadVCSM = 72,
+            aKeypadRVM = 73,
             aVoice50 = 74,
             aVoice125 = 75,
             aVoice125NAC = 76,
             aKeypadECS = 77,
             a7212ECS = 78,
-            aKeypadRVM = 79,
-            aKeypadVCSM = 80,
             aVoiceFlash = 109,
             aVCMRVM = 112,
             aVCMRVM5 = 113,
