@@ -18,75 +18,6 @@ namespace SyreLixUi.Tests
     /// </summary>
     public class EditorDialogsTests : UiTest
     {
-        private readonly List<KeyValuePair<Type, Action<Form>>> dialogs_p = new List<KeyValuePair<Type, Action<Form>>>();
-        private Exception failure_p;
-
-        /// <summary>The next dialog of type T that shows is filled by fill.</summary>
-        private void When<T>(Action<T> fill) where T : Form
-        {
-            dialogs_p.Add(new KeyValuePair<Type, Action<Form>>(typeof(T), f => fill((T)f)));
-        }
-
-        /// <summary>Runs the editor step with a timer that fills the queued dialogs as they show.</summary>
-        private Action<frmMain> Step(Action<uc6820> act)
-        {
-            return main =>
-            {
-                var timer = new Timer { Interval = 150 };
-                timer.Tick += (s, e) =>
-                {
-                    Form form = dialogs_p.Count == 0 ? null : Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType() == dialogs_p[0].Key);
-                    if (form == null)
-                        return;
-                    Action<Form> fill = dialogs_p[0].Value;
-                    dialogs_p.RemoveAt(0);
-                    try
-                    {
-                        fill(form);
-                    }
-                    catch (Exception ex)
-                    {
-                        failure_p = failure_p ?? ex;
-                        form.Close();
-                    }
-                };
-                frmIPF2K[] editors = main.MdiChildren.OfType<frmIPF2K>().ToArray();
-                Assert.True(editors.Length == 1, "the configuration is not open in one editor");
-                timer.Start();
-                try
-                {
-                    act(editors[0].objIFP2K);
-                }
-                finally
-                {
-                    timer.Stop();
-                }
-                if (failure_p != null)
-                    throw new Exception("a dialog could not be filled", failure_p);
-                Assert.True(dialogs_p.Count == 0, "a dialog did not show: " + string.Join(", ", dialogs_p.Select(d => d.Key.Name)));
-            };
-        }
-
-        private static T Get<T>(object target, string name)
-        {
-            for (Type type = target.GetType(); type != null; type = type.BaseType)
-            {
-                FieldInfo field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-                if (field != null)
-                    return (T)field.GetValue(target);
-            }
-            throw new MissingFieldException(target.GetType().Name, name);
-        }
-
-        private static void Click(object target, string button)
-        {
-            object item = Get<object>(target, button);
-            if (item is ToolStripItem tsi)
-                tsi.PerformClick();
-            else
-                ((Button)item).PerformClick();
-        }
-
         /// <summary>A click of the given mouse button on a cell of the grid, as its CellClick handler gets it.</summary>
         private static void CellClick(object page, string handler, FpSpread spread, SheetView sheet, int row, string column, MouseButtons button = MouseButtons.Right)
         {
@@ -97,34 +28,9 @@ namespace SyreLixUi.Tests
                 .Invoke(page, new object[] { spread, new CellClickEventArgs(null, row, col, 0, 0, button, false, false) });
         }
 
-        private static TreeNode[] Nodes(TreeNodeCollection nodes)
-        {
-            return nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes))).ToArray();
-        }
-
-        /// <summary>Selects the network tree's node whose tag (under the node tagged parent, if given) is tag.</summary>
-        private static void Select(uc6820 editor, string tag, string parent = null)
-        {
-            var tree = Get<MultiselectTreeView.MultiselectTreeView>(editor, "mstvPanelNwConfig");
-            tree.SelectedNode = Nodes(tree.Nodes).First(n => n.Tag?.ToString() == tag && (parent == null || n.Parent?.Tag?.ToString() == parent));
-        }
-
         private static int Row(SheetView sheet, string column, object value)
         {
             return Enumerable.Range(0, sheet.RowCount).First(r => Convert.ToString(sheet.Cells[r, sheet.Columns[column].Index].Value) == Convert.ToString(value));
-        }
-
-        /// <summary>A configuration of the current version whose panel is an ESD 6820EPS (an SED panel: its modules need no key brand).</summary>
-        private static string WriteSedConfig(string folder)
-        {
-            var panel = new PanelInterface.Panel();
-            panel.OLDDSCONFIG.NewNetwork();
-            panel.OLDDSCONFIG.SetVersion(SyreLix.Shared.TranslationPublisher.CurrentVersion);
-            panel.OLDDSCONFIG.Tables["NetworkComputer"].Rows[0]["firmwareVersion"] = "7.1";
-            panel.OLDDSCONFIG.Tables["NetworkMember"].Rows[0]["panelType"] = (int)BrasaNo.DsConfig.PanelType.ESD6820EPS;
-            string file = Path.Combine(folder, ConfigName("Site"));
-            panel.OLDDSCONFIG.WriteXml(file);
-            return file;
         }
 
         /// <summary>Panel 1's first output pattern row.</summary>

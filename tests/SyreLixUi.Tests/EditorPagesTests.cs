@@ -43,22 +43,6 @@ namespace SyreLixUi.Tests
             return main.MdiChildren.OfType<frmIPF2K>().First().objIFP2K;
         }
 
-        private static T Get<T>(object target, string name)
-        {
-            for (Type type = target.GetType(); type != null; type = type.BaseType)
-            {
-                FieldInfo field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-                if (field != null)
-                    return (T)field.GetValue(target);
-            }
-            throw new MissingFieldException(target.GetType().Name, name);
-        }
-
-        private static TreeNode[] Nodes(TreeNodeCollection nodes)
-        {
-            return nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes))).ToArray();
-        }
-
         private static MultiselectTreeView.MultiselectTreeView Tree(frmMain main)
         {
             return Get<MultiselectTreeView.MultiselectTreeView>(Editor(main), "mstvPanelNwConfig");

@@ -17,74 +17,6 @@ namespace SyreLixUi.Tests
     /// </summary>
     public class EditorTabsTests : UiTest
     {
-        private Exception failure_p;
-        private readonly List<KeyValuePair<Type, Action<Form>>> dialogs_p = new List<KeyValuePair<Type, Action<Form>>>();
-
-        /// <summary>The next dialog of type T that shows is filled by fill (in the order they were queued).</summary>
-        private void When<T>(Action<T> fill) where T : Form
-        {
-            dialogs_p.Add(new KeyValuePair<Type, Action<Form>>(typeof(T), f => fill((T)f)));
-        }
-
-        /// <summary>Runs the editor step with a timer that fills the queued dialogs as they show.</summary>
-        private Action<frmMain> Step(Action<uc6820> act)
-        {
-            return main =>
-            {
-                var timer = new Timer { Interval = 150 };
-                timer.Tick += (s, e) =>
-                {
-                    if (dialogs_p.Count == 0)
-                        return;
-                    Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType() == dialogs_p[0].Key);
-                    if (form == null)
-                        return;
-                    Action<Form> fill = dialogs_p[0].Value;
-                    dialogs_p.RemoveAt(0);
-                    try
-                    {
-                        fill(form);
-                    }
-                    catch (Exception ex)
-                    {
-                        failure_p = failure_p ?? ex;
-                        form.Close();
-                    }
-                };
-                timer.Start();
-                try
-                {
-                    act(main.MdiChildren.OfType<frmIPF2K>().Single().objIFP2K);
-                }
-                finally
-                {
-                    timer.Stop();
-                }
-                if (failure_p != null)
-                    throw new Exception("a dialog could not be filled", failure_p);
-            };
-        }
-
-        private static T Get<T>(object target, string name)
-        {
-            for (Type type = target.GetType(); type != null; type = type.BaseType)
-            {
-                FieldInfo field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-                if (field != null)
-                    return (T)field.GetValue(target);
-            }
-            throw new MissingFieldException(target.GetType().Name, name);
-        }
-
-        private static void Click(object target, string button)
-        {
-            object item = Get<object>(target, button);
-            if (item is ToolStripItem tsi)
-                tsi.PerformClick();
-            else
-                ((Button)item).PerformClick();
-        }
-
         /// <summary>Selects the row of the list whose object has the given property value, as a click on it does.</summary>
         private static void Pick(BrightIdeasSoftware.ObjectListView list, string property, object value)
         {
@@ -97,22 +29,6 @@ namespace SyreLixUi.Tests
         {
             TreeView tree = Get<TreeView>(editor, "mstvPanelNwConfig");
             return tree.Nodes[0].Nodes.Cast<TreeNode>().SelectMany(s => s.Nodes.Cast<TreeNode>()).First(n => "Panel " + panelId == n.Tag?.ToString());
-        }
-
-        /// <summary>
-        /// A configuration of the current version whose panel is an ESD 6820EPS: its module list
-        /// does not depend on the hardware key's brand, which no key gives here.
-        /// </summary>
-        private static string WriteSedConfig(string folder)
-        {
-            var panel = new PanelInterface.Panel();
-            panel.OLDDSCONFIG.NewNetwork();
-            panel.OLDDSCONFIG.SetVersion(SyreLix.Shared.TranslationPublisher.CurrentVersion);
-            panel.OLDDSCONFIG.Tables["NetworkComputer"].Rows[0]["firmwareVersion"] = "7.1";
-            panel.OLDDSCONFIG.Tables["NetworkMember"].Rows[0]["panelType"] = (int)BrasaNo.DsConfig.PanelType.ESD6820EPS;
-            string file = Path.Combine(folder, ConfigName("Site"));
-            panel.OLDDSCONFIG.WriteXml(file);
-            return file;
         }
 
         private static int[] Modules()

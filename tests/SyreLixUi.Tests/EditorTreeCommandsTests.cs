@@ -31,11 +31,6 @@ namespace SyreLixUi.Tests
             return (MultiselectTreeView.MultiselectTreeView)Field(Editor(main), typeof(uc6820), "mstvPanelNwConfig");
         }
 
-        private static TreeNode[] Nodes(TreeNodeCollection nodes)
-        {
-            return nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes))).ToArray();
-        }
-
         private static TreeNode Node(frmMain main, string tag)
         {
             TreeNode[] nodes = Nodes(Tree(main).Nodes);

@@ -34,11 +34,6 @@ namespace SyreLixUi.Tests
             return Nodes(Tree(Editor(main)).Nodes).Select(n => n.Tag.ToString()).ToArray();
         }
 
-        private static TreeNode[] Nodes(TreeNodeCollection nodes)
-        {
-            return nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes))).ToArray();
-        }
-
         /// <summary>Opens the configuration in an editor, under the brand the hardware key gives.</summary>
         private static void Open(frmMain main, string file)
         {

@@ -18,68 +18,6 @@ namespace SyreLixUi.Tests
     /// </summary>
     public class MappingTemplatesTests : UiTest
     {
-        private static T Get<T>(object target, string name)
-        {
-            for (Type type = target.GetType(); type != null; type = type.BaseType)
-            {
-                FieldInfo field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-                if (field != null)
-                    return (T)field.GetValue(target);
-            }
-            throw new MissingFieldException(target.GetType().Name, name);
-        }
-
-        /// <summary>A configuration of the current version whose panel is an ESD 6820EPS.</summary>
-        private static string WriteSedConfig(string folder)
-        {
-            var panel = new PanelInterface.Panel();
-            panel.OLDDSCONFIG.NewNetwork();
-            panel.OLDDSCONFIG.SetVersion(SyreLix.Shared.TranslationPublisher.CurrentVersion);
-            panel.OLDDSCONFIG.Tables["NetworkComputer"].Rows[0]["firmwareVersion"] = "7.1";
-            panel.OLDDSCONFIG.Tables["NetworkMember"].Rows[0]["panelType"] = (int)BrasaNo.DsConfig.PanelType.ESD6820EPS;
-            string file = Path.Combine(folder, ConfigName("Site"));
-            panel.OLDDSCONFIG.WriteXml(file);
-            return file;
-        }
-
-        private readonly List<KeyValuePair<Type, Action<Form>>> dialogs_p = new List<KeyValuePair<Type, Action<Form>>>();
-        private Exception failure_p;
-        /// <summary>The next dialog of type T that shows is filled by fill.</summary>
-        private void When<T>(Action<T> fill) where T : Form
-        {
-            dialogs_p.Add(new KeyValuePair<Type, Action<Form>>(typeof(T), f => fill((T)f)));
-        }
-
-        /// <summary>Runs the editor step with a timer that fills the queued dialogs as they show.</summary>
-        private Action<frmMain> Step(Action<uc6820> act)
-        {
-            return main =>
-            {
-                var timer = new Timer { Interval = 150 };
-                timer.Tick += (s, e) =>
-                {
-                    Form form = dialogs_p.Count == 0 ? null : Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && !f.IsDisposed && f.GetType() == dialogs_p[0].Key);
-                    if (form == null)
-                        return;
-                    Action<Form> fill = dialogs_p[0].Value;
-                    dialogs_p.RemoveAt(0);
-                    try { fill(form); }
-                    catch (Exception ex) { failure_p = failure_p ?? ex; form.Close(); }
-                };
-                timer.Start();
-                try { act(main.MdiChildren.OfType<frmIPF2K>().Single().objIFP2K); }
-                finally { timer.Stop(); }
-                if (failure_p != null)
-                    throw new Exception("a dialog could not be filled", failure_p);
-            };
-        }
-
-        private static void Click(object target, string button)
-        {
-            object item = Get<object>(target, button);
-            if (item is ToolStripItem tsi) tsi.PerformClick(); else ((Button)item).PerformClick();
-        }
-
         /// <summary>A right-click on a category cell of an effect sheet, the characteristics dialog enabling it.</summary>
         private void EnableCategory(SyreLix.Ui.Panels.pnlMapping mapping, SheetView sheet, int group, PanelInterface.Enums.eEventCategories category)
         {

@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using BrasaNo;
 using SyreLix.Shared;
 using SyreLix.Ui.Forms;
+using SyreLix.Ui.UserControls;
 using Xunit;
 
 namespace SyreLixUi.Tests
@@ -174,6 +175,102 @@ namespace SyreLixUi.Tests
                 if (failure != null)
                     throw failure;
             });
+        }
+
+        private readonly List<KeyValuePair<Type, Action<Form>>> dialogs_f = new List<KeyValuePair<Type, Action<Form>>>();
+        private Exception failure_f;
+
+        /// <summary>The next dialog of type T that shows is filled by fill (in the order they were queued).</summary>
+        protected void When<T>(Action<T> fill) where T : Form
+        {
+            dialogs_f.Add(new KeyValuePair<Type, Action<Form>>(typeof(T), f => fill((T)f)));
+        }
+
+        /// <summary>Runs a step on the open editor with a timer that fills the queued dialogs as they show; each must show.</summary>
+        protected Action<frmMain> Step(Action<uc6820> act)
+        {
+            return main =>
+            {
+                var timer = new System.Windows.Forms.Timer { Interval = 150 };
+                timer.Tick += (s, e) =>
+                {
+                    Form form = dialogs_f.Count == 0 ? null : Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && !f.IsDisposed && f.GetType() == dialogs_f[0].Key);
+                    if (form == null)
+                        return;
+                    Action<Form> fill = dialogs_f[0].Value;
+                    dialogs_f.RemoveAt(0);
+                    try
+                    {
+                        fill(form);
+                    }
+                    catch (Exception ex)
+                    {
+                        failure_f = failure_f ?? ex;
+                        form.Close();
+                    }
+                };
+                frmIPF2K[] editors = main.MdiChildren.OfType<frmIPF2K>().ToArray();
+                Assert.True(editors.Length == 1, "the configuration is not open in one editor");
+                timer.Start();
+                try
+                {
+                    act(editors[0].objIFP2K);
+                }
+                finally
+                {
+                    timer.Stop();
+                }
+                if (failure_f != null)
+                    throw new Exception("a dialog could not be filled", failure_f);
+                Assert.True(dialogs_f.Count == 0, "a dialog did not show: " + string.Join(", ", dialogs_f.Select(d => d.Key.Name)));
+            };
+        }
+
+        /// <summary>A field of the object or of one of its base classes.</summary>
+        protected static T Get<T>(object target, string name)
+        {
+            for (Type type = target.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                if (field != null)
+                    return (T)field.GetValue(target);
+            }
+            throw new MissingFieldException(target.GetType().Name, name);
+        }
+
+        /// <summary>Clicks the button or menu item held in the named field.</summary>
+        protected static void Click(object target, string button)
+        {
+            object item = Get<object>(target, button);
+            if (item is ToolStripItem tsi)
+                tsi.PerformClick();
+            else
+                ((Button)item).PerformClick();
+        }
+
+        protected static TreeNode[] Nodes(TreeNodeCollection nodes)
+        {
+            return nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes))).ToArray();
+        }
+
+        /// <summary>Selects the editor's tree node with the tag (under the parent tagged parent, when given).</summary>
+        protected static void Select(uc6820 editor, string tag, string parent = null)
+        {
+            var tree = Get<MultiselectTreeView.MultiselectTreeView>(editor, "mstvPanelNwConfig");
+            tree.SelectedNode = Nodes(tree.Nodes).First(n => n.Tag?.ToString() == tag && (parent == null || n.Parent?.Tag?.ToString() == parent));
+        }
+
+        /// <summary>A configuration of the current version whose panel is an ESD 6820EPS (an SED panel: its modules need no key brand).</summary>
+        protected static string WriteSedConfig(string folder)
+        {
+            var panel = new PanelInterface.Panel();
+            panel.OLDDSCONFIG.NewNetwork();
+            panel.OLDDSCONFIG.SetVersion(SyreLix.Shared.TranslationPublisher.CurrentVersion);
+            panel.OLDDSCONFIG.Tables["NetworkComputer"].Rows[0]["firmwareVersion"] = "7.1";
+            panel.OLDDSCONFIG.Tables["NetworkMember"].Rows[0]["panelType"] = (int)BrasaNo.DsConfig.PanelType.ESD6820EPS;
+            string file = Path.Combine(folder, ConfigName("Site"));
+            panel.OLDDSCONFIG.WriteXml(file);
+            return file;
         }
 
         protected static string NewFolder()
