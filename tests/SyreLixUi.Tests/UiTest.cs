@@ -42,8 +42,10 @@ namespace SyreLixUi.Tests
                 timer.Start();
                 try
                 {
-                    // The program reads the report header once a process; each window here starts as a new process does.
+                    // The program reads the report header once a process, and keeps each editor's configuration for the
+                    // whole process under its control's hash code (which Mono reuses); each window here starts as a new process does.
                     clsSharedProp.dsReportHeader.dtReportHeader.Clear();
+                    SyreLix.Ui.Classes.UserControlsDictionary.CurrentAccVsDsConfigs.Clear();
                     body();
                 }
                 catch (Exception ex)
@@ -173,7 +175,7 @@ namespace SyreLixUi.Tests
                 main.Shown += (s, e) => stepper.Start();
                 Application.Run(main);
                 if (failure != null)
-                    throw failure;
+                    System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failure).Throw();
             });
         }
 
