@@ -38,33 +38,10 @@ namespace SyreLixUi.Tests
             "ucOutputPattern.cboSecPerIncrement_SelectedIndexChanged", "pnlDialerConfig.vBindValues",
         };
 
-        private static uc6820 Editor(frmMain main)
-        {
-            return main.MdiChildren.OfType<frmIPF2K>().First().objIFP2K;
-        }
-
-        private static MultiselectTreeView.MultiselectTreeView Tree(frmMain main)
-        {
-            return Get<MultiselectTreeView.MultiselectTreeView>(Editor(main), "mstvPanelNwConfig");
-        }
-
         private static void Select(frmMain main, string tag)
         {
             var tree = Tree(main);
             tree.SelectedNode = Nodes(tree.Nodes).First(n => n.Tag.ToString() == tag);
-        }
-
-        /// <summary>A configuration of the current version as the program writes it, its panel of the given type.</summary>
-        private static string WritePanelConfig(string folder, BrasaNo.DsConfig.PanelType type)
-        {
-            var panel = new PanelInterface.Panel();
-            panel.OLDDSCONFIG.NewNetwork();
-            panel.OLDDSCONFIG.SetVersion(TranslationPublisher.CurrentVersion);
-            panel.OLDDSCONFIG.Tables["NetworkComputer"].Rows[0]["firmwareVersion"] = "7.1";
-            panel.OLDDSCONFIG.Tables["NetworkMember"].Rows[0]["panelType"] = (int)type;
-            string file = Path.Combine(folder, ConfigName("Site"));
-            panel.OLDDSCONFIG.WriteXml(file);
-            return file;
         }
 
         /// <summary>The log's entries that start with a time, less the expected ones.</summary>
@@ -79,12 +56,6 @@ namespace SyreLixUi.Tests
         private static int[] Groups(frmMain main)
         {
             return Editor(main).dsGetConfiguration().Tables["Group"].Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["number"])).ToArray();
-        }
-
-        private static void Open(frmMain main, string file)
-        {
-            main.vOpenAccount(file, false);
-            clsBrand.SKSSBrand = clsSharedProp.eSKSSBrands.SKSS_SK;
         }
 
         /// <summary>Every node of the network tree, every tab of the editor and of the module page, then the other views.</summary>

@@ -21,37 +21,12 @@ namespace SyreLixUi.Tests
     /// </summary>
     public class EditorTreeCommandsTests : UiTest
     {
-        private static uc6820 Editor(frmMain main)
-        {
-            return main.MdiChildren.OfType<frmIPF2K>().First().objIFP2K;
-        }
-
-        private static MultiselectTreeView.MultiselectTreeView Tree(frmMain main)
-        {
-            return (MultiselectTreeView.MultiselectTreeView)Field(Editor(main), typeof(uc6820), "mstvPanelNwConfig");
-        }
-
-        private static TreeNode Node(frmMain main, string tag)
-        {
-            TreeNode[] nodes = Nodes(Tree(main).Nodes);
-            return nodes.FirstOrDefault(n => n.Tag.ToString() == tag)
-                ?? throw new InvalidOperationException("no node " + tag + " in " + string.Join(", ", nodes.Select(n => n.Tag)));
-        }
-
         /// <summary>The tags of the site and panel nodes, each panel under its site: "site/panel".</summary>
         private static string[] Layout(frmMain main)
         {
             return Tree(main).Nodes[0].Nodes.Cast<TreeNode>().SelectMany(s => new[] { s.Tag.ToString() }
                 .Concat(s.Nodes.Cast<TreeNode>().Where(p => p.Tag.ToString().StartsWith("Panel ") && p.Tag.ToString().Split(' ').Length == 2)
                 .Select(p => s.Tag + "/" + p.Tag))).ToArray();
-        }
-
-        /// <summary>Selects the node with the tag and chooses the context-menu command.</summary>
-        private static void Command(frmMain main, string tag, string handler)
-        {
-            Tree(main).SelectedNode = Node(main, tag);
-            typeof(uc6820).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(Editor(main), new object[] { Editor(main), EventArgs.Empty });
         }
 
         /// <summary>Drags the panel node onto the target node and drops it there.</summary>
@@ -129,26 +104,6 @@ namespace SyreLixUi.Tests
             return PanelManager.currentPanel.GetModulesConfiguredByPanelID((byte)panelId).Select(r => r["number"] + "@" + r["location"]).OrderBy(s => s).ToArray();
         }
 
-        /// <summary>Opens the configuration under the brand the hardware key gives, which no key gives here.</summary>
-        private static void Open(frmMain main, string file)
-        {
-            main.vOpenAccount(file, false);
-            clsBrand.SKSSBrand = clsSharedProp.eSKSSBrands.SKSS_SK;
-        }
-
-        private void RunWithBrand(params Action<frmMain>[] steps)
-        {
-            clsSharedProp.eSKSSBrands brand = clsBrand.SKSSBrand;
-            try
-            {
-                RunMainWindow(steps);
-            }
-            finally
-            {
-                clsBrand.SKSSBrand = brand;
-            }
-        }
-
         [Fact]
         public void ReplicateSiteAndPanel_DeleteAndDrag_ChangeTheNetwork_AndTheSavedConfigReopensWithIt()
         {
@@ -202,23 +157,6 @@ namespace SyreLixUi.Tests
             Assert.Equal(after, reopened);
             Assert.Equal(new[] { "1" }, Rows(Read(file), "NetworkSite", "siteNumber"));
             Assert.Equal(new[] { "1@1", "4@1" }, Rows(Read(file), "NetworkMember", "panelId", "siteNumber"));
-        }
-
-        /// <summary>
-        /// A configuration whose panel is an ESD 6820EPS: its module list does not depend on the
-        /// hardware key's brand. name gives the panel a name of its own.
-        /// </summary>
-        private static string WriteSedConfig(string folder, string title, string name)
-        {
-            var panel = new PanelInterface.Panel();
-            panel.OLDDSCONFIG.NewNetwork();
-            panel.OLDDSCONFIG.SetVersion(TranslationPublisher.CurrentVersion);
-            panel.OLDDSCONFIG.Tables["NetworkComputer"].Rows[0]["firmwareVersion"] = "7.1";
-            panel.OLDDSCONFIG.Tables["NetworkMember"].Rows[0]["panelType"] = (int)BrasaNo.DsConfig.PanelType.ESD6820EPS;
-            panel.OLDDSCONFIG.Tables["NetworkMember"].Rows[0]["name"] = name;
-            string file = Path.Combine(folder, ConfigName(title));
-            panel.OLDDSCONFIG.WriteXml(file);
-            return file;
         }
 
         /// <summary>Rename: the node's label is edited in place and the edit ended as Enter does.</summary>

@@ -19,36 +19,9 @@ namespace SyreLixUi.Tests
     /// </summary>
     public class EditorTreeTests : UiTest
     {
-        private static uc6820 Editor(frmMain main)
-        {
-            return main.MdiChildren.OfType<frmIPF2K>().First().objIFP2K;
-        }
-
-        private static MultiselectTreeView.MultiselectTreeView Tree(uc6820 editor)
-        {
-            return (MultiselectTreeView.MultiselectTreeView)Field(editor, typeof(uc6820), "mstvPanelNwConfig");
-        }
-
         private static string[] Tags(frmMain main)
         {
-            return Nodes(Tree(Editor(main)).Nodes).Select(n => n.Tag.ToString()).ToArray();
-        }
-
-        /// <summary>Opens the configuration in an editor, under the brand the hardware key gives.</summary>
-        private static void Open(frmMain main, string file)
-        {
-            main.vOpenAccount(file, false);
-            clsBrand.SKSSBrand = clsSharedProp.eSKSSBrands.SKSS_SK;
-        }
-
-        /// <summary>Selects the tree node with the tag and chooses the context-menu command.</summary>
-        private static void Command(frmMain main, string tag, string handler)
-        {
-            uc6820 editor = Editor(main);
-            var tree = Tree(editor);
-            tree.SelectedNode = Nodes(tree.Nodes).First(n => n.Tag.ToString() == tag);
-            typeof(uc6820).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(editor, new object[] { editor, EventArgs.Empty });
+            return Nodes(Tree(main).Nodes).Select(n => n.Tag.ToString()).ToArray();
         }
 
         /// <summary>When the dialog T opens, sets its number box and presses its OK button.</summary>
@@ -72,19 +45,6 @@ namespace SyreLixUi.Tests
             return PanelManager.currentPanel.OLDDSCONFIG.Tables[table].Rows.Cast<DataRow>()
                 .Where(r => r.RowState != DataRowState.Deleted)
                 .Select(r => string.Join("@", columns.Select(c => r[c].ToString()))).ToArray();
-        }
-
-        private void RunWithBrand(params Action<frmMain>[] steps)
-        {
-            clsSharedProp.eSKSSBrands brand = clsBrand.SKSSBrand;
-            try
-            {
-                RunMainWindow(steps);
-            }
-            finally
-            {
-                clsBrand.SKSSBrand = brand;
-            }
         }
 
         [Fact]

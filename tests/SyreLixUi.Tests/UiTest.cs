@@ -262,15 +262,69 @@ namespace SyreLixUi.Tests
             tree.SelectedNode = Nodes(tree.Nodes).First(n => n.Tag?.ToString() == tag && (parent == null || n.Parent?.Tag?.ToString() == parent));
         }
 
+        protected static uc6820 Editor(frmMain main)
+        {
+            return main.MdiChildren.OfType<frmIPF2K>().First().objIFP2K;
+        }
+
+        protected static MultiselectTreeView.MultiselectTreeView Tree(frmMain main)
+        {
+            return Get<MultiselectTreeView.MultiselectTreeView>(Editor(main), "mstvPanelNwConfig");
+        }
+
+        protected static TreeNode Node(frmMain main, string tag)
+        {
+            TreeNode[] nodes = Nodes(Tree(main).Nodes);
+            return nodes.FirstOrDefault(n => n.Tag.ToString() == tag)
+                ?? throw new InvalidOperationException("no node " + tag + " in " + string.Join(", ", nodes.Select(n => n.Tag)));
+        }
+
+        /// <summary>Selects the node with the tag and chooses the context-menu command.</summary>
+        protected static void Command(frmMain main, string tag, string handler)
+        {
+            Tree(main).SelectedNode = Node(main, tag);
+            typeof(uc6820).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(Editor(main), new object[] { Editor(main), EventArgs.Empty });
+        }
+
+        /// <summary>Opens the configuration under the brand the hardware key gives, which no key gives here.</summary>
+        protected static void Open(frmMain main, string file)
+        {
+            main.vOpenAccount(file, false);
+            clsBrand.SKSSBrand = clsSharedProp.eSKSSBrands.SKSS_SK;
+        }
+
+        /// <summary>Runs the main window, then gives back the brand the steps set.</summary>
+        protected void RunWithBrand(params Action<frmMain>[] steps)
+        {
+            clsSharedProp.eSKSSBrands brand = clsBrand.SKSSBrand;
+            try
+            {
+                RunMainWindow(steps);
+            }
+            finally
+            {
+                clsBrand.SKSSBrand = brand;
+            }
+        }
+
         /// <summary>A configuration of the current version whose panel is an ESD 6820EPS (an SED panel: its modules need no key brand).</summary>
-        protected static string WriteSedConfig(string folder)
+        protected static string WriteSedConfig(string folder, string title = "Site", string name = null)
+        {
+            return WritePanelConfig(folder, DsConfig.PanelType.ESD6820EPS, title, name);
+        }
+
+        /// <summary>A configuration of the current version as the program writes it, its panel of the given type (and name, when given).</summary>
+        protected static string WritePanelConfig(string folder, DsConfig.PanelType type, string title = "Site", string name = null)
         {
             var panel = new PanelInterface.Panel();
             panel.OLDDSCONFIG.NewNetwork();
-            panel.OLDDSCONFIG.SetVersion(SyreLix.Shared.TranslationPublisher.CurrentVersion);
+            panel.OLDDSCONFIG.SetVersion(TranslationPublisher.CurrentVersion);
             panel.OLDDSCONFIG.Tables["NetworkComputer"].Rows[0]["firmwareVersion"] = "7.1";
-            panel.OLDDSCONFIG.Tables["NetworkMember"].Rows[0]["panelType"] = (int)BrasaNo.DsConfig.PanelType.ESD6820EPS;
-            string file = Path.Combine(folder, ConfigName("Site"));
+            panel.OLDDSCONFIG.Tables["NetworkMember"].Rows[0]["panelType"] = (int)type;
+            if (name != null)
+                panel.OLDDSCONFIG.Tables["NetworkMember"].Rows[0]["name"] = name;
+            string file = Path.Combine(folder, ConfigName(title));
             panel.OLDDSCONFIG.WriteXml(file);
             return file;
         }
