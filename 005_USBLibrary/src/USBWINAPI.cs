@@ -251,7 +251,13 @@ namespace USBLibrary
             // The unsafe pointer <--> IntPtr conversions were discussed in this thread:
             // http://discuss.develop.com/archives/wa.exe?A2=ind0512A&L=DOTNET&P=R95780
 
-            hDevInfo = SetupDiGetClassDevs(ref MYGUID, (int*)0, (int*)0, (DIGCF_PRESENT | DIGCF_INTERFACEDEVICE));
+            try
+            {
+                hDevInfo = SetupDiGetClassDevs(ref MYGUID, (int*)0, (int*)0, (DIGCF_PRESENT | DIGCF_INTERFACEDEVICE));
+            }
+            catch (Exception)
+            {
+            }
 
             // Kept in a field because the enumeration and detail wrappers all read it; each call
             // replaces the stored set handle.

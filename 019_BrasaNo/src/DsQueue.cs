@@ -48,7 +48,7 @@ namespace BrasaNo
                 PrimaryKey = new[] { key };
                 Columns.Add("statusString", typeof(string));
                 Columns.Add("computerCode", typeof(string));
-                Columns.Add("panelId", typeof(byte));
+                Columns.Add("panelId", typeof(int));
                 Columns.Add("messageId", typeof(int));
                 Columns.Add("supportedVersions", typeof(string));
                 Columns.Add("setBrandData", typeof(string));
@@ -91,8 +91,8 @@ namespace BrasaNo
             public string supportedVersions { get => this["supportedVersions"] as string; set => this["supportedVersions"] = value; }
             public string setBrandData { get => this["setBrandData"] as string; set => this["setBrandData"] = value; }
             public string admin1Password { get => this["admin1Password"] as string; set => this["admin1Password"] = value; }
-            /// <summary>The panel a voice message job reaches, as the queue views enter it.</summary>
-            public string panelId { get => this["panelId"].ToString(); set => this["panelId"] = Convert.ToByte(value); }
+            /// <summary>The panel a voice message job reaches, as the queue views enter it; -1 when none is set.</summary>
+            public string panelId { get => this["panelId"].ToString(); set => this["panelId"] = Convert.ToInt32(value); }
             public string messageId { get => this["messageId"].ToString(); set => this["messageId"] = Convert.ToInt32(value); }
         }
 

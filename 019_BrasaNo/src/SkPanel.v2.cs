@@ -1086,7 +1086,8 @@ namespace BrasaNo
                         SubmitItem2Queue(transId);
                         break;
                     // UPLOAD_VOICE_MESSAGE (incoming) reads the message from the panel given in the
-                    // row, for WriteVoiceMessage; DOWNLOAD_VOICE_MESSAGE writes the message file to it.
+                    // row (the dialled one when none is set), for WriteVoiceMessage; DOWNLOAD_VOICE_MESSAGE
+                    // writes the message file to it.
                     case (int)ENUM_OPERATIONTYPE.UPLOAD_VOICE_MESSAGE:
                     case (int)ENUM_OPERATIONTYPE.DOWNLOAD_VOICE_MESSAGE:
                         subTableRow = subTable.NewRow();
@@ -1095,7 +1096,7 @@ namespace BrasaNo
                             ? CyneNor.EnumTransactionType.TT_UPLOAD_SPECIFIC_VOICE_MESSAGE_ID
                             : CyneNor.EnumTransactionType.TT_DOWNLOAD_SPECIFIC_VOICE_MESSAGE_ID;
                         subTableRow["status"] = masterTableRow["status"];
-                        subTableRow["panelId"] = Convert.ToUInt32(masterTableRow["panelId"]);
+                        subTableRow["panelId"] = Convert.ToUInt32(Math.Max(0, Convert.ToInt32(masterTableRow["panelId"])));
                         subTableRow["bytesRx"] = Convert.ToInt32(0);
                         subTableRow["bytesTx"] = Convert.ToInt32(0);
 

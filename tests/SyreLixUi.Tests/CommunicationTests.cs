@@ -24,37 +24,9 @@ namespace SyreLixUi.Tests
             return panels;
         }
 
-        /// <summary>Answers the next Upload dialog as a user does: a file name if given, then OK.</summary>
-        private static void AnswerUpload(string fileName = null)
-        {
-            var timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                Upload upload = Application.OpenForms.OfType<Upload>().FirstOrDefault(f => f.Visible);
-                if (upload == null)
-                    return;
-                timer.Stop();
-                if (fileName != null)
-                    ((TextBox)Field(upload, typeof(Upload), "tbSelFile")).Text = fileName;
-                ((Button)Field(upload, typeof(Upload), "btnOk")).PerformClick();
-            };
-            timer.Start();
-        }
-
         private static DsQueue.QItemRow LastJob(frmMain main)
         {
             return frmMain.objucQueue_fs.SkPanel.dsQ.QItem.Rows.Cast<DsQueue.QItemRow>().Last();
-        }
-
-        private static bool Ended(DsQueue.QItemRow row)
-        {
-            var status = (CyneNor.EnumStatus)row.status;
-            return status != CyneNor.EnumStatus.WAITING && status != CyneNor.EnumStatus.PROCESSING;
-        }
-
-        private static bool Idle(frmMain main)
-        {
-            return frmMain.objucQueue_fs.SkPanel.dsQ.QItem.Rows.Count > 0 && Ended(LastJob(main)) && !frmMain.objucQueue_fs.SkPanel.IsQueueBussy();
         }
 
         /// <summary>A network of two panels with a named zone, from panels of a firmware the tool supports.</summary>
@@ -154,6 +126,28 @@ namespace SyreLixUi.Tests
         }
 
         [Fact]
+        public void SetVoiceMessageThenGetVoiceMessage_ReadsTheSameMessageBack()
+        {
+            string folder = NewFolder();
+            PanelFolder(folder);
+            string message = Path.Combine(folder, "message.ske"), uploaded = null;
+            byte[] sound = new byte[700];
+            new Random(7).NextBytes(sound);
+            File.WriteAllBytes(message, sound);
+            // No USB voice module is connected, so both jobs go through the queue to the network's panel.
+            Run(Download(WriteNetwork(folder)).Concat(new[]
+            {
+                Do(main => { AnswerUpload(message); Choose(main, "tsSetVoiceMessage_Click"); }),
+                Idle,
+                Do(main => Assert.Equal(CyneNor.EnumStatus.COMPLETE, (CyneNor.EnumStatus)LastJob(main).status)),
+                Do(main => { AnswerUpload(Path.Combine(folder, "uploaded")); Choose(main, "tsGetVoiceMessage_Click"); }),
+                Idle,
+                Do(main => uploaded = LastJob(main).fileName),
+            }).ToArray());
+            Assert.Equal(sound, File.ReadAllBytes(uploaded));
+        }
+
+        [Fact]
         public void CancelledDownload_EndsCancelled()
         {
             string folder = NewFolder();
@@ -168,33 +162,6 @@ namespace SyreLixUi.Tests
                 Idle,
                 Do(main => ended = (CyneNor.EnumStatus)LastJob(main).status));
             Assert.Equal(CyneNor.EnumStatus.USER_ABORTED, ended);
-        }
-
-        /// <summary>
-        /// Runs the next session window of the Ethernet (RJ45) path as a user does: the panel's MAC
-        /// address, Start; once its jobs have ended, hands it to finished and closes it.
-        /// </summary>
-        private static void AnswerSession(Action<SyreLix.Ui.Dialogs.formMideMex> finished)
-        {
-            var timer = new Timer { Interval = 200 };
-            bool bStarted = false;
-            timer.Tick += (s, e) =>
-            {
-                var session = Application.OpenForms.OfType<SyreLix.Ui.Dialogs.formMideMex>().FirstOrDefault(f => f.Visible);
-                if (session == null || (bStarted && session.IsAutomationInProgress))
-                    return;
-                if (!bStarted)
-                {
-                    bStarted = true;
-                    session.MacAddress = "00-11-22-33-44-55";
-                    session.StartOperation();
-                    return;
-                }
-                timer.Stop();
-                finished(session);
-                session.Close();
-            };
-            timer.Start();
         }
 
         private static DateTime SessionPanelTime(SyreLix.Ui.Dialogs.formMideMex session)
@@ -227,9 +194,9 @@ namespace SyreLixUi.Tests
                             panel.AccountCode = int.Parse(account.strAccountNo_f);
                             panel.ComputerCode = int.Parse(account.strCompCode_f);
                         }),
-                        Do(main => { AnswerSession(s => before = SessionPanelTime(s)); Choose(main, "tsGetTime_Click"); }),
-                        Do(main => { AnswerSession(s => status = s.StatusMessage); Choose(main, "tsSetTime_Click"); }),
-                        Do(main => { AnswerSession(s => after = SessionPanelTime(s)); Choose(main, "tsGetTime_Click"); }));
+                        Do(main => { AnswerSession(s => { }, s => before = SessionPanelTime(s)); Choose(main, "tsGetTime_Click"); }),
+                        Do(main => { AnswerSession(s => { }, s => status = s.StatusMessage); Choose(main, "tsSetTime_Click"); }),
+                        Do(main => { AnswerSession(s => { }, s => after = SessionPanelTime(s)); Choose(main, "tsGetTime_Click"); }));
                 }
                 finally
                 {
@@ -263,7 +230,7 @@ namespace SyreLixUi.Tests
                             panel.AccountCode = int.Parse(account.strAccountNo_f);
                             panel.ComputerCode = int.Parse(account.strCompCode_f);
                         }),
-                        Do(main => { AnswerSession(s => status = s.StatusMessage); Choose(main, "tsSetConfiguration_Click"); }));
+                        Do(main => { AnswerSession(s => { }, s => status = s.StatusMessage); Choose(main, "tsSetConfiguration_Click"); }));
                 }
                 finally
                 {
@@ -298,8 +265,8 @@ namespace SyreLixUi.Tests
                             panel.AccountCode = int.Parse(account.strAccountNo_f);
                             panel.ComputerCode = int.Parse(account.strCompCode_f);
                         }),
-                        Do(main => { AnswerSession(s => { }); Choose(main, "tsSetConfiguration_Click"); }),
-                        Do(main => { AnswerSession(s => { status = s.StatusMessage; uploaded = s.AutomationFileName; }); Choose(main, "tsGetConfigurations_Click"); }));
+                        Do(main => { AnswerSession(s => { }, s => { }); Choose(main, "tsSetConfiguration_Click"); }),
+                        Do(main => { AnswerSession(s => { }, s => { status = s.StatusMessage; uploaded = s.AutomationFileName; }); Choose(main, "tsGetConfigurations_Click"); }));
                 }
                 finally
                 {

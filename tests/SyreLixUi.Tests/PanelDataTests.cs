@@ -115,7 +115,9 @@ namespace SyreLixUi.Tests
                         Do(main => frmMain.objucQueue_fs.SkPanel.mideMex.iskco.HardwareType = (uint)clsSharedProp.HardwareTypeVal.RJ45),
                         Do(main =>
                         {
-                            AnswerSession(s => { s.PanelID = 2; s.MessageID = 5; s.AutomationFileName = message; }, s => status = s.StatusMessage);
+                            // The session asks for the message file to send.
+                            answers_p.Enqueue(message);
+                            AnswerSession(s => { s.PanelID = 2; s.MessageID = 5; }, s => status = s.StatusMessage);
                             Choose(main, "tsSetVoiceMessage_Click");
                         }),
                         Do(main =>
@@ -132,35 +134,6 @@ namespace SyreLixUi.Tests
             Assert.Equal("Success", status);
             // The upload flow sizes what it read by the packet's whole length, header bytes included.
             Assert.Equal(sound.Concat(new byte[7]), File.ReadAllBytes(uploaded));
-        }
-
-        /// <summary>
-        /// Runs the next session window of the Ethernet (RJ45) path as a user does: the panel's MAC
-        /// address and what prepare sets, Start; once its jobs have ended, hands it to finished and
-        /// closes it.
-        /// </summary>
-        private static void AnswerSession(Action<SyreLix.Ui.Dialogs.formMideMex> prepare, Action<SyreLix.Ui.Dialogs.formMideMex> finished)
-        {
-            var timer = new Timer { Interval = 200 };
-            bool bStarted = false;
-            timer.Tick += (s, e) =>
-            {
-                var session = Application.OpenForms.OfType<SyreLix.Ui.Dialogs.formMideMex>().FirstOrDefault(f => f.Visible);
-                if (session == null || (bStarted && session.IsAutomationInProgress))
-                    return;
-                if (!bStarted)
-                {
-                    bStarted = true;
-                    session.MacAddress = "00-11-22-33-44-55";
-                    prepare(session);
-                    session.StartOperation();
-                    return;
-                }
-                timer.Stop();
-                finished(session);
-                session.Close();
-            };
-            timer.Start();
         }
     }
 }

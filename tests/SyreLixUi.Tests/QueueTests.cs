@@ -35,21 +35,6 @@ namespace SyreLixUi.Tests
             File.WriteAllText(info, "ClockOffset=" + (-days * 86400));
         }
 
-        /// <summary>Answers the next Upload dialog with OK, as a user does.</summary>
-        private static void AnswerUpload()
-        {
-            var timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                Upload upload = Application.OpenForms.OfType<Upload>().FirstOrDefault(f => f.Visible);
-                if (upload == null)
-                    return;
-                timer.Stop();
-                ((Button)Field(upload, typeof(Upload), "btnOk")).PerformClick();
-            };
-            timer.Start();
-        }
-
         private static DsQueue.QItemDataTable Items
         {
             get { return frmMain.objucQueue_fs.SkPanel.dsQ.QItem; }
@@ -58,12 +43,6 @@ namespace SyreLixUi.Tests
         private static IEnumerable<DsQueue.QItemRow> Rows
         {
             get { return Items.Rows.Cast<DsQueue.QItemRow>(); }
-        }
-
-        private static bool Idle(frmMain main)
-        {
-            return Items.Rows.Count > 0 && Rows.All(r => r.status != (byte)CyneNor.EnumStatus.WAITING && r.status != (byte)CyneNor.EnumStatus.PROCESSING)
-                && !frmMain.objucQueue_fs.SkPanel.IsQueueBussy();
         }
 
         private static double DaysBehind(DsQueue.QItemRow row)

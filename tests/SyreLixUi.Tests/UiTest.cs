@@ -96,6 +96,59 @@ namespace SyreLixUi.Tests
             }
         }
 
+        /// <summary>Answers the next Upload dialog as a user does: a file name if given, then OK.</summary>
+        protected static void AnswerUpload(string fileName = null)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                Upload upload = Application.OpenForms.OfType<Upload>().FirstOrDefault(f => f.Visible);
+                if (upload == null)
+                    return;
+                timer.Stop();
+                if (fileName != null)
+                    ((TextBox)Field(upload, typeof(Upload), "tbSelFile")).Text = fileName;
+                ((Button)Field(upload, typeof(Upload), "btnOk")).PerformClick();
+            };
+            timer.Start();
+        }
+
+        /// <summary>Every job of the queue pane has ended and the queue is not busy.</summary>
+        protected static bool Idle(frmMain main)
+        {
+            return frmMain.objucQueue_fs.SkPanel.dsQ.QItem.Rows.Count > 0 && frmMain.objucQueue_fs.SkPanel.dsQ.QItem.Rows.Cast<DsQueue.QItemRow>().All(r => r.status != (byte)CyneNor.EnumStatus.WAITING && r.status != (byte)CyneNor.EnumStatus.PROCESSING)
+                && !frmMain.objucQueue_fs.SkPanel.IsQueueBussy();
+        }
+
+        /// <summary>
+        /// Runs the next session window of the Ethernet (RJ45) path as a user does: the panel's MAC
+        /// address and what prepare sets, Start; once its jobs have ended, hands it to finished and
+        /// closes it.
+        /// </summary>
+        protected static void AnswerSession(Action<SyreLix.Ui.Dialogs.formMideMex> prepare, Action<SyreLix.Ui.Dialogs.formMideMex> finished)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            bool bStarted = false;
+            timer.Tick += (s, e) =>
+            {
+                var session = Application.OpenForms.OfType<SyreLix.Ui.Dialogs.formMideMex>().FirstOrDefault(f => f.Visible);
+                if (session == null || (bStarted && session.IsAutomationInProgress))
+                    return;
+                if (!bStarted)
+                {
+                    bStarted = true;
+                    session.MacAddress = "00-11-22-33-44-55";
+                    prepare(session);
+                    session.StartOperation();
+                    return;
+                }
+                timer.Stop();
+                finished(session);
+                session.Close();
+            };
+            timer.Start();
+        }
+
         protected static object Field(object target, Type type, string name)
         {
             return type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(target);

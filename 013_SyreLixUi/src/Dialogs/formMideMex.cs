@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using BrasaNo;
 using MideMex;
 using MideMex.Interfaces.CallParameters;
+using SyreLix.Lang;
 using SyreLix.Ui.Classes;
 using SyreLix.Ui.Dialogs.formMideMexClasses;
 using SyreLix.Ui.Forms;
@@ -139,13 +140,27 @@ namespace SyreLix.Ui.Dialogs
                     FileName = string.IsNullOrEmpty(fileName_p) ? queue.strFileName : fileName_p
                 };
                 // A voice job is for the panel and message set on the window; a download sends the
-                // message file named by AutomationFileName.
+                // message file named by AutomationFileName, which the user picks when none is named.
                 if (item.Parameters is VoiceMessageParameters voice)
                 {
                     voice.PanelID = PanelID;
                     voice.MessageID = MessageID;
                     if (item.Operation == SessionManager.Operation.DownloadVoiceMessagePanel)
+                    {
+                        if (string.IsNullOrEmpty(AutomationFileName))
+                        {
+                            using (OpenFileDialog dialog = new OpenFileDialog { Title = clsLang.strGetValue(clsLang.SKSS_FILEDOWNLOAD) })
+                            {
+                                if (dialog.ShowDialog(this) != DialogResult.OK)
+                                {
+                                    vFinish(false, clsLang.strGetValue(clsLang.SKSS_FILETODOWNLOAD));
+                                    return;
+                                }
+                                AutomationFileName = dialog.FileName;
+                            }
+                        }
                         voice.Data = new List<byte>(File.ReadAllBytes(AutomationFileName));
+                    }
                 }
                 // The job itself runs first; a download adds its panels' jobs after it.
                 operationsQueue_p.Enqueue(item);
