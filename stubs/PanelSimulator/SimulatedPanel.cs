@@ -390,7 +390,7 @@ namespace PanelSimulator
                         Upload(new byte[] { SpecificPanel, 0, 0, 0, 0, (byte)first }, panels.ContainsKey(first) ? panels[first] : new byte[0]);
                         break;
                     case EventHistory:
-                        Upload(new byte[] { EventHistory, 0, 0, 0, 0, (byte)first }, events.SelectMany(e => e).ToArray());
+                        Upload(new byte[] { EventHistory, 0, 0, 0, 0, (byte)first }, HistoryImage());
                         break;
                     case DetectorStatus:
                         Upload(new byte[] { DetectorStatus, 0, 0, 0, 0, (byte)first }, new byte[0]);
@@ -483,6 +483,31 @@ namespace PanelSimulator
         private static byte[] TimeBytes(DateTime t)
         {
             return new byte[] { (byte)t.Second, (byte)t.Minute, (byte)t.Hour, (byte)t.Day, (byte)(t.Month - 1), (byte)(t.Year - 1900), (byte)t.DayOfWeek };
+        }
+
+        /// <summary>
+        /// The event history as an upload returns it: a 2-byte count, then each event's 2-byte
+        /// number, type (5, an internal event), time (year less 2000, month, day, hour, minute,
+        /// second) and 40 characters of text (the event's name).
+        /// </summary>
+        private byte[] HistoryImage()
+        {
+            var image = new System.IO.MemoryStream();
+            var writer = new System.IO.BinaryWriter(image);
+            writer.Write((ushort)events.Count);
+            for (int i = 0; i < events.Count; i++)
+            {
+                byte[] e = events[i];
+                writer.Write((ushort)(i + 1));
+                writer.Write((byte)5);
+                writer.Write(new[] { (byte)(e[6] - 100), (byte)(e[5] + 1), e[4], e[3], e[2], e[1] });
+                byte[] text = new byte[40];
+                string name = ((PanelEvent)e[0]).ToString();
+                Encoding.ASCII.GetBytes(name, 0, name.Length, text, 0);
+                writer.Write(text);
+            }
+            writer.Flush();
+            return image.ToArray();
         }
 
         private void LogEvent(PanelEvent code)

@@ -92,10 +92,10 @@ namespace MideMex.Tests
             Assert.Equal(new byte[] { (byte)'S', (byte)'K' }, uploaded.Take(2));
             Assert.Equal(network, uploaded.Skip(uploaded.Length - network.Length));
             Assert.Equal("6.0.20", jobs[1].FirmwareVersion);
-            // The event history holds the panel's own records: two logons and the download.
+            // The event history holds the panel's own records (a count, then 49 bytes each, the name last): a logon, the download, a logon.
             byte[] history = jobs[2].Data;
-            Assert.Equal(3 * 8, BitConverter.ToInt32(history, history.Length - 3 * 8 - 5) - 1);
-            Assert.Equal((byte)SimulatedPanel.PanelEvent.DataDownloaded, history[history.Length - 2 * 8]);
+            Assert.Equal(3, BitConverter.ToUInt16(history, history.Length - 3 * 49 - 2));
+            Assert.StartsWith("DataDownloaded\0", System.Text.Encoding.ASCII.GetString(history, history.Length - 49 - 40, 40));
         }
 
         [Fact]

@@ -97,6 +97,42 @@ namespace SyreLixUi.Tests
             Assert.Equal(new[] { "Warning" }, captions_p);
         }
 
+        [Fact]
+        public void UploadDetectorStatus_ReadsEachPanelsDetectors()
+        {
+            string folder = NewFolder();
+            string panels = PanelFolder(folder);
+            DataTable points = null;
+            Run(Download(WriteNetwork(folder)).Concat(new[]
+            {
+                Do(main =>
+                {
+                    // Each panel of the network keeps one photo detector, at its own address.
+                    string panel = Directory.GetDirectories(panels).Single();
+                    foreach (byte id in new byte[] { 1, 2 })
+                    {
+                        var data = new MemoryStream();
+                        var bw = new BinaryWriter(data);
+                        bw.Write((byte)0);
+                        bw.Write((ushort)1);
+                        bw.Write((byte)1); bw.Write((ushort)(10 + id));
+                        bw.Write(new byte[] { 14, 3, 25, 80, 60, 61, 62, 70, 90, 100, 40, 55, 1 });
+                        bw.Write(System.Text.Encoding.ASCII.GetBytes(("Photo " + id).PadRight(20, '\0')));
+                        File.WriteAllBytes(Path.Combine(panel, "detector" + id + ".bin"), data.ToArray());
+                    }
+                    captions_p.Clear();
+                    AnswerUpload();
+                    Choose(main, "tsGetDetectorStatus_Click");
+                }),
+                main => Idle(main) && captions_p.Count > 0,
+                Do(main => points = frmMain.objucQueue_fs.SkPanel.GetDsDetector().Tables["PointStatus"]),
+            }).ToArray());
+
+            Assert.Equal(new[] { "1 Photo 1", "2 Photo 2" }, points.Rows.Cast<DataRow>().Select(r => r["panelId"] + " " + r["name"].ToString().TrimEnd('\0', ' ')));
+            // The same checks as the network's upload keep it from a window.
+            Assert.Equal(new[] { "Warning" }, captions_p);
+        }
+
         private static DateTime PanelTime(frmMain main)
         {
             return DateTime.Parse(LastJob(main).fileName.Substring("Panel time ".Length));
@@ -242,6 +278,53 @@ namespace SyreLixUi.Tests
             var image = new MemoryStream();
             Assert.True(((DsConfig)Read(file)).WriteFlash(image, 0));
             Assert.Equal(image.ToArray(), network);
+        }
+
+        [Fact]
+        public void Rj45_UploadEventHistoryAndDetectorStatus_WriteTheNetworksFiles()
+        {
+            string folder = NewFolder();
+            string file = WriteNetwork(folder);
+            string history = null, detectors = null;
+            using (var panel = new PanelSimulator.SimulatedPanel())
+            {
+                panel.Start();
+                Environment.SetEnvironmentVariable("AlarmentPort", panel.Port.ToString());
+                try
+                {
+                    Run(
+                        Do(main => main.vOpenAccount(file, false)),
+                        Do(main =>
+                        {
+                            frmMain.objucQueue_fs.SkPanel.mideMex.iskco.HardwareType = (uint)clsSharedProp.HardwareTypeVal.RJ45;
+                            var account = main.MdiChildren.OfType<frmIPF2K>().Single().objIFP2K;
+                            panel.AccountCode = int.Parse(account.strAccountNo_f);
+                            panel.ComputerCode = int.Parse(account.strCompCode_f);
+                        }),
+                        Do(main => { AnswerSession(s => { }, s => { }); Choose(main, "tsSetConfiguration_Click"); }),
+                        Do(main => { AnswerSession(s => { }, s => history = s.AutomationFileName); Choose(main, "tsGetEventHistory_Click"); }),
+                        Do(main => { AnswerSession(s => { }, s => detectors = s.AutomationFileName); Choose(main, "tsGetDetectorStatus_Click"); }));
+                }
+                finally
+                {
+                    frmMain.objucQueue_fs.SkPanel.mideMex.iskco.HardwareType = 4;
+                }
+            }
+            try
+            {
+                // The panel logged the download it took; each of the network's panels answered for its detectors.
+                var events = new DataSet();
+                events.ReadXml(history);
+                Assert.Contains("DataDownloaded", events.Tables["EventHistory"].Rows.Cast<DataRow>().Select(r => r["description"]));
+                var status = new DataSet();
+                status.ReadXml(detectors);
+                Assert.Equal(2, status.Tables["NetworkMember"].Rows.Count);
+            }
+            finally
+            {
+                File.Delete(history);
+                File.Delete(detectors);
+            }
         }
 
         [Fact]

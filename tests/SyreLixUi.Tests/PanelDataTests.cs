@@ -13,7 +13,7 @@ namespace SyreLixUi.Tests
 {
     /// <summary>
     /// The main window's panel data jobs: the panel passwords through the queue pane against the
-    /// stand-in communication server and panel (stubs/SKCOLib), and the detector status upload
+    /// stand-in communication server and panel (stubs/SKCOLib), and the voice message set and get
     /// through the Ethernet (RJ45) session window against the stand-in panel (stubs/PanelSimulator).
     /// </summary>
     public class PanelDataTests : UiTest
