@@ -200,6 +200,34 @@ namespace SyreLixUi.Tests
             Assert.Equal(CyneNor.EnumStatus.USER_ABORTED, ended);
         }
 
+        /// <summary>
+        /// Opens the network and takes the steps with the communication settings naming the Ethernet (RJ45)
+        /// hardware, against the stand-in panel answering to the window's account; the settings go back after.
+        /// </summary>
+        private void RunRj45(PanelSimulator.SimulatedPanel panel, string file, params Func<frmMain, bool>[] steps)
+        {
+            panel.Start();
+            Environment.SetEnvironmentVariable("AlarmentPort", panel.Port.ToString());
+            try
+            {
+                Run(new[]
+                {
+                    Do(main => main.vOpenAccount(file, false)),
+                    Do(main =>
+                    {
+                        frmMain.objucQueue_fs.SkPanel.mideMex.iskco.HardwareType = (uint)clsSharedProp.HardwareTypeVal.RJ45;
+                        var account = main.MdiChildren.OfType<frmIPF2K>().Single().objIFP2K;
+                        panel.AccountCode = int.Parse(account.strAccountNo_f);
+                        panel.ComputerCode = int.Parse(account.strCompCode_f);
+                    }),
+                }.Concat(steps).ToArray());
+            }
+            finally
+            {
+                frmMain.objucQueue_fs.SkPanel.mideMex.iskco.HardwareType = 4;
+            }
+        }
+
         private static DateTime SessionPanelTime(SyreLix.Ui.Dialogs.formMideMex session)
         {
             var jobs = (ListBox)Field(session, typeof(SyreLix.Ui.Dialogs.formMideMex), "lbJobs");
@@ -215,69 +243,15 @@ namespace SyreLixUi.Tests
             string status = null;
             using (var panel = new PanelSimulator.SimulatedPanel())
             {
-                panel.Start();
-                Environment.SetEnvironmentVariable("AlarmentPort", panel.Port.ToString());
                 panel.Clock = DateTime.Now.AddDays(-2);
-                try
-                {
-                    Run(
-                        Do(main => main.vOpenAccount(file, false)),
-                        Do(main =>
-                        {
-                            // The communication settings name the Ethernet hardware; the panel answers to the window's account.
-                            frmMain.objucQueue_fs.SkPanel.mideMex.iskco.HardwareType = (uint)clsSharedProp.HardwareTypeVal.RJ45;
-                            var account = main.MdiChildren.OfType<frmIPF2K>().Single().objIFP2K;
-                            panel.AccountCode = int.Parse(account.strAccountNo_f);
-                            panel.ComputerCode = int.Parse(account.strCompCode_f);
-                        }),
-                        Do(main => { AnswerSession(s => { }, s => before = SessionPanelTime(s)); Choose(main, "tsGetTime_Click"); }),
-                        Do(main => { AnswerSession(s => { }, s => status = s.StatusMessage); Choose(main, "tsSetTime_Click"); }),
-                        Do(main => { AnswerSession(s => { }, s => after = SessionPanelTime(s)); Choose(main, "tsGetTime_Click"); }));
-                }
-                finally
-                {
-                    frmMain.objucQueue_fs.SkPanel.mideMex.iskco.HardwareType = 4;
-                }
+                RunRj45(panel, file,
+                    Do(main => { AnswerSession(s => { }, s => before = SessionPanelTime(s)); Choose(main, "tsGetTime_Click"); }),
+                    Do(main => { AnswerSession(s => { }, s => status = s.StatusMessage); Choose(main, "tsSetTime_Click"); }),
+                    Do(main => { AnswerSession(s => { }, s => after = SessionPanelTime(s)); Choose(main, "tsGetTime_Click"); }));
             }
             Assert.Equal("Success", status);
             Assert.InRange((DateTime.Now - before).TotalHours, 47, 49);
             Assert.InRange((DateTime.Now - after).TotalMinutes, -1, 1);
-        }
-
-        [Fact]
-        public void Rj45_DownloadNetwork_GivesThePanelTheNetwork()
-        {
-            string folder = NewFolder();
-            string file = WriteNetwork(folder);
-            string status = null;
-            byte[] network;
-            using (var panel = new PanelSimulator.SimulatedPanel())
-            {
-                panel.Start();
-                Environment.SetEnvironmentVariable("AlarmentPort", panel.Port.ToString());
-                try
-                {
-                    Run(
-                        Do(main => main.vOpenAccount(file, false)),
-                        Do(main =>
-                        {
-                            frmMain.objucQueue_fs.SkPanel.mideMex.iskco.HardwareType = (uint)clsSharedProp.HardwareTypeVal.RJ45;
-                            var account = main.MdiChildren.OfType<frmIPF2K>().Single().objIFP2K;
-                            panel.AccountCode = int.Parse(account.strAccountNo_f);
-                            panel.ComputerCode = int.Parse(account.strCompCode_f);
-                        }),
-                        Do(main => { AnswerSession(s => { }, s => status = s.StatusMessage); Choose(main, "tsSetConfiguration_Click"); }));
-                }
-                finally
-                {
-                    frmMain.objucQueue_fs.SkPanel.mideMex.iskco.HardwareType = 4;
-                }
-                network = panel.Network;
-            }
-            Assert.Equal("Success", status);
-            var image = new MemoryStream();
-            Assert.True(((DsConfig)Read(file)).WriteFlash(image, 0));
-            Assert.Equal(image.ToArray(), network);
         }
 
         [Fact]
@@ -288,27 +262,10 @@ namespace SyreLixUi.Tests
             string history = null, detectors = null;
             using (var panel = new PanelSimulator.SimulatedPanel())
             {
-                panel.Start();
-                Environment.SetEnvironmentVariable("AlarmentPort", panel.Port.ToString());
-                try
-                {
-                    Run(
-                        Do(main => main.vOpenAccount(file, false)),
-                        Do(main =>
-                        {
-                            frmMain.objucQueue_fs.SkPanel.mideMex.iskco.HardwareType = (uint)clsSharedProp.HardwareTypeVal.RJ45;
-                            var account = main.MdiChildren.OfType<frmIPF2K>().Single().objIFP2K;
-                            panel.AccountCode = int.Parse(account.strAccountNo_f);
-                            panel.ComputerCode = int.Parse(account.strCompCode_f);
-                        }),
-                        Do(main => { AnswerSession(s => { }, s => { }); Choose(main, "tsSetConfiguration_Click"); }),
-                        Do(main => { AnswerSession(s => { }, s => history = s.AutomationFileName); Choose(main, "tsGetEventHistory_Click"); }),
-                        Do(main => { AnswerSession(s => { }, s => detectors = s.AutomationFileName); Choose(main, "tsGetDetectorStatus_Click"); }));
-                }
-                finally
-                {
-                    frmMain.objucQueue_fs.SkPanel.mideMex.iskco.HardwareType = 4;
-                }
+                RunRj45(panel, file,
+                    Do(main => { AnswerSession(s => { }, s => { }); Choose(main, "tsSetConfiguration_Click"); }),
+                    Do(main => { AnswerSession(s => { }, s => history = s.AutomationFileName); Choose(main, "tsGetEventHistory_Click"); }),
+                    Do(main => { AnswerSession(s => { }, s => detectors = s.AutomationFileName); Choose(main, "tsGetDetectorStatus_Click"); }));
             }
             try
             {
@@ -332,30 +289,19 @@ namespace SyreLixUi.Tests
         {
             string folder = NewFolder();
             string file = WriteNetwork(folder);
-            string status = null, uploaded = null;
+            string sent = null, status = null, uploaded = null;
+            byte[] network;
             using (var panel = new PanelSimulator.SimulatedPanel())
             {
-                panel.Start();
-                Environment.SetEnvironmentVariable("AlarmentPort", panel.Port.ToString());
-                try
-                {
-                    Run(
-                        Do(main => main.vOpenAccount(file, false)),
-                        Do(main =>
-                        {
-                            frmMain.objucQueue_fs.SkPanel.mideMex.iskco.HardwareType = (uint)clsSharedProp.HardwareTypeVal.RJ45;
-                            var account = main.MdiChildren.OfType<frmIPF2K>().Single().objIFP2K;
-                            panel.AccountCode = int.Parse(account.strAccountNo_f);
-                            panel.ComputerCode = int.Parse(account.strCompCode_f);
-                        }),
-                        Do(main => { AnswerSession(s => { }, s => { }); Choose(main, "tsSetConfiguration_Click"); }),
-                        Do(main => { AnswerSession(s => { }, s => { status = s.StatusMessage; uploaded = s.AutomationFileName; }); Choose(main, "tsGetConfigurations_Click"); }));
-                }
-                finally
-                {
-                    frmMain.objucQueue_fs.SkPanel.mideMex.iskco.HardwareType = 4;
-                }
+                RunRj45(panel, file,
+                    Do(main => { AnswerSession(s => { }, s => sent = s.StatusMessage); Choose(main, "tsSetConfiguration_Click"); }),
+                    Do(main => { AnswerSession(s => { }, s => { status = s.StatusMessage; uploaded = s.AutomationFileName; }); Choose(main, "tsGetConfigurations_Click"); }));
+                network = panel.Network;
             }
+            Assert.Equal("Success", sent);
+            var image = new MemoryStream();
+            Assert.True(((DsConfig)Read(file)).WriteFlash(image, 0));
+            Assert.Equal(image.ToArray(), network);
             Assert.Equal("Success", status);
             Assert.NotEqual(file, uploaded);
             DsConfig read = (DsConfig)Read(uploaded);
