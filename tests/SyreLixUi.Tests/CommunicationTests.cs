@@ -13,7 +13,8 @@ namespace SyreLixUi.Tests
     /// <summary>
     /// The main window's panel communication through its queue pane (ucQueue, the Upload dialog,
     /// SkPanel) against the stand-in communication server and panel (stubs/SKCOLib), whose panel
-    /// folder each test points at a temporary folder.
+    /// folder each test points at a temporary folder, and through the Ethernet (RJ45) session window
+    /// (formMideMex) against the stand-in network panel (stubs/PanelSimulator).
     /// </summary>
     public class CommunicationTests : UiTest
     {
