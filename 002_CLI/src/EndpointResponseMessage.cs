@@ -54,7 +54,7 @@ namespace CLI
             offset += 6;
             Array.Copy(bytes, 0, value, offset, bytes.Length);
             offset += bytes.Length;
-            CalculateCheckSum();
+            checksum = CalculateCheckSum();
             Array.Copy(BitConverter.GetBytes(checksum), 0, value, offset, 2);
             offset += 2;
             return value;

@@ -26,12 +26,11 @@ namespace MideMex
         public void Flush()
         {
 
-            // Emits a partly filled byte. Bits not yet written stay 0 because every new byte
-            // starts from 0.
+            // Emits a partly filled byte into the slot already reserved for it. Bits not yet
+            // written stay 0 because every new byte starts from 0.
             if (_bit != 0)
             {
-                Array.Resize<byte>(ref stream, stream.Length+1);
-                stream[index++] = _currentByte;
+                stream[index - 1] = _currentByte;
                 _bit = 0;
             }
         }

@@ -110,9 +110,12 @@ namespace MideMex.Tests
             byte[] key = Enumerable.Range(1, 32).Select(i => (byte)i).ToArray();
             byte[] iv = Enumerable.Range(50, 16).Select(i => (byte)i).ToArray();
             byte[] payload = Encoding.ASCII.GetBytes("RDTCA\0");
-            CCPHostMessage host = new CCPHostMessage { command = 1, subCommand = 4, flags = 7, sequenceNumber = 99 };
+            CCPHostMessage host = new CCPHostMessage { command = 1, subCommand = 4, flags = 3, sequenceNumber = 99 };
 
-            byte[] bytes = new EndpointResponseMessage().FromCCPHostMessage(host, payload, encrypted, key, iv).getBytes();
+            EndpointResponseMessage message = new EndpointResponseMessage().FromCCPHostMessage(host, payload, encrypted, key, iv);
+            // A field set after building (as TCP.CloseConnetion sets flags) is in the checksum sent.
+            message.flags = 7;
+            byte[] bytes = message.getBytes();
             CCPHostMessage read = new CCPHostMessage().FromBytes(bytes, encrypted, key, iv);
 
             Assert.Equal(encrypted, !bytes.Skip(18).Take(payload.Length).SequenceEqual(payload));
@@ -121,6 +124,21 @@ namespace MideMex.Tests
             Assert.Equal(4, read.subCommand);
             Assert.Equal(7, read.flags);
             Assert.Equal(99, read.sequenceNumber);
+            Assert.Equal(message.CalculateCheckSum(), read.checksum);
+        }
+
+        [Fact]
+        public void BitsWrittenThenFlushedReadBack()
+        {
+            BitWriter writer = new BitWriter();
+            writer.WriteBits(0x0A, 4);
+            writer.WriteBits(0xBC, 8);
+            writer.Flush();
+            Assert.Equal(new byte[] { 0xAB, 0xC0 }, writer.GetBytes());
+
+            BitReader reader = new BitReader(writer.GetBytes());
+            Assert.Equal(new byte[] { 0x0A }, reader.ReadBits(4));
+            Assert.Equal(new byte[] { 0xBC }, reader.ReadBits(8));
         }
 
         [Fact]

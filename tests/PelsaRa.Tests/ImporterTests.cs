@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using IxdaRen.Software.Framework.FireSystems.ObjectModel;
 using PelsaRa.Classes;
 using PelsaRa.Models;
@@ -9,14 +10,16 @@ namespace PelsaRa.Tests
 {
     public class ImporterTests
     {
-        // Two panels of a TORVIBEX2 (.skc) file, each in its own site; the first has a module with
-        // a used and an unused point.
+        // Three panels of a TORVIBEX2 (.skc) file in two sites, the third back in the first site after
+        // a panel of the second; the first has a module with a used and an unused point.
         const string Config = @"<NewDataSet>
   <NetworkMember><name>Lobby</name><siteNumber>1</siteNumber><panelId>3</panelId><panelType>7</panelType></NetworkMember>
   <NetworkMember><name>Annex</name><siteNumber>4</siteNumber><panelId>5</panelId><panelType>7</panelType></NetworkMember>
+  <NetworkMember><name>Stair</name><siteNumber>1</siteNumber><panelId>6</panelId><panelType>7</panelType></NetworkMember>
   <NetworkSite><siteNumber>1</siteNumber><name>Main Site</name></NetworkSite>
   <NetworkSite><siteNumber>4</siteNumber><name>North</name></NetworkSite>
   <SystemData><flashScan>true</flashScan></SystemData>
+  <SystemData><flashScan>false</flashScan></SystemData>
   <SystemData><flashScan>false</flashScan></SystemData>
   <flashHeader><SKId>4</SKId><fhdrPid>3</fhdrPid><fhdrDataType>TORVIBEX_5824</fhdrDataType></flashHeader>
   <deviceHeader><SKId>4</SKId><number>2</number><location>Hall</location><type>10</type>
@@ -46,8 +49,8 @@ namespace PelsaRa.Tests
             SiteImport site = result.ImportedSites.Sites[0];
             Assert.Equal(1, site.ID);
             Assert.Equal("Main Site", site.Name);
-            PanelImport panel = Assert.Single(site.Panels);
-            Assert.Equal(3, panel.PanelID);
+            Assert.Equal(new[] { 3, 6 }, site.Panels.Select(p => p.PanelID));
+            PanelImport panel = site.Panels[0];
             Assert.Equal("Lobby", panel.Name);
             Assert.Equal(PanelModels.IFP2000, panel.Model);
             Assert.Equal("IFP2000", panel.ModelName);

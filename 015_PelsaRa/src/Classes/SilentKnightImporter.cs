@@ -132,19 +132,17 @@ namespace PelsaRa.Classes
                     bool error = false;
                     
                     // Panels are grouped by site number: the first panel with a new number creates
-                    // a site, so a site's panels must be contiguous or later panels go to the most
-                    // recently created site.
+                    // a site, and every panel goes to the site of its own number.
                     if (!skssNetworkNumbersList.Contains(skss2Network.Panels[i].SiteNumber))
                     {
                         ImportData.Sites.Add(new SiteImport());
                         ImportData.Sites[ImportData.Sites.Count - 1].Name = skss2Network.Panels[i].SiteName;
                         ImportData.Sites[ImportData.Sites.Count - 1].ID = skss2Network.Panels[i].SiteNumber;
                         skssNetworkNumbersList.Add(skss2Network.Panels[i].SiteNumber);
-                        // siteIndex equals the list position because sites and numbers are
-                        // appended together, assuming ImportData.Sites was empty when this loop
-                        // began.
-                        siteIndex = skssNetworkNumbersList.Count - 1;
                     }
+                    // siteIndex equals the number's list position because sites and numbers are
+                    // appended together, assuming ImportData.Sites was empty when this loop began.
+                    siteIndex = skssNetworkNumbersList.IndexOf(skss2Network.Panels[i].SiteNumber);
                     var skImportedPanel = GetSKSS2ImportedPanel(skss2Network.Panels[i], out error);
                     ImportData.Sites[siteIndex].Panels.Add(skImportedPanel);
                     // panelIndex points at the panel just added, so modules and points attach to
