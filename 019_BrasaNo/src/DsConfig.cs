@@ -343,6 +343,8 @@ namespace BrasaNo
             // The receiver's AlarmNet and eVance identities.
             foreach (string id in new[] { "cityId", "centralStationId", "subscriberId", "eVanceAccountID", "eVancePortalID", "eVancePanelID" })
                 tblReceiver.Columns.Add(id, typeof(string)).DefaultValue = string.Empty;
+            // The receiver's panel number, which 015's converter resets to 0.
+            tblReceiver.Columns.Add("bReceiverPanelNo", sampleByte2.GetType()).DefaultValue = (byte)0;
 
             object sampleByte3 = (Byte)0;
 
