@@ -294,8 +294,25 @@ namespace BrasaNo
             { "SiteOptionsFlash", "ComEvents", "VoiceCommandStructure", "VoicePriority", "ECSNames", "StatusNames", "BackgroundMusic" };
 
         /// <summary>
-        /// Adds a site's ECS settings: a row for the site in each ECS table of this configuration
-        /// that has none yet, with the table's defaults. RemoveSiteECS takes them out again.
+        /// The ECS tables that hold a set of rows a site, the column that numbers them from 0 and
+        /// how many: the communication events ECS0 to ECS8, every voice command, the 30 priority
+        /// categories (each at its own priority to start with), the ECS aux inputs 1 to 4 and the
+        /// status inputs 1 to 2. The other ECS tables hold one row a site.
+        /// </summary>
+        private static readonly object[,] ecsSiteSets =
+        {
+            { "ComEvents", "EventNumber", eEventCategories.eeECS8 - eEventCategories.eeECS0 + 1 },
+            { "VoiceCommandStructure", "VoiceCommandId", (int)eVoiceCommands.Trouble + 1 },
+            { "VoicePriority", "Category", (int)SyreLix.Utility.clsDefaults.enConstEventPriorityCategories.ECS_DRILL + 1 },
+            { "ECSNames", "NameNumber", eEventCategories.eeECSaux4 - eEventCategories.eeECSaux1 + 1 },
+            { "StatusNames", "NameNumber", eEventCategories.eeSysAuxVc2 - eEventCategories.eeSysAuxVc1 + 1 },
+        };
+
+        /// <summary>
+        /// Adds a site's ECS settings: the site's whole set of rows (see ecsSiteSets) in each ECS
+        /// table of this configuration that has none for it yet, with the table's defaults; an ECS
+        /// aux input is named as the event names page shows its default. RemoveSiteECS takes them
+        /// out again.
         /// </summary>
         public void AddSiteECS(int siteIndexer)
         {
@@ -304,9 +321,22 @@ namespace BrasaNo
                 DataTable table = Tables[name];
                 if (table == null || table.Select("SiteID = " + siteIndexer).Length > 0)
                     continue;
-                DataRow row = table.NewRow();
-                row["SiteID"] = siteIndexer;
-                table.Rows.Add(row);
+                int iSet = 0;
+                while (iSet < ecsSiteSets.GetLength(0) && (string)ecsSiteSets[iSet, 0] != name)
+                    iSet++;
+                int iCount = iSet < ecsSiteSets.GetLength(0) ? (int)ecsSiteSets[iSet, 2] : 1;
+                for (int i = 0; i < iCount; i++)
+                {
+                    DataRow row = table.NewRow();
+                    row["SiteID"] = siteIndexer;
+                    if (iSet < ecsSiteSets.GetLength(0))
+                        row[(string)ecsSiteSets[iSet, 1]] = i;
+                    if (name == "VoicePriority")
+                        row["Priority"] = i;
+                    if (name == "ECSNames")
+                        row["Name"] = "Voice Aux ECS " + (i + 1) + " Active";
+                    table.Rows.Add(row);
+                }
                 table.AcceptChanges();
             }
         }

@@ -1098,8 +1098,8 @@ namespace BrasaNo
         }
 
         /// <summary>
-        /// Adds ten template rows with categories 1 to 10. Only categories 1 to 3 are enabled, and
-        /// all start silenceable with zero timers.
+        /// Adds the template rows of the zone categories 1 to 13, as AddMappingTemplate(panelId). Only
+        /// categories 1 to 3 are enabled, and all start silenceable with zero timers.
         /// </summary>
         public int AddMappingTemplate(DataTable tblMappingTemplate)
         {
@@ -1136,7 +1136,7 @@ namespace BrasaNo
 
                 i++;
             }
-            while (i <= 10);
+            while (i <= (int)eEventCategories.eeCoSuper);
             return 1;
         }
     }

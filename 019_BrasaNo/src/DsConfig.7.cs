@@ -15,7 +15,7 @@ namespace BrasaNo {
         #region F1.3 Methods
 
         /// <summary>
-        /// Makes sure the shared mapping template header exists, fills the ten default template
+        /// Makes sure the shared mapping template header exists, fills the default template
         /// categories once, and always returns 1.
         /// </summary>
         public int AddMappingTemplate(int panelId) {
@@ -58,8 +58,9 @@ namespace BrasaNo {
             if (tempTable.Rows.Count <= 0)
                     {
                 tTypeCount = 1;
-                // This creates categories 1 through 10. Only the first three (tTypeCount - 1 <= 2)
-                // start enabled, and the other seven start disabled.
+                // This creates the zone categories 1 through 13 (status point, CO alarm and CO
+                // supervisory last), as the template dialogs show them. Only the first three
+                // (tTypeCount - 1 <= 2) start enabled, the others start disabled.
                 do {
                     row = tempTable.NewRow();
                     if ((tTypeCount - 1) <= 2)
@@ -83,7 +84,7 @@ namespace BrasaNo {
                     tempTable.Rows.Add( row );
                     tTypeCount = tTypeCount + 1;
                 }
-                while (tTypeCount <= 10);
+                while (tTypeCount <= (int)eEventCategories.eeCoSuper);
             }
             return 1;
         }

@@ -95,7 +95,7 @@ namespace DataModel.Tests
             Assert.True(ds.CopyECSNamesProperties(2, 1, ds));
 
             Assert.Equal("Stair pressurisation", ds.Tables["ECSNames"].Select("SiteID = 2")[0]["Name"]);
-            Assert.Single(ds.Tables["ECSNames"].Select("SiteID = 1"));
+            Assert.Equal(4, ds.Tables["ECSNames"].Select("SiteID = 1").Length);
         }
     }
 }

@@ -55,5 +55,62 @@ namespace SyreLixUi.Tests
             Assert.True(reopened, "the reopened configuration's ECS settings are disabled");
             Assert.Single(Read(file).Tables["deviceHeader"].Select("type = " + vcm));
         }
+
+        /// <summary>The categories the site's Event Priority page lists, top to bottom.</summary>
+        private static int[] Priorities(uc6820 editor, int site)
+        {
+            Select(editor, "Site Site Event Priority " + site);
+            var grid = Get<DataGridView>(Get<SyreLix.Ui.UI.pnlECSPriority>(editor, "pnlECSPriority1"), "dataGridViewECSPriority");
+            return grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToInt32(r.Cells[0].Tag)).ToArray();
+        }
+
+        [Fact]
+        public void AddSite_ListsTheSitesWholeEcsSet_AndAPriorityDraggedUpIsSavedAndReopens()
+        {
+            string file = WriteSedConfig(NewFolder());
+            int[] listed = null, dragged = null, reopened = null;
+            RunWithBrand(
+                main => Open(main, file),
+                Step(editor =>
+                {
+                    Select(editor, "Network");
+                    When<frmAddSite>(f => Click(f, "btnOK"));
+                    Click(editor, "cmiNWAddSite");
+                    // The new site's pages: its events and aux inputs, its voice commands, its priorities.
+                    Select(editor, "Site Site Evs Event 2");
+                    var names = Get<SyreLix.Ui.Panels.pnlECSEventNames>(editor, "pnlECSEventNames1");
+                    Select(editor, "Site Site Voice Settings 2");
+                    listed = new[]
+                    {
+                        Get<FarPoint.Win.Spread.SheetView>(names, "farPointSpreadComEvents_Sheet1").RowCount,
+                        Get<FarPoint.Win.Spread.SheetView>(names, "farPointSpreadAuxInputs_Sheet1").RowCount,
+                        Get<FarPoint.Win.Spread.SheetView>(Get<SyreLix.Ui.UI.pnlVoiceCmd>(editor, "pnlVoiceCmd1"), "fpVoiceCmd_Sheet1").RowCount,
+                        Priorities(editor, 2).Length,
+                    };
+
+                    // The second fire alarm category is pressed (which selects its row) and dragged above the first.
+                    var page = Get<SyreLix.Ui.UI.pnlECSPriority>(editor, "pnlECSPriority1");
+                    var grid = Get<DataGridView>(page, "dataGridViewECSPriority");
+                    System.Drawing.Rectangle from = grid.GetCellDisplayRectangle(0, 1, false), to = grid.GetCellDisplayRectangle(0, 0, false);
+                    System.Drawing.Point drop = grid.PointToScreen(new System.Drawing.Point(to.X + 5, to.Y + 5));
+                    grid.ClearSelection();
+                    grid.Rows[1].Selected = true;
+                    typeof(SyreLix.Ui.UI.pnlECSPriority).GetMethod("dataGridViewECSPriority_MouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(page, new object[] { grid, new MouseEventArgs(MouseButtons.Left, 1, from.X + 5, from.Y + 5, 0) });
+                    typeof(SyreLix.Ui.UI.pnlECSPriority).GetMethod("dataGridView1_DragDrop", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(page, new object[] { grid, new DragEventArgs(new DataObject(grid.Rows[1]), 0, drop.X, drop.Y, DragDropEffects.Move, DragDropEffects.Move) });
+                    dragged = Priorities(editor, 2);
+                }),
+                main => Choose(main, "mnuiFileSave_Click"));
+            RunMainWindow(
+                main => main.vOpenAccount(file, false),
+                Step(editor => reopened = Priorities(editor, 2)));
+
+            Assert.Equal(new[] { 9, 7, 27, 30 }, listed);
+            int[] expected = new[] { 1, 0 }.Concat(Enumerable.Range(2, 28)).ToArray();
+            Assert.Equal(expected, dragged);
+            Assert.Equal(expected, reopened);
+            Assert.Equal(expected, Read(file).Tables["VoicePriority"].Select("SiteID = 2").Select(r => Convert.ToInt32(r["Category"])));
+        }
     }
 }

@@ -158,5 +158,49 @@ namespace SyreLixUi.Tests
             Assert.False(Convert.ToBoolean(effects.Single(r => Convert.ToByte(r["category"]) == (byte)aux1)["latching"]));
             Assert.All(effects, r => Assert.True(Convert.ToBoolean(r["silencing"])));
         }
+
+        [Fact]
+        public void MappingDefaults_OnlyCoAlarmEnabledAndLatching_IsAcceptedAndReopensSo()
+        {
+            string file = WriteSedConfig(NewFolder());
+            var co = PanelInterface.Enums.eEventCategories.COAlarm;
+            object[] reopened = null;
+            RunMainWindow(
+                main => main.vOpenAccount(file, false),
+                Step(editor =>
+                {
+                    ((MT.WindowsUI.NavigationPane.NavigateBarButton)Get<object>(editor, "navigbtnMapping")).PerformClick();
+                    When<SyreLix.Ui.Dialogs.frmMappingTemplates>(f =>
+                    {
+                        foreach (var category in new[] { PanelInterface.Enums.eEventCategories.ZoneManualPullCategory,
+                            PanelInterface.Enums.eEventCategories.Zone_waterflowCategory, PanelInterface.Enums.eEventCategories.ZoneDetectorCategory })
+                            SetTemplateCell(f, "Enabled", category, "cmYesNo", "No");
+                        SetTemplateCell(f, "Enabled", co, "cmYesNo", "Yes");
+                        SetTemplateCell(f, "Latching", co, "cmYesNo", "Yes");
+                        Click(f, "btnOk");
+                        if (f.DialogResult != DialogResult.OK)
+                            throw new Exception("the templates with only CO Alarm enabled were refused");
+                    });
+                    Click(editor, "btnMappingCharacteristics");
+                }),
+                main => Choose(main, "mnuiFileSave_Click"));
+            RunMainWindow(
+                main => main.vOpenAccount(file, false),
+                Step(editor =>
+                {
+                    ((MT.WindowsUI.NavigationPane.NavigateBarButton)Get<object>(editor, "navigbtnMapping")).PerformClick();
+                    When<SyreLix.Ui.Dialogs.frmMappingTemplates>(f =>
+                    {
+                        var sheet = Get<SheetView>(f, "fpMappingCharacteristics_Sheet1");
+                        reopened = new[] { "Enabled", "Latching" }.Select(row => sheet.Cells[sheet.Rows[row].Index, sheet.Columns[((byte)co).ToString()].Index].Value).ToArray();
+                        Click(f, "btnCancel");
+                    });
+                    Click(editor, "btnMappingCharacteristics");
+                }));
+
+            Assert.Equal(new[] { true, true }, reopened.Select(Convert.ToBoolean));
+            DataTable templates = Read(file).Tables["MappingTemplate"];
+            Assert.Equal(new[] { (int)co }, templates.Select("fEnabled = true").Select(r => Convert.ToInt32(r["category"])));
+        }
     }
 }
