@@ -299,13 +299,13 @@ namespace BrasaNo
         /// categories (each at its own priority to start with), the ECS aux inputs 1 to 4 and the
         /// status inputs 1 to 2. The other ECS tables hold one row a site.
         /// </summary>
-        private static readonly object[,] ecsSiteSets =
+        private static readonly object[][] ecsSiteSets =
         {
-            { "ComEvents", "EventNumber", eEventCategories.eeECS8 - eEventCategories.eeECS0 + 1 },
-            { "VoiceCommandStructure", "VoiceCommandId", (int)eVoiceCommands.Trouble + 1 },
-            { "VoicePriority", "Category", (int)SyreLix.Utility.clsDefaults.enConstEventPriorityCategories.ECS_DRILL + 1 },
-            { "ECSNames", "NameNumber", eEventCategories.eeECSaux4 - eEventCategories.eeECSaux1 + 1 },
-            { "StatusNames", "NameNumber", eEventCategories.eeSysAuxVc2 - eEventCategories.eeSysAuxVc1 + 1 },
+            new object[] { "ComEvents", "EventNumber", eEventCategories.eeECS8 - eEventCategories.eeECS0 + 1 },
+            new object[] { "VoiceCommandStructure", "VoiceCommandId", (int)eVoiceCommands.Trouble + 1 },
+            new object[] { "VoicePriority", "Category", (int)SyreLix.Utility.clsDefaults.enConstEventPriorityCategories.ECS_DRILL + 1 },
+            new object[] { "ECSNames", "NameNumber", eEventCategories.eeECSaux4 - eEventCategories.eeECSaux1 + 1 },
+            new object[] { "StatusNames", "NameNumber", eEventCategories.eeSysAuxVc2 - eEventCategories.eeSysAuxVc1 + 1 },
         };
 
         /// <summary>
@@ -321,16 +321,14 @@ namespace BrasaNo
                 DataTable table = Tables[name];
                 if (table == null || table.Select("SiteID = " + siteIndexer).Length > 0)
                     continue;
-                int iSet = 0;
-                while (iSet < ecsSiteSets.GetLength(0) && (string)ecsSiteSets[iSet, 0] != name)
-                    iSet++;
-                int iCount = iSet < ecsSiteSets.GetLength(0) ? (int)ecsSiteSets[iSet, 2] : 1;
+                object[] set = Array.Find(ecsSiteSets, s => (string)s[0] == name);
+                int iCount = set == null ? 1 : (int)set[2];
                 for (int i = 0; i < iCount; i++)
                 {
                     DataRow row = table.NewRow();
                     row["SiteID"] = siteIndexer;
-                    if (iSet < ecsSiteSets.GetLength(0))
-                        row[(string)ecsSiteSets[iSet, 1]] = i;
+                    if (set != null)
+                        row[(string)set[1]] = i;
                     if (name == "VoicePriority")
                         row["Priority"] = i;
                     if (name == "ECSNames")
