@@ -13,7 +13,8 @@ namespace SyreLixUi.Tests
 {
     /// <summary>
     /// A voice command module (VIP-VCM, the 7802) added through the tree's Add Module enables the
-    /// site's ECS pages, as a module read from a panel does.
+    /// site's ECS pages, as a module read from a panel does; a site added through the tree has its
+    /// whole ECS set on those pages.
     /// </summary>
     public class EcsModuleTests : UiTest
     {
