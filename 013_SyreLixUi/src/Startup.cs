@@ -1,4 +1,5 @@
 using Honeywell.Licensing.Common.WebAPI.App_Start;
+using Honeywell.RemoteProgramming.Common.WebAPI;
 using Microsoft.Owin.FileSystems;
 using Microsoft.Owin.StaticFiles;
 using Owin;
@@ -26,6 +27,9 @@ namespace SyreLix.Ui
             app.UseFileServer(options);
 
             HttpConfiguration config = new HttpConfiguration();
+            // Web API finds controllers only in loaded assemblies: the remote programming routes
+            // (010) are loaded here, before WebApiConfig.Register maps the routes.
+            AppDomain.CurrentDomain.Load(typeof(RemoteProgrammingController).Assembly.GetName());
             WebApiConfig.Register(config);
             app.UseWebApi(config);
         }

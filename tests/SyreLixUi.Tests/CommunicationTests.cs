@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -78,6 +79,44 @@ namespace SyreLixUi.Tests
             // sent (5, where the check wants 6), and with no hardware key no panel model is supported.
             Assert.Equal(new[] { "Warning" }, captions_p);
             Assert.Equal(1, iEditors);
+        }
+
+        [Fact]
+        public void DownloadNetworkWithoutALicence_IsRefusedForALicensedBrand_AndSentForAnother()
+        {
+            string folder = NewFolder();
+            PanelFolder(folder);
+            var messages = new List<string>();
+            int iQueued = 0;
+            Func<Form, bool> takeMessage = form =>
+            {
+                if (!form.GetType().Name.Contains("MessageBox"))
+                    return false;
+                messages.Add((string)Field(form, form.GetType(), "msgbox_text"));
+                form.Close();
+                return true;
+            };
+            // One configuration a window: the window whose editor opened last does not always keep its network current.
+            foreach (DsConfig.PanelType type in new[] { DsConfig.PanelType.FP_FACP, DsConfig.PanelType.VX8000_POLLEDMODEM, DsConfig.PanelType.IFP2100E_DALLAVIA })
+                RunMainWindow(main =>
+                {
+                    main.vOpenAccount(WritePanelConfig(folder, type, type.ToString()), false);
+                    int iBefore = frmMain.objucQueue_fs.SkPanel.dsQ.QItem.Rows.Count;
+                    awaited_p.Add(takeMessage);
+                    AnswerUpload();
+                    Choose(main, "tsSetConfiguration_Click");
+                    iQueued += frmMain.objucQueue_fs.SkPanel.dsQ.QItem.Rows.Count - iBefore;
+                });
+            Run(Download(WritePanelConfig(folder, DsConfig.PanelType.IFP2100E, "Unlicensed")));
+
+            // Cyvovo needs its training before its licence; Dallavia needs the licence.
+            Assert.Equal(new[]
+            {
+                "You can’t access this feature as you have not\ncompleted the trainings.Please contact your Admin.\nIf trainings are completed, you have to re - login.",
+                "You don't have license to set this configuration file.",
+                "You don't have license to set this configuration file.",
+            }, messages);
+            Assert.Equal(0, iQueued);
         }
 
         [Fact]

@@ -59,6 +59,7 @@ namespace SyreLixUi.Tests
             string url = ConfigurationManager.AppSettings["ManageVouchersUrl"];
             string page = null, script = null, panels = null;
             bool bFetchEnabled = true, bLicenceOpen = false, bStopped = false;
+            HttpStatusCode eMetaData = HttpStatusCode.OK;
             RunMainWindow(main =>
             {
                 WhenShown<frmRebrand>(rebrand =>
@@ -74,6 +75,15 @@ namespace SyreLixUi.Tests
                             page = client.DownloadString(url);
                             script = client.DownloadString(url + "app.js");
                             panels = client.DownloadString(url + "api/v1/panels");
+                            try
+                            {
+                                // A route of 010's controller, which the test itself does not load.
+                                client.DownloadString(url + "api/v1/GetPanelMetaData?buildingId=1");
+                            }
+                            catch (WebException ex)
+                            {
+                                eMetaData = ((HttpWebResponse)ex.Response).StatusCode;
+                            }
                         }
                         licence.Close();
                     });
@@ -100,6 +110,8 @@ namespace SyreLixUi.Tests
             Assert.Contains("api/v1/panels", script);
             Assert.Contains("\"SerialNumber\":\"7654321\"", panels);
             Assert.Contains("\"BrandName\":\"6700\"", panels);
+            // Served, and refused by the stand-ins (no connection to the cloud).
+            Assert.Equal(HttpStatusCode.BadRequest, eMetaData);
             Assert.True(bStopped, "the voucher page is still served after the window closed");
             Assert.Equal(new[] { "CLSS License" }, captions_p);
         }

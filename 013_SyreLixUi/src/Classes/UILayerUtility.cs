@@ -64,7 +64,7 @@ namespace SyreLix.Ui.Classes
             clsBrand.ENUM_DongleState brand = ENUM_DongleState.STATE_IXDAREN;
             try
             {
-                brand = PanelInterface.Panel.GetBrandType(panel.GetPanelTypeFromConfig());
+                brand = GetStateBrandForPanel(panel);
             }
             catch (Exception ex)
             {
@@ -89,7 +89,7 @@ namespace SyreLix.Ui.Classes
 
                 PanelManager.tempPanel.OLDDSCONFIG.ReadXml(fileName);
 
-                brand = PanelInterface.Panel.GetBrandType(PanelManager.tempPanel.GetPanelTypeFromConfig());
+                brand = GetStateBrandForPanel(PanelManager.tempPanel);
 
             }
             catch (Exception ex)
@@ -206,60 +206,74 @@ namespace SyreLix.Ui.Classes
         /// </summary>
         public static void UpdateCurrentBrandValue()
         {
+            clsBrand.CurrentBrandValue = GetStateBrandForPanel(PanelManager.currentPanel);
+        }
+
+        /// <summary>
+        /// The STATE_* brand of the panel's type, the brand the licence and training checks
+        /// test. Unknown types and any exception give STATE_IXDAREN.
+        /// </summary>
+        private static ENUM_DongleState GetStateBrandForPanel(PanelInterface.Panel panel)
+        {
+            ENUM_DongleState brand = ENUM_DongleState.STATE_IXDAREN;
             try
             {
-                switch (PanelManager.currentPanel.GetPanelTypeFromConfig())
+                switch (panel.GetPanelTypeFromConfig())
                 {
                     case DsConfig.PanelType.FP_FACP:
                     case DsConfig.PanelType.FP_CMDCTR:
                     case DsConfig.PanelType.EVLAREN_SLC:
 
-                        clsBrand.CurrentBrandValue = ENUM_DongleState.STATE_CYVOVO;
+                        brand = ENUM_DongleState.STATE_CYVOVO;
                         break;
 
                     case DsConfig.PanelType.POLLEDMODEM_HUB1:
                     case DsConfig.PanelType.POLLEDMODEM_HUB2:
                     case DsConfig.PanelType.POLLEDMODEM_HUB3:
 
-                        clsBrand.CurrentBrandValue = ENUM_DongleState.STATE_EVLAREN;
+                        brand = ENUM_DongleState.STATE_EVLAREN;
                         break;
 
                     case DsConfig.PanelType.VX8007_FPEMBEDED_POSEMBEDED:
 
-                        clsBrand.CurrentBrandValue = ENUM_DongleState.STATE_DALLAVIA_FPEMBEDED_POSEMBEDED;
+                        brand = ENUM_DongleState.STATE_DALLAVIA_FPEMBEDED_POSEMBEDED;
                         break;
 
                     case DsConfig.PanelType.VX8000_POLLEDMODEM:
+                    case DsConfig.PanelType.IFP2100E_DALLAVIA:
+                    case DsConfig.PanelType.IFP300_DALLAVIA:
+                    case DsConfig.PanelType.IFP75E_DALLAVIA:
 
-                        clsBrand.CurrentBrandValue = ENUM_DongleState.STATE_DALLAVIA;
+                        brand = ENUM_DongleState.STATE_DALLAVIA;
                         break;
 
                     case DsConfig.PanelType.VX8007_FPEMBEDED:
 
-                        clsBrand.CurrentBrandValue = ENUM_DongleState.STATE_DALLAVIA_FPEMBEDED;
+                        brand = ENUM_DongleState.STATE_DALLAVIA_FPEMBEDED;
                         break;
 
                     case DsConfig.PanelType.VX8000_5NP_3DB_4R9_FM_POUND:
 
-                        clsBrand.CurrentBrandValue = ENUM_DongleState.STATE_FENNOVEL;
+                        brand = ENUM_DongleState.STATE_FENNOVEL;
                         break;
 
                     case DsConfig.PanelType.PMX_PDACB:
                     case DsConfig.PanelType.IxdaRen_FP:
 
-                        clsBrand.CurrentBrandValue = ENUM_DongleState.STATE_IXDAREN_FP;
+                        brand = ENUM_DongleState.STATE_IXDAREN_FP;
                         break;
 
                     default:
-                        clsBrand.CurrentBrandValue = ENUM_DongleState.STATE_IXDAREN;
+                        brand = ENUM_DongleState.STATE_IXDAREN;
                         break;
                 }
             }
             catch (Exception ex)
             {
-                clsBrand.CurrentBrandValue = ENUM_DongleState.STATE_IXDAREN;
+                brand = ENUM_DongleState.STATE_IXDAREN;
                 clsLogger.LogMessageToFile(ex);
             }
+            return brand;
         }
 
         /// <summary>
