@@ -43,6 +43,16 @@ namespace Pelbeza.CrystalReports
         ConfigurationReport rptConfig;
         ECSReport rptECSReport;
         clsSharedMethods objSharedMethods;
+        /// <summary>
+        /// The flash data types of the module headers, as the configuration writes them; each
+        /// module's points share its SKId.
+        /// </summary>
+        static readonly string sModuleDataTypes = string.Join(",", new[] { DsConfig.flashDataType.KeypadCardreaderDataType,
+            DsConfig.flashDataType.ComExDataType, DsConfig.flashDataType.HochikiDataType, DsConfig.flashDataType.PowerIoDataType,
+            DsConfig.flashDataType.LedIo5880DataType, DsConfig.flashDataType.LedIo5865DataType, DsConfig.flashDataType.LedIo5881DataType,
+            DsConfig.flashDataType.Voice7800DataType, DsConfig.flashDataType.Nac5496DataType, DsConfig.flashDataType.SDacDataType,
+            DsConfig.flashDataType.Voice7802DataType, DsConfig.flashDataType.Voice7803DataType,
+            DsConfig.flashDataType.PowerIo6897DataType }.Select(eType => (ushort)eType));
 
         public clsReport()
         {
@@ -842,11 +852,15 @@ namespace Pelbeza.CrystalReports
                             drGeneralSetting["NetworkRepeaterClassA"] = objDSConfigDefaults.Get_Yes_No_String(drSelGeneralSettingHeader[0]["NetworkRepeaterClassA"]);
                             drGeneralSetting["UseNightSensitivity"] = objDSConfigDefaults.Get_Yes_No_String(drSelGeneralSettingHeader[0]["useNightSensitivity"]);
                             drGeneralSetting["AutoDST"] = objDSConfigDefaults.Get_Yes_No_String(drSelGeneralSettingHeader[0]["autoDST"]);
-                            drGeneralSetting["dualChannelEnabled"] = objDSConfigDefaults.Get_Yes_No_String(drSelGeneralSettingHeader[0]["dualChannelEnabled"]);
-                            // The stored selection is used as an index into the defaults list. An
-                            // index outside the list throws, and the catch then skips the
-                            // alternate aux zone names below.
-                            drGeneralSetting["microphoneProcessingSelection"] = objDSConfigDefaults.microphoneProcessingSelection[Convert.ToInt32(drSelGeneralSettingHeader[0]["microphoneProcessingSelection"])];
+                            // A version 2 configuration holds neither of the next two settings.
+                            if (drSelGeneralSettingHeader[0].Table.Columns.Contains("dualChannelEnabled"))
+                            {
+                                drGeneralSetting["dualChannelEnabled"] = objDSConfigDefaults.Get_Yes_No_String(drSelGeneralSettingHeader[0]["dualChannelEnabled"]);
+                                // The stored selection is used as an index into the defaults list. An
+                                // index outside the list throws, and the catch then skips the
+                                // alternate aux zone names below.
+                                drGeneralSetting["microphoneProcessingSelection"] = objDSConfigDefaults.microphoneProcessingSelection[Convert.ToInt32(drSelGeneralSettingHeader[0]["microphoneProcessingSelection"])];
+                            }
 
                             // Configurations of version 1 have no alternate aux zone names, so
                             // "N/A" is shown instead.
@@ -1296,10 +1310,9 @@ namespace Pelbeza.CrystalReports
             dsConfigdata.Tables.Add(dtZonePoint);
 
             int Inc = 0;
-            // The point data types listed here are repeated in the reverse lookup inside the loop.
-            // Both lists must stay the same, or dr[0] fails for a point whose type appears in only
-            // one of them.
-            string sWhere = "[fhdrDataType] IN (" + System.Convert.ToUInt16(DsConfig.flashDataType.manualPull) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.waterFlow) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.smokeDetector) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.expansionDetector) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.wirelessDetector) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.supervisory) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.security) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.preAlarmDevice) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.interlockAlert) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.interlockRelease) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.coAlarm) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.coSupervisory) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.zoneStatusPoint) + ") AND [fhdrPid] IN (";
+            // A point is kept under its module's SKId, so the module data types find its header
+            // here and again in the reverse lookup inside the loop.
+            string sWhere = "[fhdrDataType] IN (" + sModuleDataTypes + ") AND [fhdrPid] IN (";
 
             int iCount = 0;
             int iRC;
@@ -1338,7 +1351,7 @@ namespace Pelbeza.CrystalReports
                 {
                     dtZonePoint.ImportRow(drZonePoint);
 
-                    DataRow[] dr = dsConfig.Tables["flashHeader"].Select("SKId = " + drZonePoint["SKId"] + " AND  [fhdrDataType] IN (" + System.Convert.ToUInt16(DsConfig.flashDataType.manualPull) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.waterFlow) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.smokeDetector) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.expansionDetector) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.wirelessDetector) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.supervisory) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.security) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.preAlarmDevice) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.interlockAlert) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.interlockRelease) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.coAlarm) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.coSupervisory) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.zoneStatusPoint) + ")");
+                    DataRow[] dr = dsConfig.Tables["flashHeader"].Select("SKId = " + drZonePoint["SKId"] + " AND  [fhdrDataType] IN (" + sModuleDataTypes + ")");
                     // Inc indexes the row just imported. dr[0] throws if the point's header has a
                     // data type missing from the list.
                     dtZonePoint.Rows[Inc]["PanelID"] = dr[0]["fhdrPid"];
@@ -1412,15 +1425,15 @@ namespace Pelbeza.CrystalReports
                     DataRow[] dr = dsConfig.Tables["flashHeader"].Select("SKId = " + drGroup["SKId"] + " AND  [fhdrDataType] = " + System.Convert.ToUInt16(DsConfig.flashDataType.SkAlphaOpgDataType));
                     dtGroup.Rows[iInc]["PanelID"] = dr[0]["fhdrPid"];
                     dtGroup.Rows[iInc]["voice"] = objDSConfigDefaults.Get_Yes_No_String(drGroup["voice"]);
-                    dtGroup.Rows[iInc]["systemOverride"] = objDSConfigDefaults.Get_Yes_No_String(drGroup["systemOverride"]);
+                    dtGroup.Rows[iInc]["systemOverride"] = objDSConfigDefaults.Get_Yes_No_String(GetColumnValue(drGroup, "systemOverride", null));
                     // A null useActivationCadence is shown as "N/A" rather than a yes/no text.
-                    if (drGroup["useActivationCadence"] != DBNull.Value)
+                    if (GetColumnValue(drGroup, "useActivationCadence", DBNull.Value) != DBNull.Value)
                         dtGroup.Rows[iInc]["useActivationCadence"] = objDSConfigDefaults.Get_Yes_No_String(drGroup["useActivationCadence"]);
                     else
                         dtGroup.Rows[iInc]["useActivationCadence"] = "N/A";
                     // The stored cadence is an index into msCadence. A null value is shown as
                     // "N/A".
-                    if (drGroup["activationCadence"] != DBNull.Value)
+                    if (GetColumnValue(drGroup, "activationCadence", DBNull.Value) != DBNull.Value)
                         dtGroup.Rows[iInc]["activationCadence"] = msCadence[Convert.ToInt32(drGroup["activationCadence"])];
                     else
                         dtGroup.Rows[iInc]["activationCadence"] = "N/A";
@@ -1448,7 +1461,7 @@ namespace Pelbeza.CrystalReports
             dsConfigdata.Tables.Add(dtGroupPoint);
 
             int Inc = 0;
-            string sWhere = "[fhdrDataType] IN (" + System.Convert.ToUInt16(DsConfig.flashDataType.manualPull) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.waterFlow) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.smokeDetector) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.expansionDetector) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.wirelessDetector) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.supervisory) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.security) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.preAlarmDevice) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.interlockAlert) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.interlockRelease) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.coAlarm) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.coSupervisory) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.zoneStatusPoint) + ") AND [fhdrPid] IN (";
+            string sWhere = "[fhdrDataType] IN (" + sModuleDataTypes + ") AND [fhdrPid] IN (";
 
             int iCount = 0;
             int iRC;
@@ -1486,7 +1499,7 @@ namespace Pelbeza.CrystalReports
                 foreach (DataRow drGroupPoint in drGroupPointHeader)
                 {
                     dtGroupPoint.ImportRow(drGroupPoint);
-                    DataRow[] dr = dsConfig.Tables["flashHeader"].Select("SKId = " + drGroupPoint["SKId"] + " AND  [fhdrDataType] IN (" + System.Convert.ToUInt16(DsConfig.flashDataType.manualPull) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.waterFlow) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.smokeDetector) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.expansionDetector) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.wirelessDetector) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.supervisory) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.security) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.preAlarmDevice) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.interlockAlert) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.interlockRelease) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.coAlarm) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.coSupervisory) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.zoneStatusPoint) + ")");
+                    DataRow[] dr = dsConfig.Tables["flashHeader"].Select("SKId = " + drGroupPoint["SKId"] + " AND  [fhdrDataType] IN (" + sModuleDataTypes + ")");
                     dtGroupPoint.Rows[Inc]["PanelID"] = dr[0]["fhdrPid"];
                     Inc++;
                 }
@@ -1524,7 +1537,7 @@ namespace Pelbeza.CrystalReports
             dsConfigdata.Tables.Add(dtModule);
 
             int Inc = 0;
-            string sWhere = "[fhdrDataType] IN (" + System.Convert.ToUInt16(DsConfig.flashDataType.manualPull) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.waterFlow) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.smokeDetector) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.expansionDetector) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.wirelessDetector) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.supervisory) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.security) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.preAlarmDevice) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.interlockAlert) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.interlockRelease) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.coAlarm) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.coSupervisory) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.zoneStatusPoint) + ") AND [fhdrPid] IN (";
+            string sWhere = "[fhdrDataType] IN (" + sModuleDataTypes + ") AND [fhdrPid] IN (";
 
             int iCount = 0;
             int iRC = 0;
@@ -1555,7 +1568,7 @@ namespace Pelbeza.CrystalReports
                     }
                 }
 
-                // Modules come from deviceHeader, filtered by the SKIds of the point-type headers,
+                // Modules come from deviceHeader, filtered by the SKIds of the module headers,
                 // keeping only visible ones sorted by number.
                 sWhere += " ) AND [visible] = " + true;
 
@@ -1564,7 +1577,7 @@ namespace Pelbeza.CrystalReports
                 foreach (DataRow drModule in drSelModuleHeader)
                 {
                     dtModule.ImportRow(drModule);
-                    DataRow[] dr = dsConfig.Tables["flashHeader"].Select("SKId = " + drModule["SKId"] + " AND  [fhdrDataType] IN (" + System.Convert.ToUInt16(DsConfig.flashDataType.manualPull) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.waterFlow) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.smokeDetector) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.expansionDetector) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.wirelessDetector) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.supervisory) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.security) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.preAlarmDevice) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.interlockAlert) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.interlockRelease) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.coAlarm) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.coSupervisory) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.zoneStatusPoint) + ")");
+                    DataRow[] dr = dsConfig.Tables["flashHeader"].Select("SKId = " + drModule["SKId"] + " AND  [fhdrDataType] IN (" + sModuleDataTypes + ")");
                     // PanelID must be set before SetAmpSetup runs, because that method reads it
                     // back from this row to check dual channel.
                     dtModule.Rows[Inc]["PanelID"] = dr[0]["fhdrPid"];
@@ -1658,6 +1671,9 @@ namespace Pelbeza.CrystalReports
         /// </summary>
         private void SetAmpSetup(DataTable dtModule, int iRC, DataRow dr)
         {
+            // A version 2 configuration holds no amplifier setup.
+            if (!dr.Table.Columns.Contains("amp2BacksUpAmp1"))
+                return;
             bool bAmp2BackupAmp1 = false, bbackupDaughterCardInstalled = false;
             bAmp2BackupAmp1 = (dr["amp2BacksUpAmp1"] != DBNull.Value && Convert.ToBoolean(dr["amp2BacksUpAmp1"])) ? true : false;
             bbackupDaughterCardInstalled = (dr["backupDaughtercardInstalled"] != DBNull.Value && Convert.ToBoolean(dr["backupDaughtercardInstalled"])) ? true : false;
@@ -1715,6 +1731,9 @@ namespace Pelbeza.CrystalReports
         /// </summary>
         private void CalculateCommomParameters(DataTable dtModule, List<string> microphoneTypes, int iRC, DataRow dr, DataRow[] drSelRows, bool isVoiceDevice)
         {
+            // A version 2 configuration holds none of these settings.
+            if (!dr.Table.Columns.Contains("DualChannelSupport"))
+                return;
             dtModule.Rows[iRC]["DualChannelSupport"] = objDSConfigDefaults.Get_Yes_No_String(dr["DualChannelSupport"]);
             // The stored MicrophoneType is an index into microphoneTypes. An out-of-range value
             // throws and ends the caller's loop.
@@ -1757,6 +1776,15 @@ namespace Pelbeza.CrystalReports
             }
         }
 
+        /// <summary>
+        /// The row's value of a column that configurations from version 3 on hold, or objMissing
+        /// where the configuration (version 2) has no such column.
+        /// </summary>
+        private static object GetColumnValue(DataRow dr, string sColumn, object objMissing)
+        {
+            return dr.Table.Columns.Contains(sColumn) ? dr[sColumn] : objMissing;
+        }
+
         private void FormatModulePointTable()
         {
             DataTable dtModPoint = new DataTable("ModulePoint");
@@ -1769,7 +1797,7 @@ namespace Pelbeza.CrystalReports
             dsConfigdata.Tables.Add(dtModPoint);
 
             int Inc = 0;
-            string sWhere = "[fhdrDataType] IN (" + System.Convert.ToUInt16(DsConfig.flashDataType.manualPull) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.waterFlow) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.smokeDetector) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.expansionDetector) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.wirelessDetector) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.supervisory) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.security) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.preAlarmDevice) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.interlockAlert) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.interlockRelease) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.coAlarm) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.coSupervisory) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.zoneStatusPoint) + ") AND [fhdrPid] IN (";
+            string sWhere = "[fhdrDataType] IN (" + sModuleDataTypes + ") AND [fhdrPid] IN (";
 
             int iCount = 0;
             int iRC;
@@ -1818,7 +1846,7 @@ namespace Pelbeza.CrystalReports
                                 if (ListSelReports.Contains(Convert.ToByte(clsSharedProp.eReportType.PointListingSystemIO)) || !dsConfig.IsPointSystemIO(drModPoint))
                                 {
                                     dtModPoint.ImportRow(drModPoint);
-                                    DataRow[] dr = dsConfig.Tables["flashHeader"].Select("SKId = " + drModPoint["SKId"] + " AND  [fhdrDataType] IN (" + System.Convert.ToUInt16(DsConfig.flashDataType.manualPull) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.waterFlow) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.smokeDetector) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.expansionDetector) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.wirelessDetector) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.supervisory) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.security) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.preAlarmDevice) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.interlockAlert) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.interlockRelease) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.coAlarm) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.coSupervisory) + "," + System.Convert.ToUInt16(DsConfig.flashDataType.zoneStatusPoint) + ")");
+                                    DataRow[] dr = dsConfig.Tables["flashHeader"].Select("SKId = " + drModPoint["SKId"] + " AND  [fhdrDataType] IN (" + sModuleDataTypes + ")");
                                     // A row is imported only for a kept point, so Inc advances
                                     // only inside this branch. This keeps Inc equal to the index
                                     // of the row just imported.
@@ -2906,7 +2934,7 @@ namespace Pelbeza.CrystalReports
                                     // set, ",F1" to ",F4" for each disabled key, and timers such
                                     // as ",SIH:5M" or ",SUD:10S". Minute timers end in M and the
                                     // startup delay ends in S.
-                                    int AlertFlag = System.Convert.ToInt32(drSelRowOe[iCont]["alertOutputFlag"]);
+                                    int AlertFlag = System.Convert.ToInt32(GetColumnValue(drSelRowOe[iCont], "alertOutputFlag", 0));
 
                                     if (AlertFlag == 0)
                                     {
@@ -2923,16 +2951,16 @@ namespace Pelbeza.CrystalReports
                                     if (AlertFlag != 0)
                                         sEvntType += ",AOF";
 
-                                    if (Convert.ToInt32(drSelRowOe[iCont]["siteF1keyDisableFlag"]) != 0)
+                                    if (Convert.ToInt32(GetColumnValue(drSelRowOe[iCont], "siteF1keyDisableFlag", 0)) != 0)
                                         sEvntType += ",F1";
 
-                                    if (Convert.ToInt32(drSelRowOe[iCont]["siteF2keyDisableFlag"]) != 0)
+                                    if (Convert.ToInt32(GetColumnValue(drSelRowOe[iCont], "siteF2keyDisableFlag", 0)) != 0)
                                         sEvntType += ",F2";
 
-                                    if (Convert.ToInt32(drSelRowOe[iCont]["siteF3keyDisableFlag"]) != 0)
+                                    if (Convert.ToInt32(GetColumnValue(drSelRowOe[iCont], "siteF3keyDisableFlag", 0)) != 0)
                                         sEvntType += ",F3";
 
-                                    if (Convert.ToInt32(drSelRowOe[iCont]["siteF4keyDisableFlag"]) != 0)
+                                    if (Convert.ToInt32(GetColumnValue(drSelRowOe[iCont], "siteF4keyDisableFlag", 0)) != 0)
                                         sEvntType += ",F4";
 
                                     if (Convert.ToInt32(drSelRowOe[iCont]["silenceInhibitTimer"]) != 0)
@@ -3059,7 +3087,7 @@ namespace Pelbeza.CrystalReports
                                             sCategory = Enum.GetName(typeof(DsConfig.eEventCategories), System.Convert.ToByte(drSelRowOe[iCont]["category"]));
                                             DsConfig.eEventCategories eEventCat = (DsConfig.eEventCategories)Enum.Parse(typeof(DsConfig.eEventCategories), sCategory, false);
 
-                                            int alertFlag = System.Convert.ToInt32(drSelRowOe[iCont]["alertOutputFlag"]);
+                                            int alertFlag = System.Convert.ToInt32(GetColumnValue(drSelRowOe[iCont], "alertOutputFlag", 0));
 
                                             if (alertFlag == 0)
                                             {
@@ -3076,16 +3104,16 @@ namespace Pelbeza.CrystalReports
                                             if (alertFlag != 0)
                                                 sEvntType += ",AOF";
 
-                                            if (Convert.ToInt32(drSelRowOe[iCont]["siteF1keyDisableFlag"]) != 0)
+                                            if (Convert.ToInt32(GetColumnValue(drSelRowOe[iCont], "siteF1keyDisableFlag", 0)) != 0)
                                                 sEvntType += ",F1";
 
-                                            if (Convert.ToInt32(drSelRowOe[iCont]["siteF2keyDisableFlag"]) != 0)
+                                            if (Convert.ToInt32(GetColumnValue(drSelRowOe[iCont], "siteF2keyDisableFlag", 0)) != 0)
                                                 sEvntType += ",F2";
 
-                                            if (Convert.ToInt32(drSelRowOe[iCont]["siteF3keyDisableFlag"]) != 0)
+                                            if (Convert.ToInt32(GetColumnValue(drSelRowOe[iCont], "siteF3keyDisableFlag", 0)) != 0)
                                                 sEvntType += ",F3";
 
-                                            if (Convert.ToInt32(drSelRowOe[iCont]["siteF4keyDisableFlag"]) != 0)
+                                            if (Convert.ToInt32(GetColumnValue(drSelRowOe[iCont], "siteF4keyDisableFlag", 0)) != 0)
                                                 sEvntType += ",F4";
 
                                             // In the zone table the timers start new lines inside
@@ -3189,7 +3217,7 @@ namespace Pelbeza.CrystalReports
                                             sEvntType = objDSConfigDefaults.Get_Events_String(drSelRowOe[iCount]["category"]);
                                             drNewRow["EventType"] = sEvntType;
 
-                                            int AlertFlag = System.Convert.ToInt32(drSelRowOe[iCount]["alertOutputFlag"]);
+                                            int AlertFlag = System.Convert.ToInt32(GetColumnValue(drSelRowOe[iCount], "alertOutputFlag", 0));
 
                                             if (AlertFlag == 0)
                                             {
@@ -3205,16 +3233,16 @@ namespace Pelbeza.CrystalReports
                                             if (AlertFlag != 0)
                                                 sEvntType += ",AOF";
 
-                                            if (Convert.ToInt32(drSelRowOe[iCount]["siteF1keyDisableFlag"]) != 0)
+                                            if (Convert.ToInt32(GetColumnValue(drSelRowOe[iCount], "siteF1keyDisableFlag", 0)) != 0)
                                                 sEvntType += ",F1";
 
-                                            if (Convert.ToInt32(drSelRowOe[iCount]["siteF2keyDisableFlag"]) != 0)
+                                            if (Convert.ToInt32(GetColumnValue(drSelRowOe[iCount], "siteF2keyDisableFlag", 0)) != 0)
                                                 sEvntType += ",F2";
 
-                                            if (Convert.ToInt32(drSelRowOe[iCount]["siteF3keyDisableFlag"]) != 0)
+                                            if (Convert.ToInt32(GetColumnValue(drSelRowOe[iCount], "siteF3keyDisableFlag", 0)) != 0)
                                                 sEvntType += ",F3";
 
-                                            if (Convert.ToInt32(drSelRowOe[iCount]["siteF4keyDisableFlag"]) != 0)
+                                            if (Convert.ToInt32(GetColumnValue(drSelRowOe[iCount], "siteF4keyDisableFlag", 0)) != 0)
                                                 sEvntType += ",F4";
 
                                             if (Convert.ToInt32(drSelRowOe[iCount]["silenceInhibitTimer"]) != 0)

@@ -821,21 +821,6 @@ namespace BrasaNo {
             eDT_LEDControlSettings = 6046,
             eDT_ZoneRelDrivers = 6047,
             flashPanel = 6048,
-            // The v4 point blocks by function that the report's zone-point section (018's clsReport)
-            // lists; this library keeps points under their device's block, so none of these is written.
-            manualPull = 7000,
-            waterFlow = 7001,
-            smokeDetector = 7002,
-            expansionDetector = 7003,
-            wirelessDetector = 7004,
-            supervisory = 7005,
-            security = 7006,
-            preAlarmDevice = 7007,
-            interlockAlert = 7008,
-            interlockRelease = 7009,
-            coAlarm = 7010,
-            coSupervisory = 7011,
-            zoneStatusPoint = 7012,
             // The v2 screens' names (024): other spellings of the members above, or members only they use.
             CustomCadence = CustomAudioPatternDataType,
             FLASH_Ethernet = SkEthernetFlashDataType,

@@ -123,6 +123,49 @@ namespace Reports.Tests
             }
         }
 
+        /// <summary>
+        /// The module, point, group and event sections of a configuration as 013 makes it (through
+        /// PanelInterface, with the columns of version 3) and as 024 makes it (version 2, without them).
+        /// </summary>
+        [Fact]
+        public void ConfigurationReportListsModulesPointsGroupsAndEventsOf013And024Configurations()
+        {
+            PanelInterface.Panel panel = new PanelInterface.Panel();
+            panel.NewNetwork();
+            DsConfig v2 = new DsConfig();
+            v2.NewNetwork();
+            dsConfigDefaults defaults = new dsConfigDefaults();
+            defaults.Initialize();
+            List<byte> sections = new List<byte>
+            {
+                (byte)clsSharedProp.eReportType.ModuleConfiguration, (byte)clsSharedProp.eReportType.PointListing,
+                (byte)clsSharedProp.eReportType.PointLisintgUnused, (byte)clsSharedProp.eReportType.InputZonePointListing,
+                (byte)clsSharedProp.eReportType.OutputGroupSummary, (byte)clsSharedProp.eReportType.Mapping
+            };
+
+            foreach (DsConfig ds in new[] { panel.OLDDSCONFIG, v2 })
+            {
+                Assert.Equal(1, ds.AddDevice(1, (int)DsConfig.eSbusDeviceType.Voice7802Device, 2));
+                ds.AddGroup(1, 2, 1);
+                DataRow point = ds.Tables["Point"].Select("SKId = " + ds.FindDeviceSKID(1, 97) + " AND number = 1")[0];
+                point["zone"] = 1;
+                point["name"] = "Lobby Pull";
+
+                using (clsReport report = new clsReport())
+                {
+                    string text = ExportThroughDialogs(() =>
+                        report.PreviewConfigurationReport(ds, defaults, new List<byte> { 1 }, sections, true, new List<byte> { 1 }));
+
+                    Assert.Contains("1\t2\t\tVIP-VCM 02", text);
+                    Assert.Contains("1\t97\t\tInternal SLC\tClass B", text);
+                    Assert.Contains("1\tZ1 \t97:S001\tUnused\tLobby Pull", text);
+                    Assert.Contains("1\t1\t97:S001\tUnused\tLobby Pull", text);
+                    Assert.Contains("\n1\t2\t", text.Substring(text.IndexOf("Table Group")));
+                    Assert.Contains("1\tP1 -Z1\tP1 -G1\t", text);
+                }
+            }
+        }
+
         [Fact]
         public void EventHistoryReportExportsTheHistoryTable()
         {
