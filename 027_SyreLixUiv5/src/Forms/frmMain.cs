@@ -470,6 +470,7 @@ namespace SyreLix.Ui.v5.Forms
         }
         private void mnuiViewStatusbar_Click(object sender, EventArgs e)
         {
+            statusStrip.Visible = mnuiViewStatusbar.Checked;
         }
         private void mnuiViewToolbar_Click(object sender, EventArgs e)
         {
@@ -1715,6 +1716,8 @@ namespace SyreLix.Ui.v5.Forms
                 // The file is rewritten on every shutdown.
                 if (File.Exists(Application.StartupPath + "\\ReportHeader.Xml"))
                 {
+                    // The table is shared by every main window of this process: each reads the file anew.
+                    clsSharedProp.dsReportHeader.dtReportHeader.Clear();
                     clsSharedProp.dsReportHeader.dtReportHeader.ReadXml(Application.StartupPath + "\\ReportHeader.Xml");
                 }
             }

@@ -1406,6 +1406,12 @@ namespace SyreLix.Ui.v5.UserControls
                         {
                             dtSubGrid.Rows.Remove(drn);
                         }
+                        // The dialog's OK left the edited values in the m_ fields.
+                        dr.accountNum = m_csAccountNum;
+                        dr.computerCode = m_csCCode;
+                        dr.callType = Convert.ToByte(m_callType);
+                        dr.fileName = strFileName;
+                        dr.accessNumber = m_csAccessNum;
                         dr.status = Convert.ToByte(CyneNor.EnumStatus.WAITING);
                         dr.percentComplete = 0;
                         SkPanel.Submit(dr.transId);

@@ -1447,6 +1447,12 @@ int ProgressVal;
                     QSubItemTable.Rows.Remove(r);
                 }
 
+                // The dialog's OK left the edited values in the m_ fields.
+                QItemRow.accountNum = m_csAccountNum;
+                QItemRow.computerCode = m_csCCode;
+                QItemRow.callType = Convert.ToByte(m_callType);
+                QItemRow.fileName = strFileName;
+                QItemRow.accessNumber = m_csAccessNum;
                 QItemRow.status = Convert.ToByte(CyneNor.EnumStatus.WAITING);
   
                 QItemRow.percentComplete = 0;
