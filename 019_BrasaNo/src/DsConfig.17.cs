@@ -736,6 +736,52 @@ namespace BrasaNo
             AUX_POWER = eMinMaxMiscConstants.MaxOpgsInSystem + 1,
         }
 
+        /// <summary>
+        /// Tables of the current version carry columns that the v2 tables (CreateEmptyTables) lack:
+        /// the dual channel and microphone settings, the group override and activation
+        /// cadence, the mapping effects' site function-key and alert flags, the auto-unsilence
+        /// setting, and the voice and device settings of version 3.
+        /// </summary>
+        public void CreateCurrentVersionColumns()
+        {
+            var lstColumns = new[]
+            {
+                Tuple.Create("SystemData", "dualChannelEnabled", typeof(bool), (object)false),
+                Tuple.Create("SystemData", "microphoneProcessingSelection", typeof(bool), (object)false),
+                Tuple.Create("Group", "systemOverride", typeof(bool), (object)true),
+                Tuple.Create("Group", "useActivationCadence", typeof(bool), (object)false),
+                Tuple.Create("Group", "activationCadence", typeof(byte), (object)(byte)0),
+                Tuple.Create("OpgMapEffect", "siteF1keyDisableFlag", typeof(bool), (object)false),
+                Tuple.Create("OpgMapEffect", "siteF2keyDisableFlag", typeof(bool), (object)false),
+                Tuple.Create("OpgMapEffect", "siteF3keyDisableFlag", typeof(bool), (object)false),
+                Tuple.Create("OpgMapEffect", "siteF4keyDisableFlag", typeof(bool), (object)false),
+                Tuple.Create("OpgMapEffect", "alertOutputFlag", typeof(bool), (object)false),
+                Tuple.Create("SystemData", "autoUnsilenceTimer", typeof(bool), (object)false),
+                Tuple.Create("Voice780x", "bToneGain", typeof(byte), (object)(byte)5),
+                Tuple.Create("Voice780x", "bDmrGain", typeof(byte), (object)(byte)5),
+                Tuple.Create("Voice780x", "locName", typeof(string), (object)""),
+                Tuple.Create("Voice780x", "bAssociatedKeypad", typeof(byte), (object)(byte)0),
+                Tuple.Create("Voice780x", "bAuxInputGain", typeof(byte), (object)(byte)5),
+                Tuple.Create("Voice780x", "voiceNetworkID", typeof(byte), (object)(byte)0),
+                Tuple.Create("Voice780x", "switchExpandersInstalled", typeof(byte), (object)(byte)0),
+                Tuple.Create("deviceHeader", "ecsPriorityLow", typeof(bool), (object)false),
+                Tuple.Create("deviceHeader", "ecsPriorityMedium", typeof(bool), (object)false),
+                Tuple.Create("deviceHeader", "ecsPriorityHigh", typeof(bool), (object)false),
+                Tuple.Create("deviceHeader", "dualChannelSupport", typeof(bool), (object)false),
+                Tuple.Create("deviceHeader", "microphoneType", typeof(bool), (object)false),
+                Tuple.Create("deviceHeader", "amp2BacksUpAmp1", typeof(bool), (object)false),
+                Tuple.Create("deviceHeader", "backupDaughtercardInstalled", typeof(bool), (object)false),
+            };
+            foreach (var column in lstColumns)
+            {
+                if (!Tables[column.Item1].Columns.Contains(column.Item2))
+                    Tables[column.Item1].Columns.Add(column.Item2, column.Item3).DefaultValue = column.Item4;
+            }
+            // The screens fill mapping effects by position: the alert flag follows activeOnReset.
+            DataColumnCollection effectColumns = Tables["OpgMapEffect"].Columns;
+            effectColumns["alertOutputFlag"].SetOrdinal(effectColumns["activeOnReset"].Ordinal + 1);
+        }
+
         /// <summary>The helpers 013's configuration editor imports statically; it calls none of them by name.</summary>
         public static class SkInteropPanelUtilities
         {

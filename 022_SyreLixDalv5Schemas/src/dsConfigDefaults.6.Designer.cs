@@ -38,7 +38,7 @@ namespace SyreLix.Dal.v5.Schemas {
 
         /// <summary>
         /// The columns every look-up table has: PrimaryKey (the enum member name), one text column per
-        /// language (and per language and suffix, e.g. "en-USShortDescription") and Value.
+        /// language, Value, and one text column per language and suffix (e.g. "en-USShortDescription").
         /// </summary>
         private static void AddLookupColumns(global::System.Data.DataTable table, params string[] suffixes) {
             string[] languages = new string[] { "en-US", "de-DE", "fr-FR" };
@@ -46,12 +46,12 @@ namespace SyreLix.Dal.v5.Schemas {
             foreach (string language in languages) {
                 table.Columns.Add(language, typeof(string));
             }
+            table.Columns.Add("Value", typeof(int));
             foreach (string suffix in suffixes) {
                 foreach (string language in languages) {
                     table.Columns.Add(language + suffix, typeof(string));
                 }
             }
-            table.Columns.Add("Value", typeof(int));
         }
 
         public partial class IDP_APT_DetectorDataTable {

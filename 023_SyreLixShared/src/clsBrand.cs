@@ -51,7 +51,6 @@ namespace SyreLix.Shared
             EVRIREX = 20,
             SED = 21,
             ESD = 22,
-            Manitoba = 23,
             UNCSPC = 24,
             Zenvolia = 25,
             DRAROTIA = 26,
@@ -73,6 +72,7 @@ namespace SyreLix.Shared
             NONE_DETECTED = NotInstalled,
             none = NONE,
             IFP2000 = IFP_2000,
+            Manitoba = IFP_2000,
             SYLEFEN = SYLEFEN_600,
             BRARANIX = SYLEFEN_600,
             Pelratec = SCSS_700,
@@ -138,6 +138,7 @@ namespace SyreLix.Shared
         public static ENUM_DongleState BrandValue
         {
             get { return _eDongleValue; }
+            set { _eDongleValue = value; }
         }
 
         /// <summary>

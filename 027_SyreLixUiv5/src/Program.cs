@@ -74,6 +74,8 @@ namespace SyreLix.Ui.v5
                     // NotInstalled, gets the missing-key message.
                     if (iAuthCheck == (int)ENUM_DongleState.IFP2000)
                     {
+                        // The shared brand (module types, file extensions) is the key's.
+                        SyreLix.Shared.clsBrand.BrandValue = (SyreLix.Shared.clsBrand.ENUM_DongleState)iAuthCheck;
                         try
                         {
                             // The translator's Controller (Translator.dll) creates frmMain, or the

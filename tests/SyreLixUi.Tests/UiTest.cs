@@ -282,31 +282,12 @@ namespace SyreLixUi.Tests
         }
 
         /// <summary>A field of the object or of one of its base classes.</summary>
-        protected static T Get<T>(object target, string name)
-        {
-            for (Type type = target.GetType(); type != null; type = type.BaseType)
-            {
-                FieldInfo field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-                if (field != null)
-                    return (T)field.GetValue(target);
-            }
-            throw new MissingFieldException(target.GetType().Name, name);
-        }
+        protected static T Get<T>(object target, string name) => SyreLix.Tests.FormFields.Get<T>(target, name);
 
         /// <summary>Clicks the button or menu item held in the named field.</summary>
-        protected static void Click(object target, string button)
-        {
-            object item = Get<object>(target, button);
-            if (item is ToolStripItem tsi)
-                tsi.PerformClick();
-            else
-                ((Button)item).PerformClick();
-        }
+        protected static void Click(object target, string button) => SyreLix.Tests.FormFields.Click(target, button);
 
-        protected static TreeNode[] Nodes(TreeNodeCollection nodes)
-        {
-            return nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes))).ToArray();
-        }
+        protected static TreeNode[] Nodes(TreeNodeCollection nodes) => SyreLix.Tests.FormFields.Nodes(nodes);
 
         /// <summary>Selects the editor's tree node with the tag (under the parent tagged parent, when given).</summary>
         protected static void Select(uc6820 editor, string tag, string parent = null)

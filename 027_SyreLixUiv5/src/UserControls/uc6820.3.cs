@@ -478,6 +478,7 @@ namespace SyreLix.Ui.v5.UserControls
             try
             {
                 dsConfiguration_f = new DsConfig();
+                dsConfiguration_f.CreateCurrentVersionColumns();
                 dsConfiguration_f.NewNetwork();
                 if (clsBrand.BrandValue == clsBrand.ENUM_DongleState.IFP2000)
                 {
@@ -508,6 +509,7 @@ namespace SyreLix.Ui.v5.UserControls
             try
             {
                 dsConfiguration_f = new DsConfig();
+                dsConfiguration_f.CreateCurrentVersionColumns();
                 dsConfiguration_f.NewNetwork();
                 this.UpdateTitleAndTag(_strFileName, _strAccountName + "AccntTypeIFP2K_NewConfig");
                 vShowWindow();
@@ -615,6 +617,7 @@ namespace SyreLix.Ui.v5.UserControls
             try
             {
                 dsConfiguration_f = new DsConfig();
+                dsConfiguration_f.CreateCurrentVersionColumns();
                 dsConfiguration_f.ReadXml(_sAccntFileName);
                 // Files of this version are repaired on open. When either repair changed anything,
                 // the file is rewritten and read again, so the dataset in memory is the same as
@@ -628,6 +631,7 @@ namespace SyreLix.Ui.v5.UserControls
                     {
                         dsConfiguration_f.WriteXml(_sAccntFileName);
                         dsConfiguration_f = new DsConfig();
+                        dsConfiguration_f.CreateCurrentVersionColumns();
                         dsConfiguration_f.ReadXml(_sAccntFileName);
                     }
                 }
@@ -650,6 +654,7 @@ namespace SyreLix.Ui.v5.UserControls
             try
             {
                 dsConfiguration_f = new DsConfig();
+                dsConfiguration_f.CreateCurrentVersionColumns();
                 dsConfiguration_f.ReadXml(_sAccntFileName);
                 strAccountName_p = _sAccntFileName;
                 strFileName_p = Path.GetFileName(_sAccntFileName);

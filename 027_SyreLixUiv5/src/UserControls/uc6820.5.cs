@@ -695,6 +695,8 @@ namespace SyreLix.Ui.v5.UserControls
                 // The grid is bound again to the live dataset on every visit, so it shows the
                 // current dataset.
                 pnlCompAccDetails.networkComputerBindingSource.DataSource = dsConfiguration_f;
+                // Mono drops the designer's member while the source is still the DsConfig type.
+                pnlCompAccDetails.networkComputerBindingSource.DataMember = "NetworkComputer";
                 pnlCompAccDetails.Visible = true;
                 pnlCompAccDetails.Dock = System.Windows.Forms.DockStyle.Fill;
                 pnlCompAccDetails.BringToFront();

@@ -90,7 +90,7 @@ namespace SyreLix.Ui.v5.UserControls
                                 {
                                     htTreeCheckState_p.Remove(trNode.Tag.ToString());
                                 }
-                                mstvPanelNwConfig.Nodes.Remove(trNode);
+                                trNode.Remove();
                             }
                             catch (Exception ex)
                             {
@@ -139,7 +139,7 @@ namespace SyreLix.Ui.v5.UserControls
                                 {
                                     htTreeCheckState_p.Remove(trNode.Tag.ToString());
                                 }
-                                mstvPanelNwConfig.Nodes.Remove(trNode);
+                                trNode.Remove();
                                 // The configuration pane may still show the deleted panel, so it
                                 // is hidden.
                                 pnlNWConfig.Hide();
@@ -437,6 +437,8 @@ namespace SyreLix.Ui.v5.UserControls
                         // "name [id]".
                         gbPanelConfiguration.Text = clsLang.strGetValue(clsLang.SKSS_CONFIGFOR) + e.Label + " [" + strTagParts[1] + "]";
                     }
+                    // The node shows the name it now has (Mono ends the edit without setting it).
+                    e.Node.Text = e.Label;
                 }
             }
             catch (Exception ex)

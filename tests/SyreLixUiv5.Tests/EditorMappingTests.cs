@@ -1,0 +1,46 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Linq;
+using FarPoint.Win.Spread;
+using SyreLix.Ui.v5.Dialogs;
+using SyreLix.Ui.v5.Panels;
+using Xunit;
+using static SyreLix.Tests.FormFields;
+
+namespace SyreLixUiv5.Tests
+{
+    /// <summary>The Mapping page's effects, as its cause list's Add Effect adds them.</summary>
+    public class EditorMappingTests : EditorTest
+    {
+        [Fact]
+        public void EffectAddedToAZoneEvent_IsMapped()
+        {
+            string file = WriteConfig(NewFolder());
+            int iGroup = 0, iEffects = -1, iEffectsBefore = -1;
+            When<AddZonesRGroups>(dialog =>
+            {
+                var list = Get<BrightIdeasSoftware.FastObjectListView>(dialog, "lvAvailableList");
+                object group = Get<ArrayList>(list, "objects")[0];
+                iGroup = Convert.ToInt32(group.GetType().GetProperty("uintZRGID_f").GetValue(group));
+                list.SelectedIndices.Add(0);
+                Click(dialog, "btnSelOne");
+                Click(dialog, "btnOK");
+            });
+            Run(file, main =>
+            {
+                var editor = Editor(main);
+                Get<MT.WindowsUI.NavigationPane.NavigateBarButton>(editor, "navigbtnMapping").PerformClick();
+                var mapping = Get<pnlMapping>(editor, "pnlMapping1");
+                var causes = Get<SheetView>(mapping, "fpCause_Sheet1");
+                int iCause = Enumerable.Range(0, causes.RowCount).First(r => Convert.ToInt32(causes.Cells[r, causes.Columns["ZID"].Index].Value) == 1);
+                int iOpgId = Convert.ToInt32(causes.Cells[iCause, causes.Columns["OpgID"].Index].Value);
+                causes.Models.Selection.SetSelection(iCause, 0, 1, causes.ColumnCount);
+                iEffectsBefore = editor.dsConfiguration_f.Tables["OpgMapEffect"].Select("opgId = " + iOpgId).Length;
+                Click(mapping, "cmiAddEffect");
+                iEffects = editor.dsConfiguration_f.Tables["OpgMapEffect"].Select("opgId = " + iOpgId + " AND group = " + iGroup).Length;
+            });
+            Assert.True(iEffects > 0, "no effect maps zone 1's event to group " + iGroup + " (" + iEffectsBefore + " effects before)");
+        }
+    }
+}
