@@ -47,14 +47,16 @@ namespace SyreLixUiv5.Tests
                 renamed = Labels(editor);
                 boxAnswers_p.Enqueue(DialogResult.Yes);
                 Command(editor, "Panel 2", "cmiNWDelete_Click");
+                Assert.Equal("Annex", editor.dsConfiguration_f.Tables["NetworkSite"].Select("siteNumber = 2").Single()["name"]);
+                // A site is deleted once no panel node stands under it.
+                Command(editor, "Site 2", "cmiNWDelete_Click");
                 deleted = Labels(editor);
                 Assert.Empty(editor.dsConfiguration_f.Tables["NetworkMember"].Select("panelId = 2"));
-                Assert.Equal("Annex", editor.dsConfiguration_f.Tables["NetworkSite"].Select("siteNumber = 2").Single()["name"]);
+                Assert.Empty(editor.dsConfiguration_f.Tables["NetworkSite"].Select("siteNumber = 2"));
             });
             Assert.Contains("Site 2=Annex", renamed);
             Assert.Contains("Panel 2=Lobby", renamed);
-            Assert.DoesNotContain(deleted, l => l.StartsWith("Panel 2="));
-            Assert.Contains("Site 2=Annex", deleted);
+            Assert.Equal(new[] { "Network=Network", "DefaultSite 1=Site 1", "Panel 1=Panel 1" }, deleted);
         }
     }
 }
