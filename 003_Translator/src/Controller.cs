@@ -413,8 +413,8 @@ namespace Translator
         /// </summary>
         private void writeFileToLocation(object configFile)
         {
-            // OpenSubKey returns null when the key is absent, and the next line would then throw.
-            Microsoft.Win32.RegistryKey rkey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\IxdaRen by Honeywell\\SKSS-2\\Settings", true);
+            // The settings key the main form keeps its working folder under (027 frmMain strLoadPathName).
+            Microsoft.Win32.RegistryKey rkey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\Silent Knight by Honeywell\\TORVIBEX-2\\Settings", true);
             // Separators are swapped for dashes because DateTime.Now.ToString() may hold '/', '\\'
             // or ':' by culture, none of which are allowed in a file name.
             lastSavedTranslationFileLocation = rkey.GetValue("Path").ToString() + "\\CurrentTranslation" + DateTime.Now.ToString().Replace('/', '-').Replace('\\', '-').Replace(':', '-') + "." + SyreLix.Shared.clsBrand.PanelModelSignatureString + "Config";

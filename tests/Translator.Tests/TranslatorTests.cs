@@ -3,13 +3,17 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using BrasaNo;
+using FarPoint.Win.Spread;
 using Microsoft.Win32;
 using SyreLix.Shared;
 using Xunit;
 using frmMainV5 = SyreLix.Ui.v5.Forms.frmMain;
+using frmMainV2 = SyreLix.Ui.v2.Forms.frmMain;
+using frm6820 = SyreLix.Ui.v2.Forms.frm6820;
 
 namespace Translator.Tests
 {
@@ -20,7 +24,8 @@ namespace Translator.Tests
     /// </summary>
     public class TranslatorSingletonTests
     {
-        private const string SettingsKey = @"Software\IxdaRen by Honeywell\SKSS-2\Settings";
+        private const string SettingsKey = @"SOFTWARE\Silent Knight by Honeywell\TORVIBEX-2\Settings";
+        private const string InstallerKey = @"SOFTWARE\IxdaRen by Honeywell";
 
         private static string WriteAccountFile(string folder)
         {
@@ -30,52 +35,38 @@ namespace Translator.Tests
         }
 
         /// <summary>
-        /// Runs TranslatorSingleton on a UI thread with the given file; once the first main form is
-        /// shown it publishes a translation of the file's dataset, stamped accountVersion, from
-        /// version 5 to version 4, as the form's Translate menu does. Every question box is answered
-        /// No; each later main form is closed once shown. Returns the file names the main forms were
-        /// given.
+        /// Runs TranslatorSingleton on a UI thread with the given file and hands each main form (v5
+        /// or v2) to onShown, posted, once it is shown, with the number of forms shown before it.
+        /// Question boxes go to answer, else are answered No. Returns the main forms shown.
         /// </summary>
-        private static List<string> RunAndTranslate(string file, string accountVersion)
+        private static List<Form> RunMainForms(string file, Action<Form, int> onShown, Func<Form, bool> answer = null)
         {
-            List<frmMainV5> shown = new List<frmMainV5>();
+            List<Form> shown = new List<Form>();
             Exception error = null;
             Thread ui = new Thread(() =>
             {
                 // A timer does not tick again while its handler waits on a question box, so the
                 // answers come from a second one.
-                System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 200 };
-                answer.Tick += (s, e) =>
+                System.Windows.Forms.Timer answers = new System.Windows.Forms.Timer { Interval = 200 };
+                answers.Tick += (s, e) =>
                 {
                     foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                        box.DialogResult = DialogResult.No;
+                        if (answer == null || !answer(box))
+                            box.DialogResult = DialogResult.No;
                 };
                 System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 300 };
                 timer.Tick += (s, e) =>
                 {
-                    frmMainV5 main = Application.OpenForms.OfType<frmMainV5>().FirstOrDefault(f => f.Visible && !shown.Contains(f));
+                    Form main = Application.OpenForms.Cast<Form>().FirstOrDefault(f => (f is frmMainV5 || f is frmMainV2) && f.Visible && !shown.Contains(f));
                     if (main == null)
                         return;
                     shown.Add(main);
-                    if (shown.Count == 1)
-                    {
-                        DsConfig account = new DsConfig();
-                        account.ReadXml(file);
-                        account.Tables["NetworkComputer"].Rows[0]["flashVersion"] = accountVersion;
-                        // Posted, not called here: a timer whose tick is running when the
-                        // form's message loop ends does not tick again.
-                        main.BeginInvoke((Action)(() =>
-                        {
-                            TranslationPublisher.NotifyListeners(main, 4, 5, account, false);
-                            // A form the translation did not close is closed here.
-                            if (!main.IsDisposed && main.Visible)
-                                main.Close();
-                        }));
-                    }
-                    else
-                        main.Close();
+                    int before = shown.Count - 1;
+                    // Posted, not called here: a timer whose tick is running when the form's
+                    // message loop ends does not tick again.
+                    main.BeginInvoke((Action)(() => onShown(main, before)));
                 };
-                answer.Start();
+                answers.Start();
                 timer.Start();
                 try
                 {
@@ -86,20 +77,49 @@ namespace Translator.Tests
                     error = ex;
                 }
                 timer.Stop();
-                answer.Stop();
+                answers.Stop();
             });
             ui.SetApartmentState(ApartmentState.STA);
             ui.IsBackground = true;
             ui.Start();
             Assert.True(ui.Join(TimeSpan.FromSeconds(90)), "the main forms did not close");
             Assert.Null(error);
-            return shown.Select(f => f.strSelFileName_f).ToList();
+            return shown;
         }
 
+        /// <summary>
+        /// Runs the file; once the first main form is shown it publishes a translation of the
+        /// file's dataset, stamped accountVersion, from version 5 to version 4, as the form's
+        /// Translate menu does; each later main form is closed. Returns the file names the main
+        /// forms were given.
+        /// </summary>
+        private static List<string> RunAndTranslate(string file, string accountVersion)
+        {
+            List<Form> shown = RunMainForms(file, (main, before) =>
+            {
+                if (before == 0)
+                {
+                    DsConfig account = new DsConfig();
+                    account.ReadXml(file);
+                    account.Tables["NetworkComputer"].Rows[0]["flashVersion"] = accountVersion;
+                    TranslationPublisher.NotifyListeners(main, 4, 5, account, false);
+                }
+                // A form the translation did not close is closed here.
+                if (!main.IsDisposed && main.Visible)
+                    main.Close();
+            });
+            return shown.Cast<frmMainV5>().Select(f => f.strSelFileName_f).ToList();
+        }
+
+        /// <summary>
+        /// A machine where the installer has not run (no key of its own) and the program keeps its
+        /// working folder, a new one, under its settings key.
+        /// </summary>
         private static string NewSettingsFolder()
         {
             string folder = Path.Combine(Path.GetTempPath(), "TranslatorTests" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
+            Registry.CurrentUser.DeleteSubKeyTree(InstallerKey, false);
             using (RegistryKey key = Registry.CurrentUser.CreateSubKey(SettingsKey))
                 key.SetValue("Path", folder);
             TranslationPublisher.CurrentVersion = 5;
@@ -107,7 +127,7 @@ namespace Translator.Tests
         }
 
         [Fact]
-        public void Version5FileTranslatedToVersion4_OpensInTheNextMainForm()
+        public void Version5FileTranslatedToVersion4_WithNoInstallerKey_OpensInTheNextMainForm()
         {
             string file = WriteAccountFile(NewSettingsFolder());
 
@@ -140,6 +160,71 @@ namespace Translator.Tests
             // beside it where '\' is no separator.
             IEnumerable<string> written = Directory.GetFiles(folder).Concat(Directory.GetFiles(Path.GetDirectoryName(folder)));
             Assert.DoesNotContain(written, f => f.StartsWith(folder) && f.Contains("CurrentTranslation"));
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
+        }
+
+        /// <summary>
+        /// A version 2 configuration opened from the program's start goes on to the v2 main form.
+        /// Its System page lists the points of the selected panel's modules; a point renamed there
+        /// is saved; the editor and the main form close once the Phone Line and Computer Details
+        /// pages have filled the boxes a close validates.
+        /// </summary>
+        [Fact]
+        public void Version2File_OpensInTheV2MainForm_WhoseSystemPageListsEditsAndSavesAPoint()
+        {
+            DsConfig network = new DsConfig();
+            network.NewNetwork();
+            network.AddPanel(2, 1);
+            network.Tables["NetworkComputer"].Rows[0]["flashVersion"] = "2";
+            string file = Path.Combine(NewSettingsFolder(), "Account." + clsBrand.PanelModelSignatureString + "Config");
+            network.WriteXml(file);
+            HashSet<int> panel1 = new HashSet<int>(network.Tables["flashHeader"].Select("fhdrPid = 1").Select(r => Convert.ToInt32(r["SKId"])));
+            int panel1Points = network.Tables["Point"].Rows.Cast<DataRow>().Count(r => panel1.Contains(Convert.ToInt32(r["SKId"])));
+            Assert.True(network.Tables["Point"].Rows.Count > panel1Points);
+
+            List<int> listed = null;
+            object[] renamed = null;
+            bool editorClosed = false;
+            RunMainForms(file, (main, before) =>
+            {
+                if (!(main is frmMainV2))
+                    return;
+                frm6820 editor = (frm6820)main.MdiChildren.Single();
+                TabControl tabs = Field<TabControl>(editor, "tabConfiguration");
+                tabs.SelectedTab = Field<TabPage>(editor, "tabPageSystem");
+                SheetView points = Field<SheetView>(editor, "fpSysPointList_Sheet1");
+                List<int> rows = points.Rows.Cast<Row>().Where(r => r.Visible).Select(r => r.Index).ToList();
+                listed = rows.Select(r => Convert.ToInt32(points.Cells[r, points.Columns["SKId"].Index].Value)).ToList();
+                renamed = new[] { points.Cells[rows[0], points.Columns["SKId"].Index].Value, points.Cells[rows[0], points.Columns["PointID"].Index].Value };
+                typeof(frm6820).GetMethod("fpSysPointList_CellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(editor, new object[] {
+                    Field<FpSpread>(editor, "fpSysPointList"), new CellClickEventArgs(null, rows[0], points.Columns["Name"].Index, 0, 0, MouseButtons.Right, false, false) });
+                ((frmMainV2)main).mnuiFileSave_Click(null, null);
+
+                tabs.SelectedTab = Field<TabPage>(editor, "tabPagePhoneLine");
+                Field<MT.WindowsUI.NavigationPane.NavigateBarButton>(editor, "navigbtnCompDetails").PerformClick();
+                editor.Close();
+                editorClosed = editor.IsDisposed;
+                main.Close();
+            }, box =>
+            {
+                if (!(box is SyreLix.Ui.v2.Forms.frmZoneRGroupName))
+                    return false;
+                box.Controls.Find("tbZoneRGroupName", true)[0].Text = "Lobby";
+                ((Button)box.Controls.Find("btnOK", true)[0]).PerformClick();
+                return true;
+            });
+
+            Assert.Equal(panel1Points, listed.Count);
+            Assert.All(listed, skid => Assert.Contains(skid, panel1));
+            Assert.True(editorClosed);
+            DsConfig saved = new DsConfig();
+            saved.ReadXml(file);
+            Assert.Equal(2, saved.GetVersion());
+            Assert.Equal("Lobby", saved.Tables["Point"].Select("SKId = " + renamed[0] + " AND number = " + renamed[1]).Single()["name"]);
         }
     }
 }

@@ -215,27 +215,23 @@ namespace SyreLix.Ui.v2.Forms
             }
         }
 
+        /// <summary>
+        /// The flash data types of the module headers, as the configuration writes them; a
+        /// module's points share its SKId.
+        /// </summary>
+        private static readonly string strModuleDataTypes = string.Join(",", Array.ConvertAll(new[] { DsConfig.flashDataType.KeypadCardreaderDataType,
+            DsConfig.flashDataType.ComExDataType, DsConfig.flashDataType.HochikiDataType, DsConfig.flashDataType.PowerIoDataType,
+            DsConfig.flashDataType.LedIo5880DataType, DsConfig.flashDataType.LedIo5865DataType, DsConfig.flashDataType.LedIo5881DataType,
+            DsConfig.flashDataType.Voice7800DataType, DsConfig.flashDataType.Nac5496DataType, DsConfig.flashDataType.SDacDataType,
+            DsConfig.flashDataType.Voice7802DataType, DsConfig.flashDataType.Voice7803DataType,
+            DsConfig.flashDataType.PowerIo6897DataType }, eType => (ushort)eType));
+
         private void PopulateSystemTab()
         {
             string _strSelect = null;
             try
             {
-                _strSelect = "[fhdrPid] = '" + byteSelPanelID + "' AND [fhdrDataType] IN ('"
-                                                     + Convert.ToUInt16(DsConfig.flashDataType.flashPanelInputDevice) + "','"
-                                                     + Convert.ToUInt16(DsConfig.flashDataType.flashPanelOutputDevice) + "','"
-                                                     + Convert.ToUInt16(DsConfig.flashDataType.flashPanelRS485Device) + "','"
-                                                     + Convert.ToUInt16(DsConfig.flashDataType.flashPanelPhoneListDevice) + "','"
-                                                     + Convert.ToUInt16(DsConfig.flashDataType.flashPanelRS232Device) + "','"
-                                                     + Convert.ToUInt16(DsConfig.flashDataType.flashPanelDimmerDevice) + "','"
-                                                     + Convert.ToUInt16(DsConfig.flashDataType.flashPanelPeripheralInDevice) + "','"
-                                                     + Convert.ToUInt16(DsConfig.flashDataType.flashPanelPeripheralOutDevice) + "','"
-                                                     + Convert.ToUInt16(DsConfig.flashDataType.flashPanelCustomPeripheralInDevice) + "','"
-                                                     + Convert.ToUInt16(DsConfig.flashDataType.flashPanelCustomPeripheralOutDevice) + "','"
-                                                     + Convert.ToUInt16(DsConfig.flashDataType.flashPanelVipPeripheralDevice) + "','"
-                                                     + Convert.ToUInt16(DsConfig.flashDataType.flashPanelWirelessDevice) + "',";
-
-                // The list above ends with a trailing comma, and this closing parenthesis
-                // completes the IN clause after it.
+                _strSelect = "[fhdrPid] = '" + byteSelPanelID + "' AND [fhdrDataType] IN (" + strModuleDataTypes;
                 _strSelect = _strSelect + ")";
 
                 drSKId = dsConfiguration.Tables["flashHeader"].Select(_strSelect);
@@ -546,20 +542,7 @@ namespace SyreLix.Ui.v2.Forms
 
             try
             {
-                _strSelect = "[fhdrPid] = '" + byteSelPanelID + "' AND [fhdrDataType] IN ('"
-                                                     + Convert.ToUInt16(DsConfig.flashDataType.flashPanelInputDevice) + "','"
-                                                     + Convert.ToUInt16(DsConfig.flashDataType.flashPanelOutputDevice) + "','"
-                                                     + Convert.ToUInt16(DsConfig.flashDataType.flashPanelRS485Device) + "','"
-                                                     + Convert.ToUInt16(DsConfig.flashDataType.flashPanelPhoneListDevice) + "','"
-                                                     + Convert.ToUInt16(DsConfig.flashDataType.flashPanelRS232Device) + "','"
-                                                     + Convert.ToUInt16(DsConfig.flashDataType.flashPanelDimmerDevice) + "','"
-                                                     + Convert.ToUInt16(DsConfig.flashDataType.flashPanelPeripheralInDevice) + "','"
-                                                     + Convert.ToUInt16(DsConfig.flashDataType.flashPanelPeripheralOutDevice) + "','"
-                                                     + Convert.ToUInt16(DsConfig.flashDataType.flashPanelCustomPeripheralInDevice) + "','"
-                                                     + Convert.ToUInt16(DsConfig.flashDataType.flashPanelCustomPeripheralOutDevice) + "','"
-                                                     + Convert.ToUInt16(DsConfig.flashDataType.flashPanelVipPeripheralDevice) + "','"
-                                                     + Convert.ToUInt16(DsConfig.flashDataType.flashPanelWirelessDevice) + "',";
-
+                _strSelect = "[fhdrPid] = '" + byteSelPanelID + "' AND [fhdrDataType] IN (" + strModuleDataTypes;
                 _strSelect = _strSelect + ")";
                 drSKId = dsConfiguration.Tables["flashHeader"].Select(_strSelect);
                 if (drSKId.Length > 0)
@@ -628,20 +611,7 @@ namespace SyreLix.Ui.v2.Forms
             string _strSelect = null;
             try
             {
-                _strSelect = "[fhdrPid] = '" + byteSelPanelID + "' AND [fhdrDataType] IN ('"
-                                                     + Convert.ToUInt16(DsConfig.flashDataType.flashPanelInputDevice) + "','"
-                                                     + Convert.ToUInt16(DsConfig.flashDataType.flashPanelOutputDevice) + "','"
-                                                     + Convert.ToUInt16(DsConfig.flashDataType.flashPanelRS485Device) + "','"
-                                                     + Convert.ToUInt16(DsConfig.flashDataType.flashPanelPhoneListDevice) + "','"
-                                                     + Convert.ToUInt16(DsConfig.flashDataType.flashPanelRS232Device) + "','"
-                                                     + Convert.ToUInt16(DsConfig.flashDataType.flashPanelDimmerDevice) + "','"
-                                                     + Convert.ToUInt16(DsConfig.flashDataType.flashPanelPeripheralInDevice) + "','"
-                                                     + Convert.ToUInt16(DsConfig.flashDataType.flashPanelPeripheralOutDevice) + "','"
-                                                     + Convert.ToUInt16(DsConfig.flashDataType.flashPanelCustomPeripheralInDevice) + "','"
-                                                     + Convert.ToUInt16(DsConfig.flashDataType.flashPanelCustomPeripheralOutDevice) + "','"
-                                                     + Convert.ToUInt16(DsConfig.flashDataType.flashPanelVipPeripheralDevice) + "','"
-                                                     + Convert.ToUInt16(DsConfig.flashDataType.flashPanelWirelessDevice) + "',";
-
+                _strSelect = "[fhdrPid] = '" + byteSelPanelID + "' AND [fhdrDataType] IN (" + strModuleDataTypes;
                 _strSelect = _strSelect + ")";
 
                 drSKId = dsConfiguration.Tables["flashHeader"].Select(_strSelect);

@@ -315,26 +315,11 @@ namespace SyreLix.Ui.v2.Forms
             vSetSysFilters();
 
             string sFilterExpression = null;
-            // This selects the flash headers of the selected panel whose data type is one of the
-            // listed point-bearing entries. The SKIds of those headers limit which point rows are
-            // shown. The same list is repeated in FilterSystemPointSpread, so the two must be kept
-            // in step.
+            // This selects the module headers of the selected panel; a module's points share its
+            // SKId, so those SKIds limit which point rows are shown. FilterSystemPointSpread
+            // selects them the same way.
             sFilterExpression = "[fhdrPid] = '" + byteSelPanelID + "'" +
-                                " AND [fhdrDataType] IN ('" + Convert.ToUInt16(DsConfig.flashDataType.ePointEntry) +
-                                "','" + Convert.ToUInt16(DsConfig.flashDataType.ePWPointEntry) +
-                                "','" + Convert.ToUInt16(DsConfig.flashDataType.ePointStatusColorGroupEntry) +
-                                "','" + Convert.ToUInt16(DsConfig.flashDataType.eSwitchPointStatusColorGroupEntry) +
-                                "','" + Convert.ToUInt16(DsConfig.flashDataType.eRelayControlEntry) +
-                                "','" + Convert.ToUInt16(DsConfig.flashDataType.eLcdIndicator) +
-                                "','" + Convert.ToUInt16(DsConfig.flashDataType.eAlarmButton) +
-                                "','" + Convert.ToUInt16(DsConfig.flashDataType.eSoundButtonAction) +
-                                "','" + Convert.ToUInt16(DsConfig.flashDataType.eLedControl) +
-                                "','" + Convert.ToUInt16(DsConfig.flashDataType.ePushButtonControlEntry) +
-                                "','" + Convert.ToUInt16(DsConfig.flashDataType.eMultiStaffButtonControl) +
-                                "','" + Convert.ToUInt16(DsConfig.flashDataType.eRelayStatusChoiceButton) +
-                                "','" + Convert.ToUInt16(DsConfig.flashDataType.eSwitchPointActionEntry) +
-                                "'," +
-                                ")";
+                                " AND [fhdrDataType] IN (" + strModuleDataTypes + ")";
             try
             {
                 drSKId = dsConfiguration.Tables["flashHeader"].Select(sFilterExpression);
@@ -429,21 +414,7 @@ namespace SyreLix.Ui.v2.Forms
                 }
 
                 sFilterExpression = "[fhdrPid] = '" + byteSelPanelID + "'" +
-                                " AND [fhdrDataType] IN ('" + Convert.ToUInt16(DsConfig.flashDataType.ePointEntry) +
-                                   "','" + Convert.ToUInt16(DsConfig.flashDataType.ePWPointEntry) +
-                                   "','" + Convert.ToUInt16(DsConfig.flashDataType.ePointStatusColorGroupEntry) +
-                                   "','" + Convert.ToUInt16(DsConfig.flashDataType.eSwitchPointStatusColorGroupEntry) +
-                                   "','" + Convert.ToUInt16(DsConfig.flashDataType.eRelayControlEntry) +
-                                   "','" + Convert.ToUInt16(DsConfig.flashDataType.eLcdIndicator) +
-                                   "','" + Convert.ToUInt16(DsConfig.flashDataType.eAlarmButton) +
-                                   "','" + Convert.ToUInt16(DsConfig.flashDataType.eSoundButtonAction) +
-                                   "','" + Convert.ToUInt16(DsConfig.flashDataType.eLedControl) +
-                                   "','" + Convert.ToUInt16(DsConfig.flashDataType.ePushButtonControlEntry) +
-                                   "','" + Convert.ToUInt16(DsConfig.flashDataType.eMultiStaffButtonControl) +
-                                   "','" + Convert.ToUInt16(DsConfig.flashDataType.eRelayStatusChoiceButton) +
-                                   "','" + Convert.ToUInt16(DsConfig.flashDataType.eSwitchPointActionEntry) +
-                                   "'," +
-                                   ")";
+                                " AND [fhdrDataType] IN (" + strModuleDataTypes + ")";
                 drSKId = dsConfiguration.Tables["flashHeader"].Select(sFilterExpression);
 
                 // If no flash header matches, sFilterExpression still holds the text of the

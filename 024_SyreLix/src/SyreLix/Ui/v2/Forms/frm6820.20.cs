@@ -177,23 +177,9 @@ namespace SyreLix.Ui.v2.Forms
                     _lstGrps.Add((int)Convert.ToUInt16(fpGroupList_Sheet.Cells[ListSelRow[iZone], fpGroupList_Sheet.Columns["GroupID"].Index].Value));
                 }
 
-                // Only points under flash headers of this panel with one of the listed usage data
-                // types are eligible. Each type is compared as a quoted number.
-                strID = "[fhdrPid] = '" + byteSelPanelID + "' AND [fhdrDataType] IN " +
-                    "('" + Convert.ToUInt16(flashDataType.ANUNCIATOR_USAGE) + "'" +
-                    ",'" + Convert.ToUInt16(flashDataType.PRINTER_USAGE) + "'" +
-                    ",'" + Convert.ToUInt16(flashDataType.MODULE_USAGE) + "'" +
-                    ",'" + Convert.ToUInt16(flashDataType.INTERNAL_KEYPAD_USAGE) + "'" +
-                    ",'" + Convert.ToUInt16(flashDataType.SMOKE_GROUP_USAGE) + "'" +
-                    ",'" + Convert.ToUInt16(flashDataType.HEAT_GROUP_USAGE) + "'" +
-                    ",'" + Convert.ToUInt16(flashDataType.CLEAR_GROUP_USAGE) + "'" +
-                    ",'" + Convert.ToUInt16(flashDataType.NETWORK_ANNUNCIATOR_USAGE) + "'" +
-                    ",'" + Convert.ToUInt16(flashDataType.NETWORK_PRINTER_USAGE) + "'" +
-                    ",'" + Convert.ToUInt16(flashDataType.NETWORK_IDENTIFIER_USAGE) + "'" +
-                    ",'" + Convert.ToUInt16(flashDataType.NETWORK_CONTROLLER_USAGE) + "'" +
-                    ",'" + Convert.ToUInt16(flashDataType.NETWORK_DIRECTOR_USAGE) + "'" +
-                    ",'" + Convert.ToUInt16(flashDataType.WFPS_GROUP_USAGE) + "'" +
-                    ")";
+                // Only points under the module headers of this panel are eligible; a module's
+                // points share its SKId.
+                strID = "[fhdrPid] = '" + byteSelPanelID + "' AND [fhdrDataType] IN (" + strModuleDataTypes + ")";
                 try
                 {
                     drSKId = ((DataSet)dsConfiguration).Tables["flashHeader"].Select(strID);

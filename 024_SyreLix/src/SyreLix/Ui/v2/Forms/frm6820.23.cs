@@ -53,24 +53,9 @@ namespace SyreLix.Ui.v2.Forms
                 // Prepare Filter condition based on the flash data type
                 strFilterCondition = "[fhdrPid] = '" + byteSelPanelID + "' AND ";
 
-                // The filter keeps only flash headers of this panel whose data type is one of the
-                // point-bearing kinds. The SKIds found here then limit which Point rows the grid
-                // can show.
-                strFilterCondition +=
-                   "[fhdrDataType] IN ('" +
-                       Convert.ToUInt16(DsConfig.flashDataType.NOTIFICATION) + "','" +
-                         Convert.ToUInt16(DsConfig.flashDataType.POINT) + "','" +
-                           Convert.ToUInt16(DsConfig.flashDataType.CPU_MODULE) + "','" +
-                             Convert.ToUInt16(DsConfig.flashDataType.LID_SENSOR) + "','" +
-                               Convert.ToUInt16(DsConfig.flashDataType.SENSE_LD_BLOK) + "','" +
-                                 Convert.ToUInt16(DsConfig.flashDataType.SENSE_LD_RATE) + "','" +
-                                   Convert.ToUInt16(DsConfig.flashDataType.SENSE_LD_DIFF) + "','" +
-                                     Convert.ToUInt16(DsConfig.flashDataType.SENSE_LD_TRND) + "','" +
-                                       Convert.ToUInt16(DsConfig.flashDataType.SENSE_LD_CONTROL) + "','" +
-                                         Convert.ToUInt16(DsConfig.flashDataType.SENSE_LD_OR) + "','" +
-                                           Convert.ToUInt16(DsConfig.flashDataType.SENSE_LD_FILT) + "','" +
-                                             Convert.ToUInt16(DsConfig.flashDataType.SENSE_LD_MISC) + "','" +
-                                                 Convert.ToUInt16(DsConfig.flashDataType.MODULE_OP) + "',";
+                // The filter keeps only the module headers of this panel; a module's points share
+                // its SKId, so the SKIds found here limit which Point rows the grid can show.
+                strFilterCondition += "[fhdrDataType] IN (" + strModuleDataTypes;
                 strFilterCondition += ")";
                 drSKId = dsConfiguration.Tables["flashHeader"].Select(strFilterCondition);
                 if (drSKId.Length > 0)

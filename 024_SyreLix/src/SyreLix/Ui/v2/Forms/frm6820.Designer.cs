@@ -379,6 +379,16 @@ namespace SyreLix.Ui.v2.Forms
             this.cmiAddEffect.Name = "cmiAddEffect";
             this.cmNetwork.Name = "cmNetwork";
             this.tabConfiguration.Name = "tabConfiguration";
+            this.tabPageCustomerInfo.Name = "tabPageCustomerInfo";
+            this.tabPageGP.Name = "tabPageGP";
+            this.tabPagePhoneLine.Name = "tabPagePhoneLine";
+            this.tabPageSystem.Name = "tabPageSystem";
+            this.tabPageIPZones.Name = "tabPageIPZones";
+            this.tabPageOPGrps.Name = "tabPageOPGrps";
+            this.tabPageOPPattern.Name = "tabPageOPPattern";
+            this.tabPageVoice.Name = "tabPageVoice";
+            this.tabPageTemplates.Name = "tabPageTemplates";
+            this.tabPageEthernet.Name = "tabPageEthernet";
             this.gbPhoneLine1Conf.Name = "gbPhoneLine1Conf";
             this.gbLine1PulseDialingFormat.Name = "gbLine1PulseDialingFormat";
             this.rdbLine1European.Name = "rdbLine1European";
@@ -878,6 +888,11 @@ namespace SyreLix.Ui.v2.Forms
             this.navigateBar.Dock = System.Windows.Forms.DockStyle.Fill;
             this.mstvPanelMapping.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tvUserProfile.Dock = System.Windows.Forms.DockStyle.Fill;
+            // The 20 profiles the configuration holds, as 027's designer lists them: the Tag is the profile number.
+            for (int iProfile = 0; iProfile < 20; iProfile++)
+            {
+                this.tvUserProfile.Nodes.Add(new System.Windows.Forms.TreeNode("Profile " + (iProfile + 1)) { Name = "Node" + iProfile, Tag = (iProfile + 1).ToString() });
+            }
             this.pnlMappingTV.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tvMapping.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pnlNWConfig.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -1098,6 +1113,24 @@ namespace SyreLix.Ui.v2.Forms
             this.fpCause_Sheet1.Columns[2].Label = "ZID";
             this.fpCause_Sheet1.Columns[3].DataField = "OpgID";
             this.fpCause_Sheet1.Columns[3].Label = "OpgID";
+            // The columns the code finds by key, sizes from its width table or edits by switching on
+            // the key carry that key as their tag; the sheets the code binds keep these columns, whose
+            // data fields it sets itself.
+            foreach (FarPoint.Win.Spread.SheetView sheet in new FarPoint.Win.Spread.SheetView[] { this.fpSystemList_Sheet, this.fpSysPointList_Sheet1, this.fpZoneList_Sheet, this.fpZonePointList_Sheet1, this.fpGroupList_Sheet, this.fpGroupPointList_Sheet1, this.fpTemplate_Sheet1, this.fpDialerReporting_Sheet1, this.fpReceiverConfiguration_Sheet })
+            {
+                sheet.AutoGenerateColumns = false;
+                sheet.DataAutoHeadings = false;
+                foreach (FarPoint.Win.Spread.Column column in sheet.Columns)
+                {
+                    column.Tag = column.Label;
+                }
+            }
+            // The point filters start with every kind shown, as 027's System, Input Zones and Output Groups pages start.
+            foreach (System.Windows.Forms.CheckBox checkBox in new System.Windows.Forms.CheckBox[] { this.cbSysUnused, this.cbSysModule, this.cbSysIO, this.cbSysSensor, this.cbSysInitiation, this.cbPointsInSelDevice, this.cbPointsInOtherDevice, this.cbSysNotification,
+                this.cbZoneUnused, this.cbZoneModule, this.cbZoneSysIO, this.cbZoneSensor, this.cbPointsInSelZne, this.cbPointsInOtherZone, this.cbGroupUnused, this.cbGrpModule, this.cbGrpSensor, this.cbGrpSysIO, this.cbPointsInSelGrp, this.cbPointsInOtherGrp })
+            {
+                checkBox.Checked = true;
+            }
             this.fpZoneEffect.ColumnCount = 44;
             this.fpZoneEffect.Columns[0].DataField = "ZoneEvent";
             this.fpZoneEffect.Columns[0].Label = "ZoneEvent";
@@ -1602,6 +1635,11 @@ namespace SyreLix.Ui.v2.Forms
             this.tvUserProfile.BeforeSelect += this.tvUserProfile_BeforeSelect;
             this.tvUserProfile.NodeMouseClick += this.tvUserProfile_NodeMouseClick;
             this.FormClosing += this.SKSS6820new_FormClosing;
+            this.navigbtnNWConfig.OnNavigateBarButtonSelected += this.navigbtnNWConfig_OnNavigateBarButtonSelected;
+            this.navigbtnMapping.OnNavigateBarButtonSelected += this.navigbtnMapping_OnNavigateBarButtonSelected;
+            this.navigbtnUserProfile.OnNavigateBarButtonSelected += this.navigbtnUserProfile_OnNavigateBarButtonSelected;
+            this.navigbtnDialer.OnNavigateBarButtonSelected += this.navigbtnDialer_OnNavigateBarButtonSelected;
+            this.navigbtnCompDetails.OnNavigateBarButtonSelected += this.navigbtnCompDetails_OnNavigateBarButtonSelected;
             this.dtpAutoTestTime.ValueChanged += this.TimeScheduleDetailsChanged_ValueChanged;
             this.dtpNightStart.ValueChanged += this.TimeScheduleDetailsChanged_ValueChanged;
             this.dtpDayStart.ValueChanged += this.TimeScheduleDetailsChanged_ValueChanged;
