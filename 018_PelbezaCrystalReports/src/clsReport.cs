@@ -43,16 +43,6 @@ namespace Pelbeza.CrystalReports
         ConfigurationReport rptConfig;
         ECSReport rptECSReport;
         clsSharedMethods objSharedMethods;
-        /// <summary>
-        /// The flash data types of the module headers, as the configuration writes them; each
-        /// module's points share its SKId.
-        /// </summary>
-        static readonly string sModuleDataTypes = string.Join(",", new[] { DsConfig.flashDataType.KeypadCardreaderDataType,
-            DsConfig.flashDataType.ComExDataType, DsConfig.flashDataType.HochikiDataType, DsConfig.flashDataType.PowerIoDataType,
-            DsConfig.flashDataType.LedIo5880DataType, DsConfig.flashDataType.LedIo5865DataType, DsConfig.flashDataType.LedIo5881DataType,
-            DsConfig.flashDataType.Voice7800DataType, DsConfig.flashDataType.Nac5496DataType, DsConfig.flashDataType.SDacDataType,
-            DsConfig.flashDataType.Voice7802DataType, DsConfig.flashDataType.Voice7803DataType,
-            DsConfig.flashDataType.PowerIo6897DataType }.Select(eType => (ushort)eType));
 
         public clsReport()
         {
@@ -1312,7 +1302,7 @@ namespace Pelbeza.CrystalReports
             int Inc = 0;
             // A point is kept under its module's SKId, so the module data types find its header
             // here and again in the reverse lookup inside the loop.
-            string sWhere = "[fhdrDataType] IN (" + sModuleDataTypes + ") AND [fhdrPid] IN (";
+            string sWhere = "[fhdrDataType] IN (" + DsConfig.ModuleDataTypes + ") AND [fhdrPid] IN (";
 
             int iCount = 0;
             int iRC;
@@ -1351,7 +1341,7 @@ namespace Pelbeza.CrystalReports
                 {
                     dtZonePoint.ImportRow(drZonePoint);
 
-                    DataRow[] dr = dsConfig.Tables["flashHeader"].Select("SKId = " + drZonePoint["SKId"] + " AND  [fhdrDataType] IN (" + sModuleDataTypes + ")");
+                    DataRow[] dr = dsConfig.Tables["flashHeader"].Select("SKId = " + drZonePoint["SKId"] + " AND  [fhdrDataType] IN (" + DsConfig.ModuleDataTypes + ")");
                     // Inc indexes the row just imported. dr[0] throws if the point's header has a
                     // data type missing from the list.
                     dtZonePoint.Rows[Inc]["PanelID"] = dr[0]["fhdrPid"];
@@ -1461,7 +1451,7 @@ namespace Pelbeza.CrystalReports
             dsConfigdata.Tables.Add(dtGroupPoint);
 
             int Inc = 0;
-            string sWhere = "[fhdrDataType] IN (" + sModuleDataTypes + ") AND [fhdrPid] IN (";
+            string sWhere = "[fhdrDataType] IN (" + DsConfig.ModuleDataTypes + ") AND [fhdrPid] IN (";
 
             int iCount = 0;
             int iRC;
@@ -1499,7 +1489,7 @@ namespace Pelbeza.CrystalReports
                 foreach (DataRow drGroupPoint in drGroupPointHeader)
                 {
                     dtGroupPoint.ImportRow(drGroupPoint);
-                    DataRow[] dr = dsConfig.Tables["flashHeader"].Select("SKId = " + drGroupPoint["SKId"] + " AND  [fhdrDataType] IN (" + sModuleDataTypes + ")");
+                    DataRow[] dr = dsConfig.Tables["flashHeader"].Select("SKId = " + drGroupPoint["SKId"] + " AND  [fhdrDataType] IN (" + DsConfig.ModuleDataTypes + ")");
                     dtGroupPoint.Rows[Inc]["PanelID"] = dr[0]["fhdrPid"];
                     Inc++;
                 }
@@ -1537,7 +1527,7 @@ namespace Pelbeza.CrystalReports
             dsConfigdata.Tables.Add(dtModule);
 
             int Inc = 0;
-            string sWhere = "[fhdrDataType] IN (" + sModuleDataTypes + ") AND [fhdrPid] IN (";
+            string sWhere = "[fhdrDataType] IN (" + DsConfig.ModuleDataTypes + ") AND [fhdrPid] IN (";
 
             int iCount = 0;
             int iRC = 0;
@@ -1577,7 +1567,7 @@ namespace Pelbeza.CrystalReports
                 foreach (DataRow drModule in drSelModuleHeader)
                 {
                     dtModule.ImportRow(drModule);
-                    DataRow[] dr = dsConfig.Tables["flashHeader"].Select("SKId = " + drModule["SKId"] + " AND  [fhdrDataType] IN (" + sModuleDataTypes + ")");
+                    DataRow[] dr = dsConfig.Tables["flashHeader"].Select("SKId = " + drModule["SKId"] + " AND  [fhdrDataType] IN (" + DsConfig.ModuleDataTypes + ")");
                     // PanelID must be set before SetAmpSetup runs, because that method reads it
                     // back from this row to check dual channel.
                     dtModule.Rows[Inc]["PanelID"] = dr[0]["fhdrPid"];
@@ -1797,7 +1787,7 @@ namespace Pelbeza.CrystalReports
             dsConfigdata.Tables.Add(dtModPoint);
 
             int Inc = 0;
-            string sWhere = "[fhdrDataType] IN (" + sModuleDataTypes + ") AND [fhdrPid] IN (";
+            string sWhere = "[fhdrDataType] IN (" + DsConfig.ModuleDataTypes + ") AND [fhdrPid] IN (";
 
             int iCount = 0;
             int iRC;
@@ -1846,7 +1836,7 @@ namespace Pelbeza.CrystalReports
                                 if (ListSelReports.Contains(Convert.ToByte(clsSharedProp.eReportType.PointListingSystemIO)) || !dsConfig.IsPointSystemIO(drModPoint))
                                 {
                                     dtModPoint.ImportRow(drModPoint);
-                                    DataRow[] dr = dsConfig.Tables["flashHeader"].Select("SKId = " + drModPoint["SKId"] + " AND  [fhdrDataType] IN (" + sModuleDataTypes + ")");
+                                    DataRow[] dr = dsConfig.Tables["flashHeader"].Select("SKId = " + drModPoint["SKId"] + " AND  [fhdrDataType] IN (" + DsConfig.ModuleDataTypes + ")");
                                     // A row is imported only for a kept point, so Inc advances
                                     // only inside this branch. This keeps Inc equal to the index
                                     // of the row just imported.

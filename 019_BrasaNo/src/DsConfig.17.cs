@@ -14,6 +14,18 @@ namespace BrasaNo
     public partial class DsConfig : DataSet
     {
         /// <summary>
+        /// The flash data types of the module headers, as the configuration writes them (a list
+        /// for a filter's IN clause); a module's points share its SKId. The reports and the v2
+        /// screens select modules and their points by it.
+        /// </summary>
+        public static readonly string ModuleDataTypes = string.Join(",", new[] { flashDataType.KeypadCardreaderDataType,
+            flashDataType.ComExDataType, flashDataType.HochikiDataType, flashDataType.PowerIoDataType,
+            flashDataType.LedIo5880DataType, flashDataType.LedIo5865DataType, flashDataType.LedIo5881DataType,
+            flashDataType.Voice7800DataType, flashDataType.Nac5496DataType, flashDataType.SDacDataType,
+            flashDataType.Voice7802DataType, flashDataType.Voice7803DataType,
+            flashDataType.PowerIo6897DataType }.Select(eType => (ushort)eType));
+
+        /// <summary>
         /// The ECS tables of a site (keyed by SiteID), with the columns the ECS screens, the
         /// reports and the importer read. Rows are added per site by AddSiteECS.
         /// </summary>

@@ -215,23 +215,12 @@ namespace SyreLix.Ui.v2.Forms
             }
         }
 
-        /// <summary>
-        /// The flash data types of the module headers, as the configuration writes them; a
-        /// module's points share its SKId.
-        /// </summary>
-        private static readonly string strModuleDataTypes = string.Join(",", Array.ConvertAll(new[] { DsConfig.flashDataType.KeypadCardreaderDataType,
-            DsConfig.flashDataType.ComExDataType, DsConfig.flashDataType.HochikiDataType, DsConfig.flashDataType.PowerIoDataType,
-            DsConfig.flashDataType.LedIo5880DataType, DsConfig.flashDataType.LedIo5865DataType, DsConfig.flashDataType.LedIo5881DataType,
-            DsConfig.flashDataType.Voice7800DataType, DsConfig.flashDataType.Nac5496DataType, DsConfig.flashDataType.SDacDataType,
-            DsConfig.flashDataType.Voice7802DataType, DsConfig.flashDataType.Voice7803DataType,
-            DsConfig.flashDataType.PowerIo6897DataType }, eType => (ushort)eType));
-
         private void PopulateSystemTab()
         {
             string _strSelect = null;
             try
             {
-                _strSelect = "[fhdrPid] = '" + byteSelPanelID + "' AND [fhdrDataType] IN (" + strModuleDataTypes;
+                _strSelect = "[fhdrPid] = '" + byteSelPanelID + "' AND [fhdrDataType] IN (" + DsConfig.ModuleDataTypes;
                 _strSelect = _strSelect + ")";
 
                 drSKId = dsConfiguration.Tables["flashHeader"].Select(_strSelect);
@@ -542,7 +531,7 @@ namespace SyreLix.Ui.v2.Forms
 
             try
             {
-                _strSelect = "[fhdrPid] = '" + byteSelPanelID + "' AND [fhdrDataType] IN (" + strModuleDataTypes;
+                _strSelect = "[fhdrPid] = '" + byteSelPanelID + "' AND [fhdrDataType] IN (" + DsConfig.ModuleDataTypes;
                 _strSelect = _strSelect + ")";
                 drSKId = dsConfiguration.Tables["flashHeader"].Select(_strSelect);
                 if (drSKId.Length > 0)
@@ -611,7 +600,7 @@ namespace SyreLix.Ui.v2.Forms
             string _strSelect = null;
             try
             {
-                _strSelect = "[fhdrPid] = '" + byteSelPanelID + "' AND [fhdrDataType] IN (" + strModuleDataTypes;
+                _strSelect = "[fhdrPid] = '" + byteSelPanelID + "' AND [fhdrDataType] IN (" + DsConfig.ModuleDataTypes;
                 _strSelect = _strSelect + ")";
 
                 drSKId = dsConfiguration.Tables["flashHeader"].Select(_strSelect);

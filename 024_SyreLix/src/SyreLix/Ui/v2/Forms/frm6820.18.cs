@@ -319,7 +319,7 @@ namespace SyreLix.Ui.v2.Forms
             // SKId, so those SKIds limit which point rows are shown. FilterSystemPointSpread
             // selects them the same way.
             sFilterExpression = "[fhdrPid] = '" + byteSelPanelID + "'" +
-                                " AND [fhdrDataType] IN (" + strModuleDataTypes + ")";
+                                " AND [fhdrDataType] IN (" + DsConfig.ModuleDataTypes + ")";
             try
             {
                 drSKId = dsConfiguration.Tables["flashHeader"].Select(sFilterExpression);
@@ -414,7 +414,7 @@ namespace SyreLix.Ui.v2.Forms
                 }
 
                 sFilterExpression = "[fhdrPid] = '" + byteSelPanelID + "'" +
-                                " AND [fhdrDataType] IN (" + strModuleDataTypes + ")";
+                                " AND [fhdrDataType] IN (" + DsConfig.ModuleDataTypes + ")";
                 drSKId = dsConfiguration.Tables["flashHeader"].Select(sFilterExpression);
 
                 // If no flash header matches, sFilterExpression still holds the text of the

@@ -179,7 +179,7 @@ namespace SyreLix.Ui.v2.Forms
 
                 // Only points under the module headers of this panel are eligible; a module's
                 // points share its SKId.
-                strID = "[fhdrPid] = '" + byteSelPanelID + "' AND [fhdrDataType] IN (" + strModuleDataTypes + ")";
+                strID = "[fhdrPid] = '" + byteSelPanelID + "' AND [fhdrDataType] IN (" + DsConfig.ModuleDataTypes + ")";
                 try
                 {
                     drSKId = ((DataSet)dsConfiguration).Tables["flashHeader"].Select(strID);

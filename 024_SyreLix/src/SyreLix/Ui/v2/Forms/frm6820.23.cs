@@ -55,7 +55,7 @@ namespace SyreLix.Ui.v2.Forms
 
                 // The filter keeps only the module headers of this panel; a module's points share
                 // its SKId, so the SKIds found here limit which Point rows the grid can show.
-                strFilterCondition += "[fhdrDataType] IN (" + strModuleDataTypes;
+                strFilterCondition += "[fhdrDataType] IN (" + DsConfig.ModuleDataTypes;
                 strFilterCondition += ")";
                 drSKId = dsConfiguration.Tables["flashHeader"].Select(strFilterCondition);
                 if (drSKId.Length > 0)
