@@ -431,22 +431,6 @@ namespace MideMex
                         AllFlows.Add(new HandleDetectorStatusFlow(packetManager, parameter.PanelID));
                         AllFlows.Add(new HandleDisconnect(packetManager, parameter.EndSession, false));
                         break;
-                    case Operation.GetBrand:
-                    case Operation.SetBrand:
-                    case Operation.GetUserPasswords:
-                    case Operation.SetUserPasswords:
-                        MideMex_Class.staticLogger.MessageToLog("-------------------------", Helper.LoggerLevels.Application);
-                        MideMex_Class.staticLogger.MessageToLog("Starting " + CurrentOperation.ToString(), Helper.LoggerLevels.Application);
-                        MideMex_Class.staticLogger.MessageToLog("-------------------------", Helper.LoggerLevels.Application);
-
-                        //Flows
-                        firmwareDate = null;
-                        firmwareVersion = null;
-                        flashVersion = null;
-                        panelModel = null;
-                        AllFlows.Add(new HandleSecurity(packetManager, PC_ACCOUNT_CODE, COMPUTER_CODE, SUPPORTED_VERSIONS));
-                        AllFlows.Add(new HandleDisconnect(packetManager, true, false));
-                        break;
                 }
                 // For an operation that adds no flows, nothing is started and the operation stays
                 // set.

@@ -12,8 +12,10 @@ namespace BrasaNo
     /// tables, and for each table its name, a UInt16 count of columns, the column names, a UInt16
     /// count of rows and each row's values in column order, a byte 0 for a null value or 1 and
     /// the value as invariant text. The key column SKId is not written: a structure's rows belong
-    /// to its header and take the SKId of the header row ReadFlashStruct adds. The image ends at
-    /// the end of the stream or at a data type of 0xFFFF (blank flash).
+    /// to its header and take the SKId of the header row ReadFlashStruct adds. The network
+    /// structure (panel 0's image) also holds what belongs to the sites rather than to a panel:
+    /// the site mapping causes with their effects and all rows of the ECS tables (keyed by SiteID).
+    /// The image ends at the end of the stream or at a data type of 0xFFFF (blank flash).
     /// </summary>
     public partial class DsConfig : DataSet
     {
@@ -38,23 +40,35 @@ namespace BrasaNo
         /// <summary>A module: its header, its points and the settings of the expander, voice and keypad kinds.</summary>
         private void WriteDevice(BinaryWriter binWriter, DataRow hdrRow) => WriteStruct(binWriter, hdrRow, "deviceHeader", "Point", "CommExpander", "Voice780x", "KeypadSite");
 
-        /// <summary>The network: its members and computer, and every site.</summary>
+        /// <summary>
+        /// The network: its members and computer, every site, the sites' mapping causes (site true,
+        /// whatever header they were made under) with their effects, and every row of the sites'
+        /// ECS tables.
+        /// </summary>
         private void WriteNetworkStruct(BinaryWriter binWriter, DataRow hdrRow)
         {
-            WriteHeader(binWriter, hdrRow, 3);
+            WriteHeader(binWriter, hdrRow, 5 + ecsTables.Length);
             WriteRows(binWriter, Tables["NetworkMember"], RowsOf(Tables["NetworkMember"], hdrRow));
             WriteRows(binWriter, Tables["NetworkComputer"], RowsOf(Tables["NetworkComputer"], hdrRow));
             WriteRows(binWriter, Tables["NetworkSite"], Tables["NetworkSite"].Select());
+            WriteCauses(binWriter, tblCause.Select("site = true", "opgId"));
+            foreach (string name in ecsTables)
+                WriteRows(binWriter, Tables[name], Tables[name] == null ? new DataRow[0] : Tables[name].Select());
         }
 
-        /// <summary>The mapping: the panel's causes and the effects that carry their opgId.</summary>
+        /// <summary>The mapping: the panel's own causes (not the site ones) and their effects.</summary>
         private void WriteMappingStruct(BinaryWriter binWriter, DataRow hdrRow)
         {
-            DataRow[] causes = RowsOf(tblCause, hdrRow);
+            WriteHeader(binWriter, hdrRow, 2);
+            WriteCauses(binWriter, tblCause.Select("SKId = " + Convert.ToInt32(hdrRow["SKId"]) + " AND (site IS NULL OR site = false)", "opgId"));
+        }
+
+        /// <summary>The causes, then the effects that carry their opgId.</summary>
+        private void WriteCauses(BinaryWriter binWriter, DataRow[] causes)
+        {
             string ids = "-1";
             foreach (DataRow cause in causes)
                 ids += "," + Convert.ToInt32(cause["opgId"]);
-            WriteHeader(binWriter, hdrRow, 2);
             WriteRows(binWriter, tblCause, causes);
             WriteRows(binWriter, tblEffect, tblEffect.Select("opgId IN (" + ids + ")"));
         }

@@ -5,7 +5,8 @@
 // a security request with a seed, the key with a poll that grants security (or a termination),
 // requests with the data it keeps (upload blocks, acknowledged one by one with ZACK), downloads
 // and EndOfTask by storing what it was sent, and SessionComplete with GoodBye. What is downloaded
-// to it is what a later upload returns; its clock and event history are its own.
+// to it is what a later upload returns, and its detectors' status is that of the detectors of the
+// configuration downloaded to it (../SKCOLib/PanelDetectors.cs); its clock and event history are its own.
 using CLI;
 using System;
 using System.Collections.Generic;
@@ -393,7 +394,7 @@ namespace PanelSimulator
                         Upload(new byte[] { EventHistory, 0, 0, 0, 0, (byte)first }, HistoryImage());
                         break;
                     case DetectorStatus:
-                        Upload(new byte[] { DetectorStatus, 0, 0, 0, 0, (byte)first }, new byte[0]);
+                        Upload(new byte[] { DetectorStatus, 0, 0, 0, 0, (byte)first }, panels.ContainsKey(first) ? Detectors(panels[first]) : new byte[0]);
                         break;
                     case VoiceMessage:
                         int key = first * 256 + second;
@@ -428,6 +429,16 @@ namespace PanelSimulator
                 uploadQueue.Enqueue(data.Skip(position).Take(size).ToArray());
                 position += size;
             }
+        }
+
+        /// <summary>
+        /// The status of the detectors of a panel's configuration, kept as it was sent: compressed
+        /// behind the 6-byte header of its first packet, which Helper.Decompress skips.
+        /// </summary>
+        private byte[] Detectors(byte[] configuration)
+        {
+            byte[] image = MideMex.Helper.Decompress(new byte[6].Concat(configuration).ToArray());
+            return SKCOLib.PanelDetectors.Status(image, int.Parse(FlashVersion));
         }
 
         private void Store(Download received)

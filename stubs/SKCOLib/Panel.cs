@@ -1,7 +1,8 @@
 // Stand-in for a panel (a device) that the panel-communication server (SKCOLib, a driver) reaches.
 // It is no model of a real panel: it keeps, in a folder, what was downloaded to it and returns it on
-// upload, framed as a panel sends its data; its own event history records each download and clock
-// setting. Its brand details and user passwords are among the settings in its panel.txt. The folder
+// upload, framed as a panel sends its data, and reports the status of the detectors of the
+// configuration downloaded to it (PanelDetectors.cs); its own event history records each download
+// and clock setting. Its brand details and user passwords are among the settings in its panel.txt. The folder
 // is set by the appSettings key "SKCOLib.PanelFolder" or the environment variable
 // SKCOLIB_PANEL_FOLDER; by default it is "SKCOLib" under the user's temp folder.
 // There is no COM on this machine; this file is compiled into CyneNor (see 006_CyneNor/CyneNor.csproj).
@@ -103,7 +104,8 @@ namespace SKCOLib
                     return Send(item, "history" + id + ".bin", EnumStatus.NO_OPERATION, info, transfer, true);
                 case EnumTransactionType.TT_DETECTORSTATUS:
                 case EnumTransactionType.TT_DETECTORSTATUS_PANELID:
-                    return Send(item, "detector" + id + ".bin", EnumStatus.NO_DETECTOR_STATUS, info, transfer, true);
+                    return Send(item, "config" + id + ".bin", EnumStatus.NO_DETECTOR_STATUS, info, transfer, true,
+                        image => PanelDetectors.Status(image, int.Parse(info["FlashVersion"])));
                 case EnumTransactionType.TT_GETTIME:
                     item.Detail = "Panel time " + PanelTime(info).ToString("G");
                     return EnumStatus.COMPLETE;
@@ -182,14 +184,16 @@ namespace SKCOLib
         /// take it: a 2-byte message id (the transaction type), the Int32 offset of the data from
         /// the start, then the data; with pad set, one byte (the panel id) stands before the data
         /// (the panel 0 configuration, event history and detector status). A null pad sends the
-        /// bytes as they were kept.
+        /// bytes as they were kept. With answer set, what is sent is its answer to what was kept.
         /// </summary>
-        private EnumStatus Send(SKQueueItem item, string file, EnumStatus missing, Dictionary<string, string> info, Func<byte[], bool, bool> transfer, bool? pad)
+        private EnumStatus Send(SKQueueItem item, string file, EnumStatus missing, Dictionary<string, string> info, Func<byte[], bool, bool> transfer, bool? pad, Func<byte[], byte[]> answer = null)
         {
             string path = Path.Combine(folder, file);
             if (!File.Exists(path))
                 return missing;
             byte[] data = File.ReadAllBytes(path);
+            if (answer != null)
+                data = answer(data);
             if (pad != null)
                 data = Frame((ushort)item.TransactionType, pad.Value ? new[] { item.PanelID } : new byte[0], data);
             if (!transfer(data, false))

@@ -1,7 +1,7 @@
 // Stand-in for the panel-communication COM server (SKCOLib, a driver for a device, the panel): its
 // queue. A worker thread runs the queued transactions in order against the stand-in panel
 // (Panel.cs) and raises the queue events as a session would: item changed (processing), the
-// blocks on the line with the percentage, item changed (final status), end of communication,
+// blocks on the line with the part done (0 to 1), item changed (final status), end of communication,
 // item closed; hang-up and session closed once nothing more is due and the panel is not held.
 // An item set to wait for the panel's call stays waiting: the stand-in panel never calls.
 // Events reach a Windows Forms client on its own thread, as COM calls back into the client's
@@ -237,7 +237,8 @@ namespace SKCOLib
                     Raise(() => TxBlock?.Invoke(block));
                 else
                     Raise(() => RxBlock?.Invoke(block));
-                double percent = data.Length == 0 ? 100 : 100.0 * done / data.Length;
+                // The part done, from 0 to 1, as the queue views read it (they show it times 100).
+                double percent = data.Length == 0 ? 1 : (double)done / data.Length;
                 Raise(() => UpdatePercentComplete?.Invoke(percent));
                 Thread.Sleep(BlockMilliseconds);
             } while (done < data.Length);

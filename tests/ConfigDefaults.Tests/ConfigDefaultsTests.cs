@@ -33,6 +33,7 @@ namespace ConfigDefaults.Tests
 
             Assert.Equal(Text(ds.Point_Function, "FuncDetPhoto"), ds.Get_Point_Function_String((byte)DsConfig.ePointFunction.FuncDetPhoto));
             Assert.Equal(Text(ds.Q_Status_Type, "PROCESSING"), ds.Get_QueueStatus_String((int)CyneNor.EnumStatus.PROCESSING));
+            Assert.Equal(Text(ds.Q_Operation_Type, "GET_BRAND"), ds.Get_QueueOperation_String((int)SkPanel.ENUM_OPERATIONTYPE.GET_BRAND));
             Assert.Equal(Text(ds.DST_StartMonth, "MonthMarch"), ds.Get_DST_StartMonth_String((byte)DsConfig.eMonths.MonthMarch));
             // Get_Event_Categories_String compares against a quoted value.
             Assert.Equal(Text(ds.Event_Categories, "ZoneDetectorCategory"), ds.Get_Event_Categories_String((byte)DsConfig.eEventCategories.ZoneDetectorCategory));

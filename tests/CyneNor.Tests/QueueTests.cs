@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using BrasaNo;
 using CyneNor;
@@ -68,6 +69,22 @@ namespace CyneNor.Tests
             Assert.Equal(0, ds.AddPanel(2, 1));
             Assert.Equal(2, ds.AddZone(2, 5, 2));
             ds.Tables["Zone"].Select("SKId = " + ds.FindZoneSKID(2) + " AND number = 5")[0]["name"] = "Lobby";
+            // A second site added as the editor adds one, with a panel and a mapping effect of its own; ECS settings of both sites.
+            DataRow site = ds.Tables["NetworkSite"].NewRow();
+            site["name"] = "Site 2";
+            site["siteNumber"] = 2;
+            ds.Tables["NetworkSite"].Rows.Add(site);
+            ds.AddSiteMapping(2);
+            ds.AddSiteECS(1);
+            ds.AddSiteECS(2);
+            Assert.Equal(0, ds.AddPanel(3, 2));
+            DataRow effect = ds.Tables["OpgMapEffect"].NewRow();
+            effect["opgId"] = ds.Tables["OpgMapCause"].Select("site = true AND panelId = 2").Single()["opgId"];
+            effect["panelId"] = 3;
+            effect["group"] = 1;
+            effect["category"] = 7;
+            ds.Tables["OpgMapEffect"].Rows.Add(effect);
+            ds.Tables["ECSNames"].Select("SiteID = 2")[0]["Name"] = "Stairs";
             string file = Path.Combine(folder, "network.xml");
             ds.WriteXml(file);
 
@@ -75,13 +92,16 @@ namespace CyneNor.Tests
             Assert.Equal((byte)EnumStatus.COMPLETE, Run("1001", SkPanel.ENUM_OPERATIONTYPE.UPLOAD_NETWORK, null).status);
 
             DsConfig read = panel.dsConfig;
-            Assert.Equal(2, read.Tables["NetworkMember"].Rows.Count);
+            Assert.Equal(3, read.Tables["NetworkMember"].Rows.Count);
             Assert.Equal("Lobby", read.Tables["Zone"].Select("SKId = " + read.FindZoneSKID(2) + " AND number = 5")[0]["name"]);
+            object siteCause = read.Tables["OpgMapCause"].Select("site = true AND panelId = 2").Single()["opgId"];
+            Assert.Single(read.Tables["OpgMapEffect"].Select("opgId = " + siteCause + " AND category = 7"));
+            Assert.Equal("Stairs", read.Tables["ECSNames"].Select("SiteID = 2")[0]["Name"]);
             // The firmware date and version are the ones the panel reports, not configuration.
             DataRow computer = ds.Tables["NetworkComputer"].Rows[0];
             computer["firmwareDate"] = read.Tables["NetworkComputer"].Rows[0]["firmwareDate"];
             computer["firmwareVersion"] = read.Tables["NetworkComputer"].Rows[0]["firmwareVersion"];
-            for (int panelId = 0; panelId <= 2; panelId++)
+            for (int panelId = 0; panelId <= 3; panelId++)
                 Assert.Equal(Image(ds, panelId), Image(read, panelId));
         }
 

@@ -137,16 +137,6 @@ namespace MideMex.Tests
             Assert.Equal((byte)SimulatedPanel.PanelEvent.SecurityRefused, panel.Events.Single()[0]);
         }
 
-        [Fact]
-        public void BrandJobLogsOnToThePanelAndEndsTheSession()
-        {
-            JobInformation job = Run(10, Op(SessionManager.Operation.GetBrand, new DownloadNetworkParameters(null))).Single();
-
-            Assert.True(job.Status, job.StatusMessage);
-            Assert.Equal(SessionManager.Operation.GetBrand, job.Operation);
-            Assert.Equal((byte)SimulatedPanel.PanelEvent.SecurityGranted, panel.Events.Single()[0]);
-        }
-
         public void Dispose()
         {
             modem.Stop(true);

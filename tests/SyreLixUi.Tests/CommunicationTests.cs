@@ -30,7 +30,10 @@ namespace SyreLixUi.Tests
             return frmMain.objucQueue_fs.SkPanel.dsQ.QItem.Rows.Cast<DsQueue.QItemRow>().Last();
         }
 
-        /// <summary>A network of two panels with a named zone, from panels of a firmware the tool supports.</summary>
+        /// <summary>
+        /// A network of two panels with a named zone and a photo detector on each panel's loop (module 97,
+        /// at address 10 + the panel id), from panels of a firmware the tool supports.
+        /// </summary>
         private static string WriteNetwork(string folder)
         {
             DsConfig config = new DsConfig();
@@ -40,6 +43,12 @@ namespace SyreLixUi.Tests
             config.AddPanel(2, 1);
             config.AddZone(2, 5, 2);
             config.Tables["Zone"].Select("SKId = " + config.FindZoneSKID(2) + " AND number = 5")[0]["name"] = "Lobby";
+            foreach (int id in new[] { 1, 2 })
+            {
+                DataRow point = config.Tables["Point"].Select("SKId = " + config.FindDeviceSKID(id, 97) + " AND number = " + (10 + id))[0];
+                point["function"] = (byte)DsConfig.ePointFunction.FuncDetPhoto;
+                point["name"] = "Photo " + id;
+            }
             string file = Path.Combine(folder, ConfigName("Site"));
             config.WriteXml(file);
             return file;
@@ -98,38 +107,27 @@ namespace SyreLixUi.Tests
             Assert.Equal(new[] { "Warning" }, captions_p);
         }
 
+        /// <summary>Each detector read: its panel, module, address and name.</summary>
+        private static string[] Detectors(DataTable points)
+        {
+            return points.Rows.Cast<DataRow>().Select(r => r["panelId"] + " " + r["module"] + " " + r["point"] + " " + r["name"]).ToArray();
+        }
+
         [Fact]
         public void UploadDetectorStatus_ReadsEachPanelsDetectors()
         {
             string folder = NewFolder();
-            string panels = PanelFolder(folder);
+            PanelFolder(folder);
             DataTable points = null;
             Run(Download(WriteNetwork(folder)).Concat(new[]
             {
-                Do(main =>
-                {
-                    // Each panel of the network keeps one photo detector, at its own address.
-                    string panel = Directory.GetDirectories(panels).Single();
-                    foreach (byte id in new byte[] { 1, 2 })
-                    {
-                        var data = new MemoryStream();
-                        var bw = new BinaryWriter(data);
-                        bw.Write((byte)0);
-                        bw.Write((ushort)1);
-                        bw.Write((byte)1); bw.Write((ushort)(10 + id));
-                        bw.Write(new byte[] { 14, 3, 25, 80, 60, 61, 62, 70, 90, 100, 40, 55, 1 });
-                        bw.Write(System.Text.Encoding.ASCII.GetBytes(("Photo " + id).PadRight(20, '\0')));
-                        File.WriteAllBytes(Path.Combine(panel, "detector" + id + ".bin"), data.ToArray());
-                    }
-                    captions_p.Clear();
-                    AnswerUpload();
-                    Choose(main, "tsGetDetectorStatus_Click");
-                }),
+                Do(main => { captions_p.Clear(); AnswerUpload(); Choose(main, "tsGetDetectorStatus_Click"); }),
                 main => Idle(main) && captions_p.Count > 0,
                 Do(main => points = frmMain.objucQueue_fs.SkPanel.GetDsDetector().Tables["PointStatus"]),
             }).ToArray());
 
-            Assert.Equal(new[] { "1 Photo 1", "2 Photo 2" }, points.Rows.Cast<DataRow>().Select(r => r["panelId"] + " " + r["name"].ToString().TrimEnd('\0', ' ')));
+            // Each panel reports the detector it was sent.
+            Assert.Equal(new[] { "1 97 11 Photo 1", "2 97 12 Photo 2" }, Detectors(points));
             // The same checks as the network's upload keep it from a window.
             Assert.Equal(new[] { "Warning" }, captions_p);
         }
@@ -191,14 +189,16 @@ namespace SyreLixUi.Tests
             PanelFolder(folder);
             string file = WriteNetwork(folder);
             CyneNor.EnumStatus ended = 0;
+            int iPercent = -1;
             Run(
                 Do(main => main.vOpenAccount(file, false)),
                 Do(main => { AnswerUpload(); Choose(main, "tsSetConfiguration_Click"); }),
                 main => frmMain.objucQueue_fs.SkPanel.dsQ.QItem.Rows.Count > 0 && LastJob(main).status == (byte)CyneNor.EnumStatus.PROCESSING,
                 Do(main => ((ToolStripMenuItem)Field(frmMain.objucQueue_fs, typeof(SyreLix.Ui.UserControls.ucQueue), "cancelToolStripMenuItem")).PerformClick()),
                 Idle,
-                Do(main => ended = (CyneNor.EnumStatus)LastJob(main).status));
+                Do(main => { ended = (CyneNor.EnumStatus)LastJob(main).status; iPercent = LastJob(main).percentComplete; }));
             Assert.Equal(CyneNor.EnumStatus.USER_ABORTED, ended);
+            Assert.InRange(iPercent, 0, 100);
         }
 
         /// <summary>
@@ -270,13 +270,13 @@ namespace SyreLixUi.Tests
             }
             try
             {
-                // The panel logged the download it took; each of the network's panels answered for its detectors.
+                // The panel logged the download it took; each of the network's panels reported the detector it was sent.
                 var events = new DataSet();
                 events.ReadXml(history);
                 Assert.Contains("DataDownloaded", events.Tables["EventHistory"].Rows.Cast<DataRow>().Select(r => r["description"]));
                 var status = new DataSet();
                 status.ReadXml(detectors);
-                Assert.Equal(2, status.Tables["NetworkMember"].Rows.Count);
+                Assert.Equal(new[] { "1 97 11 Photo 1", "2 97 12 Photo 2" }, Detectors(status.Tables["PointStatus"]));
             }
             finally
             {
@@ -300,8 +300,11 @@ namespace SyreLixUi.Tests
                 network = panel.Network;
             }
             Assert.Equal("Success", sent);
+            // The panel holds the network's image as the program's download writes it.
             var image = new MemoryStream();
-            Assert.True(((DsConfig)Read(file)).WriteFlash(image, 0));
+            var written = new PanelInterface.Panel();
+            written.OLDDSCONFIG.ReadXml(file);
+            Assert.True(written.OLDDSCONFIG.WriteFlash(image, 0));
             Assert.Equal(image.ToArray(), network);
             Assert.Equal("Success", status);
             Assert.NotEqual(file, uploaded);

@@ -64,7 +64,7 @@ namespace SyreLixUi.Tests
                 WhenShown<frmRebrand>(rebrand =>
                 {
                     // The panel's reply to the brand read: a 6700, serial 7654321, default password.
-                    Call(rebrand, "ObjucQueue_fs_m_Get_PanelRebrandEvent", "1|01/01/2026|7654321|1|219|219|0");
+                    Call(rebrand, "ObjucQueue_fs_m_Get_PanelRebrandEvent", "1|01/01/2026|7654321|1|10|10|0");
                     bFetchEnabled = ((Button)Field(rebrand, typeof(frmRebrand), "btnFetchLicenseDetails")).Enabled;
                     WhenShown<frmCLSSLicense>(licence =>
                     {

@@ -12,7 +12,7 @@ using Xunit;
 namespace SyreLixUi.Tests
 {
     /// <summary>
-    /// The main window's panel data jobs: the panel passwords through the queue pane against the
+    /// The main window's panel data jobs: the panel passwords and brand through the queue pane against the
     /// stand-in communication server and panel (stubs/SKCOLib), and the voice message set and get
     /// through the Ethernet (RJ45) session window against the stand-in panel (stubs/PanelSimulator).
     /// </summary>
@@ -94,6 +94,36 @@ namespace SyreLixUi.Tests
         }
 
         [Fact]
+        public void RebrandGetPanelDetails_ShowsThePanelsBrand()
+        {
+            string folder = NewFolder();
+            string panel = Path.Combine(folder, "panels", "135792");
+            Environment.SetEnvironmentVariable("SKCOLIB_PANEL_FOLDER", Path.GetDirectoryName(panel));
+            Directory.CreateDirectory(panel);
+            // A 6700 (type id 10), serial 7654321, its default password unchanged.
+            File.WriteAllLines(Path.Combine(panel, "panel.txt"), new[] { "ComputerCode=10", "BrandDetails=1|01/01/2026|7654321|1|10|10|0" });
+            string brand = null, serial = null;
+            Run(Do(main =>
+            {
+                captions_p.Clear();
+                AnswerDialog<frmRebrand>(
+                    Once<frmRebrand>(f =>
+                    {
+                        Control<TextBox>(f, "txtComputerAccess").Text = "135792";
+                        Control<TextBox>(f, "txtComputerCode").Text = "0";
+                        Control<Button>(f, "btnFetchPanelDetails").PerformClick();
+                    }),
+                    f => Control<TextBox>(f, "txtPanelSerialNo").Text != "" || captions_p.Count > 0,
+                    Once<frmRebrand>(f => { brand = Control<TextBox>(f, "txtPanelBrand").Text; serial = Control<TextBox>(f, "txtPanelSerialNo").Text; }));
+                Choose(main, "rebrandPanelToolStripMenuItem_Click");
+            }));
+
+            Assert.Empty(captions_p);
+            Assert.Equal("6700", brand);
+            Assert.Equal("7654321", serial);
+        }
+
+        [Fact]
         public void Rj45_SetVoiceMessageThenGetVoiceMessage_ReadsTheSameMessageBack()
         {
             string folder = NewFolder();
@@ -132,8 +162,7 @@ namespace SyreLixUi.Tests
                 }
             }
             Assert.Equal("Success", status);
-            // The upload flow sizes what it read by the packet's whole length, header bytes included.
-            Assert.Equal(sound.Concat(new byte[7]), File.ReadAllBytes(uploaded));
+            Assert.Equal(sound, File.ReadAllBytes(uploaded));
         }
     }
 }

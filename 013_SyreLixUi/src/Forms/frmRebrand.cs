@@ -382,6 +382,17 @@ namespace SyreLix.Ui.Forms
         }
 
         /// <summary>
+        /// The panel type ids of a panel's brand details: those GetIdByBrand writes, read back by
+        /// GetBrandById.
+        /// </summary>
+        private enum PanelType
+        {
+            IFP_2100N = 0, Latitude_2100 = 1, Longitude_700 = 3, Latitude_600 = 4, IFP_300N = 5, IFP_75N = 6,
+            SK6820 = 7, SK6820EVS = 8, SK6808 = 9, SK6700 = 10, EVRIREX_7075 = 11, EVLAREN_75 = 12,
+            EVLAREN_2100 = 13, EVLAREN_300 = 14, DALLAVIA_2100 = 15, DALLAVIA_300 = 16, DALLAVIA_75 = 17
+        }
+
+        /// <summary>
         /// Maps a panel type id from the panel reply to the brand text used across this form. An id
         /// that does not parse gives an empty string; a parsed value with no case also gives an
         /// empty string, but nothing is logged.

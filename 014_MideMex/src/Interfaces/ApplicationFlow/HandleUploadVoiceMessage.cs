@@ -141,7 +141,7 @@ namespace MideMex.Interfaces.ApplicationFlow
                 actualFinalData.RemoveAt(0);
             }
             var byteArr = actualFinalData.ToArray();
-            Array.Resize(ref byteArr, ((VoiceMessage)panelStream[0].dataPacket).PacketSize);
+            Array.Resize(ref byteArr, ((VoiceMessage)panelStream[0].dataPacket).PacketSize - new VoiceMessage().GetHeaderByteCount());
             return panelStream[0].dataPacket.IsCompressed() ?
                 Helper.Decompress(byteArr) : byteArr;
         }
