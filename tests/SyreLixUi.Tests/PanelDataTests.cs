@@ -54,15 +54,25 @@ namespace SyreLixUi.Tests
             return dialog => { action(dialog); return true; };
         }
 
+        /// <summary>
+        /// The stand-in panel at computer access number 135792, with computer code 0 and the settings
+        /// given, in a new folder; returns the file of its settings.
+        /// </summary>
+        private static string PanelInfo(params string[] settings)
+        {
+            string panel = Path.Combine(NewFolder(), "panels", "135792");
+            Environment.SetEnvironmentVariable("SKCOLIB_PANEL_FOLDER", Path.GetDirectoryName(panel));
+            Directory.CreateDirectory(panel);
+            string info = Path.Combine(panel, "panel.txt");
+            File.WriteAllLines(info, new[] { "ComputerCode=10" }.Concat(settings));
+            return info;
+        }
+
         [Fact]
         public void PanelPassword_SetThenGet_ThePanelKeepsTheNewPasswords()
         {
-            string folder = NewFolder();
-            string panel = Path.Combine(folder, "panels", "135792");
-            Environment.SetEnvironmentVariable("SKCOLIB_PANEL_FOLDER", Path.GetDirectoryName(panel));
-            Directory.CreateDirectory(panel);
-            // The panel at computer access number 135792, with computer code 0 and its passwords.
-            File.WriteAllLines(Path.Combine(panel, "panel.txt"), new[] { "ComputerCode=10", "userCode1=1357913", "userCode2=2468024", "userCode3=1357924", "userCode19=9753186" });
+            // The panel with its passwords (admin 1 is profile 19).
+            string info = PanelInfo("userCode1=1357913", "userCode2=2468024", "userCode3=1357924", "userCode19=9753186");
             string read = null, reread = null;
             var texts = new List<string>();
             Run(Do(main =>
@@ -90,18 +100,14 @@ namespace SyreLixUi.Tests
             Assert.Equal("2468024", read);
             Assert.Equal("2461357", reread);
             Assert.Equal(new[] { "Error", "Set User Profiles" }, captions_p);
-            Assert.Contains("userCode2=2461357", File.ReadAllLines(Path.Combine(panel, "panel.txt")));
+            Assert.Contains("userCode2=2461357", File.ReadAllLines(info));
         }
 
         [Fact]
         public void RebrandGetPanelDetails_ShowsThePanelsBrand()
         {
-            string folder = NewFolder();
-            string panel = Path.Combine(folder, "panels", "135792");
-            Environment.SetEnvironmentVariable("SKCOLIB_PANEL_FOLDER", Path.GetDirectoryName(panel));
-            Directory.CreateDirectory(panel);
             // A 6700 (type id 10), serial 7654321, its default password unchanged.
-            File.WriteAllLines(Path.Combine(panel, "panel.txt"), new[] { "ComputerCode=10", "BrandDetails=1|01/01/2026|7654321|1|10|10|0" });
+            PanelInfo("BrandDetails=1|01/01/2026|7654321|1|10|10|0");
             string brand = null, serial = null;
             Run(Do(main =>
             {
