@@ -12,7 +12,7 @@ using Xunit;
 namespace SyreLixUi.Tests
 {
     /// <summary>
-    /// The main window's panel data jobs: the panel passwords through the queue pane against the
+    /// The main window's panel data jobs: the panel passwords and brand through the queue pane against the
     /// stand-in communication server and panel (stubs/SKCOLib), and the voice message set and get
     /// through the Ethernet (RJ45) session window against the stand-in panel (stubs/PanelSimulator).
     /// </summary>
@@ -54,15 +54,25 @@ namespace SyreLixUi.Tests
             return dialog => { action(dialog); return true; };
         }
 
+        /// <summary>
+        /// The stand-in panel at computer access number 135792, with computer code 0 and the settings
+        /// given, in a new folder; returns the file of its settings.
+        /// </summary>
+        private static string PanelInfo(params string[] settings)
+        {
+            string panel = Path.Combine(NewFolder(), "panels", "135792");
+            Environment.SetEnvironmentVariable("SKCOLIB_PANEL_FOLDER", Path.GetDirectoryName(panel));
+            Directory.CreateDirectory(panel);
+            string info = Path.Combine(panel, "panel.txt");
+            File.WriteAllLines(info, new[] { "ComputerCode=10" }.Concat(settings));
+            return info;
+        }
+
         [Fact]
         public void PanelPassword_SetThenGet_ThePanelKeepsTheNewPasswords()
         {
-            string folder = NewFolder();
-            string panel = Path.Combine(folder, "panels", "135792");
-            Environment.SetEnvironmentVariable("SKCOLIB_PANEL_FOLDER", Path.GetDirectoryName(panel));
-            Directory.CreateDirectory(panel);
-            // The panel at computer access number 135792, with computer code 0 and its passwords.
-            File.WriteAllLines(Path.Combine(panel, "panel.txt"), new[] { "ComputerCode=10", "userCode1=1357913", "userCode2=2468024", "userCode3=1357924", "userCode19=9753186" });
+            // The panel with its passwords (admin 1 is profile 19).
+            string info = PanelInfo("userCode1=1357913", "userCode2=2468024", "userCode3=1357924", "userCode19=9753186");
             string read = null, reread = null;
             var texts = new List<string>();
             Run(Do(main =>
@@ -90,7 +100,33 @@ namespace SyreLixUi.Tests
             Assert.Equal("2468024", read);
             Assert.Equal("2461357", reread);
             Assert.Equal(new[] { "Error", "Set User Profiles" }, captions_p);
-            Assert.Contains("userCode2=2461357", File.ReadAllLines(Path.Combine(panel, "panel.txt")));
+            Assert.Contains("userCode2=2461357", File.ReadAllLines(info));
+        }
+
+        [Fact]
+        public void RebrandGetPanelDetails_ShowsThePanelsBrand()
+        {
+            // A 6700 (type id 10), serial 7654321, its default password unchanged.
+            PanelInfo("BrandDetails=1|01/01/2026|7654321|1|10|10|0");
+            string brand = null, serial = null;
+            Run(Do(main =>
+            {
+                captions_p.Clear();
+                AnswerDialog<frmRebrand>(
+                    Once<frmRebrand>(f =>
+                    {
+                        Control<TextBox>(f, "txtComputerAccess").Text = "135792";
+                        Control<TextBox>(f, "txtComputerCode").Text = "0";
+                        Control<Button>(f, "btnFetchPanelDetails").PerformClick();
+                    }),
+                    f => Control<TextBox>(f, "txtPanelSerialNo").Text != "" || captions_p.Count > 0,
+                    Once<frmRebrand>(f => { brand = Control<TextBox>(f, "txtPanelBrand").Text; serial = Control<TextBox>(f, "txtPanelSerialNo").Text; }));
+                Choose(main, "rebrandPanelToolStripMenuItem_Click");
+            }));
+
+            Assert.Empty(captions_p);
+            Assert.Equal("6700", brand);
+            Assert.Equal("7654321", serial);
         }
 
         [Fact]
@@ -132,8 +168,7 @@ namespace SyreLixUi.Tests
                 }
             }
             Assert.Equal("Success", status);
-            // The upload flow sizes what it read by the packet's whole length, header bytes included.
-            Assert.Equal(sound.Concat(new byte[7]), File.ReadAllBytes(uploaded));
+            Assert.Equal(sound, File.ReadAllBytes(uploaded));
         }
     }
 }
