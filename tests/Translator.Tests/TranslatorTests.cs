@@ -11,6 +11,7 @@ using FarPoint.Win.Spread;
 using Microsoft.Win32;
 using SyreLix.Shared;
 using Xunit;
+using static SyreLix.Tests.FormFields;
 using frmMainV5 = SyreLix.Ui.v5.Forms.frmMain;
 using frmMainV2 = SyreLix.Ui.v2.Forms.frmMain;
 using frm6820 = SyreLix.Ui.v2.Forms.frm6820;
@@ -162,11 +163,6 @@ namespace Translator.Tests
             Assert.DoesNotContain(written, f => f.StartsWith(folder) && f.Contains("CurrentTranslation"));
         }
 
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
-        }
-
         /// <summary>
         /// A version 2 configuration opened from the program's start goes on to the v2 main form.
         /// Its System page lists the points of the selected panel's modules; a point renamed there
@@ -194,18 +190,18 @@ namespace Translator.Tests
                 if (!(main is frmMainV2))
                     return;
                 frm6820 editor = (frm6820)main.MdiChildren.Single();
-                TabControl tabs = Field<TabControl>(editor, "tabConfiguration");
-                tabs.SelectedTab = Field<TabPage>(editor, "tabPageSystem");
-                SheetView points = Field<SheetView>(editor, "fpSysPointList_Sheet1");
+                TabControl tabs = Get<TabControl>(editor, "tabConfiguration");
+                tabs.SelectedTab = Get<TabPage>(editor, "tabPageSystem");
+                SheetView points = Get<SheetView>(editor, "fpSysPointList_Sheet1");
                 List<int> rows = points.Rows.Cast<Row>().Where(r => r.Visible).Select(r => r.Index).ToList();
                 listed = rows.Select(r => Convert.ToInt32(points.Cells[r, points.Columns["SKId"].Index].Value)).ToList();
                 renamed = new[] { points.Cells[rows[0], points.Columns["SKId"].Index].Value, points.Cells[rows[0], points.Columns["PointID"].Index].Value };
                 typeof(frm6820).GetMethod("fpSysPointList_CellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(editor, new object[] {
-                    Field<FpSpread>(editor, "fpSysPointList"), new CellClickEventArgs(null, rows[0], points.Columns["Name"].Index, 0, 0, MouseButtons.Right, false, false) });
+                    Get<FpSpread>(editor, "fpSysPointList"), new CellClickEventArgs(null, rows[0], points.Columns["Name"].Index, 0, 0, MouseButtons.Right, false, false) });
                 ((frmMainV2)main).mnuiFileSave_Click(null, null);
 
-                tabs.SelectedTab = Field<TabPage>(editor, "tabPagePhoneLine");
-                Field<MT.WindowsUI.NavigationPane.NavigateBarButton>(editor, "navigbtnCompDetails").PerformClick();
+                tabs.SelectedTab = Get<TabPage>(editor, "tabPagePhoneLine");
+                Get<MT.WindowsUI.NavigationPane.NavigateBarButton>(editor, "navigbtnCompDetails").PerformClick();
                 editor.Close();
                 editorClosed = editor.IsDisposed;
                 main.Close();
