@@ -317,10 +317,12 @@ namespace BrasaNo {
         }
 
         /// <summary>
-        /// A new network starts as panel 1 at site 1, and the result of AddPanel is ignored.
+        /// A new network starts as panel 1 at site 1, with the site's ECS settings (as an added
+        /// site gets them), and the result of AddPanel is ignored.
         /// </summary>
         public void NewNetwork() {
             AddPanel(1, 1);
+            AddSiteECS(1);
         }
 
         /// <summary>

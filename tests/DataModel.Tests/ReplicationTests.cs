@@ -88,8 +88,8 @@ namespace DataModel.Tests
         [Fact]
         public void ReplicatedSiteTakesTheEcsNames()
         {
+            // A new network's site 1 carries its ECS set, as an added site does.
             DsConfig ds = NetworkWith1KPanel();
-            ds.AddSiteECS(1);
             ds.Tables["ECSNames"].Select("SiteID = 1")[0]["Name"] = "Stair pressurisation";
 
             Assert.True(ds.CopyECSNamesProperties(2, 1, ds));
