@@ -927,12 +927,14 @@ namespace BrasaNo
         }
 
         /// <summary>
-        /// The configuration version this library writes: the one library serves the v5 programs
-        /// (020's DefaultVersion), and older files go through the translator.
+        /// The configuration version this library writes: the one library serves every program, so
+        /// it is the version the running program publishes (5 for the v5 program, the v2 version
+        /// when the translator runs the v2 screens, 013's own in 013); other files go through the
+        /// translator.
         /// </summary>
         public int DefaultVersion()
         {
-            return 5;
+            return SyreLix.Shared.TranslationPublisher.CurrentVersion;
         }
     }
 }

@@ -674,7 +674,11 @@ namespace SyreLix.Shared
         public const string strTabPageVoice = "tabPageVoice";
         public const string strTabPageTemplates = "tabPageTemplates";
 
-        private static readonly Assembly hfssAssembly = Assembly.GetEntryAssembly() ?? Assembly.GetExecutingAssembly();
+        /// <summary>
+        /// The running program. A host that runs the program's classes without starting it (a test
+        /// runner's domain) has no entry assembly: the main program (SyreLix.Ui) then, when it is there.
+        /// </summary>
+        private static readonly Assembly hfssAssembly = Assembly.GetEntryAssembly() ?? Type.GetType("SyreLix.Ui.Program, SyreLix.Ui")?.Assembly ?? Assembly.GetExecutingAssembly();
 
         /// <summary>
         /// The running program's title, from its AssemblyTitle, else its name.

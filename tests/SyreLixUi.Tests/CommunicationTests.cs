@@ -35,7 +35,7 @@ namespace SyreLixUi.Tests
         {
             DsConfig config = new DsConfig();
             config.NewNetwork();
-            config.SetVersion(TranslationPublisher.CurrentVersion);
+            config.SetVersion((int)clsSharedProp.eHFSSTranslationVersion.HFSS);
             config.Tables["NetworkComputer"].Rows[0]["firmwareVersion"] = "7.1";
             config.AddPanel(2, 1);
             config.AddZone(2, 5, 2);
@@ -74,8 +74,8 @@ namespace SyreLixUi.Tests
 
             Assert.Equal(2, read.Tables["NetworkMember"].Rows.Count);
             Assert.Equal("Lobby", read.Tables["Zone"].Select("SKId = " + read.FindZoneSKID(2) + " AND number = 5")[0]["name"]);
-            // The upload's checks refuse to open it here: the panel reports the flash version it was
-            // sent (5, where the check wants 6), and with no hardware key no panel model is supported.
+            // The upload passes the flash check (the panel reports the version 6 it was sent), but the
+            // hardware-key check keeps it from a window: with no key no panel model is supported.
             Assert.Equal(new[] { "Warning" }, captions_p);
             Assert.Equal(1, iEditors);
         }
@@ -286,17 +286,25 @@ namespace SyreLixUi.Tests
         }
 
         [Fact]
-        public void Rj45_DownloadNetworkThenUploadNetwork_ReadsTheSameNetworkBack()
+        public void Rj45_DownloadNetworkThenUploadNetwork_OpensTheSameNetworkInAWindow()
         {
             string folder = NewFolder();
             string file = WriteNetwork(folder);
             string sent = null, status = null, uploaded = null;
+            string[] editors = null;
+            string zone = null;
             byte[] network;
             using (var panel = new PanelSimulator.SimulatedPanel())
             {
                 RunRj45(panel, file,
                     Do(main => { AnswerSession(s => { }, s => sent = s.StatusMessage); Choose(main, "tsSetConfiguration_Click"); }),
-                    Do(main => { AnswerSession(s => { }, s => { status = s.StatusMessage; uploaded = s.AutomationFileName; }); Choose(main, "tsGetConfigurations_Click"); }));
+                    Do(main => { AnswerSession(s => { }, s => { status = s.StatusMessage; uploaded = s.AutomationFileName; }); Choose(main, "tsGetConfigurations_Click"); }),
+                    Do(main =>
+                    {
+                        editors = main.MdiChildren.OfType<frmIPF2K>().Select(f => f.objIFP2K.strAcName_f).ToArray();
+                        DataSet shown = main.MdiChildren.OfType<frmIPF2K>().Single(f => f.objIFP2K.strAcName_f == uploaded).objIFP2K.dsGetConfiguration();
+                        zone = shown.Tables["Zone"].Select("SKId = " + ((DsConfig)shown).FindZoneSKID(2) + " AND number = 5")[0]["name"].ToString();
+                    }));
                 network = panel.Network;
             }
             Assert.Equal("Success", sent);
@@ -308,6 +316,9 @@ namespace SyreLixUi.Tests
             DsConfig read = (DsConfig)Read(uploaded);
             Assert.Equal(2, read.Tables["NetworkMember"].Rows.Count);
             Assert.Equal("Lobby", read.Tables["Zone"].Select("SKId = " + read.FindZoneSKID(2) + " AND number = 5")[0]["name"]);
+            // The uploaded network opens in a window of its own beside the one it was downloaded from.
+            Assert.Equal(new[] { file, uploaded }, editors);
+            Assert.Equal("Lobby", zone);
         }
     }
 }

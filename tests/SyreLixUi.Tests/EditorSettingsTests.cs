@@ -26,7 +26,7 @@ namespace SyreLixUi.Tests
         {
             var panel = new PanelInterface.Panel();
             panel.OLDDSCONFIG.NewNetwork();
-            panel.OLDDSCONFIG.SetVersion(TranslationPublisher.CurrentVersion);
+            panel.OLDDSCONFIG.SetVersion((int)clsSharedProp.eHFSSTranslationVersion.HFSS);
             panel.OLDDSCONFIG.Tables["NetworkComputer"].Rows[0]["firmwareVersion"] = "7.1";
             panel.OLDDSCONFIG.Tables["NetworkMember"].Rows[0]["panelType"] = (int)type;
             change?.Invoke(panel.OLDDSCONFIG);

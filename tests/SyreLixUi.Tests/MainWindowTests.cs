@@ -107,7 +107,7 @@ namespace SyreLixUi.Tests
             return Path.Combine(folder, title + "." + clsBrand.PanelModelSignatureString + ext);
         }
 
-        private static void AddNetwork(DataSet upload)
+        private static void AddNetwork(DataSet upload, string toolVersion)
         {
             DsConfig config = new DsConfig();
             config.NewNetwork();
@@ -115,14 +115,15 @@ namespace SyreLixUi.Tests
             upload.Tables.Add(config.Tables["NetworkSite"].Copy());
             // The viewers refuse a file without the tool version the upload stamps in NetworkComputer.
             DataTable computer = config.Tables["NetworkComputer"].Copy();
-            computer.Rows[0]["toolVersion"] = clsSharedProp.HFSSAssemblyVersion.ToString();
+            computer.Rows[0]["toolVersion"] = toolVersion;
             upload.Tables.Add(computer);
         }
 
         private static string WriteHistory(string folder)
         {
             DsHistory history = new DsHistory();
-            AddNetwork(history);
+            // Uploaded with an older release that the viewers still accept.
+            AddNetwork(history, "8.0.11.0");
             history.ReadEventHistory(Image(bw =>
             {
                 bw.Write((ushort)2);
@@ -143,7 +144,7 @@ namespace SyreLixUi.Tests
         private static string WriteDetectors(string folder)
         {
             DsDetector detectors = new DsDetector();
-            AddNetwork(detectors);
+            AddNetwork(detectors, clsSharedProp.HFSSAssemblyVersion.ToString());
             detectors.ReadDetectorStatus(Image(bw =>
             {
                 bw.Write((byte)0);
@@ -161,7 +162,7 @@ namespace SyreLixUi.Tests
         }
 
         [Fact]
-        public void EventHistoryAndDetectorStatusFilesOpenInTheirViewersWithTheirRows()
+        public void EventHistoryOfAnOlderReleaseAndDetectorStatusFilesOpenInTheirViewersWithTheirRows()
         {
             string folder = NewFolder();
             string history = WriteHistory(folder), detectors = WriteDetectors(folder);

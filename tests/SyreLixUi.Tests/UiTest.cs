@@ -372,7 +372,7 @@ namespace SyreLixUi.Tests
         {
             var panel = new PanelInterface.Panel();
             panel.OLDDSCONFIG.NewNetwork();
-            panel.OLDDSCONFIG.SetVersion(TranslationPublisher.CurrentVersion);
+            panel.OLDDSCONFIG.SetVersion((int)clsSharedProp.eHFSSTranslationVersion.HFSS);
             panel.OLDDSCONFIG.Tables["NetworkComputer"].Rows[0]["firmwareVersion"] = "7.1";
             panel.OLDDSCONFIG.Tables["NetworkMember"].Rows[0]["panelType"] = (int)type;
             if (name != null)
@@ -402,7 +402,7 @@ namespace SyreLixUi.Tests
         {
             DsConfig config = new DsConfig();
             config.NewNetwork();
-            config.SetVersion(TranslationPublisher.CurrentVersion);
+            config.SetVersion((int)clsSharedProp.eHFSSTranslationVersion.HFSS);
             config.Tables["NetworkComputer"].Rows[0]["firmwareVersion"] = "7.1";
             string file = Path.Combine(folder, name);
             config.WriteXml(file);

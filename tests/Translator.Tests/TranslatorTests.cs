@@ -142,4 +142,53 @@ namespace Translator.Tests
             Assert.DoesNotContain(written, f => f.StartsWith(folder) && f.Contains("CurrentTranslation"));
         }
     }
+    /// <summary>The v2 main form (024) as the Controller runs it, once the published version is the v2 version.</summary>
+    public class V2MainFormTests
+    {
+        [Fact]
+        public void NewConfig_IsOfTheV2Version()
+        {
+            int iVersion = -1;
+            Exception error = null;
+            Thread ui = new Thread(() =>
+            {
+                TranslationPublisher.CurrentVersion = (int)clsBrand.ENUM_SKSS_Version.Version2;
+                var main = new SyreLix.Ui.v2.Forms.frmMain();
+                var steps = new System.Windows.Forms.Timer { Interval = 500 };
+                int iStep = 0;
+                steps.Tick += (s, e) =>
+                {
+                    if (iStep++ == 0)
+                    {
+                        typeof(SyreLix.Ui.v2.Forms.frmMain).GetMethod("mnuiFileNewAccnt_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                            .Invoke(main, new object[] { main, EventArgs.Empty });
+                        return;
+                    }
+                    steps.Stop();
+                    iVersion = main.MdiChildren.OfType<SyreLix.Ui.v2.Forms.frm6820>().Single().dsConfiguration.GetVersion();
+                    // The message loop ends with the window open: closing the v2 editor is not this test's job.
+                    Application.ExitThread();
+                };
+                main.Shown += (s, e) => steps.Start();
+                try
+                {
+                    Application.Run(main);
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                }
+                finally
+                {
+                    TranslationPublisher.CurrentVersion = 5;
+                }
+            });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.IsBackground = true;
+            ui.Start();
+            Assert.True(ui.Join(TimeSpan.FromSeconds(90)), "the main form did not close");
+            Assert.Null(error);
+            Assert.Equal((int)clsBrand.ENUM_SKSS_Version.Version2, iVersion);
+        }
+    }
 }

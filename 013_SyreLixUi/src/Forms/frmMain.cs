@@ -75,6 +75,9 @@ namespace SyreLix.Ui.Forms {
             // The communication type 4 is passed to PanelCommunication unchanged. The same
             // instance serves as skSKPanel_f and as the queue control's panel.
             iCommType_p = 4;
+            // This program's own configuration version (flash 6): new networks carry it, and files
+            // of another version go to the TranslationPublisher.
+            TranslationPublisher.CurrentVersion = Convert.ToInt32(clsSharedProp.eHFSSTranslationVersion.HFSS);
             commSkPanel = new PanelInterface.PanelCommunication(iCommType_p);
             // The splash form is shown before InitializeComponent and closed in frmMain_Load.
             frmInitLoad_p = new frmInitLoad();
@@ -1927,9 +1930,9 @@ namespace SyreLix.Ui.Forms {
 									this.mmnuWindow.DropDownItems.Remove(item);
 									ToolStripMenuItem mnuiWindowItem = new ToolStripMenuItem();
 
-									// strTab[1] is the new full tag. Only its file name part is
-									// shown as the menu text.
-									string strFile = System.IO.Path.GetFileName(strTab[1]);
+									// strTab[1] is the new full tag. Only the file name of its
+									// path (the part before "AccntType") is shown as the menu text.
+									string strFile = System.IO.Path.GetFileName(strTab[1].Split(new string[] { "AccntType" }, StringSplitOptions.RemoveEmptyEntries)[0]);
 									mnuiWindowItem.Text = strFile;
 									mnuiWindowItem.Tag = strTab[1];
 									mnuiWindowItem.CheckState = CheckState.Checked;

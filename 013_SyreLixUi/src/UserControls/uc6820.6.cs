@@ -791,6 +791,9 @@ namespace SyreLix.Ui.UserControls
                 // leaves an empty new network as the current panel.
                 PanelManager.currentPanel = new PanelInterface.Panel();
                 PanelManager.currentPanel.NewNetwork();
+                // No panel was uploaded yet: the network is stamped with a firmware this tool
+                // supports, as the importer stamps the configurations it makes for it.
+                PanelManager.currentPanel.OLDDSCONFIG.Tables["NetworkComputer"].Rows[0][ColumnFirmwareVersion] = "6.0.20";
 
                 var panelList = GetAllSupportedPanelTypesList();
                 

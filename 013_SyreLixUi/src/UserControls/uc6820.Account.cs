@@ -162,6 +162,8 @@ namespace SyreLix.Ui.UserControls
                 return;
             }
             dcSaveFile.FileName = strFileName_p;
+            dcSaveFile.DefaultExt = clsBrand.PanelModelSignatureString + SyreLix.Shared.Properties.Resources.Config_Ext;
+            dcSaveFile.Filter = clsBrand.PanelModelFilterString(SyreLix.Shared.Properties.Resources.Config_Ext);
             if (dcSaveFile.ShowDialog() == DialogResult.OK)
             {
                 if (Path.GetFileName(dcSaveFile.FileName).Length != 0)

@@ -296,7 +296,7 @@ namespace SyreLix.Ui.v5.Forms
                                 mmnuWindow.DropDownItems.Remove(tsiWindowList);
 
                                 ToolStripMenuItem tsiWindow = new ToolStripMenuItem();
-                                string strFileName = Path.GetFileName(strNameNPath[1]);
+                                string strFileName = Path.GetFileName(strNameNPath[1].Split(strSplit, StringSplitOptions.RemoveEmptyEntries)[0]);
                                 tsiWindow.Text = strFileName;
                                 // The replacement entry carries only the new tag, so it matches
                                 // the child form once that form's Tag has been changed to the same
