@@ -235,38 +235,30 @@ namespace SyreLixUi.Tests
         {
             string folder = NewFolder();
             string saved = Path.Combine(folder, FilterName("Two", SyreLix.Shared.Properties.Resources.Config_Ext));
-            // The product key a user chose: an SED brand, whose panel types the new configuration offers.
-            string productKey = Path.Combine(Application.StartupPath, "ApplicationProductKey.xml");
-            File.WriteAllText(productKey, "<ApplicationProductKeys><SelectedApplicationProductKey><Key>SED</Key><Brand>SED</Brand></SelectedApplicationProductKey></ApplicationProductKeys>");
             string[] windows = null, editors = null, sites = null;
-            try
-            {
-                RunMainWindow(
-                    main =>
-                    {
-                        OnDialog<frmInitialPanel>(f => Click(f, "btnOK"));
-                        Choose(main, "mnuiFileNewAccnt_Click");
-                    },
-                    main => { answers_p.Enqueue(Path.Combine(folder, "Two")); Choose(main, "mnuiFileSaveAs_Click"); },
-                    main =>
-                    {
-                        var window = (ToolStripMenuItem)Field(main, typeof(frmMain), "mmnuWindow");
-                        windows = window.DropDownItems.Cast<ToolStripItem>().Where(i => i.Tag != null).Select(i => i.Text).ToArray();
-                        frmIPF2K editor = main.MdiChildren.OfType<frmIPF2K>().Single();
-                        editor.objIFP2K.bIgnoreSave = true;
-                        editor.Close();
-                    },
-                    main => main.vOpenAccount(saved, false),
-                    main =>
-                    {
-                        editors = main.MdiChildren.OfType<frmIPF2K>().Select(f => f.objIFP2K.strAcName_f).ToArray();
-                        sites = SyreLix.Ui.PanelManager.currentPanel.OLDDSCONFIG.Tables["NetworkSite"].Rows.Cast<System.Data.DataRow>().Select(r => r["name"].ToString()).ToArray();
-                    });
-            }
-            finally
-            {
-                File.Delete(productKey);
-            }
+            RunMainWindow(
+                main =>
+                {
+                    // The test begins behind the product-key check (without a key no panel type is offered):
+                    // the panel-type dialog is given the SED brand's types, as a key for that brand offers them.
+                    OnDialog<frmInitialPanel>(f => { f.LstPanelType = new PanelInterface.Branding.SED().ListPanelsSupported(); Click(f, "btnOK"); });
+                    Choose(main, "mnuiFileNewAccnt_Click");
+                },
+                main => { answers_p.Enqueue(Path.Combine(folder, "Two")); Choose(main, "mnuiFileSaveAs_Click"); },
+                main =>
+                {
+                    var window = (ToolStripMenuItem)Field(main, typeof(frmMain), "mmnuWindow");
+                    windows = window.DropDownItems.Cast<ToolStripItem>().Where(i => i.Tag != null).Select(i => i.Text).ToArray();
+                    frmIPF2K editor = main.MdiChildren.OfType<frmIPF2K>().Single();
+                    editor.objIFP2K.bIgnoreSave = true;
+                    editor.Close();
+                },
+                main => main.vOpenAccount(saved, false),
+                main =>
+                {
+                    editors = main.MdiChildren.OfType<frmIPF2K>().Select(f => f.objIFP2K.strAcName_f).ToArray();
+                    sites = SyreLix.Ui.PanelManager.currentPanel.OLDDSCONFIG.Tables["NetworkSite"].Rows.Cast<System.Data.DataRow>().Select(r => r["name"].ToString()).ToArray();
+                });
             Assert.Equal(new[] { Path.GetFileName(saved) }, windows);
             Assert.Equal(new[] { saved }, editors);
             Assert.Equal(new[] { "Site 1" }, sites);
