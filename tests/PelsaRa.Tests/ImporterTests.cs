@@ -1,27 +1,30 @@
 using System;
+using System.Data;
 using System.IO;
 using System.Linq;
 using IxdaRen.Software.Framework.FireSystems.ObjectModel;
 using PelsaRa.Classes;
 using PelsaRa.Models;
 using Xunit;
+using static SyreLix.Shared.clsSharedProp;
 
 namespace PelsaRa.Tests
 {
     public class ImporterTests
     {
         // Three panels of a TORVIBEX2 (.skc) file in two sites, the third back in the first site after
-        // a panel of the second; the first has a module with a used and an unused point.
+        // a panel of the second; the first has a module with a used and an unused point. The second
+        // panel's loop is SD (flashScan false), the others' IDP.
         const string Config = @"<NewDataSet>
   <NetworkMember><name>Lobby</name><siteNumber>1</siteNumber><panelId>3</panelId><panelType>7</panelType></NetworkMember>
   <NetworkMember><name>Annex</name><siteNumber>4</siteNumber><panelId>5</panelId><panelType>7</panelType></NetworkMember>
   <NetworkMember><name>Stair</name><siteNumber>1</siteNumber><panelId>6</panelId><panelType>7</panelType></NetworkMember>
   <NetworkSite><siteNumber>1</siteNumber><name>Main Site</name></NetworkSite>
   <NetworkSite><siteNumber>4</siteNumber><name>North</name></NetworkSite>
-  <SystemData><flashScan>true</flashScan></SystemData>
-  <SystemData><flashScan>false</flashScan></SystemData>
-  <SystemData><flashScan>false</flashScan></SystemData>
-  <flashHeader><SKId>4</SKId><fhdrPid>3</fhdrPid><fhdrDataType>TORVIBEX_5824</fhdrDataType></flashHeader>
+  <SystemData><SKId>1</SKId><flashScan>true</flashScan></SystemData>
+  <SystemData><SKId>2</SKId><flashScan>false</flashScan></SystemData>
+  <SystemData><SKId>3</SKId><flashScan>true</flashScan></SystemData>
+  <flashHeader><SKId>4</SKId><fhdrPid>3</fhdrPid><fhdrDataType>10</fhdrDataType></flashHeader>
   <deviceHeader><SKId>4</SKId><number>2</number><location>Hall</location><type>10</type>
     <expander7804Installed>false</expander7804Installed><expander7816Installed>false</expander7816Installed><classA>true</classA></deviceHeader>
   <Point><SKId>4</SKId><number>1</number><type>2</type><function>5</function><accFunction>0</accFunction><nameIndex>0</nameIndex><name>Pull</name>
@@ -66,6 +69,20 @@ namespace PelsaRa.Tests
             Assert.Equal(5, annex.PanelID);
             Assert.Equal(0, annex.GeneralParamImport.SLCProtocol);
             Assert.Empty(annex.Modules);
+        }
+
+        [Fact]
+        public void ConvertingAnImportedFileKeepsEachPanelsLoopTypeWhenASitesPanelsAreNotListedTogether()
+        {
+            string file = WriteFile(Config, ".skc"), converted = WriteFile("", ".skc");
+            IImportResult result = new SilentKnightImporter().Import(file);
+            Assert.Equal("", new TORVIBEX2ToHFSSConverter(file).ConvertTORVIBEXConfigToHFSSConfig(converted, result, WriteFile("", ".txt")));
+
+            var config = new DataSet();
+            config.ReadXml(converted);
+            Assert.Equal(new[] { "Lobby", "Annex", "Stair" }, config.Tables["NetworkMember"].Rows.Cast<DataRow>().Select(r => r["name"]));
+            Assert.Equal(new[] { (int)eDeviceProtocol.IDP, (int)eDeviceProtocol.SD, (int)eDeviceProtocol.IDP },
+                config.Tables["SystemData"].Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["bSlcFamily"])));
         }
 
         [Fact]

@@ -55,20 +55,17 @@ namespace PelsaRa.Classes
                 UpdateFlashHeader();//Common Update.DO NOT CHANGE ON POSITION
                 UpdateCommunications();
                 UpdateVoice780x();
-                // Runs across all sites, so it is a zero-based index of the panel over the whole
-                // network. The NetworkMember and SystemData rows are looked up by this index,
-                // which relies on those tables listing panels in the same order as the import.
-                var panelCount = 0;
                 //Update each panel data
                 for (var siteIndex = 0; siteIndex < importResultData.ImportedSites.Sites.Count; siteIndex++)
                 {
                     for (var panelIndex = 0; panelIndex < importResultData.ImportedSites.Sites[siteIndex].Panels.Count; panelIndex++)
                     {
-                        UpdateNetworkMember(panelCount);
                         var panelImport = importResultData.ImportedSites.Sites[siteIndex].Panels[panelIndex];
+                        // The file's row of this panel (its panelId); its SystemData row is the one at the same index.
+                        var panelCount = currentPanel.OLDDSCONFIG.Tables["NetworkMember"].Rows.IndexOf(currentPanel.GetNetworkMemberByPanelID(panelImport.PanelID)[0]);
+                        UpdateNetworkMember(panelCount);
                         UpdateSystemData(panelImport, panelCount);
                         UpdateDeviceHeaderTo6815ForIDP(panelImport);
-                        panelCount++;
                     }
                 }
 
@@ -579,7 +576,7 @@ namespace PelsaRa.Classes
         }
 
         /// <summary>
-        /// Marks the network member at this network-wide index as an IDNET panel. An index past the
+        /// Marks the network member at this row index as an IDNET panel. An index past the
         /// last row throws, which is caught and logged, and the loop continues.
         /// </summary>
         private void UpdateNetworkMember(int panelCount)
@@ -601,8 +598,8 @@ namespace PelsaRa.Classes
 
         /// <summary>
         /// Sets the SLC family from the imported protocol (1 means IDP, otherwise SD), and turns
-        /// off the network repeater and the auto unsilence timer. The row is chosen by the
-        /// network-wide panel index.
+        /// off the network repeater and the auto unsilence timer. The row is the one at the index of
+        /// the panel's NetworkMember row.
         /// </summary>
         private void UpdateSystemData(PanelImport panelImport, int panelCount)
         {
