@@ -105,7 +105,6 @@ namespace SyreLixUi.Tests
                 form.Close();
                 return true;
             };
-            // One configuration a window: the window whose editor opened last does not always keep its network current.
             foreach (DsConfig.PanelType type in new[] { DsConfig.PanelType.FP_FACP, DsConfig.PanelType.VX8000_POLLEDMODEM, DsConfig.PanelType.IFP2100E_DALLAVIA })
                 RunMainWindow(main =>
                 {
@@ -126,6 +125,27 @@ namespace SyreLixUi.Tests
                 "You don't have license to set this configuration file.",
             }, messages);
             Assert.Equal(0, iQueued);
+        }
+
+        [Fact]
+        public void DownloadNetworkWithoutALicence_FromALicensedBrandsWindowAfterSwitchingWindows_IsRefused()
+        {
+            string folder = NewFolder();
+            PanelFolder(folder);
+            string plant = WritePanelConfig(folder, DsConfig.PanelType.IFP2100E, "Plant");
+            string depot = WritePanelConfig(folder, DsConfig.PanelType.IFP2100E_DALLAVIA, "Depot");
+            int iQueued = -1;
+            RunMainWindow(OpenAndSwitch(plant, depot).Append(main =>
+            {
+                captions_p.Clear();
+                int iBefore = frmMain.objucQueue_fs.SkPanel.dsQ.QItem.Rows.Count;
+                AnswerUpload();
+                Choose(main, "tsSetConfiguration_Click");
+                iQueued = frmMain.objucQueue_fs.SkPanel.dsQ.QItem.Rows.Count - iBefore;
+            }).ToArray());
+
+            Assert.Equal(0, iQueued);
+            Assert.Equal(new[] { "Warning" }, captions_p);
         }
 
         [Fact]

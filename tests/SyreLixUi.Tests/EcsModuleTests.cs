@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using FarPoint.Win.Spread;
 using SyreLix.Ui.Forms;
 using SyreLix.Ui.UserControls;
 using Xunit;
@@ -55,6 +56,49 @@ namespace SyreLixUi.Tests
             Assert.True(after, "the added module did not enable the ECS settings");
             Assert.True(reopened, "the reopened configuration's ECS settings are disabled");
             Assert.Single(Read(file).Tables["deviceHeader"].Select("type = " + vcm));
+        }
+
+        [Fact]
+        public void VoiceMessageChangedOnSite2_IsSavedOnSite2sOwnCommand()
+        {
+            // Site 2 holds panel 2, with a voice command module (7802): its voice settings are editable.
+            string file = WriteSedConfig(NewFolder());
+            var config = new PanelInterface.Panel().OLDDSCONFIG;
+            config.ReadXml(file);
+            DataRow site = config.Tables["NetworkSite"].NewRow();
+            site["name"] = "Depot";
+            site["siteNumber"] = 2;
+            config.Tables["NetworkSite"].Rows.Add(site);
+            config.AddSiteMapping(2);
+            config.AddSiteECS(2);
+            config.AddPanel(2, 2);
+            DataRow header = config.Tables["flashHeader"].NewRow();
+            header["fhdrPid"] = 2;
+            header["fhdrDataType"] = (int)PanelInterface.Enums.flashDataType.Voice7802DataType;
+            config.Tables["flashHeader"].Rows.Add(header);
+            config.WriteXml(file);
+            RunWithBrand(
+                main => Open(main, file),
+                Step(editor =>
+                {
+                    // Command 3's message set to 0 (its voice clips) from the menu of its Message cell.
+                    Select(editor, "Site Site Voice Settings 2");
+                    var page = Get<SyreLix.Ui.UI.pnlVoiceCmd>(editor, "pnlVoiceCmd1");
+                    var sheet = Get<SheetView>(page, "fpVoiceCmd_Sheet1");
+                    int iRow = Enumerable.Range(0, sheet.RowCount).First(r => Convert.ToInt32(sheet.Cells[r, 0].Value) == 3);
+                    sheet.SetActiveCell(iRow, 5);
+                    sheet.Models.Selection.SetSelection(iRow, 5, 1, 1);
+                    typeof(SyreLix.Ui.UI.pnlVoiceCmd).GetMethod("fpVoiceCmd_CellClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(page, new object[] { Get<FpSpread>(page, "fpVoiceCmd"), new CellClickEventArgs(null, iRow, 5, 0, 0, MouseButtons.Right, false, false) });
+                    var menu = Get<ContextMenuStrip>(page, "cmMessage");
+                    typeof(SyreLix.Ui.UI.pnlVoiceCmd).GetMethod("cmMessage_ItemClicked", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(page, new object[] { menu, new ToolStripItemClickedEventArgs(menu.Items.Cast<ToolStripItem>().First(i => i.Tag.ToString() == "0")) });
+                }),
+                main => Choose(main, "mnuiFileSave_Click"));
+
+            DataTable commands = Read(file).Tables["VoiceCommandStructure"];
+            Assert.Equal((int)PanelInterface.Enums.eVoiceType.Voice, Convert.ToInt32(commands.Select("SiteID = 2 AND VoiceCommandId = 3").Single()["AudioType"]));
+            Assert.Equal(0, Convert.ToInt32(commands.Select("SiteID = 1 AND VoiceCommandId = 3").Single()["AudioType"]));
         }
 
         /// <summary>The categories the site's Event Priority page lists, top to bottom.</summary>

@@ -184,6 +184,25 @@ namespace SyreLixUi.Tests
         }
 
         [Fact]
+        public void SaveInTwoWindows_SwitchedBackAndForth_WritesEachWindowsOwnNetwork()
+        {
+            string folder = NewFolder();
+            string plant = WriteSedConfig(folder, "Plant", "Plant"), depot = WriteSedConfig(folder, "Depot", "Depot");
+            RunMainWindow(OpenAndSwitch(plant, depot).Concat(new Action<frmMain>[]
+            {
+                main =>
+                {
+                    SyreLix.Ui.PanelManager.currentPanel.OLDDSCONFIG.Tables["NetworkMember"].Rows[0]["name"] = "Depot Annex";
+                    Choose(main, "mnuiFileSave_Click");
+                },
+                main => ChooseWindow(main, plant),
+                main => Choose(main, "mnuiFileSave_Click"),
+            }).ToArray());
+            Assert.Equal("Depot Annex", Read(depot).Tables["NetworkMember"].Rows[0]["name"]);
+            Assert.Equal("Plant", Read(plant).Tables["NetworkMember"].Rows[0]["name"]);
+        }
+
+        [Fact]
         public void WindowMenu_ActivatesTheChosenWindow()
         {
             string folder = NewFolder();
@@ -192,13 +211,7 @@ namespace SyreLixUi.Tests
             RunMainWindow(
                 main => main.vOpenAccount(first, false),
                 main => main.vOpenAccount(second, false),
-                main =>
-                {
-                    var window = (ToolStripMenuItem)Field(main, typeof(frmMain), "mmnuWindow");
-                    ToolStripItem item = window.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == Path.GetFileName(first));
-                    typeof(frmMain).GetMethod("mmnuWindow_DropDownItemClicked", BindingFlags.NonPublic | BindingFlags.Instance)
-                        .Invoke(main, new object[] { window, new ToolStripItemClickedEventArgs(item) });
-                },
+                main => ChooseWindow(main, first),
                 main => active = ((frmIPF2K)main.ActiveMdiChild).objIFP2K.strAcName_f);
             Assert.Equal(first, active);
         }

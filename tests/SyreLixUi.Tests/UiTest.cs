@@ -42,10 +42,8 @@ namespace SyreLixUi.Tests
                 timer.Start();
                 try
                 {
-                    // The program reads the report header once a process, and keeps each editor's configuration for the
-                    // whole process under its control's hash code (which Mono reuses); each window here starts as a new process does.
+                    // The program reads the report header once a process; each window here starts as a new process does.
                     clsSharedProp.dsReportHeader.dtReportHeader.Clear();
-                    SyreLix.Ui.Classes.UserControlsDictionary.CurrentAccVsDsConfigs.Clear();
                     body();
                 }
                 catch (Exception ex)
@@ -159,6 +157,27 @@ namespace SyreLixUi.Tests
         {
             typeof(frmMain).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance)
                 .Invoke(main, new object[] { main, EventArgs.Empty });
+        }
+
+        /// <summary>Chooses the window of the file from the Window menu, as the user does.</summary>
+        protected static void ChooseWindow(frmMain main, string file)
+        {
+            var window = (ToolStripMenuItem)Field(main, typeof(frmMain), "mmnuWindow");
+            ToolStripItem item = window.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == Path.GetFileName(file));
+            typeof(frmMain).GetMethod("mmnuWindow_DropDownItemClicked", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(main, new object[] { window, new ToolStripItemClickedEventArgs(item) });
+        }
+
+        /// <summary>Steps that open the two configurations, each in its own window, then choose the first and the second from the Window menu.</summary>
+        protected static Action<frmMain>[] OpenAndSwitch(string first, string second)
+        {
+            return new Action<frmMain>[]
+            {
+                main => main.vOpenAccount(first, false),
+                main => main.vOpenAccount(second, false),
+                main => ChooseWindow(main, first),
+                main => ChooseWindow(main, second),
+            };
         }
 
         /// <summary>A step that runs once.</summary>

@@ -15,9 +15,10 @@ namespace SyreLix.Ui.Classes
     {
         
         /// <summary>
-        /// Shared by all users of the class. The key is an int chosen by callers.
+        /// Shared by all users of the class. The key is the window's own control: hash codes, which
+        /// Mono gives again to another control once a collection has moved the first, cannot tell windows apart.
         /// </summary>
-        public static Dictionary<int, UserControlBrandDSConfig> CurrentAccVsDsConfigs = new Dictionary<int, UserControlBrandDSConfig>(); 
+        public static Dictionary<UserControls.uc6820, UserControlBrandDSConfig> CurrentAccVsDsConfigs = new Dictionary<UserControls.uc6820, UserControlBrandDSConfig>(); 
        
     }
 }

@@ -83,6 +83,14 @@ namespace SyreLix.Ui.Forms
             }
         }
 
+        /// <summary>
+        /// The closed window's config and brand leave CurrentAccVsDsConfigs.
+        /// </summary>
+        private void frmIPF2K_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            SyreLix.Ui.Classes.UserControlsDictionary.CurrentAccVsDsConfigs.Remove(objIFP2K);
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -108,6 +116,7 @@ namespace SyreLix.Ui.Forms
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmIPF2K_FormClosing);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmIPF2K_FormClosed);
             this.ResumeLayout(false);
         }
     }

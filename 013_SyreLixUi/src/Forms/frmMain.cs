@@ -1223,19 +1223,17 @@ namespace SyreLix.Ui.Forms {
                         frmIPF2K frm = this.ActiveMdiChild as frmIPF2K;
                         if (frm != null)
                         {
-                            // Each open configuration window is keyed by the hash code of its
-                            // uc6820 control. The same key is used when vCreateNewAccount and
-                            // vOpenAccount store the config, so both sides must keep using
-                            // GetHashCode on the control.
-                            int acHashCode = frm.objIFP2K.GetHashCode();
-                            if (UserControlsDictionary.CurrentAccVsDsConfigs.ContainsKey(acHashCode))
+                            // Each open configuration window is keyed by its uc6820 control, as
+                            // vCreateNewAccount and vOpenAccount store the config.
+                            UserControls.uc6820 ucAccount = frm.objIFP2K;
+                            if (UserControlsDictionary.CurrentAccVsDsConfigs.ContainsKey(ucAccount))
                             {
                                 // PanelManager.currentPanel and clsBrand.SKSSBrand are shared by
                                 // every window. Switching windows must put back the config and
                                 // brand that belong to the window now in front, or later saves and
                                 // downloads would act on another file's data.
-                                PanelManager.currentPanel.OLDDSCONFIG = UserControlsDictionary.CurrentAccVsDsConfigs[acHashCode].DsConfig;
-                                clsBrand.SKSSBrand = UserControlsDictionary.CurrentAccVsDsConfigs[acHashCode].SKSSBrand;
+                                PanelManager.currentPanel.OLDDSCONFIG = UserControlsDictionary.CurrentAccVsDsConfigs[ucAccount].DsConfig;
+                                clsBrand.SKSSBrand = UserControlsDictionary.CurrentAccVsDsConfigs[ucAccount].SKSSBrand;
                             }
                         }
                         // Runs after the brand is restored, so the brand value it updates matches
@@ -1642,24 +1640,9 @@ namespace SyreLix.Ui.Forms {
 			{
 				Cursor.Current = Cursors.WaitCursor;
 
-                // Before a new control replaces uc6820_p, the config and brand of the window being
-                // left are saved under its hash code. This lets frmMain_MdiChildActivate restore
-                // them when that window is activated again. An existing key is not overwritten.
-                int accountHashCode = 0;				
-                if (uc6820_p != null && uc6820_p.IsDisposed != true)
-                {
-                    accountHashCode = uc6820_p.GetHashCode();
-                    if (!UserControlsDictionary.CurrentAccVsDsConfigs.ContainsKey(accountHashCode))
-                    {                
-						UserControlBrandDSConfig objInProgressAccountDsConfig = new UserControlBrandDSConfig { DsConfig =  PanelManager.currentPanel.OLDDSCONFIG, 
-						                                                                                       SKSSBrand = clsBrand.SKSSBrand };
-                        UserControlsDictionary.CurrentAccVsDsConfigs.Add(accountHashCode, objInProgressAccountDsConfig);
-                    }
-                }
-
 				uc6820_p = new UserControls.uc6820();
-				// vNewAccount may replace the shared panel config, so the earlier one had to be
-				// saved above first.
+				// vNewAccount replaces the shared panel config; the windows already open keep
+				// theirs in CurrentAccVsDsConfigs.
 				bool bProceed = uc6820_p.vNewAccount(this);
 				
 				uc6820_p.AutoScroll = true;
@@ -1674,20 +1657,17 @@ namespace SyreLix.Ui.Forms {
 					frmIFP2K_p = new frmIPF2K(uc6820_p);
 					frmIFP2K_p.Controls.Add(uc6820_p);
 					frmIFP2K_p.vAlignIFP2KAccount(this);
+					// The new window's own config and brand are kept under its control,
+					// for frmMain_MdiChildActivate to put back whenever the window comes to the front.
+					UserControlsDictionary.CurrentAccVsDsConfigs[uc6820_p] = new UserControlBrandDSConfig { DsConfig = PanelManager.currentPanel.OLDDSCONFIG, SKSSBrand = clsBrand.SKSSBrand };
 				}
 				else
 				{
-					// When creation is cancelled, the shared config and brand are put back from
-					// the last dictionary entry. ElementAt on a Dictionary follows enumeration
-					// order, which matches insertion order only while no entry has been removed.
+					// When creation is cancelled, the config and brand of the window in front are
+					// put back, as its activation does.
 					uc6820_p.Dispose();
                     uc6820_p = null;
-					
-					if (UserControlsDictionary.CurrentAccVsDsConfigs != null && UserControlsDictionary.CurrentAccVsDsConfigs.Count > 0)
-					{
-						PanelManager.currentPanel.OLDDSCONFIG = UserControlsDictionary.CurrentAccVsDsConfigs.ElementAt(UserControlsDictionary.CurrentAccVsDsConfigs.Count-1).Value.DsConfig;
-						clsBrand.SKSSBrand = UserControlsDictionary.CurrentAccVsDsConfigs.ElementAt(UserControlsDictionary.CurrentAccVsDsConfigs.Count - 1).Value.SKSSBrand;
-					}
+					frmMain_MdiChildActivate(this, EventArgs.Empty);
 				}
                 Cursor.Current = Cursors.Default;
 			}
@@ -1702,22 +1682,6 @@ namespace SyreLix.Ui.Forms {
 			{
 				Cursor.Current = Cursors.WaitCursor;
 
-                // Same saving of the outgoing window's config as in vCreateNewAccount, done before
-                // the shared panel is loaded with the new file.
-                if (uc6820_p != null && uc6820_p.IsDisposed != true)
-                {
-                    int accountHashCode = uc6820_p.GetHashCode();
-                    if (!UserControlsDictionary.CurrentAccVsDsConfigs.ContainsKey(accountHashCode))
-                    {
-                        UserControlBrandDSConfig objInProgressAccountDsConfig = new UserControlBrandDSConfig
-                        {
-                            DsConfig = PanelManager.currentPanel.OLDDSCONFIG,
-                            SKSSBrand = clsBrand.SKSSBrand
-                        };
-                        UserControlsDictionary.CurrentAccVsDsConfigs.Add(accountHashCode, objInProgressAccountDsConfig);
-                    }
-                }								
- 
 				// A file opened from the open dialog that is already open only activates the
 				// existing window. A file arriving from an upload closes the old window and
 				// reopens it, so the uploaded data replaces what was shown.
@@ -1760,6 +1724,8 @@ namespace SyreLix.Ui.Forms {
 					frmIFP2K_p = new frmIPF2K(uc6820_p);
 					frmIFP2K_p.Controls.Add(uc6820_p);
 					frmIFP2K_p.vAlignIFP2KAccount(this);
+					// The window's own config and brand are kept as vCreateNewAccount keeps them.
+					UserControlsDictionary.CurrentAccVsDsConfigs[uc6820_p] = new UserControlBrandDSConfig { DsConfig = PanelManager.currentPanel.OLDDSCONFIG, SKSSBrand = clsBrand.SKSSBrand };
                     Cursor.Current = Cursors.Default;
 					// The file is still opened and shown; the message only warns that it cannot be
 					// downloaded. SetConfiguration refuses the download for the same condition.

@@ -328,8 +328,9 @@ namespace SyreLix.Ui.UI
         }
 
         /// <summary>
-        /// Message "0" makes the row Voice; any other value makes it AlertTone. The dataset
-        /// AudioType and the hidden column 6 are both written so they stay in step.
+        /// Message "0" makes the row Voice; any other value makes it AlertTone. The AudioType of the
+        /// site's own row (the grid's row, as its site filter selects it) and the hidden column 6
+        /// are both written so they stay in step.
         /// </summary>
         private void vSetMessageCellValue(object _objMsgVal)
         {
@@ -346,7 +347,7 @@ namespace SyreLix.Ui.UI
 
                         if (_objMsgVal.ToString().Equals("0"))
                         {
-                            PanelManager.currentPanel.OLDDSCONFIG.Tables["VoiceCommandStructure"].Rows[iRow]["AudioType"] =
+                            ((DataRowView)((BindingSource)fpVoiceCmd_Sheet1.DataSource)[iRow]).Row["AudioType"] =
                                         eVoiceType.Voice;
                             fpVoiceCmd_Sheet1.Cells[iRow, 6].Value = eVoiceType.Voice;
 
@@ -359,7 +360,7 @@ namespace SyreLix.Ui.UI
                         }
                         else
                         {
-                            PanelManager.currentPanel.OLDDSCONFIG.Tables["VoiceCommandStructure"].Rows[iRow]["AudioType"] =
+                            ((DataRowView)((BindingSource)fpVoiceCmd_Sheet1.DataSource)[iRow]).Row["AudioType"] =
                                         eVoiceType.AlertTone;
                             fpVoiceCmd_Sheet1.Cells[iRow, 6].Value = eVoiceType.AlertTone;
                         }
