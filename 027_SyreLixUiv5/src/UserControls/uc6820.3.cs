@@ -754,6 +754,7 @@ namespace SyreLix.Ui.v5.UserControls
                                     dsConfiguration_f.WriteXml(strAccountName_p);
 
                                     dsConfigurationInitial_p = new DsConfig();
+                                    dsConfigurationInitial_p.CreateCurrentVersionColumns();
                                     // The snapshot is read back from the file just written, so it
                                     // matches the disk and not only memory.
                                     dsConfigurationInitial_p.ReadXml(strAccountName_p);
@@ -788,6 +789,7 @@ namespace SyreLix.Ui.v5.UserControls
                                 dsConfiguration_f.WriteXml(strAccountName_p);
 
                                 dsConfigurationInitial_p = new DsConfig();
+                                dsConfigurationInitial_p.CreateCurrentVersionColumns();
                                 dsConfigurationInitial_p.ReadXml(strAccountName_p);
                             }
                             catch (Exception ex)
@@ -820,6 +822,7 @@ namespace SyreLix.Ui.v5.UserControls
                                 dsConfiguration_f.WriteXml(strAccountName_p);
 
                                 dsConfigurationInitial_p = new DsConfig();
+                                dsConfigurationInitial_p.CreateCurrentVersionColumns();
                                 dsConfigurationInitial_p.ReadXml(strAccountName_p);
 
                                 PassWindow_p.Invoke(strOldTag + "SaveAs" + this.Tag.ToString());
