@@ -379,6 +379,7 @@ namespace BrasaNo
                             {
                                 case CyneNor.EnumTransactionType.TT_NETWORK_DEFINITION:   // 13
                                     dsConfig = new DsConfig();
+                                    dsConfig.CreateCurrentVersionColumns();
                                     theStream = mideMex.GetStream(iskqueueitem);
                              
                                     if (theStream.Length == 0)
@@ -1004,6 +1005,7 @@ namespace BrasaNo
                         // containing one row with model number, version values, and rows
                         // with member, site, and partition data as children of the first row.
                         dsConfig = new DsConfig();
+                        dsConfig.CreateCurrentVersionColumns();
                         // try to read data from the file.
                         dsConfig.ReadXml(masterTableRow["fileName"].ToString());
 

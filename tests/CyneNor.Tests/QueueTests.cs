@@ -65,6 +65,7 @@ namespace CyneNor.Tests
         public void DownloadThenUploadReadsTheSameConfigurationBack()
         {
             DsConfig ds = new DsConfig();
+            ds.CreateCurrentVersionColumns();
             ds.NewNetwork();
             Assert.Equal(0, ds.AddPanel(2, 1));
             Assert.Equal(2, ds.AddZone(2, 5, 2));

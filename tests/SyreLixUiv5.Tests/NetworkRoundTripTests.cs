@@ -1,0 +1,64 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using BrasaNo;
+using SyreLix.Ui.v5.Forms;
+using Xunit;
+using static SyreLix.Tests.FormFields;
+
+namespace SyreLixUiv5.Tests
+{
+    /// <summary>
+    /// Download Network then Upload Network through the queue pane, against the stand-in panel
+    /// (stubs/SKCOLib) kept in a temporary folder; the upload opens in a window of its own.
+    /// </summary>
+    public class NetworkRoundTripTests : EditorTest
+    {
+        [Fact]
+        public void DownloadThenUpload_KeepsAVoiceGainAndAGroupsCadence()
+        {
+            string folder = NewFolder();
+            Environment.SetEnvironmentVariable("SKCOLIB_PANEL_FOLDER", Path.Combine(folder, "panels"));
+            DsConfig config = Read(WriteConfig(folder));
+            // The panel model that 027's New Config stamps under the IFP2000 key, which the upload checks.
+            config.Tables["NetworkComputer"].Rows[0]["modelNumber"] = "IFP2K";
+            config.AddDevice(1, 72, 1);
+            config.Tables["Voice780x"].Rows.Cast<DataRow>().Single()["bToneGain"] = (byte)7;
+            DataRow group = config.Tables["Group"].Select("SKId = " + config.FindGroupSKID(1), "number")[0];
+            group["useActivationCadence"] = true;
+            group["activationCadence"] = (byte)3;
+            string file = Path.Combine(folder, "Network.IFP2KConfig");
+            config.WriteXml(file);
+
+            DsConfig uploaded = null;
+            When<Upload>(dialog => { Get<TextBox>(dialog, "tblPhoneNo").Text = "5551234"; Click(dialog, "btnOk"); });
+            When<Upload>(dialog =>
+            {
+                Get<TextBox>(dialog, "tblPhoneNo").Text = "5551234";
+                Get<TextBox>(dialog, "tbSelFile").Text = "Uploaded" + Guid.NewGuid().ToString("N");
+                Click(dialog, "btnOk");
+            });
+            Run(file,
+                main =>
+                {
+                    Handle(main, "mnuiFileDownloadAccnt_Click");
+                    var job = frmMain.objucQueue_fs.SkPanel.dsQ.QItem.Rows.Cast<DsQueue.QItemRow>().Last();
+                    WaitFor(() => !frmMain.objucQueue_fs.SkPanel.IsQueueBussy() && job.status != (byte)CyneNor.EnumStatus.WAITING
+                        && job.status != (byte)CyneNor.EnumStatus.PROCESSING, "the download did not end");
+                    Assert.Equal((byte)CyneNor.EnumStatus.COMPLETE, job.status);
+                },
+                main =>
+                {
+                    Handle(main, "mnuiFileUploadAccnt_Click");
+                    WaitFor(() => main.MdiChildren.OfType<frmIPF2K>().Count() == 2, "the upload did not open");
+                    uploaded = main.MdiChildren.OfType<frmIPF2K>().Last().objIFP2K.dsConfiguration_f;
+                });
+
+            Assert.Equal<object>((byte)7, uploaded.Tables["Voice780x"].Rows.Cast<DataRow>().Single()["bToneGain"]);
+            DataRow uploadedGroup = uploaded.Tables["Group"].Select("SKId = " + uploaded.FindGroupSKID(1) + " AND number = " + group["number"]).Single();
+            Assert.Equal<object>((byte)3, uploadedGroup["activationCadence"]);
+        }
+    }
+}
