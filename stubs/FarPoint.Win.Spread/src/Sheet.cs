@@ -64,7 +64,12 @@ namespace FarPoint.Win.Spread
         }
         public override object GetValue(int row, int column)
         {
-            if (Sheet.TryGetBound(row, column, out PropertyDescriptor p, out object item)) return p.GetValue(item);
+            // An empty bound field reads as an empty cell: null, as an unbound one does.
+            if (Sheet.TryGetBound(row, column, out PropertyDescriptor p, out object item))
+            {
+                object value = p.GetValue(item);
+                return value is DBNull ? null : value;
+            }
             return base.GetValue(row, column);
         }
         public override void SetValue(int row, int column, object value)
