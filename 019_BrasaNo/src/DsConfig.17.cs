@@ -32,7 +32,7 @@ namespace BrasaNo
         private void CreateECSTables()
         {
             AddSiteTable("SiteOptionsFlash", new[] { "ECSManualMode", "ECSControlWithoutPin", "AutoUpgradeEmergencyCommands",
-                "AutoUpgradeFireCommands", "ChirpSystemOnFullSilence", "ChirpBypassSystemNacs" }, "ECSDeviceLockoutTime");
+                "AutoUpgradeFireCommands", "ChirpSystemOnFullSilence", "ChirpBypassSystemNacs" }, "ECSDeviceLockoutTime", "AutoRelinquishECSControlTime");
             AddSiteTable("ComEvents", null, "EventNumber", "ECSCommNames", "ECSEventAutoResetTime");
             AddSiteTable("VoiceCommandStructure", new[] { "AllowMessageAfterMicRelease", "RestartNewMessageOnNewGroupActivation" },
                 "VoiceCommandId", "ToneSelection", "NumberOfMessageRepeats", "InitialMessageDelay", "InterMessageDelay", "MessageNumber", "AudioType");

@@ -62,8 +62,9 @@ namespace BrasaNo
             OpenCktTroubleCode = 2,
             CalTrbleTroubleCode = 1,
             DisabledTroubleCode = 0,
-            // The v5 names (callers in 022, 027, 003): other spellings of the members above, or
-            // members the v5 screens add.
+            // The v5 names (callers in 022, 027, 003): other spellings of the members above (a
+            // normal detector's status, RegularComm, is NormalTroubleCode), or members the v5
+            // screens add.
             AlreadyStarted = 18,
             CalibrateSucss = 19,
             CalibrateTrouble = 20,
@@ -79,7 +80,7 @@ namespace BrasaNo
             PreModeStarting = 30,
             ReadyForAdjust = 31,
             ReadyForSer = 32,
-            RegularComm = 33,
+            RegularComm = NormalTroubleCode,
             StartCalibrate = 34,
             WaitForSoftreset = 35,
             // The v2 screens' names (024): other spellings of the members above, or members only they use.

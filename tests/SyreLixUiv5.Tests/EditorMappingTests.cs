@@ -42,5 +42,19 @@ namespace SyreLixUiv5.Tests
             });
             Assert.True(iEffects > 0, "no effect maps zone 1's event to group " + iGroup + " (" + iEffectsBefore + " effects before)");
         }
+
+        [Fact]
+        public void ZoneEffectColumns_AreShownWithAWidth()
+        {
+            string[] widths = null;
+            Run(WriteConfig(NewFolder()), main =>
+            {
+                var editor = Editor(main);
+                Get<MT.WindowsUI.NavigationPane.NavigateBarButton>(editor, "navigbtnMapping").PerformClick();
+                var effects = Get<SheetView>(Get<pnlMapping>(editor, "pnlMapping1"), "fpZoneEffect");
+                widths = effects.Columns.Cast<Column>().Where(c => c.Visible).Select(c => c.Label + " " + c.Width).ToArray();
+            });
+            Assert.True(widths.Length == 13 && widths.All(w => !w.EndsWith(" 0")), "zone-effect columns: " + string.Join(", ", widths));
+        }
     }
 }
