@@ -22,8 +22,6 @@ namespace SyreLixUiv5.Tests
             string folder = NewFolder();
             Environment.SetEnvironmentVariable("SKCOLIB_PANEL_FOLDER", Path.Combine(folder, "panels"));
             DsConfig config = Read(WriteConfig(folder));
-            // The panel model that 027's New Config stamps under the IFP2000 key, which the upload checks.
-            config.Tables["NetworkComputer"].Rows[0]["modelNumber"] = "IFP2K";
             config.AddDevice(1, 72, 1);
             config.Tables["Voice780x"].Rows.Cast<DataRow>().Single()["bToneGain"] = (byte)7;
             DataRow group = config.Tables["Group"].Select("SKId = " + config.FindGroupSKID(1), "number")[0];
@@ -44,15 +42,13 @@ namespace SyreLixUiv5.Tests
                 main =>
                 {
                     Handle(main, "mnuiFileDownloadAccnt_Click");
-                    var job = frmMain.objucQueue_fs.SkPanel.dsQ.QItem.Rows.Cast<DsQueue.QItemRow>().Last();
-                    WaitFor(() => !frmMain.objucQueue_fs.SkPanel.IsQueueBussy() && job.status != (byte)CyneNor.EnumStatus.WAITING
-                        && job.status != (byte)CyneNor.EnumStatus.PROCESSING, "the download did not end");
-                    Assert.Equal((byte)CyneNor.EnumStatus.COMPLETE, job.status);
+                    Until(Idle, "the download");
+                    Assert.Equal((byte)CyneNor.EnumStatus.COMPLETE, frmMain.objucQueue_fs.SkPanel.dsQ.QItem.Rows.Cast<DsQueue.QItemRow>().Last().status);
                 },
                 main =>
                 {
                     Handle(main, "mnuiFileUploadAccnt_Click");
-                    WaitFor(() => main.MdiChildren.OfType<frmIPF2K>().Count() == 2, "the upload did not open");
+                    Until(() => main.MdiChildren.OfType<frmIPF2K>().Count() == 2, "the upload did not open");
                     uploaded = main.MdiChildren.OfType<frmIPF2K>().Last().objIFP2K.dsConfiguration_f;
                 });
 
