@@ -908,7 +908,7 @@ namespace BrasaNo {
             flashPanelRS485Device = 7167,
             flashPanelVipPeripheralDevice = 7168,
             flashPanelWirelessDevice = 7169,
-            smNETSTATUS = 7170
+            smNETSTATUS = PcAccountInfoDataType
         }
     }
 }

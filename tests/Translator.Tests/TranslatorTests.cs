@@ -164,41 +164,64 @@ namespace Translator.Tests
         }
 
         /// <summary>
-        /// A version 2 configuration opened from the program's start goes on to the v2 main form.
-        /// Its System page lists the points of the selected panel's modules; a point renamed there
-        /// is saved; the editor and the main form close once the Phone Line and Computer Details
-        /// pages have filled the boxes a close validates.
+        /// A version 2 configuration opened from the program's start goes on to the v2 main form,
+        /// whose window area shows the editor. Its System and Zones pages list the points of the
+        /// selected panel's modules and its Customer Info page the panel's account; a point renamed
+        /// there is saved; after Save As the Window menu names the new file. The editor and the main
+        /// form close once the Phone Line and Computer Details pages have filled the boxes a close
+        /// validates; the report header the main forms read and write back keeps its one row.
         /// </summary>
         [Fact]
-        public void Version2File_OpensInTheV2MainForm_WhoseSystemPageListsEditsAndSavesAPoint()
+        public void Version2File_OpensInTheV2MainForm_WhosePagesListItsPointsAndAccount_EditsSavesAndSavesAs()
         {
             DsConfig network = new DsConfig();
             network.NewNetwork();
             network.AddPanel(2, 1);
             network.Tables["NetworkComputer"].Rows[0]["flashVersion"] = "2";
+            DataRow account = network.Tables["PcAccountInfo"].Select("SKId = " + network.Tables["flashHeader"].Select("fhdrPid = 1 AND fhdrDataType = " + (int)DsConfig.flashDataType.PcAccountInfoDataType).Single()["SKId"]).Single();
+            account["name"] = "Harbor Clinic";
+            account["city"] = "Portland";
             string file = Path.Combine(NewSettingsFolder(), "Account." + clsBrand.PanelModelSignatureString + "Config");
             network.WriteXml(file);
             HashSet<int> panel1 = new HashSet<int>(network.Tables["flashHeader"].Select("fhdrPid = 1").Select(r => Convert.ToInt32(r["SKId"])));
             int panel1Points = network.Tables["Point"].Rows.Cast<DataRow>().Count(r => panel1.Contains(Convert.ToInt32(r["SKId"])));
             Assert.True(network.Tables["Point"].Rows.Count > panel1Points);
+            // The report header each main window reads at its start and writes at its close.
+            string header = Application.StartupPath + "\\ReportHeader.Xml";
+            clsSharedProp.dsReportHeader.dtReportHeader.Clear();
+            clsSharedProp.dsReportHeader.dtReportHeader.Rows.Add("", "Harbor Fire", "", "", "", "", "", "");
+            clsSharedProp.dsReportHeader.dtReportHeader.WriteXml(header);
 
-            List<int> listed = null;
-            object[] renamed = null;
+            List<int> listed = null, zoneListed = null;
+            List<float> widths = null;
+            object[] renamed = null, customer = null;
+            System.Drawing.Size area = System.Drawing.Size.Empty;
+            string[] windows = null;
             bool editorClosed = false;
             RunMainForms(file, (main, before) =>
             {
                 if (!(main is frmMainV2))
                     return;
                 frm6820 editor = (frm6820)main.MdiChildren.Single();
+                area = main.Controls.OfType<MdiClient>().Single().ClientSize;
                 TabControl tabs = Get<TabControl>(editor, "tabConfiguration");
                 tabs.SelectedTab = Get<TabPage>(editor, "tabPageSystem");
                 SheetView points = Get<SheetView>(editor, "fpSysPointList_Sheet1");
                 List<int> rows = points.Rows.Cast<Row>().Where(r => r.Visible).Select(r => r.Index).ToList();
                 listed = rows.Select(r => Convert.ToInt32(points.Cells[r, points.Columns["SKId"].Index].Value)).ToList();
+                widths = points.Columns.Cast<Column>().Where(c => c.Visible).Select(c => c.Width).ToList();
                 renamed = new[] { points.Cells[rows[0], points.Columns["SKId"].Index].Value, points.Cells[rows[0], points.Columns["PointID"].Index].Value };
                 typeof(frm6820).GetMethod("fpSysPointList_CellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(editor, new object[] {
                     Get<FpSpread>(editor, "fpSysPointList"), new CellClickEventArgs(null, rows[0], points.Columns["Name"].Index, 0, 0, MouseButtons.Right, false, false) });
                 ((frmMainV2)main).mnuiFileSave_Click(null, null);
+
+                tabs.SelectedTab = Get<TabPage>(editor, "tabPageIPZones");
+                SheetView zonePoints = Get<SheetView>(editor, "fpZonePointList_Sheet1");
+                zoneListed = zonePoints.Rows.Cast<Row>().Where(r => r.Visible).Select(r => Convert.ToInt32(zonePoints.Cells[r.Index, zonePoints.Columns["SKId"].Index].Value)).ToList();
+                tabs.SelectedTab = Get<TabPage>(editor, "tabPageCustomerInfo");
+                customer = new[] { Get<TextBox>(editor, "tbName").Text, Get<TextBox>(editor, "tbCity").Text };
+                typeof(frmMainV2).GetMethod("mnuiFileSaveAs_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { null, null });
+                windows = Get<ToolStripMenuItem>(main, "mmnuWindow").DropDownItems.Cast<ToolStripItem>().Where(i => i.Tag != null).Select(i => i.Text).ToArray();
 
                 tabs.SelectedTab = Get<TabPage>(editor, "tabPagePhoneLine");
                 Get<MT.WindowsUI.NavigationPane.NavigateBarButton>(editor, "navigbtnCompDetails").PerformClick();
@@ -207,6 +230,13 @@ namespace Translator.Tests
                 main.Close();
             }, box =>
             {
+                // The Save As dialog (Mono's file dialog form) is given a new name in the same folder.
+                if (box.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) is FileDialog dialog)
+                {
+                    Get<ComboBox>(dialog, "fileNameComboBox").Text = Path.Combine(Path.GetDirectoryName(file), "Harbor");
+                    Get<Button>(dialog, "openSaveButton").PerformClick();
+                    return true;
+                }
                 if (!(box is SyreLix.Ui.v2.Forms.frmZoneRGroupName))
                     return false;
                 box.Controls.Find("tbZoneRGroupName", true)[0].Text = "Lobby";
@@ -214,9 +244,18 @@ namespace Translator.Tests
                 return true;
             });
 
+            Assert.True(area.Width > 1 && area.Height > 1, "window area " + area);
             Assert.Equal(panel1Points, listed.Count);
             Assert.All(listed, skid => Assert.Contains(skid, panel1));
+            Assert.All(widths, w => Assert.False(float.IsNaN(w) || float.IsInfinity(w)));
+            Assert.NotEmpty(zoneListed);
+            Assert.All(zoneListed, skid => Assert.Contains(skid, panel1));
+            Assert.Equal(new[] { "Harbor Clinic", "Portland" }, customer);
+            Assert.Equal(new[] { "Harbor" }, windows);
             Assert.True(editorClosed);
+            DSReportHeader headers = new DSReportHeader();
+            headers.dtReportHeader.ReadXml(header);
+            Assert.Single(headers.dtReportHeader.Rows);
             DsConfig saved = new DsConfig();
             saved.ReadXml(file);
             Assert.Equal(2, saved.GetVersion());

@@ -251,6 +251,8 @@ namespace FarPoint.Win.Spread
 
         // ---- layout: the lines (rows of the active sheet and of expanded child sheets) and columns on screen
         const int ExpanderWidth = 14;
+        /// <summary>A column width or row height in pixels: one that is not a finite positive size takes none.</summary>
+        static int Pixels(float size) => float.IsInfinity(size) || !(size > 0) ? 0 : (int)Math.Min(size, 1 << 16);
 
         internal class Line
         {
@@ -278,9 +280,9 @@ namespace FarPoint.Win.Spread
         }
 
         bool HasChildren(SheetView s) => s.RowList.Any(r => r.BoundItem is System.Data.DataRowView v && v.Row.Table.ChildRelations.Count > 0);
-        int RowHeaderWidth(SheetView s) => (s.RowHeader.Visible ? s.RowHeader.Columns.List.Where(c => c.Visible).Sum(c => (int)c.Width) : 0) + (HasChildren(s) ? ExpanderWidth : 0);
-        int ColumnHeaderHeight(SheetView s) => s.ColumnHeader.Visible ? s.ColumnHeader.Rows.List.Where(r => r.Visible).Sum(r => (int)r.Height) : 0;
-        static int LineHeight(Line l) => l.Row < 0 ? 20 : Math.Max(1, (int)l.Sheet.RowList[l.Row].Height);
+        int RowHeaderWidth(SheetView s) => (s.RowHeader.Visible ? s.RowHeader.Columns.List.Where(c => c.Visible).Sum(c => Pixels(c.Width)) : 0) + (HasChildren(s) ? ExpanderWidth : 0);
+        int ColumnHeaderHeight(SheetView s) => s.ColumnHeader.Visible ? s.ColumnHeader.Rows.List.Where(r => r.Visible).Sum(r => Pixels(r.Height)) : 0;
+        static int LineHeight(Line l) => l.Row < 0 ? 20 : Math.Max(1, Pixels(l.Sheet.RowList[l.Row].Height));
 
         /// <summary>The on-screen columns of a sheet: index, left edge and width.</summary>
         List<(int index, int x, int w)> VisibleColumns(SheetView s, int x, int first)
@@ -290,8 +292,8 @@ namespace FarPoint.Win.Spread
             {
                 Column col = s.ColumnList[c];
                 if (!col.Visible) continue;
-                cols.Add((c, x, (int)col.Width));
-                x += (int)col.Width;
+                cols.Add((c, x, Pixels(col.Width)));
+                x += Pixels(col.Width);
             }
             return cols;
         }
@@ -304,7 +306,7 @@ namespace FarPoint.Win.Spread
             if (s == null) { vScroll.Visible = hScroll.Visible = false; return; }
             int height = ClientSize.Height - ColumnHeaderHeight(s);
             int width = ClientSize.Width - RowHeaderWidth(s);
-            int needH = lines.Sum(LineHeight), needW = s.ColumnList.Where(c => c.Visible).Sum(c => (int)c.Width);
+            int needH = lines.Sum(LineHeight), needW = s.ColumnList.Where(c => c.Visible).Sum(c => Pixels(c.Width));
             vScroll.Visible = VerticalScrollBarPolicy == ScrollBarPolicy.Always || (VerticalScrollBarPolicy == ScrollBarPolicy.AsNeeded && needH > height);
             hScroll.Visible = HorizontalScrollBarPolicy == ScrollBarPolicy.Always || (HorizontalScrollBarPolicy == ScrollBarPolicy.AsNeeded && needW > width);
             int vw = vScroll.Visible ? SystemInformation.VerticalScrollBarWidth : 0;
@@ -343,7 +345,7 @@ namespace FarPoint.Win.Spread
                 {
                     Row hrow = s.ColumnHeader.Rows.List[hr];
                     if (!hrow.Visible) continue;
-                    int h = (int)hrow.Height;
+                    int h = Pixels(hrow.Height);
                     foreach (var c in cols)
                     {
                         CellRange span = s.Models.ColumnHeaderSpan.Find(hr, c.index);
@@ -397,8 +399,8 @@ namespace FarPoint.Win.Spread
             if (span == null) return new Rectangle(x, y, w, h);
             int width = cols.Where(c => c.index >= span.Column && c.index < span.Column + span.ColumnCount).Sum(c => c.w);
             int height = 0;
-            if (header) for (int r = span.Row; r < span.Row + span.RowCount && r < s.ColumnHeader.RowCount; r++) height += (int)s.ColumnHeader.Rows.List[r].Height;
-            else for (int r = span.Row; r < span.Row + span.RowCount && r < s.RowCount; r++) if (s.RowList[r].Visible) height += (int)s.RowList[r].Height;
+            if (header) for (int r = span.Row; r < span.Row + span.RowCount && r < s.ColumnHeader.RowCount; r++) height += Pixels(s.ColumnHeader.Rows.List[r].Height);
+            else for (int r = span.Row; r < span.Row + span.RowCount && r < s.RowCount; r++) if (s.RowList[r].Visible) height += Pixels(s.RowList[r].Height);
             return new Rectangle(cols.First(c => c.index >= span.Column).x, y, width, Math.Max(h, height));
         }
 

@@ -379,8 +379,8 @@ namespace SyreLix.Ui.v2.Forms
             {
                 // The 25-pixel margins keep the reporting grid inside Panel2. The assignment
                 // grid's height is subtracted because both grids share the panel.
-                fpDialerReporting.Width = splitContainer1.Panel2.Width - 25;
-                fpDialerReporting.Height = splitContainer1.Panel2.Height - fpDialerAssignment.Height - 25;
+                fpDialerReporting.Width = splitContainer1.Panel2.Size.Width - 25;
+                fpDialerReporting.Height = splitContainer1.Panel2.Size.Height - fpDialerAssignment.Height - 25;
             }
             catch (Exception ex)
             {

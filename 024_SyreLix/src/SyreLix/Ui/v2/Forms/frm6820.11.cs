@@ -247,7 +247,7 @@ namespace SyreLix.Ui.v2.Forms
             try
             {
                 // Fills Panel2 beside fpDialerAssignment, less a fixed 38 pixels.
-                fpReceiverConfiguration.Width = this.splitContainer1.Panel2.Width - fpDialerAssignment.Width - 38;
+                fpReceiverConfiguration.Width = this.splitContainer1.Panel2.Size.Width - fpDialerAssignment.Width - 38;
             }
             catch (Exception ex)
             {

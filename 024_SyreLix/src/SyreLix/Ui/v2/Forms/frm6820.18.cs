@@ -50,7 +50,7 @@ namespace SyreLix.Ui.v2.Forms
             try
             {
                 // The width follows the panel, minus 30 pixels of margin.
-                fpSystemList.Width = splitContainer1.Panel2.Width - 30;
+                fpSystemList.Width = splitContainer1.Panel2.Size.Width - 30;
             }
             catch (Exception oE)
             {
@@ -863,7 +863,7 @@ namespace SyreLix.Ui.v2.Forms
             {
                 // The spread fills the panel beside the filter group box, minus 33 pixels of
                 // margin.
-                fpSysPointList.Width = splitContainer1.Panel2.Width - gbSysPointsFilter.Width - 33;
+                fpSysPointList.Width = splitContainer1.Panel2.Size.Width - gbSysPointsFilter.Width - 33;
             }
             catch (Exception oE)
             {

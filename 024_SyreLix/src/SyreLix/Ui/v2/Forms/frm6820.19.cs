@@ -884,7 +884,7 @@ namespace SyreLix.Ui.v2.Forms
         {
             // Keeps a 30-pixel margin from the splitter panel. Setting Width raises Resize again,
             // but the width value is the same then.
-            fpGroupList.Width = splitContainer1.Panel2.Width - 30;
+            fpGroupList.Width = splitContainer1.Panel2.Size.Width - 30;
         }
 
         private void GroupSplitContainer_SplitterMoved(object sender, SplitterEventArgs e)

@@ -658,7 +658,7 @@ namespace SyreLix.Ui.v2.Forms
             {
                 // Keeps the grid beside the filter group box, with a 30 pixel gap, inside the
                 // right panel of the split container.
-                fpGroupPointList.Width = splitContainer1.Panel2.Width - gbGroupPointsFilter.Width - 30;
+                fpGroupPointList.Width = splitContainer1.Panel2.Size.Width - gbGroupPointsFilter.Width - 30;
             }
             catch (Exception ex)
             {

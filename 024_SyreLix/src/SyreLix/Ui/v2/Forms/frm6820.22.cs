@@ -693,7 +693,7 @@ namespace SyreLix.Ui.v2.Forms
             try
             {
                 // The grid follows the right panel of the split, less a 30 pixel margin.
-                fpZoneList.Width = splitContainer1.Panel2.Width - 30;
+                fpZoneList.Width = splitContainer1.Panel2.Size.Width - 30;
             }
             catch (Exception ex)
             {
@@ -786,9 +786,8 @@ namespace SyreLix.Ui.v2.Forms
             vSetZoneFilters();
 
             string _Sql = null;
-            // The list ends with a comma before the closing bracket; the data view filter reads
-            // this list as it is.
-            _Sql = "[" + "fhdrPid" + "]" + " = '" + byteSelPanelID + "'" + " AND " + "[" + "fhdrDataType" + "]" + " IN (" + "'" + Convert.ToUInt16(BrasaNo.DsConfig.flashDataType.ConfigArea4) + "'" + "," + "'" + Convert.ToUInt16(BrasaNo.DsConfig.flashDataType.ConfigArea6) + "'" + "," + "'" + Convert.ToUInt16(BrasaNo.DsConfig.flashDataType.ConfigArea8) + "'" + "," + "'" + Convert.ToUInt16(BrasaNo.DsConfig.flashDataType.ConfigArea9) + "'" + "," + "'" + Convert.ToUInt16(BrasaNo.DsConfig.flashDataType.Knot11SensitivityData) + "'" + "," + "'" + Convert.ToUInt16(BrasaNo.DsConfig.flashDataType.ConfigArea11) + "'" + "," + "'" + Convert.ToUInt16(BrasaNo.DsConfig.flashDataType.ConfigArea12) + "'" + "," + "'" + Convert.ToUInt16(BrasaNo.DsConfig.flashDataType.ConfigArea13) + "'" + "," + "'" + Convert.ToUInt16(BrasaNo.DsConfig.flashDataType.ConfigArea14) + "'" + "," + "'" + Convert.ToUInt16(BrasaNo.DsConfig.flashDataType.ConfigArea15) + "'" + "," + "'" + Convert.ToUInt16(BrasaNo.DsConfig.flashDataType.ConfigArea16) + "'" + "," + "'" + Convert.ToUInt16(BrasaNo.DsConfig.flashDataType.ConfigArea17) + "'" + "," + "'" + Convert.ToUInt16(BrasaNo.DsConfig.flashDataType.ConfigArea19) + "'" + ",";
+            // The module headers of the panel; a module's points share its SKId.
+            _Sql = "[" + "fhdrPid" + "]" + " = '" + byteSelPanelID + "'" + " AND " + "[" + "fhdrDataType" + "]" + " IN (" + DsConfig.ModuleDataTypes;
 
             _Sql = _Sql + ")";
             // Only panel headers of these data types supply SKIds for the point grid; with none,

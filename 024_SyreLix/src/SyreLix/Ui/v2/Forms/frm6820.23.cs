@@ -722,7 +722,7 @@ namespace SyreLix.Ui.v2.Forms
             {
                 // The point grid fills the right panel beside the filter box, with a fixed 33
                 // pixel margin.
-                fpZonePointList.Width = splitContainer1.Panel2.Width - gbZonePointsFilter.Width - 33;
+                fpZonePointList.Width = splitContainer1.Panel2.Size.Width - gbZonePointsFilter.Width - 33;
             }
             catch (Exception exp)
             {
@@ -954,8 +954,8 @@ namespace SyreLix.Ui.v2.Forms
             try
             {
                 // The template grid fills the right panel, leaving fixed 35 and 92 pixel margins.
-                fpTemplate.Width = splitContainer1.Panel2.Width - 35;
-                fpTemplate.Height = splitContainer1.Panel2.Height - 92;
+                fpTemplate.Width = splitContainer1.Panel2.Size.Width - 35;
+                fpTemplate.Height = splitContainer1.Panel2.Size.Height - 92;
             }
             catch (Exception exp)
             {

@@ -734,7 +734,7 @@ namespace SyreLix.Ui.v2.Forms
             {
                 // The width is tied to the split panel less a 33 pixel margin, and this assignment
                 // raises Resize again.
-                fpVoice.Width = splitContainer1.Panel2.Width - 33;
+                fpVoice.Width = splitContainer1.Panel2.Size.Width - 33;
             }
             catch (Exception ee)
             {

@@ -904,10 +904,31 @@ namespace SyreLix.Ui.v2.Forms
             this.MappingSplitContainer.Dock = System.Windows.Forms.DockStyle.Fill;
             this.fpCause.Dock = System.Windows.Forms.DockStyle.Fill;
             this.fpEffect.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.fpVoice.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.fpVoice.Dock = System.Windows.Forms.DockStyle.Left;
             this.panel2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel3.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel4.Dock = System.Windows.Forms.DockStyle.Fill;
+            // The module, zone and group lists stand above their points, a points filter at the left of its
+            // list. The Resize handlers set the grids' widths from the right panel's Size (under Mono its Width
+            // reads 0 until the form is shown), so the grids dock left or take a place.
+            this.SystemSplitContainer.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            this.ZoneSplitContainer.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            this.GroupSplitContainer.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            this.fpSystemList.Dock = System.Windows.Forms.DockStyle.Left;
+            this.fpZoneList.Dock = System.Windows.Forms.DockStyle.Left;
+            this.fpGroupList.Dock = System.Windows.Forms.DockStyle.Left;
+            this.gbSysPointsFilter.Dock = System.Windows.Forms.DockStyle.Left;
+            this.gbZonePointsFilter.Dock = System.Windows.Forms.DockStyle.Left;
+            this.gbGroupPointsFilter.Dock = System.Windows.Forms.DockStyle.Left;
+            this.fpSysPointList.Dock = System.Windows.Forms.DockStyle.Left;
+            this.fpZonePointList.Dock = System.Windows.Forms.DockStyle.Left;
+            this.fpGroupPointList.Dock = System.Windows.Forms.DockStyle.Left;
+            this.fpTemplate.Location = new System.Drawing.Point(8, 30);
+            this.fpDialerAssignment.Location = new System.Drawing.Point(8, 8);
+            this.fpDialerAssignment.Size = new System.Drawing.Size(328, 187);
+            this.fpReceiverConfiguration.Location = new System.Drawing.Point(344, 8);
+            this.fpReceiverConfiguration.Size = new System.Drawing.Size(515, 102);
+            this.fpDialerReporting.Location = new System.Drawing.Point(8, 203);
             this.fpSystemList.Sheets.AddRange(new FarPoint.Win.Spread.SheetView[] { this.fpSystemList_Sheet });
             this.fpGroupList.Sheets.AddRange(new FarPoint.Win.Spread.SheetView[] { this.fpGroupList_Sheet });
             this.fpReceiverConfiguration.Sheets.AddRange(new FarPoint.Win.Spread.SheetView[] { this.fpReceiverConfiguration_Sheet });
@@ -1449,18 +1470,18 @@ namespace SyreLix.Ui.v2.Forms
             this.tabPageSystem.Controls.Add(this.SystemSplitContainer);
             this.SystemSplitContainer.Panel1.Controls.Add(this.fpSystemList);
             this.SystemSplitContainer.Panel2.Controls.Add(this.panel2);
-            this.panel2.Controls.Add(this.gbSysPointsFilter);
             this.panel2.Controls.Add(this.fpSysPointList);
+            this.panel2.Controls.Add(this.gbSysPointsFilter);
             this.tabPageIPZones.Controls.Add(this.ZoneSplitContainer);
             this.ZoneSplitContainer.Panel1.Controls.Add(this.fpZoneList);
             this.ZoneSplitContainer.Panel2.Controls.Add(this.panel3);
-            this.panel3.Controls.Add(this.gbZonePointsFilter);
             this.panel3.Controls.Add(this.fpZonePointList);
+            this.panel3.Controls.Add(this.gbZonePointsFilter);
             this.tabPageOPGrps.Controls.Add(this.GroupSplitContainer);
             this.GroupSplitContainer.Panel1.Controls.Add(this.fpGroupList);
             this.GroupSplitContainer.Panel2.Controls.Add(this.panel4);
-            this.panel4.Controls.Add(this.gbGroupPointsFilter);
             this.panel4.Controls.Add(this.fpGroupPointList);
+            this.panel4.Controls.Add(this.gbGroupPointsFilter);
             this.tabPageOPPattern.Controls.Add(this.ucOutputPattern1);
             this.tabPageOPPattern.Controls.Add(this.ucOutputPattern2);
             this.tabPageOPPattern.Controls.Add(this.ucOutputPattern3);
@@ -2111,9 +2132,9 @@ namespace SyreLix.Ui.v2.Forms
             this.tbProfileName.Location = new System.Drawing.Point(8, 492);
             this.pnlDialer.Controls.Add(this.cbSIALegacyReport);
             this.pnlDialer.Controls.Add(this.cbSIAInPanel);
-            this.cbSIALegacyReport.Location = new System.Drawing.Point(8, 8);
+            this.cbSIALegacyReport.Location = new System.Drawing.Point(344, 116);
             this.cbSIALegacyReport.AutoSize = true;
-            this.cbSIAInPanel.Location = new System.Drawing.Point(8, 36);
+            this.cbSIAInPanel.Location = new System.Drawing.Point(344, 144);
             this.cbSIAInPanel.AutoSize = true;
             this.tabPagePhoneLine.Controls.Add(this.gbPhoneLine1Conf);
             this.tabPagePhoneLine.Controls.Add(this.gbPhoneLine2Conf);

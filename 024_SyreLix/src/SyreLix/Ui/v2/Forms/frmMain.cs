@@ -963,7 +963,6 @@ namespace SyreLix.Ui.v2.Forms
             AllowDrop = true;
             AutoScaleDimensions = new SizeF(6F, 13F);
             AutoScaleMode = AutoScaleMode.Font;
-            AutoSize = true;
             BackColor = SystemColors.ControlLightLight;
             ClientSize = new Size(1028, 733);
             Controls.Add(tsMain);
@@ -2159,7 +2158,7 @@ namespace SyreLix.Ui.v2.Forms
                             {
                                 mmnuWindow.DropDownItems.Remove(objToolStripMenu);
                                 ToolStripMenuItem newMenuItem = new ToolStripMenuItem();
-                                strFileName = Path.GetFileName(strTest[1]);
+                                strFileName = Path.GetFileName(strTest[1].Split(strSep, StringSplitOptions.RemoveEmptyEntries)[0]);
                                 newMenuItem.Text = strFileName;
                                 newMenuItem.Tag = strTest[1];
                                 newMenuItem.CheckState = CheckState.Checked;
@@ -2466,6 +2465,8 @@ namespace SyreLix.Ui.v2.Forms
                     objSettings.XmlResolver = null;
                     using (XmlReader objReader = XmlReader.Create(Application.StartupPath + "\\ReportHeader.Xml", objSettings))
                     {
+                        // The table is shared by every main window of this process: each reads the file anew.
+                        clsSharedProp.dsReportHeader.dtReportHeader.Clear();
                         clsSharedProp.dsReportHeader.dtReportHeader.ReadXml(objReader);
                     }
                 }
