@@ -8,6 +8,7 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using BrasaNo;
+using Microsoft.Win32;
 using SyreLix.Shared;
 using SyreLix.Ui.Forms;
 using SyreLix.Ui.UserControls;
@@ -35,6 +36,9 @@ namespace SyreLixUi.Tests
         protected void RunOnUi(Action body)
         {
             Exception error = null;
+            // Each run starts as a first run: the program keeps the folder it starts in as its working folder.
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Honeywell\\HFSS\\Settings"))
+                key.DeleteValue("Path", false);
             var ui = new Thread(() =>
             {
                 var timer = new System.Windows.Forms.Timer { Interval = 200 };
