@@ -247,7 +247,7 @@ namespace Translator.Tests
             Assert.True(area.Width > 1 && area.Height > 1, "window area " + area);
             Assert.Equal(panel1Points, listed.Count);
             Assert.All(listed, skid => Assert.Contains(skid, panel1));
-            Assert.All(widths, w => Assert.False(float.IsNaN(w) || float.IsInfinity(w)));
+            Assert.All(widths, w => Assert.True(w > 0 && !float.IsInfinity(w), "a shown column " + w + " wide"));
             Assert.NotEmpty(zoneListed);
             Assert.All(zoneListed, skid => Assert.Contains(skid, panel1));
             Assert.Equal(new[] { "Harbor Clinic", "Portland" }, customer);

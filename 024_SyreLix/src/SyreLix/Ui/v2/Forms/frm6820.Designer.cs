@@ -1146,7 +1146,11 @@ namespace SyreLix.Ui.v2.Forms
                     column.Tag = column.Label;
                 }
             }
-            // The point filters start with every kind shown, as 027's System, Input Zones and Output Groups pages start.
+            // The key columns the code reads but holds no width for are hidden, as 027's System, Input Zones and Output Groups lists hide them.
+            foreach (FarPoint.Win.Spread.SheetView sheet in new FarPoint.Win.Spread.SheetView[] { this.fpSystemList_Sheet, this.fpSysPointList_Sheet1, this.fpZonePointList_Sheet1, this.fpGroupPointList_Sheet1 })
+                foreach (string key in new string[] { "SKId", "ModuleType", "PointID", "TypeID", "FunctionID", "AccesoryFunction", "SingleStat", "MultiStat", "Latching" })
+                    if (sheet.Columns[key] != null) sheet.Columns[key].Visible = false;
+            // The point filters start ticked as 027's System, Input Zones and Output Groups pages start: all but Zone Notification.
             foreach (System.Windows.Forms.CheckBox checkBox in new System.Windows.Forms.CheckBox[] { this.cbSysUnused, this.cbSysModule, this.cbSysIO, this.cbSysSensor, this.cbSysInitiation, this.cbPointsInSelDevice, this.cbPointsInOtherDevice, this.cbSysNotification,
                 this.cbZoneUnused, this.cbZoneModule, this.cbZoneSysIO, this.cbZoneSensor, this.cbPointsInSelZne, this.cbPointsInOtherZone, this.cbGroupUnused, this.cbGrpModule, this.cbGrpSensor, this.cbGrpSysIO, this.cbPointsInSelGrp, this.cbPointsInOtherGrp })
             {
