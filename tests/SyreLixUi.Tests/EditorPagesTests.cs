@@ -80,6 +80,8 @@ namespace SyreLixUi.Tests
         [Fact]
         public void EveryPage_IsShownWithoutAnError_AndPhoneLineAndCustomerChangesAreSavedAndReopen()
         {
+            // Signed out, as Log Out leaves it: a token left by an earlier run is checked against a signing key this machine lacks, which is logged.
+            StoreOfflineToken(string.Empty);
             string folder = NewFolder();
             string file = WritePanelConfig(folder, BrasaNo.DsConfig.PanelType.SK6820);
             string[] errors = null;

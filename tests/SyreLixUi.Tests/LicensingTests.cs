@@ -5,7 +5,6 @@ using System.Net;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
-using Microsoft.Win32;
 using SyreLix.Ui.Forms;
 using Xunit;
 
@@ -139,24 +138,6 @@ namespace SyreLixUi.Tests
         private static string Base64Url(string text)
         {
             return Convert.ToBase64String(Encoding.UTF8.GetBytes(text)).TrimEnd('=').Replace('+', '-').Replace('/', '_');
-        }
-
-        /// <summary>The program's own token store (OfflineTokenManager), as Log Out and sign-in use it.</summary>
-        private static object TokenManager()
-        {
-            // Windows holds a MachineGuid for every machine; the token store takes it as entropy.
-            using (RegistryKey key = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64).CreateSubKey(@"SOFTWARE\Microsoft\Cryptography"))
-            {
-                if (key.GetValue("MachineGuid") == null)
-                    key.SetValue("MachineGuid", Guid.NewGuid().ToString());
-            }
-            return Activator.CreateInstance(typeof(frmMain).Assembly.GetType("SyreLix.Ui.Auth_Management.OfflineTokenManager"), true);
-        }
-
-        private static void StoreOfflineToken(string token)
-        {
-            object manager = TokenManager();
-            manager.GetType().GetMethod("StoreOfflineToken").Invoke(manager, new object[] { token, "offline.token" });
         }
 
         private static string ReadOfflineToken()

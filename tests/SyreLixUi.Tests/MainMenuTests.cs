@@ -79,6 +79,8 @@ namespace SyreLixUi.Tests
             string folder = NewFolder();
             string file = WriteNamedConfig(folder);
             string report = Path.Combine(folder, "Mill.pdf"), ecs = Path.Combine(folder, "Mill ECS.pdf");
+            // No header kept by an earlier run: the one asserted is the one entered here.
+            File.Delete(Application.StartupPath + "\\ReportHeader.Xml");
             RunMainWindow(
                 main => main.vOpenAccount(file, false),
                 main =>

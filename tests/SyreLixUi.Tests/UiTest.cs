@@ -156,6 +156,24 @@ namespace SyreLixUi.Tests
             return type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(target);
         }
 
+        /// <summary>The program's own token store (OfflineTokenManager), as Log Out and sign-in use it.</summary>
+        protected static object TokenManager()
+        {
+            // Windows holds a MachineGuid for every machine; the token store takes it as entropy.
+            using (RegistryKey key = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64).CreateSubKey(@"SOFTWARE\Microsoft\Cryptography"))
+            {
+                if (key.GetValue("MachineGuid") == null)
+                    key.SetValue("MachineGuid", Guid.NewGuid().ToString());
+            }
+            return Activator.CreateInstance(typeof(frmMain).Assembly.GetType("SyreLix.Ui.Auth_Management.OfflineTokenManager"), true);
+        }
+
+        protected static void StoreOfflineToken(string token)
+        {
+            object manager = TokenManager();
+            manager.GetType().GetMethod("StoreOfflineToken").Invoke(manager, new object[] { token, "offline.token" });
+        }
+
         /// <summary>Chooses a File menu item as the user does: its Click handler on the main window.</summary>
         protected static void Choose(frmMain main, string handler)
         {

@@ -11,6 +11,8 @@ namespace SyreLixUtility.Tests
         [Fact]
         public void ValueWrittenIsReadBackAndAMissingValueIsNull()
         {
+            // A run that failed before its clean-up left the key behind.
+            Registry.CurrentUser.DeleteSubKeyTree(Key, false);
             clsReg reg = new clsReg();
             Assert.Null(reg.GetRegValue(Key, "QFileName"));
 
