@@ -795,11 +795,11 @@ namespace SyreLix.Ui.v5.UI
                     {
                         fpVoiceCmd_Sheet1.Cells[iSelRow, iSelCol_p].Value = _objMsgVal;
                         // Message "0" marks the row as audio clips. Every other message marks it
-                        // ECS. The audio type is set both in the table and in the grid's AudioType
-                        // cell so both agree.
+                        // ECS. The audio type is set both in the site's own row (the grid's row, as
+                        // its site filter selects it) and in the grid's AudioType cell so both agree.
                         if (_objMsgVal.ToString().Equals("0"))
                         {
-                            ucParent_p.dsConfiguration_f.Tables["VoiceCommandStructure"].Rows[iSelRow]["AudioType"] = DsConfig.eVoiceType.AUDIOCLIPS;
+                            ((DataRowView)((BindingSource)fpVoiceCmd_Sheet1.DataSource)[iSelRow]).Row["AudioType"] = DsConfig.eVoiceType.AUDIOCLIPS;
                             fpVoiceCmd_Sheet1.Cells[iSelRow, (int)eVoiceCmdCols2.AudioType].Value = DsConfig.eVoiceType.AUDIOCLIPS;
                             // On an audio-clip message, a "No Tone" selection is replaced with
                             // tone 0.
@@ -810,7 +810,7 @@ namespace SyreLix.Ui.v5.UI
                         }
                         else
                         {
-                            ucParent_p.dsConfiguration_f.Tables["VoiceCommandStructure"].Rows[iSelRow]["AudioType"] = DsConfig.eVoiceType.ECS;
+                            ((DataRowView)((BindingSource)fpVoiceCmd_Sheet1.DataSource)[iSelRow]).Row["AudioType"] = DsConfig.eVoiceType.ECS;
                             fpVoiceCmd_Sheet1.Cells[iSelRow, (int)eVoiceCmdCols2.AudioType].Value = DsConfig.eVoiceType.ECS;
                         }
                     }

@@ -161,10 +161,10 @@ namespace FarPoint.Win.Spread
         public CellHorizontalAlignment HorizontalAlignment { get => Data?.Style.HorizontalAlignment ?? CellHorizontalAlignment.General; set => Each(d => d.Style.HorizontalAlignment = value); }
         public CellVerticalAlignment VerticalAlignment { get => Data?.Style.VerticalAlignment ?? CellVerticalAlignment.General; set => Each(d => d.Style.VerticalAlignment = value); }
 
-        /// <summary>Locked as the sheet resolves it: the cell's own setting, else its row's, else its column's.</summary>
+        /// <summary>The cell's own lock, unlocked when none is set (in-place editing also honours the row's and column's).</summary>
         public bool Locked
         {
-            get => area == area.Sheet.Data ? area.Sheet.IsLocked(row, column) : Data?.Style.Locked ?? true;
+            get => Data?.Style.Locked ?? false;
             set => Each(d => d.Style.Locked = value);
         }
         public bool Selected => area.Sheet.Models.Selection.IsSelected(row, column);
