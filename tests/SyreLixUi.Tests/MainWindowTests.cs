@@ -119,7 +119,7 @@ namespace SyreLixUi.Tests
             upload.Tables.Add(computer);
         }
 
-        private static string WriteHistory(string folder)
+        internal static string WriteHistory(string folder)
         {
             DsHistory history = new DsHistory();
             // Uploaded with an older release that the viewers still accept.

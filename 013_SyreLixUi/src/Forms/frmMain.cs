@@ -1698,11 +1698,13 @@ namespace SyreLix.Ui.Forms {
 				}
 				uc6820_p = new UserControls.uc6820();
 				// When opening fails the new control is discarded and no window is created. The
-				// shared panel config may already have been changed by the call.
+				// call may already have replaced the shared panel config, so the config and brand
+				// of the window in front are put back, as a cancelled New does.
 				if(!uc6820_p.vOpenAccount(strFileName, this, fromUpload))
 				{
 					uc6820_p.Dispose();
                     uc6820_p = null;
+					frmMain_MdiChildActivate(this, EventArgs.Empty);
 					return;
 				}
 
@@ -2037,11 +2039,11 @@ namespace SyreLix.Ui.Forms {
 			try
 			{
 				bool bMdiChildExist = false;
-                // Every child is cast to frmIPF2K. A detector-status or event-history window in
-                // the list makes the cast throw, and the exception is logged.
-                foreach (Form child in MdiChildren)
+                // Only configuration windows are compared; detector-status and event-history
+                // windows are passed over.
+                foreach (frmIPF2K child in MdiChildren.OfType<frmIPF2K>())
 				{
-					frmIFP2K_p= (frmIPF2K)child;
+					frmIFP2K_p= child;
 					// Contains on the Tag matches a path that appears anywhere in a window's tag.
 					if (frmIFP2K_p.objIFP2K.Tag.ToString().Contains(_strFileName))
 					{
