@@ -73,13 +73,20 @@ namespace SyreLix.Ui.Forms
 
         /// <summary>
         /// bCloseAccount runs only while the version still equals the one read at construction;
-        /// otherwise the window closes without it.
+        /// otherwise the window closes without it. It compares and saves the shared network, and
+        /// Exit closes the windows behind without bringing them to the front: it runs on this
+        /// window's own network and brand, and the front window's are put back afterwards, as its
+        /// activation puts them (also when the close is cancelled).
         /// </summary>
         private void frmIPF2K_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (SyreLix.Shared.TranslationPublisher.CurrentVersion == startingVersion)
             {
+                SyreLix.Ui.Classes.UserControlBrandDSConfig own = SyreLix.Ui.Classes.UserControlsDictionary.CurrentAccVsDsConfigs[objIFP2K];
+                PanelManager.currentPanel.OLDDSCONFIG = own.DsConfig;
+                SyreLix.Shared.clsBrand.SKSSBrand = own.SKSSBrand;
                 objIFP2K.bCloseAccount(objIFP2K, e);
+                ((frmMain)MdiParent).frmMain_MdiChildActivate(this, EventArgs.Empty);
             }
         }
 

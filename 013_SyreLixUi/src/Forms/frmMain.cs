@@ -1212,7 +1212,7 @@ namespace SyreLix.Ui.Forms {
 			}
 		}
 
-		private void frmMain_MdiChildActivate(object sender, System.EventArgs e) 
+		internal void frmMain_MdiChildActivate(object sender, System.EventArgs e) 
 		{
 			try
 			{
