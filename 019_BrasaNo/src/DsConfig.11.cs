@@ -359,7 +359,7 @@ namespace BrasaNo {
             LedIo5880Device = 36,
             // The v5 names (callers in 022, 027, 003): other spellings of the members above, or
             // members the v5 screens add.
-            DS_7800 = 100,
+            DS_7800 = Voice7800Device,
             DS_7800EX = 101,
             DS_AUDIO_EXPANDER = 102,
             DS_INPUT_CKT_EXPANDER = 103,
@@ -368,8 +368,8 @@ namespace BrasaNo {
             DS_MODBUS_READER = 106,
             DS_OUTPUT_CKT_EXPANDER = 107,
             DS_OUTPUT_EXPANDER = 108,
-            DS_PGX_7800_8_MODULE = 109,
-            DS_PGX_7800_EX_MODULE = 110,
+            DS_PGX_7800_8_MODULE = Voice7803Device,
+            DS_PGX_7800_EX_MODULE = Voice7802Device,
             DS_PGX_CAM_8_MODULE = 111,
             DS_PGX_CAM_MODULE = 112,
             DS_PGX_CAM_MODULE_2 = 113,

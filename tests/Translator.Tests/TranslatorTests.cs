@@ -230,7 +230,7 @@ namespace Translator.Tests
                 main.Close();
             }, box =>
             {
-                // The Save As dialog (Mono's file dialog form) is given a new name in the same folder.
+                // The Save As dialog (Mono's file dialog form) is given a new name in the same folder, typed without the extension it adds.
                 if (box.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) is FileDialog dialog)
                 {
                     Get<ComboBox>(dialog, "fileNameComboBox").Text = Path.Combine(Path.GetDirectoryName(file), "Harbor");
@@ -251,7 +251,7 @@ namespace Translator.Tests
             Assert.NotEmpty(zoneListed);
             Assert.All(zoneListed, skid => Assert.Contains(skid, panel1));
             Assert.Equal(new[] { "Harbor Clinic", "Portland" }, customer);
-            Assert.Equal(new[] { "Harbor" }, windows);
+            Assert.Equal(new[] { "Harbor." + clsBrand.PanelModelSignatureString + "Config" }, windows);
             Assert.True(editorClosed);
             DSReportHeader headers = new DSReportHeader();
             headers.dtReportHeader.ReadXml(header);

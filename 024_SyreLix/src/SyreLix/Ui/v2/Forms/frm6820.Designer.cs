@@ -884,6 +884,10 @@ namespace SyreLix.Ui.v2.Forms
             this.grpMappingType.Text = "Mapping Type";
             this.radPanel.Text = "Panel";
             this.radSite.Text = "Site";
+            // Save As asks for a file of the key's panel model, as 027's twin does.
+            this.dcSaveFile.DefaultExt = SyreLix.Shared.clsBrand.PanelModelSignatureString + "Config";
+            this.dcSaveFile.Filter = SyreLix.Shared.clsBrand.PanelModelFilterString("Config");
+            this.dcSaveFile.Title = "Save As";
             this.splitContainer1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.navigateBar.Dock = System.Windows.Forms.DockStyle.Fill;
             this.mstvPanelMapping.Dock = System.Windows.Forms.DockStyle.Fill;

@@ -1,0 +1,49 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using BrasaNo;
+using SyreLix.Ui.v5.Dialogs;
+using SyreLix.Ui.v5.UI;
+using Xunit;
+using static SyreLix.Tests.FormFields;
+
+namespace SyreLixUiv5.Tests
+{
+    /// <summary>Edit Module on a voice module, as the System page's module list opens it.</summary>
+    public class EditVoiceModuleTests : EditorTest
+    {
+        [Fact]
+        public void Voice7803_ShowsItsGainsAndKeepsAChangedOne()
+        {
+            string file = WriteConfig(NewFolder());
+            DsConfig config = Read(file);
+            config.AddDevice(1, (int)DsConfig.eSbusDeviceType.Voice7803Device, 1);
+            int iSKId = config.FindDeviceSKID(1, 1);
+            DataRow voice = config.Tables["Voice780x"].Select("SKId = " + iSKId).Single();
+            voice["vMicGain"] = 7;
+            voice["bDmrGain"] = 6;
+            voice["bToneGain"] = 8;
+            config.WriteXml(file);
+            decimal[] shown = null;
+            When<frmEditModule>(dialog =>
+            {
+                shown = new[] { "nupMPhoneGain", "numericUpDownDMRGain", "numericUpDownToneGain" }.Select(n => Get<NumericUpDown>(dialog, n).Value).ToArray();
+                Get<NumericUpDown>(dialog, "nupMPhoneGain").Value = 9;
+                Click(dialog, "btnOK");
+            });
+            Run(file,
+                main =>
+                {
+                    Tab(Editor(main), "tabPageSystem");
+                    var system = Get<pnlSystem>(Editor(main), "pnlSystem1");
+                    var sheet = Get<FarPoint.Win.Spread.SheetView>(system, "fpSystemList_Sheet");
+                    sheet.SetActiveCell(Enumerable.Range(0, sheet.RowCount).First(r => Convert.ToInt32(sheet.Cells[r, sheet.Columns["SKId"].Index].Value) == iSKId), 0);
+                    Handle(system, "cmiModifyModule_Click");
+                },
+                main => Handle(main, "mnuiFileSave_Click"));
+            Assert.Equal(new decimal[] { 7, 6, 8 }, shown);
+            Assert.Equal(9, Convert.ToInt32(Read(file).Tables["Voice780x"].Select("SKId = " + iSKId).Single()["vMicGain"]));
+        }
+    }
+}
