@@ -30,12 +30,7 @@ namespace SyreLixUiv5.Tests
             Run(file, main =>
             {
                 var editor = Editor(main);
-                Get<MT.WindowsUI.NavigationPane.NavigateBarButton>(editor, "navigbtnMapping").PerformClick();
-                var mapping = Get<pnlMapping>(editor, "pnlMapping1");
-                var causes = Get<SheetView>(mapping, "fpCause_Sheet1");
-                int iCause = Enumerable.Range(0, causes.RowCount).First(r => Convert.ToInt32(causes.Cells[r, causes.Columns["ZID"].Index].Value) == 1);
-                int iOpgId = Convert.ToInt32(causes.Cells[iCause, causes.Columns["OpgID"].Index].Value);
-                causes.Models.Selection.SetSelection(iCause, 0, 1, causes.ColumnCount);
+                var mapping = SelectZone1Cause(editor, out int iOpgId);
                 iEffectsBefore = editor.dsConfiguration_f.Tables["OpgMapEffect"].Select("opgId = " + iOpgId).Length;
                 Click(mapping, "cmiAddEffect");
                 iEffects = editor.dsConfiguration_f.Tables["OpgMapEffect"].Select("opgId = " + iOpgId + " AND group = " + iGroup).Length;
