@@ -2041,9 +2041,10 @@ namespace SyreLix.Ui.Forms {
 				bool bMdiChildExist = false;
                 // Only configuration windows are compared; detector-status and event-history
                 // windows are passed over.
-                foreach (frmIPF2K child in MdiChildren.OfType<frmIPF2K>())
+                foreach (Form child in MdiChildren)
 				{
-					frmIFP2K_p= child;
+					if (!(child is frmIPF2K)) continue;
+					frmIFP2K_p= (frmIPF2K)child;
 					// Contains on the Tag matches a path that appears anywhere in a window's tag.
 					if (frmIFP2K_p.objIFP2K.Tag.ToString().Contains(_strFileName))
 					{
