@@ -1712,6 +1712,9 @@ namespace SyreLix.Ui.Forms {
 				if (PanelManager.currentPanel.GetFlashVersion() != TranslationPublisher.CurrentVersion)
 				{
 					TranslationPublisher.NotifyListeners(uc6820_p, PanelManager.currentPanel.GetFlashVersion(), -1, PanelManager.currentPanel.OLDDSCONFIG, fromUpload);
+					// No window is opened here for the file, which replaced the shared panel config,
+					// so the config and brand of the window in front are put back, as a failed Open does.
+					frmMain_MdiChildActivate(this, EventArgs.Empty);
 				}
 				else 
 				{
