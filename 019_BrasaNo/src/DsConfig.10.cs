@@ -1107,10 +1107,12 @@ namespace BrasaNo
             CAT_WaterStatus = eeWaterflow,
             CAT_SecurityAlarm = eeCoAlarm,
             CAT_SecurityFlt = eeCoSuper,
-            EVENT_CAT_CONFIRMED_FIRE = 236,
-            EVENT_CAT_TROUBLE = 237,
-            EVENT_CAT_MONITOR = 238,
-            EVENT_CAT_FIRE = 239,
+            // The system and advisory columns the categories Add Effect writes mean (027's
+            // pnlMapping), as the template default effects map group 998 (21) and 999 (17).
+            EVENT_CAT_CONFIRMED_FIRE = eeSysfire,
+            EVENT_CAT_TROUBLE = eeGenTrble,
+            EVENT_CAT_MONITOR = eeSysSup,
+            EVENT_CAT_FIRE = eeSysfire,
             Cause_Zone = 240,
             Cause_User_Group = 241,
             Cause_System = 242,

@@ -1,0 +1,62 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using BrasaNo;
+using FarPoint.Win.Spread;
+using SyreLix.Ui.v5.Dialogs;
+using SyreLix.Ui.v5.Panels;
+using Xunit;
+using static SyreLix.Tests.FormFields;
+
+namespace SyreLixUiv5.Tests
+{
+    /// <summary>The Mapping page marks an effect that Add Effect maps to a panel event.</summary>
+    public class AddEffectMarksTests : EditorTest
+    {
+        [Fact]
+        public void EffectAddedToAPanelEvent_ShowsItsMarkInGeneralTrouble()
+        {
+            string result = "no effect was added";
+            When<AddZonesRGroups>(dialog =>
+            {
+                var list = Get<BrightIdeasSoftware.FastObjectListView>(dialog, "lvAvailableList");
+                Assert.True(Get<ArrayList>(list, "objects").Count > 0, "no group to map");
+                list.SelectedIndices.Add(0);
+                Click(dialog, "btnSelOne");
+                Click(dialog, "btnOK");
+            });
+            Run(WriteConfig(NewFolder()), main =>
+            {
+                var editor = Editor(main);
+                Get<MT.WindowsUI.NavigationPane.NavigateBarButton>(editor, "navigbtnMapping").PerformClick();
+                var mapping = Get<pnlMapping>(editor, "pnlMapping1");
+                Get<RadioButton>(mapping, "radPanel").PerformClick();
+                var causes = Get<SheetView>(mapping, "fpCause_Sheet1");
+                int iCause = Enumerable.Range(0, causes.RowCount).First(r => Convert.ToInt32(causes.Cells[r, causes.Columns["PID"].Index].Value) == 1);
+                int iOpgId = Convert.ToInt32(causes.Cells[iCause, causes.Columns["OpgID"].Index].Value);
+                causes.Models.Selection.SetSelection(iCause, 0, 1, causes.ColumnCount);
+                // What the cause list raises when a click selects the cause.
+                Handle(mapping, "fpCause_SelectionChanged", new SelectionChangedEventArgs(null, null));
+                var before = editor.dsConfiguration_f.Tables["OpgMapEffect"].Select("opgId = " + iOpgId).Select(r => Convert.ToInt32(r["EffectId"])).ToList();
+                Click(mapping, "cmiAddEffect");
+                // The dialog's OK hands the editor the configuration it added to.
+                DataRow effect = editor.dsConfiguration_f.Tables["OpgMapEffect"].Select("opgId = " + iOpgId)
+                    .FirstOrDefault(r => !before.Contains(Convert.ToInt32(r["EffectId"])));
+                if (effect == null)
+                    return;
+                // The advisory sheet's General Trouble column, as the page tags it.
+                var advisory = Get<SheetView>(mapping, "fpAdvisoryEffect");
+                int iColumn = advisory.Columns[((byte)DsConfig.eEventCategories.eeGenTrble).ToString()].Index;
+                int iRow = Enumerable.Range(0, advisory.RowCount).Where(r => Convert.ToInt32(advisory.Cells[r, 3].Value) == Convert.ToInt32(effect["group"])).DefaultIfEmpty(-1).First();
+                Cell mark = iRow < 0 ? null : advisory.Cells[iRow, iColumn];
+                result = "effect " + effect["EffectId"] + " (category " + effect["category"] + ", group " + effect["group"] + "): "
+                    + (mark == null ? "no row" : "mark " + mark.Value + ", tag " + mark.Tag);
+                if (mark != null && mark.Value != null && Convert.ToString(mark.Tag) == Convert.ToString(effect["EffectId"]))
+                    result = null;
+            });
+            Assert.True(result == null, "the panel event's added effect shows no General Trouble mark: " + result);
+        }
+    }
+}
