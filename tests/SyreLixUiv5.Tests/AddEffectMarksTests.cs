@@ -2,11 +2,9 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Linq;
-using System.Windows.Forms;
 using BrasaNo;
 using FarPoint.Win.Spread;
 using SyreLix.Ui.v5.Dialogs;
-using SyreLix.Ui.v5.Panels;
 using Xunit;
 using static SyreLix.Tests.FormFields;
 
@@ -30,13 +28,7 @@ namespace SyreLixUiv5.Tests
             Run(WriteConfig(NewFolder()), main =>
             {
                 var editor = Editor(main);
-                Get<MT.WindowsUI.NavigationPane.NavigateBarButton>(editor, "navigbtnMapping").PerformClick();
-                var mapping = Get<pnlMapping>(editor, "pnlMapping1");
-                Get<RadioButton>(mapping, "radPanel").PerformClick();
-                var causes = Get<SheetView>(mapping, "fpCause_Sheet1");
-                int iCause = Enumerable.Range(0, causes.RowCount).First(r => Convert.ToInt32(causes.Cells[r, causes.Columns["PID"].Index].Value) == 1);
-                int iOpgId = Convert.ToInt32(causes.Cells[iCause, causes.Columns["OpgID"].Index].Value);
-                causes.Models.Selection.SetSelection(iCause, 0, 1, causes.ColumnCount);
+                var mapping = SelectCause1(editor, "PID", out int iOpgId, "radPanel");
                 // What the cause list raises when a click selects the cause.
                 Handle(mapping, "fpCause_SelectionChanged", new SelectionChangedEventArgs(null, null));
                 var before = editor.dsConfiguration_f.Tables["OpgMapEffect"].Select("opgId = " + iOpgId).Select(r => Convert.ToInt32(r["EffectId"])).ToList();

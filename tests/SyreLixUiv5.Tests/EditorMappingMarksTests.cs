@@ -19,7 +19,7 @@ namespace SyreLixUiv5.Tests
             Run(WriteConfig(NewFolder()), main =>
             {
                 var editor = Editor(main);
-                var mapping = SelectZone1Cause(editor, out int iOpgId);
+                var mapping = SelectCause1(editor, "ZID", out int iOpgId);
                 // What the cause list raises when a click selects the cause.
                 Handle(mapping, "fpCause_SelectionChanged", new SelectionChangedEventArgs(null, null));
                 var zone = Get<SheetView>(mapping, "fpZoneEffect");

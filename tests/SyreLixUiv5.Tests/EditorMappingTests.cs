@@ -30,7 +30,7 @@ namespace SyreLixUiv5.Tests
             Run(file, main =>
             {
                 var editor = Editor(main);
-                var mapping = SelectZone1Cause(editor, out int iOpgId);
+                var mapping = SelectCause1(editor, "ZID", out int iOpgId);
                 iEffectsBefore = editor.dsConfiguration_f.Tables["OpgMapEffect"].Select("opgId = " + iOpgId).Length;
                 Click(mapping, "cmiAddEffect");
                 iEffects = editor.dsConfiguration_f.Tables["OpgMapEffect"].Select("opgId = " + iOpgId + " AND group = " + iGroup).Length;
