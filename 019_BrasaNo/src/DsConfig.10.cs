@@ -1108,9 +1108,10 @@ namespace BrasaNo
             CAT_SecurityAlarm = eeCoAlarm,
             CAT_SecurityFlt = eeCoSuper,
             // The system and advisory columns the categories Add Effect writes mean (027's
-            // pnlMapping), as the template default effects map group 998 (21) and 999 (17).
+            // pnlMapping), as the template default effects map group 998 (21) and 999 (17); a
+            // panel event's trouble the first trouble column the panel view shows (Output Group Trouble).
             EVENT_CAT_CONFIRMED_FIRE = eeSysfire,
-            EVENT_CAT_TROUBLE = eeGenTrble,
+            EVENT_CAT_TROUBLE = eeOpgTrble,
             EVENT_CAT_MONITOR = eeSysSup,
             EVENT_CAT_FIRE = eeSysfire,
             Cause_Zone = 240,

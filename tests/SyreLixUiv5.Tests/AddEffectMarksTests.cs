@@ -14,7 +14,7 @@ namespace SyreLixUiv5.Tests
     public class AddEffectMarksTests : EditorTest
     {
         [Fact]
-        public void EffectAddedToAPanelEvent_ShowsItsMarkInGeneralTrouble()
+        public void EffectAddedToAPanelEvent_ShowsItsMarkInOutputGroupTrouble()
         {
             string result = "no effect was added";
             When<AddZonesRGroups>(dialog =>
@@ -38,17 +38,18 @@ namespace SyreLixUiv5.Tests
                     .FirstOrDefault(r => !before.Contains(Convert.ToInt32(r["EffectId"])));
                 if (effect == null)
                     return;
-                // The advisory sheet's General Trouble column, as the page tags it.
+                // The advisory sheet's Output Group Trouble column, as the page tags it.
                 var advisory = Get<SheetView>(mapping, "fpAdvisoryEffect");
-                int iColumn = advisory.Columns[((byte)DsConfig.eEventCategories.eeGenTrble).ToString()].Index;
+                Column column = advisory.Columns[((byte)DsConfig.eEventCategories.eeOpgTrble).ToString()];
+                int iColumn = column.Index;
                 int iRow = Enumerable.Range(0, advisory.RowCount).Where(r => Convert.ToInt32(advisory.Cells[r, 3].Value) == Convert.ToInt32(effect["group"])).DefaultIfEmpty(-1).First();
                 Cell mark = iRow < 0 ? null : advisory.Cells[iRow, iColumn];
                 result = "effect " + effect["EffectId"] + " (category " + effect["category"] + ", group " + effect["group"] + "): "
-                    + (mark == null ? "no row" : "mark " + mark.Value + ", tag " + mark.Tag);
-                if (mark != null && mark.Value != null && Convert.ToString(mark.Tag) == Convert.ToString(effect["EffectId"]))
+                    + (mark == null ? "no row" : "mark " + mark.Value + ", tag " + mark.Tag) + ", column shown " + column.Visible;
+                if (column.Visible && mark != null && mark.Value != null && Convert.ToString(mark.Tag) == Convert.ToString(effect["EffectId"]))
                     result = null;
             });
-            Assert.True(result == null, "the panel event's added effect shows no General Trouble mark: " + result);
+            Assert.True(result == null, "the panel event's added effect shows no Output Group Trouble mark in panel view: " + result);
         }
     }
 }
