@@ -202,11 +202,15 @@ namespace BrasaNo
         }
 
         /// <summary>
-        /// The default mapping of a panel. The SED models (sed) get their local template defaults
-        /// afterwards, from InsertDefaultRowsToMappingTable.
+        /// The default mapping of a panel that has no causes of its own yet; a panel that has them
+        /// (AddPanel and AddPanelforIfp1K already gave it its mapping) keeps them and gets nothing
+        /// again. The SED models (sed) get their local template defaults afterwards, from
+        /// InsertDefaultRowsToMappingTable.
         /// </summary>
         public int AddMapping(int panelId, int siteId, bool sed)
         {
+            if (LocalCauses(this, panelId).Length > 0)
+                return 1;
             return AddMapping(panelId, siteId);
         }
 
