@@ -1715,6 +1715,11 @@ namespace SyreLix.Ui.Forms {
 					// No window is opened here for the file, which replaced the shared panel config,
 					// so the config and brand of the window in front are put back, as a failed Open does.
 					frmMain_MdiChildActivate(this, EventArgs.Empty);
+					// What uc6820.vShowWindow did for the file is taken back: its Window entry goes
+					// as closing a window takes it back (Recent Files keeps the file), and the Set
+					// Voice Message button an older version hid is shown again.
+					vUpdateWindowList(uc6820_p.Tag.ToString() + "FormStateClosed");
+					tsiVoiceLoad.Visible = true;
 				}
 				else 
 				{
