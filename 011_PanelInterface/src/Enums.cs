@@ -758,10 +758,13 @@ namespace PanelInterface
           GROUP = 0x56,
           SUPDEV = 0x57,
           EVENT = 0x58,
-          SITE_EVENT = 0x56,
-          NON_SITE_EVENT = 0x57,
-          MOD_SITE_EVENT = 0x58,
-          MANUAL_RELEASE = 0x59,
+          /* The categories Add Effect writes for a panel or site event (its zone-0 cause): the
+             Fire Drill code, as the default effects on zone-0 causes carry (group 1 of a site's
+             event, the voice group of a panel's) */
+          SITE_EVENT = FireDrill,
+          NON_SITE_EVENT = FireDrill,
+          MOD_SITE_EVENT = FireDrill,
+          MANUAL_RELEASE = FireDrill,
       }
 
       #endregion
