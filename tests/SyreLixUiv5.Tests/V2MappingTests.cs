@@ -1,0 +1,86 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using BrasaNo;
+using FarPoint.Win.Spread;
+using Xunit;
+using static SyreLix.Tests.FormFields;
+using frm6820 = SyreLix.Ui.v2.Forms.frm6820;
+using frmMainV2 = SyreLix.Ui.v2.Forms.frmMain;
+
+namespace SyreLixUiv5.Tests
+{
+    /// <summary>
+    /// The v2 editor (024) as 027's start reaches it: a version 2 file opened there goes on, through the
+    /// translator's Controller, to the v2 main form, whose editor the step is given. The step runs posted
+    /// from the main form's queue, so the answer timer fills the dialogs it queues with When.
+    /// </summary>
+    public abstract class V2EditorTest : EditorTest
+    {
+        protected void RunV2(string file, Action<frm6820> step)
+        {
+            Exception failure = null;
+            When<frmMainV2>(main => main.BeginInvoke((Action)(() =>
+            {
+                var editor = (frm6820)main.MdiChildren.Single();
+                try
+                {
+                    step(editor);
+                }
+                catch (Exception ex)
+                {
+                    failure = ex;
+                }
+                // A close validates the boxes that these pages fill.
+                Get<TabControl>(editor, "tabConfiguration").SelectedTab = Get<TabPage>(editor, "tabPagePhoneLine");
+                Get<MT.WindowsUI.NavigationPane.NavigateBarButton>(editor, "navigbtnCompDetails").PerformClick();
+                main.Close();
+            })));
+            Run(file);
+            if (failure != null)
+                throw new Exception("the v2 editor's step failed", failure);
+        }
+
+        /// <summary>A version 2 configuration (one site, panel 1), saved under the key's file extension.</summary>
+        protected static string WriteV2Config()
+        {
+            var config = new DsConfig();
+            config.NewNetwork();
+            config.Tables["NetworkComputer"].Rows[0]["flashVersion"] = "2";
+            string file = Path.Combine(NewFolder(), "Account.IFP2KConfig");
+            config.WriteXml(file);
+            return file;
+        }
+
+        /// <summary>Opens the editor's Mapping page and ticks the whole network in its tree; gives back the cause list.</summary>
+        protected static SheetView OpenMapping(frm6820 editor)
+        {
+            Get<MT.WindowsUI.NavigationPane.NavigateBarButton>(editor, "navigbtnMapping").PerformClick();
+            Get<TreeView>(editor, "tvMapping").Nodes[0].Checked = true;
+            return Get<SheetView>(editor, "fpCause_Sheet1");
+        }
+    }
+
+    /// <summary>The v2 editor's Mapping page: its event list, Add Effect and Remove Effect.</summary>
+    public class V2MappingTests : V2EditorTest
+    {
+        [Fact]
+        public void EventList_ListsTheFilesZoneEvents()
+        {
+            string file = WriteV2Config();
+            DsConfig config = new DsConfig();
+            config.ReadXml(file);
+            int[] expected = config.Tables["OpgMapCause"].Select("zone > 0").Select(r => Convert.ToInt32(r["opgId"])).ToArray();
+            int[] listed = null;
+            RunV2(file, editor =>
+            {
+                SheetView causes = OpenMapping(editor);
+                listed = Enumerable.Range(0, causes.RowCount).Select(r => Convert.ToInt32(causes.Cells[r, causes.Columns["OpgID"].Index].Value)).ToArray();
+            });
+            Assert.NotEmpty(expected);
+            Assert.Equal(expected, listed);
+        }
+    }
+}
