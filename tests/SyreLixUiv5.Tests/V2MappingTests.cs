@@ -9,6 +9,7 @@ using Xunit;
 using static SyreLix.Tests.FormFields;
 using frm6820 = SyreLix.Ui.v2.Forms.frm6820;
 using frmMainV2 = SyreLix.Ui.v2.Forms.frmMain;
+using AddZonesRGroups = SyreLix.Ui.v2.Forms.AddZonesRGroups;
 
 namespace SyreLixUiv5.Tests
 {
@@ -43,11 +44,12 @@ namespace SyreLixUiv5.Tests
                 throw new Exception("the v2 editor's step failed", failure);
         }
 
-        /// <summary>A version 2 configuration (one site, panel 1), saved under the key's file extension.</summary>
+        /// <summary>A version 2 configuration (one site, panel 1 with zone 1 and groups 1 and 2), saved under the key's file extension.</summary>
         protected static string WriteV2Config()
         {
             var config = new DsConfig();
             config.NewNetwork();
+            config.AddGroup(1, 2, 1);
             config.Tables["NetworkComputer"].Rows[0]["flashVersion"] = "2";
             string file = Path.Combine(NewFolder(), "Account.IFP2KConfig");
             config.WriteXml(file);
@@ -81,6 +83,38 @@ namespace SyreLixUiv5.Tests
             });
             Assert.NotEmpty(expected);
             Assert.Equal(expected, listed);
+        }
+
+        [Fact]
+        public void AddEffectOnAZone_AddsItsEffects_EachShownWithItsMarkInItsColumn()
+        {
+            string[] added = null, unmarked = null;
+            RunV2(WriteV2Config(), editor =>
+            {
+                OpenMapping(editor);
+                int[] before = editor.dsConfiguration.Tables["OpgMapEffect"].Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["EffectId"])).ToArray();
+                When<AddZonesRGroups>(dialog =>
+                {
+                    Get<BrightIdeasSoftware.FastObjectListView>(dialog, "lvAvailableList").SelectedIndices.Add(0);
+                    Click(dialog, "btnSelOne");
+                    Click(dialog, "btnOK");
+                });
+                Handle(editor, "cmiAddEffect_Click");
+                SheetView sheet = Get<SheetView>(editor, "fpZoneEffect");
+                DataRow[] effects = editor.dsConfiguration.Tables["OpgMapEffect"].Rows.Cast<DataRow>().Where(r => !before.Contains(Convert.ToInt32(r["EffectId"]))).ToArray();
+                added = effects.Select(r => "category " + r["category"] + " group " + r["group"]).ToArray();
+                // Its mark: the effect's row (opg, group) holds its id in the shown column of its category, after the effect's name.
+                unmarked = effects.Where(r =>
+                {
+                    int iRow = Enumerable.Range(0, sheet.RowCount).Where(i => Equals(Convert.ToString(sheet.Cells[i, 0].Value), Convert.ToString(r["opgId"]))
+                        && Equals(Convert.ToString(sheet.Cells[i, 3].Value), Convert.ToString(r["group"]))).DefaultIfEmpty(-1).First();
+                    Column column = sheet.Columns[Convert.ToString(r["category"])];
+                    return iRow < 0 || column == null || !column.Visible || column.Index < 5 || sheet.Cells[iRow, column.Index].Value == null
+                        || Convert.ToString(sheet.Cells[iRow, column.Index].Tag) != Convert.ToString(r["EffectId"]) || !Convert.ToString(sheet.Cells[iRow, 4].Value).StartsWith("P01-");
+                }).Select(r => "category " + r["category"]).ToArray();
+            });
+            Assert.True(added.Length > 0, "Add Effect added no effect");
+            Assert.True(unmarked.Length == 0, "added " + string.Join(", ", added) + "; not marked in their columns: " + string.Join(", ", unmarked));
         }
     }
 }

@@ -690,7 +690,8 @@ namespace SyreLix.Ui.v2.Forms
             // This row is positional and must follow the OpgMapEffect column order. Index 0 is
             // null, 1 is opgId, 2 is panelId, 3 is group, 4 is category, then cadence, latching,
             // confirmation, an extra flag, the silence settings and timers, and five trailing
-            // flags. The extra flag is present only when iFlashVersion_p is 3 or more.
+            // flags, the last four only where the table has them (a version 2 table has not). The
+            // extra flag is present only when iFlashVersion_p is 3 or more.
             object[] itmArray = new object[dsConfiguration.Tables["OpgMapEffect"].Columns.Count];
             itmArray[0] = null;
 
@@ -724,10 +725,8 @@ namespace SyreLix.Ui.v2.Forms
             itmArray[iIndex++] = Convert.ToByte(DsConfig.eMappingDefaults.DEFAULT_STARTUP_DELAY_TIMER);
             // Selection = Y or N - default is Y
             itmArray[iIndex++] = true;
-            itmArray[iIndex++] = false;
-            itmArray[iIndex++] = false;
-            itmArray[iIndex++] = false;
-            itmArray[iIndex++] = false;
+            for (; iIndex < itmArray.Length; iIndex++)
+                itmArray[iIndex] = false;
 
             for (int Opgcount = 0; Opgcount < lstiOpgId_p.Count; Opgcount++)
             {
@@ -797,10 +796,8 @@ namespace SyreLix.Ui.v2.Forms
                                         evgItmArray[iCount++] = evg["autoUnsilenceTimer"];
                                         evgItmArray[iCount++] = evg["startupDelayTimer"];
                                         evgItmArray[iCount++] = true;
-                                        evgItmArray[iCount++] = false;
-                                        evgItmArray[iCount++] = false;
-                                        evgItmArray[iCount++] = false;
-                                        evgItmArray[iCount++] = false;
+                                        for (; iCount < evgItmArray.Length; iCount++)
+                                            evgItmArray[iCount] = false;
 
                                         dsConfiguration.Tables["OpgMapEffect"].LoadDataRow(evgItmArray, LoadOption.OverwriteChanges);
                                     }
@@ -858,10 +855,8 @@ namespace SyreLix.Ui.v2.Forms
                                     evgItmArray[iCount++] = evg["autoUnsilenceTimer"];
                                     evgItmArray[iCount++] = evg["startupDelayTimer"];
                                     evgItmArray[iCount++] = true;
-                                    evgItmArray[iCount++] = false;
-                                    evgItmArray[iCount++] = false;
-                                    evgItmArray[iCount++] = false;
-                                    evgItmArray[iCount++] = false;
+                                    for (; iCount < evgItmArray.Length; iCount++)
+                                        evgItmArray[iCount] = false;
 
                                     dsConfiguration.Tables["OpgMapEffect"].LoadDataRow(evgItmArray, LoadOption.OverwriteChanges);
                                 }
