@@ -116,5 +116,27 @@ namespace SyreLixUiv5.Tests
             Assert.True(added.Length > 0, "Add Effect added no effect");
             Assert.True(unmarked.Length == 0, "added " + string.Join(", ", added) + "; not marked in their columns: " + string.Join(", ", unmarked));
         }
+
+        [Fact]
+        public void RemoveEffect_RemovesThatEffectAndNoOther()
+        {
+            int[] expected = null, remaining = null;
+            RunV2(WriteV2Config(), editor =>
+            {
+                OpenMapping(editor);
+                // The site event's effects (groups 1, 998 and 999) are listed on the system sheet.
+                Get<RadioButton>(editor, "radSite").Checked = true;
+                SheetView sheet = Get<SheetView>(editor, "fpSystemEffect");
+                int iRow = Enumerable.Range(0, sheet.RowCount).First(i => Convert.ToInt32(sheet.Cells[i, 3].Value) == 999);
+                object removed = sheet.Cells[iRow, sheet.Columns[((byte)DsConfig.eEventCategories.SysGenAlarmCategory).ToString()].Index].Tag;
+                Assert.NotNull(removed);
+                DataTable effects = editor.dsConfiguration.Tables["OpgMapEffect"];
+                expected = effects.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["EffectId"])).Where(id => id != Convert.ToInt32(removed)).ToArray();
+                sheet.Models.Selection.SetSelection(iRow, 0, 1, sheet.ColumnCount);
+                Handle(editor, "cmiRemoveEffect_Click");
+                remaining = effects.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["EffectId"])).ToArray();
+            });
+            Assert.Equal(expected, remaining);
+        }
     }
 }

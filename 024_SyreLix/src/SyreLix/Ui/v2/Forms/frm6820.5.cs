@@ -800,11 +800,11 @@ namespace SyreLix.Ui.v2.Forms
                 {
                     iRow = iRowList[iTotalSelced - 1];
 
-                    // Only columns from 5 onward hold option categories. A non-null cell's Tag
-                    // gives the category to delete.
+                    // Only columns from 5 onward hold option categories. A filled cell's Tag gives
+                    // the effect to delete; the cause's panel id cell carries none and is passed over.
                     for (iCol = 5; iCol < fpEffect.ActiveSheet.ColumnCount; iCol++)
                     {
-                        if (fpEffect.ActiveSheet.Cells[iRow, iCol].Value != null)
+                        if (fpEffect.ActiveSheet.Cells[iRow, iCol].Value != null && fpEffect.ActiveSheet.Cells[iRow, iCol].Tag != null)
                         {
                             iCatTyp = Convert.ToInt32(fpEffect.ActiveSheet.Cells[iRow, iCol].Tag);
                             DeleteEventCategory(iCatTyp);
