@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using BrasaNo;
 using FarPoint.Win.Spread;
+using SyreLix.Shared;
 using Xunit;
 using static SyreLix.Tests.FormFields;
 using frm6820 = SyreLix.Ui.v2.Forms.frm6820;
@@ -39,7 +40,15 @@ namespace SyreLixUiv5.Tests
                 Get<MT.WindowsUI.NavigationPane.NavigateBarButton>(editor, "navigbtnCompDetails").PerformClick();
                 main.Close();
             })));
-            Run(file);
+            try
+            {
+                Run(file);
+            }
+            finally
+            {
+                // The v2 editor leaves version 2 published; the files that later tests write take the version 027 publishes.
+                TranslationPublisher.CurrentVersion = 5;
+            }
             if (failure != null)
                 throw new Exception("the v2 editor's step failed", failure);
         }
