@@ -1509,6 +1509,7 @@ namespace SyreLix.Ui.v2.Forms
             this.SystemSplitContainer.SplitterMoved += this.SystemSplitContainer_SplitterMoved;
             this.ZoneSplitContainer.SplitterMoved += this.ZoneSplitContainer_SplitterMoved;
             this.btnAltZoneAuxNames.Click += this.btnAltZoneAuxNames_Click;
+            this.btnMappingCharacteristics.Click += this.btnEditDefaults_Click;
             this.btnRules.Click += this.btnRules_Click;
             this.btnSelectAll.Click += this.btnSelectAll_Click;
             this.btnSensitivityDays.Click += this.btnSensitivityDays_Click;
