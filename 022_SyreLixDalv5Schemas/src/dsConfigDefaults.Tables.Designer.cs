@@ -1679,6 +1679,8 @@ namespace SyreLix.Dal.v5.Schemas {
 
             private void InitClass() {
                 AddLookupColumns(this, "ShortDescription");
+                // Value holds the cadence byte, the type of OpgMapEffect's and MappingTemplate's cadence columns.
+                this.Columns["Value"].DataType = typeof(byte);
             }
 
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
