@@ -1042,8 +1042,8 @@ namespace BrasaNo
                 row4["attempts"] = 3;
                 tblDialerConfig.Rows.Add(row4);
             }
-            // Four receivers, ids 0 to 3, are created together. Only receiver 0 gets format 2. The
-            // rest get 0xff.
+            // The receivers, ids 0 to 255 as the importer fills them, are created together (panel p's
+            // dialer rows read ids (p-1)*4 to (p-1)*4+3). Only receiver 0 gets format 2. The rest get 0xff.
             if (tblDialerReceiver.Rows.Count <= 0)
             {
                 row5 = tblDialerReceiver.NewRow();
@@ -1070,6 +1070,15 @@ namespace BrasaNo
                 row6["phoneNumber"] = "";
                 row6["reportingFormat"] = Convert.ToByte(0xff);
                 tblDialerReceiver.Rows.Add(row6);
+                for (int receiverId = 4; receiverId < 256; receiverId++)
+                {
+                    row6 = tblDialerReceiver.NewRow();
+                    row6["SKId"] = newFlashHeader["SKId"];
+                    row6["receiverId"] = receiverId;
+                    row6["phoneNumber"] = "";
+                    row6["reportingFormat"] = Convert.ToByte(0xff);
+                    tblDialerReceiver.Rows.Add(row6);
+                }
             }
 
             sbSelect.Length = 0;

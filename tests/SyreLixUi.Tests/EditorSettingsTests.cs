@@ -258,6 +258,32 @@ namespace SyreLixUi.Tests
         }
 
         [Fact]
+        public void NewConfigurationWithPanel2_DialerListsItsReceivers_AndPanel1sBannerSurvivesChoosingPanel2AndSave()
+        {
+            string folder = NewFolder();
+            string file = WritePanelConfig(folder, BrasaNo.DsConfig.PanelType.ESD6820EPS, config => config.AddPanel(2, 1));
+            string[] receivers = null;
+            RunMainWindow(
+                main => main.vOpenAccount(file, false),
+                Step(editor =>
+                {
+                    Get<TextBox>(GeneralParams(editor), "tbCustomBanner").Text = "North Wing";
+                    Select(editor, "Panel " + SyreLix.Lang.clsLang.strGetValue(SyreLix.Lang.clsLang.SKSS_PANEL_GENERAL_PARAMETERS) + " 2");
+                    Show(editor, "navigbtnDialer");
+                    receivers = new[] { 5, 8 }.Select(r => Receiver(editor, r)).ToArray();
+                }),
+                main => Choose(main, "mnuiFileSave_Click"));
+
+            string log = File.ReadAllText(Path.Combine(folder, SyreLix.Utility.clsLogger.DefaultLogFileName));
+            Assert.DoesNotContain("IndexOutOfRange", log);
+            Assert.DoesNotContain("SyntaxError", log);
+            Assert.Equal(new[] { "255|", "255|" }, receivers);
+            DataSet saved = Read(file);
+            object systemData = saved.Tables["flashHeader"].Select("fhdrPid = 1 AND fhdrDataType = " + (ushort)BrasaNo.DsConfig.flashDataType.SYSTEM_DATA).Single()["SKId"];
+            Assert.Equal("North Wing", saved.Tables["SystemData"].Select("SKId = " + systemData).Single()["customBanner"]);
+        }
+
+        [Fact]
         public void DialerReceiversAndReporting_UserProfileAndComputerAccess_AreShownChangedSavedAndReopen()
         {
             // Profile 5 has a code (so it is enabled), a name and no reset permission, as a panel

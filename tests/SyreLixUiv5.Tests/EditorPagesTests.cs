@@ -1,11 +1,14 @@
+using System.Data;
+using System.Linq;
 using System.Windows.Forms;
+using BrasaNo;
 using SyreLix.Ui.v5.UserControls;
 using Xunit;
 using static SyreLix.Tests.FormFields;
 
 namespace SyreLixUiv5.Tests
 {
-    /// <summary>The editor's navigation pages, as their buttons show them.</summary>
+    /// <summary>The editor's navigation pages, as their buttons show them, and its tab pages as another panel is chosen.</summary>
     public class EditorPagesTests : EditorTest
     {
         [Fact]
@@ -25,6 +28,38 @@ namespace SyreLixUiv5.Tests
             });
             Assert.Equal("SKSS-2 default", strFirmware);
             Assert.Equal("4321", code?.ToString());
+        }
+
+        [Fact]
+        public void CustomerNameAndBanner_TypedOnPanel1_SurviveChoosingPanel2_AndSave()
+        {
+            string file = WriteConfig(NewFolder());
+            DsConfig config = Read(file);
+            config.AddPanel(2, 1);
+            config.WriteXml(file);
+            Run(file,
+                main =>
+                {
+                    uc6820 editor = Editor(main);
+                    Select(editor, "Panel 1");
+                    Tab(editor, "tabPageCustomerInfo");
+                    Get<TextBox>(Get<object>(editor, "pnlCustomerInfo1"), "tbName").Text = "Mill Road Works";
+                    Select(editor, "Panel 2");
+                    Select(editor, "Panel 1");
+                    Tab(editor, "tabPageGP");
+                    Get<TextBox>(Get<object>(editor, "pnlGeneralParams1"), "tbCustomBanner").Text = "North Wing";
+                    Select(editor, "Panel 2");
+                },
+                main => Handle(main, "mnuiFileSave_Click"));
+            DsConfig saved = Read(file);
+            Assert.Equal("Mill Road Works", saved.Tables["PcAccountInfo"].Select("SKId = " + Header(saved, 1, DsConfig.flashDataType.PCACCOUNTINFO)).Single()["name"]);
+            Assert.Equal("North Wing", saved.Tables["SystemData"].Select("SKId = " + Header(saved, 1, DsConfig.flashDataType.SYSTEM_DATA)).Single()["customBanner"]);
+        }
+
+        /// <summary>The SKId of the panel's flash header of the data type.</summary>
+        private static object Header(DsConfig config, int panel, DsConfig.flashDataType type)
+        {
+            return config.Tables["flashHeader"].Select("fhdrPid = " + panel + " AND fhdrDataType = " + (ushort)type).Single()["SKId"];
         }
     }
 }

@@ -962,6 +962,10 @@ namespace SyreLix.Ui.UI
             this.spnLowACDelay.DataBindings.Clear();
             this.spnWFlowDelay.DataBindings.Clear();
             this.spnAlarmVerifTime.DataBindings.Clear();
+            // A removed binding still writes its box into the data under Mono, so the banner
+            // cleared below would blank the panel's; its binding stops writing first.
+            foreach (Binding binding in this.tbCustomBanner.DataBindings)
+                binding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
             this.tbCustomBanner.DataBindings.Clear();
             this.cbEnableSensitivity.DataBindings.Clear();
             this.cbRepeaterInstalled.DataBindings.Clear();

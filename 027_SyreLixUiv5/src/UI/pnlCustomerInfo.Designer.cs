@@ -173,6 +173,11 @@ namespace SyreLix.Ui.v5.UI
         {
             try
             {
+                // A removed binding still writes its text box into the data under Mono, so the
+                // boxes cleared below would blank the customer; each binding stops writing first.
+                foreach (Control tb in new Control[] { tbName, tbContact, tbAddress, tbCity, tbState, tbZip, tbCustPhone, tbPanelPh1, tbPanelPh2 })
+                    foreach (Binding binding in tb.DataBindings)
+                        binding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
                 tbName.DataBindings.Clear();
                 tbContact.DataBindings.Clear();
                 tbAddress.DataBindings.Clear();

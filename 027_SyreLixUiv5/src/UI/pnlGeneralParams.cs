@@ -1760,6 +1760,10 @@ namespace SyreLix.Ui.v5.UI
             spnLowACDelay.DataBindings.Clear();
             spnWFlowDelay.DataBindings.Clear();
             spnAlarmVerifTime.DataBindings.Clear();
+            // A removed binding still writes its box into the data under Mono, so the banner
+            // cleared below would blank the panel's; its binding stops writing first.
+            foreach (Binding binding in tbCustomBanner.DataBindings)
+                binding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
             tbCustomBanner.DataBindings.Clear();
             cbEnableSensitivity.DataBindings.Clear();
             cbRepeaterInstalled.DataBindings.Clear();
