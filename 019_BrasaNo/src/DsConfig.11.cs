@@ -785,7 +785,7 @@ namespace BrasaNo {
             COUNT_UP_INPUT = Voice7800DataType,
             ECS_PANEL_HEADER = Voice7803DataType,
             EVENT_ZONE_RESTORAL = Nac5496DataType,
-            FC_SYS_VOICE = 6010,
+            FC_SYS_VOICE = SystemDataType,
             GLT_PANEL_HEADER = KeypadCardreaderDataType,
             MAN_PHAS_WALK = PowerIo6897DataType,
             MODULE_INPUT = ComExDataType,

@@ -928,6 +928,8 @@ namespace SyreLix.Ui.v2.Forms
             this.fpZonePointList.Dock = System.Windows.Forms.DockStyle.Left;
             this.fpGroupPointList.Dock = System.Windows.Forms.DockStyle.Left;
             this.fpTemplate.Location = new System.Drawing.Point(8, 30);
+            // The template menu belongs to the grid, as on 027's twin page, so a right click offers Add Template on an empty list too.
+            this.fpTemplate.ContextMenuStrip = this.cmTemplate;
             this.fpDialerAssignment.Location = new System.Drawing.Point(8, 8);
             this.fpDialerAssignment.Size = new System.Drawing.Size(328, 187);
             this.fpReceiverConfiguration.Location = new System.Drawing.Point(344, 8);
@@ -1141,7 +1143,7 @@ namespace SyreLix.Ui.v2.Forms
             // The columns the code finds by key, sizes from its width table or edits by switching on
             // the key carry that key as their tag; the sheets the code binds keep these columns, whose
             // data fields it sets itself.
-            foreach (FarPoint.Win.Spread.SheetView sheet in new FarPoint.Win.Spread.SheetView[] { this.fpSystemList_Sheet, this.fpSysPointList_Sheet1, this.fpZoneList_Sheet, this.fpZonePointList_Sheet1, this.fpGroupList_Sheet, this.fpGroupPointList_Sheet1, this.fpTemplate_Sheet1, this.fpDialerReporting_Sheet1, this.fpReceiverConfiguration_Sheet, this.fpCause_Sheet1 })
+            foreach (FarPoint.Win.Spread.SheetView sheet in new FarPoint.Win.Spread.SheetView[] { this.fpSystemList_Sheet, this.fpSysPointList_Sheet1, this.fpZoneList_Sheet, this.fpZonePointList_Sheet1, this.fpGroupList_Sheet, this.fpGroupPointList_Sheet1, this.fpTemplate_Sheet1, this.fpDialerReporting_Sheet1, this.fpReceiverConfiguration_Sheet, this.fpCause_Sheet1, this.fpVoice_Sheet, this.fpDialerAssignment_Sheet1 })
             {
                 sheet.AutoGenerateColumns = false;
                 sheet.DataAutoHeadings = false;
@@ -1154,6 +1156,18 @@ namespace SyreLix.Ui.v2.Forms
             foreach (FarPoint.Win.Spread.SheetView sheet in new FarPoint.Win.Spread.SheetView[] { this.fpSystemList_Sheet, this.fpSysPointList_Sheet1, this.fpZonePointList_Sheet1, this.fpGroupPointList_Sheet1 })
                 foreach (string key in new string[] { "SKId", "ModuleType", "PointID", "TypeID", "FunctionID", "AccesoryFunction", "SingleStat", "MultiStat", "Latching" })
                     if (sheet.Columns[key] != null) sheet.Columns[key].Visible = false;
+            // The voice and dialer assignment columns are headed and sized as on 027's twin pages (the tags stay
+            // the keys above); the assignment's backup column is hidden there.
+            string[] voiceHeadings = { "Name", "Tone", "Msg.Repeats", "Initial Msg.Delay", "Msg.Repeat Delay", "Message", "Restart Msg.w / New  Alarm" };
+            for (int i = 0; i < voiceHeadings.Length; i++)
+            {
+                this.fpVoice_Sheet.Columns[i].Label = voiceHeadings[i];
+                this.fpVoice_Sheet.Columns[i].Width = i == 0 ? 140F : i == 6 ? 150F : 125F;
+            }
+            this.fpDialerAssignment_Sheet1.Columns[0].Label = "Panel";
+            this.fpDialerAssignment_Sheet1.Columns[1].Label = "Panel Dialer";
+            this.fpDialerAssignment_Sheet1.Columns[0].Width = this.fpDialerAssignment_Sheet1.Columns[1].Width = 160F;
+            this.fpDialerAssignment_Sheet1.Columns[2].Visible = false;
             // The point filters start ticked as 027's System, Input Zones and Output Groups pages start: all but Zone Notification.
             foreach (System.Windows.Forms.CheckBox checkBox in new System.Windows.Forms.CheckBox[] { this.cbSysUnused, this.cbSysModule, this.cbSysIO, this.cbSysSensor, this.cbSysInitiation, this.cbPointsInSelDevice, this.cbPointsInOtherDevice, this.cbSysNotification,
                 this.cbZoneUnused, this.cbZoneModule, this.cbZoneSysIO, this.cbZoneSensor, this.cbPointsInSelZne, this.cbPointsInOtherZone, this.cbGroupUnused, this.cbGrpModule, this.cbGrpSensor, this.cbGrpSysIO, this.cbPointsInSelGrp, this.cbPointsInOtherGrp })
@@ -1658,15 +1672,20 @@ namespace SyreLix.Ui.v2.Forms
             this.gbCompAccessDetails.Controls.Add(this.tbCompPhoneNo);
             this.gbCompAccessDetails.Controls.Add(this.tbCompAccessNo);
             this.gbCompAccessDetails.Controls.Add(this.tbComputerCode);
-            this.lblCompPhoneNo.Location = new System.Drawing.Point(8, 20);
-            this.lblCompPhoneNo.AutoSize = true;
-            this.tbCompPhoneNo.Location = new System.Drawing.Point(8, 48);
-            this.lblCompAccessNo.Location = new System.Drawing.Point(8, 76);
+            // As on 027's twin page: each box beside its caption, the box as high as its rows (the code docks it to the top).
+            this.gbCompAccessDetails.Height = 112;
+            this.lblCompAccessNo.Location = new System.Drawing.Point(5, 20);
             this.lblCompAccessNo.AutoSize = true;
-            this.tbCompAccessNo.Location = new System.Drawing.Point(8, 104);
-            this.lblComputerCode.Location = new System.Drawing.Point(8, 132);
+            this.tbCompAccessNo.Location = new System.Drawing.Point(153, 17);
+            this.tbCompAccessNo.Size = new System.Drawing.Size(133, 20);
+            this.lblComputerCode.Location = new System.Drawing.Point(5, 50);
             this.lblComputerCode.AutoSize = true;
-            this.tbComputerCode.Location = new System.Drawing.Point(8, 160);
+            this.tbComputerCode.Location = new System.Drawing.Point(153, 47);
+            this.tbComputerCode.Size = new System.Drawing.Size(133, 20);
+            this.lblCompPhoneNo.Location = new System.Drawing.Point(5, 80);
+            this.lblCompPhoneNo.AutoSize = true;
+            this.tbCompPhoneNo.Location = new System.Drawing.Point(153, 77);
+            this.tbCompPhoneNo.Size = new System.Drawing.Size(324, 20);
             this.gbDaylight.Controls.Add(this.btnRules);
             this.gbDaylight.Controls.Add(this.cbAutoDST);
             this.btnRules.Location = new System.Drawing.Point(8, 20);
@@ -2057,6 +2076,16 @@ namespace SyreLix.Ui.v2.Forms
             this.gbPhoneLine1Conf.Size = new System.Drawing.Size(236, 400);
             this.gbPhoneLine2Conf.Location = new System.Drawing.Point(254, 8);
             this.gbPhoneLine2Conf.Size = new System.Drawing.Size(236, 400);
+            // The pages scroll to what lies below their visible area, as 027's tab pages do; the System, Input Zones and
+            // Output Groups pages keep the height of 027's (402), which holds their point filters below the lists.
+            foreach (System.Windows.Forms.ScrollableControl page in new System.Windows.Forms.ScrollableControl[] { this.tabPageCustomerInfo, this.tabPageGP, this.tabPagePhoneLine, this.tabPageSystem, this.tabPageIPZones, this.tabPageOPGrps, this.pnlUserProfiles })
+                page.AutoScroll = true;
+            this.tabPageSystem.AutoScrollMinSize = this.tabPageIPZones.AutoScrollMinSize = this.tabPageOPGrps.AutoScrollMinSize = new System.Drawing.Size(0, 402);
+            foreach (System.Windows.Forms.SplitContainer split in new System.Windows.Forms.SplitContainer[] { this.SystemSplitContainer, this.ZoneSplitContainer, this.GroupSplitContainer })
+            {
+                split.Size = new System.Drawing.Size(764, 402);
+                split.SplitterDistance = 124;
+            }
             this.Name = "frm6820";
             this.ClientSize = new System.Drawing.Size(1000, 700);
         }

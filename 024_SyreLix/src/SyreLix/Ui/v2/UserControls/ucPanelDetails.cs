@@ -29,8 +29,9 @@ namespace SyreLix.Ui.v2.UserControls
         {
             this.networkComputerBindingSource = new BindingSource();
             this.gbPanelDetails = new GroupBox();
+            // No source until frm6820 gives its configuration: a source that holds no NetworkComputer list (as the
+            // DsConfig type does not) would clear the member, and the values would show the data set's list item.
             this.networkComputerBindingSource.DataMember = "NetworkComputer";
-            this.networkComputerBindingSource.DataSource = typeof(BrasaNo.DsConfig);
             this.gbPanelDetails.Dock = DockStyle.Top;
             this.gbPanelDetails.Height = 125;
             this.gbPanelDetails.Text = "Panel Details";
