@@ -1143,7 +1143,7 @@ namespace SyreLix.Ui.v2.Forms
             // The columns the code finds by key, sizes from its width table or edits by switching on
             // the key carry that key as their tag; the sheets the code binds keep these columns, whose
             // data fields it sets itself.
-            foreach (FarPoint.Win.Spread.SheetView sheet in new FarPoint.Win.Spread.SheetView[] { this.fpSystemList_Sheet, this.fpSysPointList_Sheet1, this.fpZoneList_Sheet, this.fpZonePointList_Sheet1, this.fpGroupList_Sheet, this.fpGroupPointList_Sheet1, this.fpTemplate_Sheet1, this.fpDialerReporting_Sheet1, this.fpReceiverConfiguration_Sheet, this.fpCause_Sheet1, this.fpVoice_Sheet, this.fpDialerAssignment_Sheet1 })
+            foreach (FarPoint.Win.Spread.SheetView sheet in new FarPoint.Win.Spread.SheetView[] { this.fpSystemList_Sheet, this.fpSysPointList_Sheet1, this.fpZoneList_Sheet, this.fpZonePointList_Sheet1, this.fpGroupList_Sheet, this.fpGroupPointList_Sheet1, this.fpTemplate_Sheet1, this.fpDialerReporting_Sheet1, this.fpReceiverConfiguration_Sheet, this.fpCause_Sheet1, this.fpVoice_Sheet })
             {
                 sheet.AutoGenerateColumns = false;
                 sheet.DataAutoHeadings = false;
@@ -1156,8 +1156,11 @@ namespace SyreLix.Ui.v2.Forms
             foreach (FarPoint.Win.Spread.SheetView sheet in new FarPoint.Win.Spread.SheetView[] { this.fpSystemList_Sheet, this.fpSysPointList_Sheet1, this.fpZonePointList_Sheet1, this.fpGroupPointList_Sheet1 })
                 foreach (string key in new string[] { "SKId", "ModuleType", "PointID", "TypeID", "FunctionID", "AccesoryFunction", "SingleStat", "MultiStat", "Latching" })
                     if (sheet.Columns[key] != null) sheet.Columns[key].Visible = false;
-            // The voice and dialer assignment columns are headed and sized as on 027's twin pages (the tags stay
-            // the keys above); the assignment's backup column is hidden there.
+            // The dialer assignment sheet keeps its columns too, tagged with the keys the code reads. The voice and
+            // dialer assignment columns are headed and sized as on 027's twin pages; the backup column is hidden there.
+            this.fpDialerAssignment_Sheet1.AutoGenerateColumns = this.fpDialerAssignment_Sheet1.DataAutoHeadings = false;
+            foreach (FarPoint.Win.Spread.Column column in this.fpDialerAssignment_Sheet1.Columns)
+                column.Tag = column.Label;
             string[] voiceHeadings = { "Name", "Tone", "Msg.Repeats", "Initial Msg.Delay", "Msg.Repeat Delay", "Message", "Restart Msg.w / New  Alarm" };
             for (int i = 0; i < voiceHeadings.Length; i++)
             {
