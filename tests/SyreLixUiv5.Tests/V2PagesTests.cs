@@ -10,11 +10,12 @@ using FarPoint.Win.Spread;
 using Xunit;
 using static SyreLix.Tests.FormFields;
 using frm6820 = SyreLix.Ui.v2.Forms.frm6820;
+using AddZonesRGroups = SyreLix.Ui.v2.Forms.AddZonesRGroups;
 using NavigateBarButton = MT.WindowsUI.NavigationPane.NavigateBarButton;
 
 namespace SyreLixUiv5.Tests
 {
-    /// <summary>The v2 editor's pages as a user reaches them with the mouse: their controls, the menus of their grids, what is saved.</summary>
+    /// <summary>The v2 editor's pages as a user reaches them with the mouse: their controls, the menus of their lists and grids, what is saved.</summary>
     public class V2PagesTests : V2EditorTest
     {
         /// <summary>WriteV2Config's configuration with a second site and panel 3 on it.</summary>
@@ -43,15 +44,16 @@ namespace SyreLixUiv5.Tests
         }
 
         /// <summary>
-        /// The shown buttons, boxes and grids of the page (but those skip names) that a click at their centre does not
-        /// reach, once the page has been scrolled to them as a user scrolls.
+        /// The shown buttons, boxes, lists and grids of the page that a click at their centre does not reach (another
+        /// control lies over it, or its centre lies outside the box that holds it), once the page has been scrolled to
+        /// them as a user scrolls.
         /// </summary>
-        private static IEnumerable<string> Unreachable(frm6820 editor, Control page, Func<Control, bool> skip = null)
+        private static IEnumerable<string> Unreachable(frm6820 editor, Control page)
         {
             Application.DoEvents();
             Func<Control, IEnumerable<Control>> all = null;
             all = c => c.Controls.Cast<Control>().Where(x => x.Visible).SelectMany(x => new[] { x }.Concat(all(x)));
-            foreach (Control c in all(page).Where(c => (c is ButtonBase || c is TextBoxBase || c is ComboBox || c is GroupBox || c is DateTimePicker || c is FpSpread) && (skip == null || !skip(c))).ToList())
+            foreach (Control c in all(page).Where(c => (c is ButtonBase || c is TextBoxBase || c is ListControl || c is TreeView || c is GroupBox || c is DateTimePicker || c is FpSpread)).ToList())
             {
                 for (Control a = c.Parent; a != null; a = a.Parent)
                 {
@@ -83,9 +85,6 @@ namespace SyreLixUiv5.Tests
                     tabs.SelectedTab = Get<TabPage>(editor, page);
                     unreachable.AddRange(Unreachable(editor, tabs.SelectedTab));
                 }
-                // The panel-menus box's check boxes are laid out under issue 50's item 4.
-                Get<NavigateBarButton>(editor, "navigbtnUserProfile").PerformClick();
-                unreachable.AddRange(Unreachable(editor, Get<Control>(editor, "pnlUserProfiles"), c => c.Parent.Name == "gbPanelMenus"));
                 Get<NavigateBarButton>(editor, "navigbtnDialer").PerformClick();
                 unreachable.AddRange(Unreachable(editor, Get<Control>(editor, "pnlDialer")));
                 Get<NavigateBarButton>(editor, "navigbtnCompDetails").PerformClick();
@@ -166,6 +165,70 @@ namespace SyreLixUiv5.Tests
             });
             Assert.Contains("Add Template", templateMenu);
             Assert.Equal("3", Convert.ToString(primary));
+        }
+
+        [Fact]
+        public void MappingOPPatternEthernetAndUserProfilePages_EachControlIsReachedAtItsCentre()
+        {
+            var missed = new List<string>();
+            RunV2(WriteV2Config(), editor =>
+            {
+                OpenMapping(editor);
+                missed.AddRange(Unreachable(editor, Get<Control>(editor, "pnlMappingTV")).Concat(Unreachable(editor, Get<Control>(editor, "MappingSplitContainer"))));
+                if (!Get<TreeView>(editor, "tvMapping").CheckBoxes)
+                    missed.Add("Mapping: tvMapping has no check boxes");
+                Get<NavigateBarButton>(editor, "navigbtnNWConfig").PerformClick();
+                foreach (string page in new[] { "tabPageOPPattern", "tabPageEthernet" })
+                {
+                    Get<TabControl>(editor, "tabConfiguration").SelectedTab = Get<TabPage>(editor, page);
+                    missed.AddRange(Unreachable(editor, Get<TabPage>(editor, page)));
+                }
+                Get<NavigateBarButton>(editor, "navigbtnUserProfile").PerformClick();
+                missed.AddRange(Unreachable(editor, Get<Control>(editor, "tvUserProfile").Parent).Concat(Unreachable(editor, Get<Control>(editor, "pnlUserProfiles"))));
+            });
+            Assert.True(missed.Count == 0, "not reached at their centre: " + string.Join(", ", missed));
+        }
+
+        [Fact]
+        public void PanelView_ListsThePanelsEvents_AndTheEventMenuAddsAnEffect()
+        {
+            // Panels 1 and 3 of the v2 configuration.
+            var config = new DsConfig();
+            config.ReadXml(WriteV2Config());
+            config.AddPanel(3, 1);
+            string file = Path.Combine(NewFolder(), "Account.IFP2KConfig");
+            config.WriteXml(file);
+            int[] expected = config.Tables["OpgMapCause"].Select("zone = 0 AND site = false").Select(r => Convert.ToInt32(r["opgId"])).OrderBy(i => i).ToArray();
+            int[] listed = null, added = null;
+            int iOpgId = -1;
+            RunV2(file, editor =>
+            {
+                SheetView causes = OpenMapping(editor);
+                Get<RadioButton>(editor, "radPanel").PerformClick();
+                listed = Enumerable.Range(0, causes.RowCount).Select(r => Convert.ToInt32(causes.Cells[r, causes.Columns["OpgID"].Index].Value)).OrderBy(i => i).ToArray();
+                // Panel 3's event is chosen and Add Effect taken from the event list's own menu.
+                int iRow = Enumerable.Range(0, causes.RowCount).First(r => Convert.ToInt32(causes.Cells[r, causes.Columns["PID"].Index].Value) == 3);
+                iOpgId = Convert.ToInt32(causes.Cells[iRow, causes.Columns["OpgID"].Index].Value);
+                causes.Models.Selection.SetSelection(iRow, 0, 1, causes.ColumnCount);
+                ContextMenuStrip menu = Get<FpSpread>(editor, "fpCause").ContextMenuStrip;
+                Assert.True(menu != null, "the event list has no menu");
+                int[] before = editor.dsConfiguration.Tables["OpgMapEffect"].Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["EffectId"])).ToArray();
+                When<AddZonesRGroups>(dialog =>
+                {
+                    Get<BrightIdeasSoftware.FastObjectListView>(dialog, "lvAvailableList").SelectedIndices.Add(0);
+                    Click(dialog, "btnSelOne");
+                    Click(dialog, "btnOK");
+                });
+                menu.Show(Get<FpSpread>(editor, "fpCause"), new Point(10, 10));
+                ToolStripItem addEffect = menu.Items.Cast<ToolStripItem>().Single(i => i.Text == "Add Effect");
+                Assert.True(addEffect.Enabled, "Add Effect is off on a panel event");
+                addEffect.PerformClick();
+                menu.Close();
+                added = editor.dsConfiguration.Tables["OpgMapEffect"].Rows.Cast<DataRow>().Where(r => !before.Contains(Convert.ToInt32(r["EffectId"]))).Select(r => Convert.ToInt32(r["opgId"])).ToArray();
+            });
+            Assert.True(expected.Length == 2, "the configuration has " + expected.Length + " panel events");
+            Assert.Equal(expected, listed);
+            Assert.True(added.Length > 0 && added.All(i => i == iOpgId), "Add Effect added effects to events " + string.Join(", ", added) + ", not to " + iOpgId);
         }
     }
 }
