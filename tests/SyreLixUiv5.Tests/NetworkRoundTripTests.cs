@@ -1,9 +1,12 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using BrasaNo;
+using SyreLix.Ui.v5.Dialogs;
 using SyreLix.Ui.v5.Forms;
 using Xunit;
 using static SyreLix.Tests.FormFields;
@@ -20,7 +23,6 @@ namespace SyreLixUiv5.Tests
         public void DownloadThenUpload_KeepsAVoiceGainAndAGroupsCadence()
         {
             string folder = NewFolder();
-            Environment.SetEnvironmentVariable("SKCOLIB_PANEL_FOLDER", Path.Combine(folder, "panels"));
             DsConfig config = Read(WriteConfig(folder));
             config.AddDevice(1, 72, 1);
             config.Tables["Voice780x"].Rows.Cast<DataRow>().Single()["bToneGain"] = (byte)7;
@@ -30,6 +32,48 @@ namespace SyreLixUiv5.Tests
             string file = Path.Combine(folder, "Network.IFP2KConfig");
             config.WriteXml(file);
 
+            DsConfig uploaded = DownloadThenUpload(file, main => { });
+
+            Assert.Equal<object>((byte)7, uploaded.Tables["Voice780x"].Rows.Cast<DataRow>().Single()["bToneGain"]);
+            DataRow uploadedGroup = uploaded.Tables["Group"].Select("SKId = " + uploaded.FindGroupSKID(1) + " AND number = " + group["number"]).Single();
+            Assert.Equal<object>((byte)3, uploadedGroup["activationCadence"]);
+        }
+
+        [Fact]
+        public void CauseAddedByAddEvent_SurvivesDownloadThenUpload()
+        {
+            string file = WriteConfig(NewFolder(), "Network");
+            DsConfig config = Read(file);
+            config.AddZone(1, 2, 1);
+            config.WriteXml(file);
+            Func<DsConfig, List<string>> zoneCauses = config => config.Tables["OpgMapCause"].Select("panelId = 1 AND zone > 0").Select(r => r["zone"].ToString()).ToList();
+            List<string> added = null;
+            When<AddZonesRGroups>(dialog =>
+            {
+                var list = Get<BrightIdeasSoftware.FastObjectListView>(dialog, "lvAvailableList");
+                Assert.True(Get<ArrayList>(list, "objects").Count > 0, "no zone to map");
+                list.SelectedIndices.Add(0);
+                Click(dialog, "btnSelOne");
+                Click(dialog, "btnOK");
+            });
+
+            DsConfig uploaded = DownloadThenUpload(file, main =>
+            {
+                var editor = Editor(main);
+                Get<MT.WindowsUI.NavigationPane.NavigateBarButton>(editor, "navigbtnMapping").PerformClick();
+                Click(Get<object>(editor, "pnlMapping1"), "cmiAddEvent");
+                added = zoneCauses(editor.dsConfiguration_f);
+                Handle(main, "mnuiFileSave_Click");
+            });
+
+            Assert.NotEmpty(added);
+            Assert.Equal(added, zoneCauses(uploaded));
+        }
+
+        /// <summary>Runs the program with the file, takes the step, downloads the network to a new stand-in panel and uploads it; gives back the upload.</summary>
+        private DsConfig DownloadThenUpload(string file, Action<frmMain> step)
+        {
+            Environment.SetEnvironmentVariable("SKCOLIB_PANEL_FOLDER", Path.Combine(Path.GetDirectoryName(file), "panels"));
             DsConfig uploaded = null;
             When<Upload>(dialog => { Get<TextBox>(dialog, "tblPhoneNo").Text = "5551234"; Click(dialog, "btnOk"); });
             When<Upload>(dialog =>
@@ -39,6 +83,7 @@ namespace SyreLixUiv5.Tests
                 Click(dialog, "btnOk");
             });
             Run(file,
+                step,
                 main =>
                 {
                     Handle(main, "mnuiFileDownloadAccnt_Click");
@@ -51,10 +96,7 @@ namespace SyreLixUiv5.Tests
                     Until(() => main.MdiChildren.OfType<frmIPF2K>().Count() == 2, "the upload did not open");
                     uploaded = main.MdiChildren.OfType<frmIPF2K>().Last().objIFP2K.dsConfiguration_f;
                 });
-
-            Assert.Equal<object>((byte)7, uploaded.Tables["Voice780x"].Rows.Cast<DataRow>().Single()["bToneGain"]);
-            DataRow uploadedGroup = uploaded.Tables["Group"].Select("SKId = " + uploaded.FindGroupSKID(1) + " AND number = " + group["number"]).Single();
-            Assert.Equal<object>((byte)3, uploadedGroup["activationCadence"]);
+            return uploaded;
         }
     }
 }

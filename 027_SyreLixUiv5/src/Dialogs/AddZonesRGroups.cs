@@ -947,7 +947,7 @@ namespace SyreLix.Ui.v5.Dialogs
                     lstcaefSelList_p.Add((clsCauseEffect)localAvArray[i]);
                     lstcaefAvailList_p.Remove((clsCauseEffect)localAvArray[i]);
                     // In Cause mode a cause row is added at once, with a null opgId and the SKId
-                    // of the panel's network member header. The SKId is -1 when no header exists.
+                    // of the panel's output-group mapping header. The SKId is -1 when no header exists.
                     if (strtype_p.Equals("Cause"))
                     {
 

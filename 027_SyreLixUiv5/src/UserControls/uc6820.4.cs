@@ -141,7 +141,7 @@ namespace SyreLix.Ui.v5.UserControls
             bool isAuxPowerSyncGroupAdded = false;
             //Get flash Rows With AUX Power Sync Device
             var flashRows = from rows in dsConfiguration_f.Tables["flashHeader"].AsEnumerable()
-                            where rows.Field<UInt16>("fhdrDataType") == Convert.ToUInt16(DsConfig.flashDataType.SBUS_CONTROLLER)
+                            where rows.Field<UInt16>("fhdrDataType") == Convert.ToUInt16(DsConfig.flashDataType.AUXPOWERSYNC)
                             select new
                             {
                                 SKID = rows.Field<Int32>("Skid"),

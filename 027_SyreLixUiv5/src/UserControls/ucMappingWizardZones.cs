@@ -443,7 +443,7 @@ namespace SyreLix.Ui.v5.UserControls
                     if (drarr == null || drarr.Length <= 0)
                     {
                         // The new row's foreign key comes from this panel's flashHeader row of the
-                        // output-group data type. If the panel has no such header, no row is
+                        // output-group mapping data type. If the panel has no such header, no row is
                         // added, but the selection below is still recorded.
                         strOpgMapCause_ID = "[fhdrPid] = " + objCE.bytePID_f + " AND [fhdrDataType] = " + Convert.ToUInt16(DsConfig.flashDataType.iOG);
                         drarr = dsZonesConfig_p.Tables[DsConfig.tableList.flashHeader.ToString()].Select(strOpgMapCause_ID);

@@ -1141,7 +1141,7 @@ namespace SyreLix.Ui.v2.Forms
             // The columns the code finds by key, sizes from its width table or edits by switching on
             // the key carry that key as their tag; the sheets the code binds keep these columns, whose
             // data fields it sets itself.
-            foreach (FarPoint.Win.Spread.SheetView sheet in new FarPoint.Win.Spread.SheetView[] { this.fpSystemList_Sheet, this.fpSysPointList_Sheet1, this.fpZoneList_Sheet, this.fpZonePointList_Sheet1, this.fpGroupList_Sheet, this.fpGroupPointList_Sheet1, this.fpTemplate_Sheet1, this.fpDialerReporting_Sheet1, this.fpReceiverConfiguration_Sheet, this.fpCause_Sheet1 })
+            foreach (FarPoint.Win.Spread.SheetView sheet in new FarPoint.Win.Spread.SheetView[] { this.fpSystemList_Sheet, this.fpSysPointList_Sheet1, this.fpZoneList_Sheet, this.fpZonePointList_Sheet1, this.fpGroupList_Sheet, this.fpGroupPointList_Sheet1, this.fpTemplate_Sheet1, this.fpDialerReporting_Sheet1, this.fpReceiverConfiguration_Sheet, this.fpCause_Sheet1, this.fpVoice_Sheet })
             {
                 sheet.AutoGenerateColumns = false;
                 sheet.DataAutoHeadings = false;

@@ -528,7 +528,7 @@ namespace SyreLix.Ui.v2.UserControls
                         //First get the flashHeader SKID of the selected zone
                         strWhereClause = "[fhdrPid] = " + gItem.bytePID + " AND [fhdrDataType] = " + Convert.ToUInt16(DsConfig.flashDataType.Zones);
                         // The new cause row takes the SKId of this panel's flashHeader row for
-                        // zone data. Without such a row nothing is inserted.
+                        // output-group mapping data. Without such a row nothing is inserted.
                         drOutputGrpRows = dsZonesConfig.Tables["flashHeader"].Select(strWhereClause);
                         if (drOutputGrpRows != null && drOutputGrpRows.Length > 0)
                         {
