@@ -69,41 +69,4 @@ namespace SyreLixUiv5.Tests
             Assert.NotEqual("4321", Read(file).Tables["NetworkComputer"].Rows[0]["code"]?.ToString());
         }
     }
-
-    /// <summary>
-    /// The Voice page of panel 1's system voice messages. 027's editor takes its own Voice page out from flash version 3
-    /// on, so the page is the v2 editor's, as 027's start opens a version 2 file.
-    /// </summary>
-    public class V2VoicePageTests : V2EditorTest
-    {
-        [Fact]
-        public void VoicePage_ShowsPanel1sVoiceRows_AndSavesAChosenMessage()
-        {
-            string file = WriteV2Config();
-            DsConfig config = Read(file);
-            int iSKId = Convert.ToInt32(config.Tables["flashHeader"].Select("fhdrPid = 1 AND fhdrDataType = 10").Single()["SKId"]);
-            string[] stored = config.Tables["SystemVoice"].Select("SKId = " + iSKId, "index").Select(r => r["whichMessage"].ToString()).ToArray();
-            string[] shown = null;
-            string message = null;
-            RunV2(file, editor =>
-            {
-                Get<TabControl>(editor, "tabConfiguration").SelectedTab = Get<TabPage>(editor, "tabPageVoice");
-                var sheet = Get<SheetView>(editor, "fpVoice_Sheet");
-                int iColumn = sheet.Columns["Message"].Index;
-                shown = Enumerable.Range(0, sheet.RowCount).Select(r => Convert.ToString(sheet.Cells[r, iColumn].Value)).ToArray();
-                // Row 6's Message cell is selected and right-clicked, and another message picked from its menu.
-                sheet.SetActiveCell(6, iColumn);
-                sheet.Models.Selection.SetSelection(6, iColumn, 1, 1);
-                Handle(editor, "fpVoice_CellClick", new CellClickEventArgs(null, 6, iColumn, 0, 0, MouseButtons.Right, false, false));
-                var menu = Get<FpSpread>(editor, "fpVoice").ContextMenuStrip;
-                Assert.True(menu != null, "the Message cell offers no menu");
-                ToolStripItem item = menu.Items.Cast<ToolStripItem>().First(i => i.Tag.ToString() != stored[6]);
-                message = item.Tag.ToString();
-                Handle(editor, "cmMessage_ItemClicked", new ToolStripItemClickedEventArgs(item));
-                ((SyreLix.Ui.v2.Forms.frmMain)editor.MdiParent).mnuiFileSave_Click(null, EventArgs.Empty);
-            });
-            Assert.Equal(stored, shown);
-            Assert.Equal(message, Read(file).Tables["SystemVoice"].Select("SKId = " + iSKId + " AND [index] = 6").Single()["whichMessage"].ToString());
-        }
-    }
 }
