@@ -1739,6 +1739,7 @@ namespace BrasaNo
             CadWheelockSync = 20,
             CadAmsecoSync = 21,
 			CadPwrIsolated = 22,
+			CadAnsi4Temporal = 23,
 		}
 
 		//the voice command types

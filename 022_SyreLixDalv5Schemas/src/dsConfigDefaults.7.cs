@@ -346,19 +346,21 @@ namespace SyreLix.Dal.v5.Schemas {
             Fill_Combo(ComboBox, Tables["OldAlarmSupervision"]);
         }
 
+        // The three gain boxes of a page each get their own copy of the table: boxes bound to one table
+        // share its position, so selecting a gain in one would select it in the others.
         public void Fill_CommunicationsGainDialer(ComboBox ComboBox)
         {
-            Fill_Combo(ComboBox, Communications_Gain);
+            Fill_Combo(ComboBox, Communications_Gain.Copy());
         }
 
         public void Fill_CommunicationsGainReporting(ComboBox ComboBox)
         {
-            Fill_Combo(ComboBox, Communications_Gain);
+            Fill_Combo(ComboBox, Communications_Gain.Copy());
         }
 
         public void Fill_CommunicationsDialToneSensitivityGain(ComboBox ComboBox)
         {
-            Fill_Combo(ComboBox, Communications_Gain);
+            Fill_Combo(ComboBox, Communications_Gain.Copy());
         }
 
         /// <summary>

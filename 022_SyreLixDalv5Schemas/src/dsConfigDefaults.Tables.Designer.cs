@@ -1469,6 +1469,8 @@ namespace SyreLix.Dal.v5.Schemas {
 
             private void InitClass() {
                 AddLookupColumns(this);
+                // Value holds the pulse duration byte, the type of CustomCadence's pulseDur column.
+                this.Columns["Value"].DataType = typeof(byte);
             }
 
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -1511,6 +1513,8 @@ namespace SyreLix.Dal.v5.Schemas {
 
             private void InitClass() {
                 AddLookupColumns(this);
+                // Value holds the pulse duration byte, the type of CustomCadence's pulseDur column.
+                this.Columns["Value"].DataType = typeof(byte);
             }
 
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -1553,6 +1557,8 @@ namespace SyreLix.Dal.v5.Schemas {
 
             private void InitClass() {
                 AddLookupColumns(this);
+                // Value holds the pulse duration byte, the type of CustomCadence's pulseDur column.
+                this.Columns["Value"].DataType = typeof(byte);
             }
 
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -1595,6 +1601,8 @@ namespace SyreLix.Dal.v5.Schemas {
 
             private void InitClass() {
                 AddLookupColumns(this);
+                // Value holds the pulse duration byte, the type of CustomCadence's pulseDur column.
+                this.Columns["Value"].DataType = typeof(byte);
             }
 
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {

@@ -15,7 +15,7 @@ namespace SyreLixUi.Tests
     /// <summary>
     /// The configuration editor's pages on an open configuration: every page of the network view,
     /// the User Profile, Dialer and Computer Access views visited as a user does, a phone line
-    /// setting and the customer's name saved and reopened, and Change Panel Type from the network tree.
+    /// setting and the customer's name saved and reopened, the phone line's three gains, and Change Panel Type from the network tree.
     /// </summary>
     public class EditorPagesTests : UiTest, IDisposable
     {
@@ -119,6 +119,38 @@ namespace SyreLixUi.Tests
             Assert.Equal("6 Hours", supervision);
             Assert.Equal("Mill Road Works", Read(file).Tables["PcAccountInfo"].Rows[0]["name"]);
             Assert.Equal("8", dialing);
+        }
+
+        [Fact]
+        public void PhoneLineGains_ShowTheDatasThreeValues_AndAChangeToOneKeepsTheOthers()
+        {
+            string folder = NewFolder();
+            string file = WritePanelConfig(folder, BrasaNo.DsConfig.PanelType.SK6820);
+            DataSet config = Read(file);
+            string[] columns = { "dialingGain", "reportingGain", "dialingSensitivityGain" };
+            DataRow row = config.Tables["Communications"].Rows[0];
+            row["dialingGain"] = (byte)1;
+            row["reportingGain"] = (byte)3;
+            row["dialingSensitivityGain"] = (byte)2;
+            config.WriteXml(file);
+            object[] shown = null, changed = null;
+            RunMainWindow(
+                main => Open(main, file),
+                main =>
+                {
+                    Select(main, "Panel Panel Phone Line 1");
+                    var page = Get<SyreLix.Ui.UI.pnlPhoneLine>(Editor(main), "pnlPhoneLine2");
+                    ComboBox[] boxes = { Get<ComboBox>(page, "cboDialerConfig"), Get<ComboBox>(page, "cboReportingConfig"), Get<ComboBox>(page, "cboDialToneSensitivityGain") };
+                    shown = boxes.Select(b => b.SelectedValue).ToArray();
+                    boxes[0].SelectedValue = (byte)0;
+                    changed = boxes.Select(b => b.SelectedValue).ToArray();
+                    Choose(main, "mnuiFileSave_Click");
+                });
+
+            Assert.Equal(new object[] { (byte)1, (byte)3, (byte)2 }, shown);
+            Assert.Equal(new object[] { (byte)0, (byte)3, (byte)2 }, changed);
+            DataRow saved = Read(file).Tables["Communications"].Rows[0];
+            Assert.Equal(new object[] { (byte)0, (byte)3, (byte)2 }, columns.Select(c => saved[c]).ToArray());
         }
 
         [Fact]
