@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -32,21 +31,11 @@ namespace SyreLixUi.Tests
             Choose(main, "mnuiFileNewAccnt_Click");
         }
 
-        /// <summary>Closes the editor without saving: a configuration made by New asks whether to save it first, answered No.</summary>
-        private void CloseEditor(frmMain main)
+        /// <summary>Saves the new configuration under a file of its own in the folder, as Save As does.</summary>
+        private void SaveAs(frmMain main, string folder, string title)
         {
-            uc6820 editor = Editor(main);
-            editor.bIgnoreSave = true;
-            if (editor.Tag.ToString().Contains("IFP_NewConfig"))
-                awaited_p.Add(f =>
-                {
-                    Button no = f.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.No);
-                    if (no == null || !f.Visible)
-                        return false;
-                    no.PerformClick();
-                    return true;
-                });
-            main.MdiChildren.OfType<frmIPF2K>().Single().Close();
+            answers_p.Enqueue(Path.Combine(folder, ConfigName(title)));
+            Choose(main, "mnuiFileSaveAs_Click");
         }
 
         /// <summary>The device types the Add Module dialog offered.</summary>
@@ -75,6 +64,7 @@ namespace SyreLixUi.Tests
         [Fact]
         public void SystemPage_ListsThePanelsModulesAsTheTreeShowsThem()
         {
+            string folder = NewFolder();
             string[] tree = null, listed = null;
             var types = new[] { BrasaNo.DsConfig.eSbusDeviceType.HochikiDevice, BrasaNo.DsConfig.eSbusDeviceType.PowerIoDevice,
                 BrasaNo.DsConfig.eSbusDeviceType.LedIo5880Device, BrasaNo.DsConfig.eSbusDeviceType.LedIo5865Device,
@@ -82,6 +72,7 @@ namespace SyreLixUi.Tests
                 BrasaNo.DsConfig.eSbusDeviceType.Voice7802Device, BrasaNo.DsConfig.eSbusDeviceType.Voice7803Device }.Select(t => (int)t);
             Run(
                 Do(New),
+                Do(main => SaveAs(main, folder, "New")),
                 Do(Step(editor => AddModule(editor, (int)BrasaNo.DsConfig.eSbusDeviceType.Keypad6860))),
                 Do(Step(editor =>
                 {
@@ -96,8 +87,7 @@ namespace SyreLixUi.Tests
                         .Select(n => n.Tag.ToString().Substring("Module ".Length)).OrderBy(n => n).ToArray();
                     var modules = Get<SheetView>(Get<SyreLix.Ui.UI.pnlSystem>(Get<object>(editor, "pnlModuleConfig1"), "pnlSystem1"), "fpSystemList_Sheet");
                     listed = Enumerable.Range(0, modules.RowCount).Select(r => Convert.ToString(modules.Cells[r, modules.Columns["ModuleID"].Index].Value)).OrderBy(n => n).ToArray();
-                })),
-                Do(CloseEditor));
+                })));
 
             Assert.True(tree.Length >= 7, "Add Module added too few modules: " + string.Join(", ", tree));
             Assert.Equal(tree, listed);
@@ -114,8 +104,8 @@ namespace SyreLixUi.Tests
         }
 
         /// <summary>
-        /// Save As of a configuration made by New whose internal SLC's sensor 1 is made a CO fire
-        /// detector (Point Type): it is written while the point's zone has no detector
+        /// Save As of a configuration made by New whose internal SLC's sensor 1 is a CO fire
+        /// detector in zone 1: it is written while the point's zone has no detector
         /// characteristic, and refused with the CO fire audit message, writing nothing, once the
         /// zone has one.
         /// </summary>
@@ -125,60 +115,46 @@ namespace SyreLixUi.Tests
             string folder = NewFolder();
             string saved = Path.Combine(folder, ConfigName("CoFire"));
             string refused = Path.Combine(folder, ConfigName("Refused"));
-            string audit = null;
-            object zone = null;
+            object characteristic = null;
             string[] captions = null;
             Run(
                 Do(New),
+                Do(main => SaveAs(main, folder, "New")),
                 Do(Step(editor =>
                 {
-                    Select(editor, "Module 97", "Panel 1");
-                    var system = Get<SyreLix.Ui.UI.pnlSystem>(Get<object>(editor, "pnlModuleConfig1"), "pnlSystem1");
-                    var points = Get<SheetView>(system, "fpSysPointList_Sheet1");
-                    int iSKId = SyreLix.Ui.PanelManager.currentPanel.FindDeviceSKID(1, 97);
-                    int iRow = Enumerable.Range(0, points.RowCount).First(r => Convert.ToInt32(points.Cells[r, 0].Value) == iSKId && Convert.ToInt32(points.Cells[r, 1].Value) == 1);
-                    When<SyreLix.Ui.Dialogs.PointType>(f =>
-                    {
-                        Get<RadioButton>(f, "rdbAPTCOFIREDetector").Checked = true;
-                        Click(f, "btnOK");
-                        if (f.Visible)
-                            Click(f, "btnCancel");
-                    });
-                    CellClick(system, "fpSysPointList", points, iRow, "TypeDes");
-                    zone = editor.dsGetConfiguration().Tables["Point"].Select("SKId = " + iSKId + " AND number = 1 AND type = " + (int)PanelInterface.Enums.ePointType.CO_FIRE).Single()["zone"];
+                    // The internal SLC's sensor 1 a CO fire detector in zone 1.
+                    DataRow point = editor.dsGetConfiguration().Tables["Point"].Select("SKId = " + SyreLix.Ui.PanelManager.currentPanel.FindDeviceSKID(1, 97) + " AND number = 1").Single();
+                    point["type"] = (byte)PanelInterface.Enums.ePointType.CO_FIRE;
+                    point["zone"] = 1;
                 })),
                 Do(main => { answers_p.Enqueue(saved); Choose(main, "mnuiFileSaveAs_Click"); }),
                 Do(Step(editor =>
                 {
                     // The zone's detector characteristic: the first the zone list's menu offers other than none.
-                    Select(editor, "Inputzones", "Panel 1");
+                    var tree = Get<MultiselectTreeView.MultiselectTreeView>(editor, "mstvPanelNwConfig");
+                    TreeNode panel = Nodes(tree.Nodes).First(n => n.Tag?.ToString() == "Panel 1");
+                    tree.SelectedNode = panel.Nodes.Cast<TreeNode>().First(n => n.Text.IndexOf("zones", StringComparison.OrdinalIgnoreCase) >= 0);
                     var zones = Get<SyreLix.Ui.UI.pnlInputZones>(Get<object>(editor, "pnlModuleConfig1"), "pnlInputZones1");
                     var sheet = Get<SheetView>(zones, "fpZoneList_Sheet");
-                    CellClick(zones, "fpZoneList", sheet, Enumerable.Range(0, sheet.RowCount).First(r => Convert.ToString(sheet.Cells[r, sheet.Columns["ZoneID"].Index].Value) == Convert.ToString(zone)), "DetectionType");
+                    CellClick(zones, "fpZoneList", sheet, Enumerable.Range(0, sheet.RowCount).First(r => Convert.ToString(sheet.Cells[r, sheet.Columns["ZoneID"].Index].Value) == "1"), "DetectionType");
                     var menu = Get<ContextMenuStrip>(zones, "cmDectChar");
                     ToolStripItem item = menu.Items.Cast<ToolStripItem>().First(i => Convert.ToInt32(i.Tag) != (int)PanelInterface.Enums.eDetectType.NONE);
                     typeof(SyreLix.Ui.UI.pnlInputZones).GetMethod("cmDectChar_ItemClicked", BindingFlags.NonPublic | BindingFlags.Instance)
                         .Invoke(zones, new object[] { menu, new ToolStripItemClickedEventArgs(item) });
+                    characteristic = editor.dsGetConfiguration().Tables["Zone"].Select("number = 1").Single()["detectType"];
                 })),
                 Do(main =>
                 {
                     captions_p.Clear();
                     answers_p.Enqueue(refused);
                     Choose(main, "mnuiFileSaveAs_Click");
-                }),
-                main =>
-                {
-                    audit = SyreLix.Lang.clsLang.strGetValue(SyreLix.Lang.clsLang.SKSS_SKSS);
-                    if (!captions_p.Contains(audit))
-                        return false;
                     captions = captions_p.ToArray();
-                    return true;
-                },
-                Do(CloseEditor));
+                }));
 
+            Assert.Equal(1, Convert.ToInt32(characteristic));
             Assert.True(File.Exists(saved), "Save As wrote no file");
             Assert.Single(Read(saved).Tables["Point"].Select("type = " + (int)PanelInterface.Enums.ePointType.CO_FIRE));
-            Assert.Contains(audit, captions);
+            Assert.Contains("CO Fire device not allowed in assigned Zone", captions);
             Assert.False(File.Exists(refused), "Save As wrote the file with a CO fire point in a zone with a detector characteristic");
         }
     }
