@@ -28,13 +28,14 @@ namespace SyreLixUi.Tests
         }
 
         /// <summary>
-        /// What the log holds that no page fault causes: no hardware key or offline token here, and
+        /// What the log holds that no page fault causes: no hardware key or offline token here (so no
+        /// brand's internal module names for the System page's module list), and
         /// two entries the program's own code logs on every platform (a pulse-duration combo gets its
         /// data source before its value member; the dialer page binds its SIA boxes on every fill).
         /// </summary>
         private static readonly string[] Expected =
         {
-            "offline.token", "Failed to read branding info", "AutoSyncProjectManager",
+            "offline.token", "Failed to read branding info", "AutoSyncProjectManager", "dsConfigDefaults.Get_Internal_Module_Type_String",
             "ucOutputPattern.cboSecPerIncrement_SelectedIndexChanged", "pnlDialerConfig.vBindValues",
         };
 
