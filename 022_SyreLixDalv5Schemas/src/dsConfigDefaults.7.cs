@@ -295,32 +295,64 @@ namespace SyreLix.Dal.v5.Schemas {
 
         public void Fill_SLC_Protocol_SK(ComboBox ComboBox)
         {
-            Fill_Combo(ComboBox, SLC_Protocol);
+            Fill_SLC_Family(ComboBox, "SK");
         }
 
         public void Fill_SLC_Protocol_SED(ComboBox ComboBox)
         {
-            Fill_Combo(ComboBox, SLC_Protocol);
+            Fill_SLC_Family(ComboBox, "SED");
         }
 
         public void Fill_SLC_Protocol_EVRIREX(ComboBox ComboBox)
         {
-            Fill_Combo(ComboBox, SLC_Protocol);
+            Fill_SLC_Family(ComboBox, "EVRIREX");
         }
 
         public void Fill_SLC_Protocol_EVLAREN(ComboBox ComboBox)
         {
-            Fill_Combo(ComboBox, SLC_Protocol);
+            Fill_SLC_Family(ComboBox, "EVLAREN");
         }
 
         public void Fill_SLC_Protocol_DALLAVIA(ComboBox ComboBox)
         {
-            Fill_Combo(ComboBox, SLC_Protocol);
+            Fill_SLC_Family(ComboBox, "DALLAVIA");
         }
 
         public void Fill_SLC_Protocol_BRARANIX(ComboBox ComboBox)
         {
-            Fill_Combo(ComboBox, SLC_Protocol_BRARANIX);
+            Fill_SLC_Family(ComboBox, "BRARANIX");
+        }
+
+        /// <summary>
+        /// The SLC protocols of a brand's panels, as 013's General Parameters page stores them
+        /// (SystemData's bSlcFamily, a clsSharedProp.eDeviceProtocol): the SLC_Family rows of the
+        /// brand. (SLC_Protocol and SLC_Protocol_BRARANIX hold the v2 page's choices, flashScan off
+        /// or on.)
+        /// </summary>
+        private void Fill_SLC_Family(ComboBox ComboBox, string strBrand)
+        {
+            try
+            {
+                ComboBox.DataSource = new DataView(Tables["SLC_Family"], "Brand = '" + strBrand + "'", null, DataViewRowState.CurrentRows);
+                ComboBox.DisplayMember = Language;
+                ComboBox.ValueMember = "Value";
+            }
+            catch (Exception ex)
+            {
+                SyreLix.Utility.clsLogger.LogMessageToFile(ex);
+            }
+        }
+
+        /// <summary>
+        /// The SLC_Family look-up: each row a protocol (Value, its eDeviceProtocol code) that the
+        /// panels of Brand take.
+        /// </summary>
+        private static DataTable SLCFamilyTable()
+        {
+            DataTable table = new DataTable("SLC_Family");
+            AddLookupColumns(table);
+            table.Columns.Add("Brand", typeof(string));
+            return table;
         }
 
         /// <summary>

@@ -228,6 +228,7 @@ namespace SyreLix.Dal.v5.Schemas {
             base.Tables.Add(this.tableInternal_Module_Types_Pelratec);
             this.tableSLC_Protocol_BRARANIX = new SLC_Protocol_BRARANIXDataTable();
             base.Tables.Add(this.tableSLC_Protocol_BRARANIX);
+            base.Tables.Add(SLCFamilyTable());
             this.tableECS_Device_Timer = new ECS_Device_TimerDataTable();
             base.Tables.Add(this.tableECS_Device_Timer);
             this.tableECS_Relinquish_Timer = new ECS_Relinquish_TimerDataTable();

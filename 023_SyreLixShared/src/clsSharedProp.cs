@@ -208,13 +208,16 @@ namespace SyreLix.Shared
             SKSS_EVLAREN = 6,
             SKSS_EVRIREX = 7,
             // Brands named by product keys and configurations; their names are compared as text,
-            // so each keeps a value of its own.
-            DALLAVIA = 8,
+            // so each keeps a value of its own, but for the three that the SLC protocol list's
+            // brand switch names beside the panels' brands (RSI the SED panels', STI the SK
+            // panels', DALLAVIA the Dallavia panels'). These share a value, so ToString gives
+            // either name: a text comparison takes the name itself (nameof).
+            DALLAVIA = SKSS_DALLAVIA,
             Dallavia = 9,
             HFSS = 10,
             IxdaRen = 11,
-            RSI = 12,
-            STI = 13,
+            RSI = SKSS_SED,
+            STI = SKSS_SK,
             TORMERA = 14,
             STM64 = 15,
             eForge = 16,

@@ -59,6 +59,48 @@ namespace SyreLixUi.Tests
         }
 
         [Fact]
+        public void EditModule_VoiceCommandModule_ShowsItsVoiceSectionOnly_AndKeepsAChangedMicGain()
+        {
+            string file = WriteSedConfig(NewFolder());
+            int vcm = (int)BrasaNo.DsConfig.eSbusDeviceType.Voice7802Device;
+            string shown = null;
+            RunMainWindow(
+                main => main.vOpenAccount(file, false),
+                Step(editor =>
+                {
+                    Select(editor, "Panel 1");
+                    When<SyreLix.Ui.Dialogs.frmAddModule>(f =>
+                    {
+                        var list = Get<ListBox>(f, "lbModTypes");
+                        list.SelectedIndex = Enumerable.Range(0, list.Items.Count).First(i => Convert.ToInt32(((DataRowView)list.Items[i])["Value"]) == vcm);
+                        Click(f, "btnOK");
+                    });
+                    When<SyreLix.Ui.Dialogs.frmEditModule>(f => Click(f, "btnOK"));
+                    Click(editor, "cmiNWAddModule");
+                }),
+                Step(editor =>
+                {
+                    // Edit Module on the added module: its mic gain (5 as added) and microphones, which sections show; mic gain 8.
+                    Select(editor, "Module " + editor.dsGetConfiguration().Tables["deviceHeader"].Select("type = " + vcm).Single()["number"], "Panel 1");
+                    When<SyreLix.Ui.Dialogs.frmEditModule>(f =>
+                    {
+                        var gain = Get<NumericUpDown>(f, "nupMPhoneGain");
+                        shown = gain.Value + "/" + Get<ComboBox>(f, "comboBoxMicrophoneType").Items.Count + "/"
+                            + string.Join(",", new[] { "pnlVCMRM", "device7800Edit", "pnlPrinterSetting", "gbModConfiguration" }.Select(c => Get<Control>(f, c).Visible));
+                        gain.Value = 8;
+                        Click(f, "btnOK");
+                    });
+                    Click(editor, "cmiNWEditModule");
+                }),
+                main => Choose(main, "mnuiFileSave_Click"));
+
+            Assert.Equal("5/2/True,False,False,False", shown);
+            DataSet saved = Read(file);
+            object skid = saved.Tables["deviceHeader"].Select("type = " + vcm).Single()["SKId"];
+            Assert.Equal(8, Convert.ToInt32(saved.Tables["Voice780x"].Select("SKId = " + skid).Single()["vMicGain"]));
+        }
+
+        [Fact]
         public void VoiceMessageChangedOnSite2_IsSavedOnSite2sOwnCommand()
         {
             // Site 2 holds panel 2, with a voice command module (7802): its voice settings are editable.

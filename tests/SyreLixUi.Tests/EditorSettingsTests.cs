@@ -193,6 +193,45 @@ namespace SyreLixUi.Tests
             Assert.Equal("Pump Room", saved.Tables["SystemData"].Rows[0]["altZoneAux1Name"]);
         }
 
+        [Fact]
+        public void SlcProtocolList_OfANewSedConfiguration_OffersTheBrandsProtocolsAndShowsTheStoredOne()
+        {
+            object shown = null;
+            int[] offered = null;
+            string folder = NewFolder();
+            RunWithBrand(
+                main =>
+                {
+                    // Behind the product-key check the panel-type dialog is given the SED brand's types, as
+                    // a key for that brand offers them.
+                    var timer = new System.Windows.Forms.Timer { Interval = 200 };
+                    timer.Tick += (s, e) =>
+                    {
+                        frmInitialPanel initial = Application.OpenForms.OfType<frmInitialPanel>().FirstOrDefault(f => f.Visible);
+                        if (initial == null)
+                            return;
+                        timer.Stop();
+                        initial.LstPanelType = new PanelInterface.Branding.SED().ListPanelsSupported();
+                        Click(initial, "btnOK");
+                    };
+                    timer.Start();
+                    Choose(main, "mnuiFileNewAccnt_Click");
+                },
+                Step(editor =>
+                {
+                    var list = Get<ComboBox>(GeneralParams(editor), "cboSLCProtocol");
+                    shown = list.SelectedValue;
+                    offered = list.Items.Cast<DataRowView>().Select(r => Convert.ToInt32(r["Value"])).ToArray();
+                }),
+                // Saved under a name, the new configuration closes without asking.
+                main => { answers_p.Enqueue(Path.Combine(folder, "New")); Choose(main, "mnuiFileSaveAs_Click"); });
+
+            // A new SED panel stores the SED family (3).
+            Assert.Equal((object)(int)clsSharedProp.eDeviceProtocol.SED, shown);
+            Assert.Equal(new[] { clsSharedProp.eDeviceProtocol.HochikiFamilyPoll, clsSharedProp.eDeviceProtocol.SED,
+                clsSharedProp.eDeviceProtocol.INTELLIGENT_SLC, clsSharedProp.eDeviceProtocol.ADDRESSABLE_20 }.Select(p => (int)p), offered);
+        }
+
         private static void Invoke(object target, string handler, params object[] args)
         {
             target.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);

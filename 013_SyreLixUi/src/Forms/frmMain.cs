@@ -2517,7 +2517,7 @@ namespace SyreLix.Ui.Forms {
 
             // The brand string from the product key picks which expiry rules drive the access
             // indicator.
-            if (brandNameByProductKey == clsSharedProp.eSKSSBrands.DALLAVIA.ToString())
+            if (brandNameByProductKey == nameof(clsSharedProp.eSKSSBrands.DALLAVIA))
             {
                 LicensingTrainingSubscriptionStatusForDallavia();
             }
