@@ -2182,14 +2182,15 @@ namespace PanelInterface
           ECSS50W = Voice7800PseudoDev50W,
           ECSS125W = Voice7800PseudoDev125W,
           Interface = NetworkInterfaceCard,
-          PRINTER = 115,
+          PRINTER = ProgCommDevice,
           VIPRM = 119,
           VCM = 129,
           _SUPPORTED_RVM_5863 = 128,
           /* The names Edit Module lays out a module's own sections by are the modules Add Module
              gives: the 7800 amplifier (VIP-AMP, VCM7 in its amplifier section) that section, the
              7803 remote microphone (VIP-RM) and the 7802 command module (VIP-VCM, without tone and
-             message gains) the voice section, the LED and NAC expanders their SBUS wiring. */
+             message gains) the voice section, the LED and NAC expanders their SBUS wiring, the Prog
+             Comm module (PRINTER) its printer port and sites. */
           ALPHALARM_6700 = 0x500,
           ECS6400_TFT = 0x501,
           SBUS_SLC_INPUT_MODULE = LedIo5865Device,

@@ -567,7 +567,9 @@ namespace BrasaNo
             DataRow drSelect;
             DataTable tableKeypads = new DataTable("keypads");
             tableKeypads.Columns.Add("Location");
-            tableKeypads.Columns.Add("Number");
+            // The keypad number as a voice module's bAssociatedKeypad holds it (a byte), which the
+            // Edit Module dialog selects the list's row by.
+            tableKeypads.Columns.Add("Number", typeof(byte));
             tableKeypads.Columns.Add("SKId");
             // Throws IndexOutOfRangeException if PanelID has no NetworkMember row, before anything
             // is added past the "None" row.

@@ -111,8 +111,9 @@ namespace SyreLixUi.Tests
             });
             string[] before = null, after = null, reopened = null;
             string optionsBefore = null, optionsReopened = null;
-            RunMainWindow(
-                main => main.vOpenAccount(file, false),
+            // Under the IFP2000 key's brand (SK): the SED brand's page hides the smoke sensitivity group.
+            RunWithBrand(
+                main => { clsBrand.SKSSBrand = clsSharedProp.eSKSSBrands.SKSS_SK; main.vOpenAccount(file, false); },
                 Step(editor =>
                 {
                     before = ReadGeneralParams(editor);
@@ -170,8 +171,8 @@ namespace SyreLixUi.Tests
                     });
                 }),
                 main => Choose(main, "mnuiFileSave_Click"));
-            RunMainWindow(
-                main => main.vOpenAccount(file, false),
+            RunWithBrand(
+                main => { clsBrand.SKSSBrand = clsSharedProp.eSKSSBrands.SKSS_SK; main.vOpenAccount(file, false); },
                 Step(editor =>
                 {
                     reopened = ReadGeneralParams(editor);
