@@ -111,8 +111,9 @@ namespace SyreLixUi.Tests
             });
             string[] before = null, after = null, reopened = null;
             string optionsBefore = null, optionsReopened = null;
-            RunMainWindow(
-                main => main.vOpenAccount(file, false),
+            // Under the IFP2000 key's brand (SK): the SED brand's page hides the smoke sensitivity group.
+            RunWithBrand(
+                main => { clsBrand.SKSSBrand = clsSharedProp.eSKSSBrands.SKSS_SK; main.vOpenAccount(file, false); },
                 Step(editor =>
                 {
                     before = ReadGeneralParams(editor);
@@ -170,8 +171,8 @@ namespace SyreLixUi.Tests
                     });
                 }),
                 main => Choose(main, "mnuiFileSave_Click"));
-            RunMainWindow(
-                main => main.vOpenAccount(file, false),
+            RunWithBrand(
+                main => { clsBrand.SKSSBrand = clsSharedProp.eSKSSBrands.SKSS_SK; main.vOpenAccount(file, false); },
                 Step(editor =>
                 {
                     reopened = ReadGeneralParams(editor);
@@ -191,6 +192,45 @@ namespace SyreLixUi.Tests
             DataRow account = saved.Tables["PcAccountInfo"].Rows[0];
             Assert.Equal(new object[] { (byte)3, (byte)4 }, new[] { account["DSTStartMonth"], account["DSTEndWeek"] });
             Assert.Equal("Pump Room", saved.Tables["SystemData"].Rows[0]["altZoneAux1Name"]);
+        }
+
+        [Fact]
+        public void SlcProtocolList_OfANewSedConfiguration_OffersTheBrandsProtocolsAndShowsTheStoredOne()
+        {
+            object shown = null;
+            int[] offered = null;
+            string folder = NewFolder();
+            RunWithBrand(
+                main =>
+                {
+                    // Behind the product-key check the panel-type dialog is given the SED brand's types, as
+                    // a key for that brand offers them.
+                    var timer = new System.Windows.Forms.Timer { Interval = 200 };
+                    timer.Tick += (s, e) =>
+                    {
+                        frmInitialPanel initial = Application.OpenForms.OfType<frmInitialPanel>().FirstOrDefault(f => f.Visible);
+                        if (initial == null)
+                            return;
+                        timer.Stop();
+                        initial.LstPanelType = new PanelInterface.Branding.SED().ListPanelsSupported();
+                        Click(initial, "btnOK");
+                    };
+                    timer.Start();
+                    Choose(main, "mnuiFileNewAccnt_Click");
+                },
+                Step(editor =>
+                {
+                    var list = Get<ComboBox>(GeneralParams(editor), "cboSLCProtocol");
+                    shown = list.SelectedValue;
+                    offered = list.Items.Cast<DataRowView>().Select(r => Convert.ToInt32(r["Value"])).ToArray();
+                }),
+                // Saved under a name, the new configuration closes without asking.
+                main => { answers_p.Enqueue(Path.Combine(folder, "New")); Choose(main, "mnuiFileSaveAs_Click"); });
+
+            // A new SED panel stores the SED family (3).
+            Assert.Equal((object)(int)clsSharedProp.eDeviceProtocol.SED, shown);
+            Assert.Equal(new[] { clsSharedProp.eDeviceProtocol.HochikiFamilyPoll, clsSharedProp.eDeviceProtocol.SED,
+                clsSharedProp.eDeviceProtocol.INTELLIGENT_SLC, clsSharedProp.eDeviceProtocol.ADDRESSABLE_20 }.Select(p => (int)p), offered);
         }
 
         private static void Invoke(object target, string handler, params object[] args)
