@@ -36,15 +36,7 @@ namespace SyreLixUi.Tests
                 Step(editor =>
                 {
                     before = EcsSettingsEnabled(editor);
-                    Select(editor, "Panel 1");
-                    When<SyreLix.Ui.Dialogs.frmAddModule>(f =>
-                    {
-                        var list = Get<ListBox>(f, "lbModTypes");
-                        list.SelectedIndex = Enumerable.Range(0, list.Items.Count).First(i => Convert.ToInt32(((DataRowView)list.Items[i])["Value"]) == vcm);
-                        Click(f, "btnOK");
-                    });
-                    When<SyreLix.Ui.Dialogs.frmEditModule>(f => Click(f, "btnOK"));
-                    Click(editor, "cmiNWAddModule");
+                    AddModule(editor, vcm);
                     after = EcsSettingsEnabled(editor);
                 }),
                 main => Choose(main, "mnuiFileSave_Click"));
@@ -68,15 +60,7 @@ namespace SyreLixUi.Tests
                 main => main.vOpenAccount(file, false),
                 Step(editor =>
                 {
-                    Select(editor, "Panel 1");
-                    When<SyreLix.Ui.Dialogs.frmAddModule>(f =>
-                    {
-                        var list = Get<ListBox>(f, "lbModTypes");
-                        list.SelectedIndex = Enumerable.Range(0, list.Items.Count).First(i => Convert.ToInt32(((DataRowView)list.Items[i])["Value"]) == vcm);
-                        Click(f, "btnOK");
-                    });
-                    When<SyreLix.Ui.Dialogs.frmEditModule>(f => Click(f, "btnOK"));
-                    Click(editor, "cmiNWAddModule");
+                    AddModule(editor, vcm);
                 }),
                 Step(editor =>
                 {

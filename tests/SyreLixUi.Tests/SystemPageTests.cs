@@ -38,24 +38,6 @@ namespace SyreLixUi.Tests
             Choose(main, "mnuiFileSaveAs_Click");
         }
 
-        /// <summary>The device types the Add Module dialog offered.</summary>
-        private int[] offered_f = new int[0];
-
-        /// <summary>Add Module on panel 1's tree node with the module type of the given device type, the edit dialog confirmed.</summary>
-        private void AddModule(uc6820 editor, int type)
-        {
-            Select(editor, "Panel 1");
-            When<SyreLix.Ui.Dialogs.frmAddModule>(f =>
-            {
-                var list = Get<ListBox>(f, "lbModTypes");
-                offered_f = list.Items.Cast<DataRowView>().Select(i => Convert.ToInt32(i["Value"])).ToArray();
-                list.SelectedIndex = Array.IndexOf(offered_f, type);
-                Click(f, "btnOK");
-            });
-            When<SyreLix.Ui.Dialogs.frmEditModule>(f => Click(f, "btnOK"));
-            Click(editor, "cmiNWAddModule");
-        }
-
         /// <summary>
         /// A panel made by New gets a keypad by Add Module, then one module of each other type the
         /// dialog offers among the SLC, power, LED, NAC and voice modules: the System page lists
@@ -66,6 +48,7 @@ namespace SyreLixUi.Tests
         {
             string folder = NewFolder();
             string[] tree = null, listed = null;
+            int[] offered = null;
             var types = new[] { BrasaNo.DsConfig.eSbusDeviceType.HochikiDevice, BrasaNo.DsConfig.eSbusDeviceType.PowerIoDevice,
                 BrasaNo.DsConfig.eSbusDeviceType.LedIo5880Device, BrasaNo.DsConfig.eSbusDeviceType.LedIo5865Device,
                 BrasaNo.DsConfig.eSbusDeviceType.Nac5496Device, BrasaNo.DsConfig.eSbusDeviceType.Voice7800Device,
@@ -73,10 +56,10 @@ namespace SyreLixUi.Tests
             Run(
                 Do(New),
                 Do(main => SaveAs(main, folder, "New")),
-                Do(Step(editor => AddModule(editor, (int)BrasaNo.DsConfig.eSbusDeviceType.Keypad6860))),
+                Do(Step(editor => offered = AddModule(editor, (int)BrasaNo.DsConfig.eSbusDeviceType.Keypad6860))),
                 Do(Step(editor =>
                 {
-                    foreach (int type in types.Where(t => offered_f.Contains(t)).ToArray())
+                    foreach (int type in types.Where(t => offered.Contains(t)).ToArray())
                         AddModule(editor, type);
                 })),
                 Do(Step(editor =>

@@ -282,6 +282,24 @@ namespace SyreLixUi.Tests
             dialogs_f.Add(new KeyValuePair<Type, Action<Form>>(typeof(T), f => fill((T)f)));
         }
 
+        /// <summary>Add Module on panel 1's tree node with the module of the given device type, the edit dialog confirmed;
+        /// the device types the Add Module dialog offered.</summary>
+        protected int[] AddModule(uc6820 editor, int type)
+        {
+            int[] offered = null;
+            Select(editor, "Panel 1");
+            When<SyreLix.Ui.Dialogs.frmAddModule>(f =>
+            {
+                var list = Get<ListBox>(f, "lbModTypes");
+                offered = list.Items.Cast<DataRowView>().Select(i => Convert.ToInt32(i["Value"])).ToArray();
+                list.SelectedIndex = Array.IndexOf(offered, type);
+                Click(f, "btnOK");
+            });
+            When<SyreLix.Ui.Dialogs.frmEditModule>(f => Click(f, "btnOK"));
+            Click(editor, "cmiNWAddModule");
+            return offered;
+        }
+
         /// <summary>Runs a step on the open editor with a timer that fills the queued dialogs as they show; each must show.</summary>
         protected Action<frmMain> Step(Action<uc6820> act)
         {
