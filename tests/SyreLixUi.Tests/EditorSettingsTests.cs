@@ -201,23 +201,7 @@ namespace SyreLixUi.Tests
             int[] offered = null;
             string folder = NewFolder();
             RunWithBrand(
-                main =>
-                {
-                    // Behind the product-key check the panel-type dialog is given the SED brand's types, as
-                    // a key for that brand offers them.
-                    var timer = new System.Windows.Forms.Timer { Interval = 200 };
-                    timer.Tick += (s, e) =>
-                    {
-                        frmInitialPanel initial = Application.OpenForms.OfType<frmInitialPanel>().FirstOrDefault(f => f.Visible);
-                        if (initial == null)
-                            return;
-                        timer.Stop();
-                        initial.LstPanelType = new PanelInterface.Branding.SED().ListPanelsSupported();
-                        Click(initial, "btnOK");
-                    };
-                    timer.Start();
-                    Choose(main, "mnuiFileNewAccnt_Click");
-                },
+                NewWithSedPanels,
                 Step(editor =>
                 {
                     var list = Get<ComboBox>(GeneralParams(editor), "cboSLCProtocol");

@@ -17,20 +17,6 @@ namespace SyreLixUi.Tests
     /// </summary>
     public class SystemPageTests : UiTest
     {
-        /// <summary>File > New with the SED brand's panel types (a key of that brand offers them), the first one chosen.</summary>
-        private void New(frmMain main)
-        {
-            awaited_p.Add(f =>
-            {
-                if (!(f is frmInitialPanel initial) || !f.Visible)
-                    return false;
-                initial.LstPanelType = new PanelInterface.Branding.SED().ListPanelsSupported();
-                Click(initial, "btnOK");
-                return true;
-            });
-            Choose(main, "mnuiFileNewAccnt_Click");
-        }
-
         /// <summary>Saves the new configuration under a file of its own in the folder, as Save As does.</summary>
         private void SaveAs(frmMain main, string folder, string title)
         {
@@ -54,7 +40,7 @@ namespace SyreLixUi.Tests
                 BrasaNo.DsConfig.eSbusDeviceType.Nac5496Device, BrasaNo.DsConfig.eSbusDeviceType.Voice7800Device,
                 BrasaNo.DsConfig.eSbusDeviceType.Voice7802Device, BrasaNo.DsConfig.eSbusDeviceType.Voice7803Device }.Select(t => (int)t);
             Run(
-                Do(New),
+                Do(NewWithSedPanels),
                 Do(main => SaveAs(main, folder, "New")),
                 Do(Step(editor => offered = AddModule(editor, (int)BrasaNo.DsConfig.eSbusDeviceType.Keypad6860))),
                 Do(Step(editor =>
@@ -101,7 +87,7 @@ namespace SyreLixUi.Tests
             object characteristic = null;
             string[] captions = null;
             Run(
-                Do(New),
+                Do(NewWithSedPanels),
                 Do(main => SaveAs(main, folder, "New")),
                 Do(Step(editor =>
                 {

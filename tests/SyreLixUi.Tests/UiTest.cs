@@ -282,6 +282,20 @@ namespace SyreLixUi.Tests
             dialogs_f.Add(new KeyValuePair<Type, Action<Form>>(typeof(T), f => fill((T)f)));
         }
 
+        /// <summary>File > New with the SED brand's panel types (a key of that brand offers them), the first one chosen.</summary>
+        protected void NewWithSedPanels(frmMain main)
+        {
+            awaited_p.Add(f =>
+            {
+                if (!(f is frmInitialPanel initial) || !f.Visible)
+                    return false;
+                initial.LstPanelType = new PanelInterface.Branding.SED().ListPanelsSupported();
+                Click(initial, "btnOK");
+                return true;
+            });
+            Choose(main, "mnuiFileNewAccnt_Click");
+        }
+
         /// <summary>Add Module on panel 1's tree node with the module of the given device type, the edit dialog confirmed;
         /// the device types the Add Module dialog offered.</summary>
         protected int[] AddModule(uc6820 editor, int type)

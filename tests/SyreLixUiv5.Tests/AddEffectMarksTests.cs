@@ -17,14 +17,7 @@ namespace SyreLixUiv5.Tests
         public void EffectAddedToAPanelEvent_ShowsItsMarkInOutputGroupTrouble()
         {
             string result = "no effect was added";
-            When<AddZonesRGroups>(dialog =>
-            {
-                var list = Get<BrightIdeasSoftware.FastObjectListView>(dialog, "lvAvailableList");
-                Assert.True(Get<ArrayList>(list, "objects").Count > 0, "no group to map");
-                list.SelectedIndices.Add(0);
-                Click(dialog, "btnSelOne");
-                Click(dialog, "btnOK");
-            });
+            WhenMapFirst("group");
             Run(WriteConfig(NewFolder()), main =>
             {
                 var editor = Editor(main);

@@ -48,14 +48,7 @@ namespace SyreLixUiv5.Tests
             config.WriteXml(file);
             Func<DsConfig, List<string>> zoneCauses = config => config.Tables["OpgMapCause"].Select("panelId = 1 AND zone > 0").Select(r => r["zone"].ToString()).ToList();
             List<string> added = null;
-            When<AddZonesRGroups>(dialog =>
-            {
-                var list = Get<BrightIdeasSoftware.FastObjectListView>(dialog, "lvAvailableList");
-                Assert.True(Get<ArrayList>(list, "objects").Count > 0, "no zone to map");
-                list.SelectedIndices.Add(0);
-                Click(dialog, "btnSelOne");
-                Click(dialog, "btnOK");
-            });
+            WhenMapFirst("zone");
 
             DsConfig uploaded = DownloadThenUpload(file, main =>
             {
