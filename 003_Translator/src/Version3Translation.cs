@@ -471,8 +471,8 @@ namespace Translator
                 dr["bAssociatedKeypad"] = 0x00;
                 dr["voiceNetworkID"] = (byte)0;
                 dr["switchExpandersInstalled"] = (byte)0;
-                // Every Voice780x SKId must have an ECS LCD or trackball in deviceHeader.
-                // Otherwise the dictionary lookup throws KeyNotFoundException.
+                // Every Voice780x row belongs to a 7802 or 7803 (ecsLcd, ecsTrackball), the only
+                // modules Add Module gives one, so its SKId has a location name from above.
                 dr["locName"] = locationNames[Convert.ToInt32(dr["SKId"])];
             }
             //upgrade all ecs amps to ecs 50w amps

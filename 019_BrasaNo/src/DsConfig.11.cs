@@ -422,15 +422,19 @@ namespace BrasaNo {
             VIEWSCREENC = 157,
             eSD500Led = 158,
             // The translator's (003) names. systemData is the 2.0 system data flash record
-            // (eFlashDataTypes.SYSTEMDATA); ecsLcd, ecsAmp and vipAmp are eDevType.aKeypadECS,
-            // aVoice50 and aVoiceAmp. The others are codes no other member or eDevType uses.
+            // (eFlashDataTypes.SYSTEMDATA). Its voice modules, of version 2 (ecsLcd, ecsTrackball,
+            // vipAmp) and of version 3 (ecs_50lcd, ecs_trackball, ecsAmp), take the types that Add
+            // Module and AddDevice write for them in either version: the LCD ones the 7802 command
+            // module's, the trackball ones the 7803 remote microphone's (the two that carry
+            // Voice780x rows), the amplifiers the 7800's. vipDraws7803 and vipDraws7804, amplifier
+            // kinds that no writer makes, and the two voice flash kinds keep codes no other member uses.
             systemData = ProgCommDevice,
-            ecsLcd = 77,
-            ecsAmp = 74,
+            ecsLcd = Voice7802Device,
+            ecsAmp = Voice7800Device,
             vipAmp = Voice7800Device,
-            ecsTrackball = 81,
-            ecs_50lcd = 82,
-            ecs_trackball = 83,
+            ecsTrackball = Voice7803Device,
+            ecs_50lcd = Voice7802Device,
+            ecs_trackball = Voice7803Device,
             vipDraws7803 = 84,
             vipDraws7804 = 85,
             systemVoiceInfo = 159,

@@ -10,6 +10,7 @@ using Xunit;
 using static SyreLix.Tests.FormFields;
 using frm6820 = SyreLix.Ui.v2.Forms.frm6820;
 using frmMainV2 = SyreLix.Ui.v2.Forms.frmMain;
+using frmMain = SyreLix.Ui.v5.Forms.frmMain;
 using AddZonesRGroups = SyreLix.Ui.v2.Forms.AddZonesRGroups;
 
 namespace SyreLixUiv5.Tests
@@ -21,7 +22,7 @@ namespace SyreLixUiv5.Tests
     /// </summary>
     public abstract class V2EditorTest : EditorTest
     {
-        protected void RunV2(string file, Action<frm6820> step)
+        protected void RunV2(string file, Action<frm6820> step, params Action<frmMain>[] then)
         {
             Exception failure = null;
             When<frmMainV2>(main => main.BeginInvoke((Action)(() =>
@@ -35,14 +36,16 @@ namespace SyreLixUiv5.Tests
                 {
                     failure = ex;
                 }
-                // A close validates the boxes that these pages fill.
+                // A close validates the boxes that these pages fill. A step may have closed it (a translation).
+                if (main.IsDisposed)
+                    return;
                 Get<TabControl>(editor, "tabConfiguration").SelectedTab = Get<TabPage>(editor, "tabPagePhoneLine");
                 Get<MT.WindowsUI.NavigationPane.NavigateBarButton>(editor, "navigbtnCompDetails").PerformClick();
                 main.Close();
             })));
             try
             {
-                Run(file);
+                Run(file, then);
             }
             finally
             {
