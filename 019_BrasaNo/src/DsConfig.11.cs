@@ -769,7 +769,7 @@ namespace BrasaNo {
             PCACCOUNTINFO = PcAccountInfoDataType,
             Ethernet = SkEthernetFlashDataType,
             DT_NETWORK_MEMBER = SkAlphaOpgMappingDataType,
-            ZONE = SkAlphaZoneDataType,
+            ZONE = SkAlphaOpgMappingDataType,
             iOG = SkAlphaOpgMappingDataType,
             FHDR_OUTPUTPATTERN = CustomAudioPatternDataType,
             // The names 027's module, zone-point and group-point lists select module headers by (the
@@ -838,7 +838,7 @@ namespace BrasaNo {
             fdTimeSchedule = TimeScheduleDataType,
             Zone = SkAlphaZoneDataType,
             Zones = SkAlphaOpgMappingDataType,
-            fdZone = SkAlphaZoneDataType,
+            fdZone = SkAlphaOpgMappingDataType,
             fdtSystemVoice = FC_SYS_VOICE,
             ANUNCIATOR_USAGE = 7100,
             CLEAR_GROUP_USAGE = 7101,

@@ -46,7 +46,6 @@ namespace SyreLixUiv5.Tests
             DsConfig config = Read(file);
             config.AddZone(1, 2, 1);
             config.WriteXml(file);
-            Func<DsConfig, List<string>> zoneCauses = config => config.Tables["OpgMapCause"].Select("panelId = 1 AND zone > 0").Select(r => r["zone"].ToString()).ToList();
             List<string> added = null;
             WhenMapFirst("zone");
 
@@ -55,13 +54,36 @@ namespace SyreLixUiv5.Tests
                 var editor = Editor(main);
                 Get<MT.WindowsUI.NavigationPane.NavigateBarButton>(editor, "navigbtnMapping").PerformClick();
                 Click(Get<object>(editor, "pnlMapping1"), "cmiAddEvent");
-                added = zoneCauses(editor.dsConfiguration_f);
+                added = ZoneCauses(editor.dsConfiguration_f);
                 Handle(main, "mnuiFileSave_Click");
             });
 
             Assert.NotEmpty(added);
-            Assert.Equal(added, zoneCauses(uploaded));
+            Assert.Equal(added, ZoneCauses(uploaded));
         }
+
+        [Fact]
+        public void CauseOfAZoneAddedByAddZone_SurvivesDownloadThenUpload()
+        {
+            string file = WriteConfig(NewFolder(), "Network");
+            List<string> added = null;
+            When<frmAddNewZoneRGroup>(dialog => Click(dialog, "btnOK"));
+
+            DsConfig uploaded = DownloadThenUpload(file, main =>
+            {
+                var editor = Editor(main);
+                Tab(editor, "tabPageIPZones");
+                Click(Get<SyreLix.Ui.v5.UI.pnlInputZones>(editor, "pnlInputZones1"), "cmiAddZone");
+                added = ZoneCauses(editor.dsConfiguration_f);
+                Handle(main, "mnuiFileSave_Click");
+            });
+
+            Assert.NotEmpty(added);
+            Assert.Equal(added, ZoneCauses(uploaded));
+        }
+
+        /// <summary>The zones of panel 1 that have a mapping cause.</summary>
+        private static List<string> ZoneCauses(DsConfig config) => config.Tables["OpgMapCause"].Select("panelId = 1 AND zone > 0").Select(r => r["zone"].ToString()).ToList();
 
         /// <summary>Runs the program with the file, takes the step, downloads the network to a new stand-in panel and uploads it; gives back the upload.</summary>
         private DsConfig DownloadThenUpload(string file, Action<frmMain> step)
