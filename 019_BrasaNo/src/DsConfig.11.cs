@@ -374,7 +374,8 @@ namespace BrasaNo {
             DS_PGX_CAM_MODULE = 112,
             DS_PGX_CAM_MODULE_2 = 113,
             DS_PGX_CAM_MODULE_4 = 114,
-            DS_PRINTER = 115,
+            // The Prog Comm module, whose printer port and sites 027's Edit Module lays out under this name.
+            DS_PRINTER = ProgCommDevice,
             DS_SMART_KEYPAD = 116,
             DUAL_VOICE_MODULE = 117,
             DUAL_VOICE_MODULE_70V = 118,
@@ -415,7 +416,8 @@ namespace BrasaNo {
             MASIMC = 150,
             MASIMCW = 151,
             PHONESELECT_EXPANDER = 152,
-            PRN16PRT = 153,
+            // The Prog Comm module, whose printer port 024's Edit Module lays out under this name.
+            PRN16PRT = ProgCommDevice,
             SBUSMC_EXPANDER = 154,
             SIMC78XB_HORN_EXPANDER = 155,
             TEMP3 = 156,

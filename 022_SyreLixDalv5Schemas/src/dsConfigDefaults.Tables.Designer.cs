@@ -1864,6 +1864,8 @@ namespace SyreLix.Dal.v5.Schemas {
 
             private void InitClass() {
                 AddLookupColumns(this);
+                // Value holds the baud rate byte, the type of CommExpander's baudRate column.
+                this.Columns["Value"].DataType = typeof(byte);
             }
 
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -1906,6 +1908,8 @@ namespace SyreLix.Dal.v5.Schemas {
 
             private void InitClass() {
                 AddLookupColumns(this);
+                // Value holds the data bits byte, the type of CommExpander's dataBits column.
+                this.Columns["Value"].DataType = typeof(byte);
             }
 
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -1948,6 +1952,8 @@ namespace SyreLix.Dal.v5.Schemas {
 
             private void InitClass() {
                 AddLookupColumns(this);
+                // Value holds the stop bits byte, the type of CommExpander's stopBits column.
+                this.Columns["Value"].DataType = typeof(byte);
             }
 
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -1990,6 +1996,8 @@ namespace SyreLix.Dal.v5.Schemas {
 
             private void InitClass() {
                 AddLookupColumns(this);
+                // Value holds the parity byte, the type of CommExpander's parity column.
+                this.Columns["Value"].DataType = typeof(byte);
             }
 
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {

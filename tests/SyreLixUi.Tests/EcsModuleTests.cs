@@ -15,7 +15,7 @@ namespace SyreLixUi.Tests
     /// <summary>
     /// A voice command module (VIP-VCM, the 7802) added through the tree's Add Module enables the
     /// site's ECS pages, as a module read from a panel does; a site added through the tree has its
-    /// whole ECS set on those pages.
+    /// whole ECS set on those pages. Edit Module shows and keeps a module's own settings.
     /// </summary>
     public class EcsModuleTests : UiTest
     {
@@ -62,26 +62,69 @@ namespace SyreLixUi.Tests
                 {
                     AddModule(editor, vcm);
                 }),
-                Step(editor =>
+                // Edit Module on the added module: its mic gain (5 as added) and microphones, which sections show; mic gain 8.
+                Step(editor => EditModule(editor, vcm, f =>
                 {
-                    // Edit Module on the added module: its mic gain (5 as added) and microphones, which sections show; mic gain 8.
-                    Select(editor, "Module " + editor.dsGetConfiguration().Tables["deviceHeader"].Select("type = " + vcm).Single()["number"], "Panel 1");
-                    When<SyreLix.Ui.Dialogs.frmEditModule>(f =>
-                    {
-                        var gain = Get<NumericUpDown>(f, "nupMPhoneGain");
-                        shown = gain.Value + "/" + Get<ComboBox>(f, "comboBoxMicrophoneType").Items.Count + "/"
-                            + string.Join(",", new[] { "pnlVCMRM", "device7800Edit", "pnlPrinterSetting", "gbModConfiguration" }.Select(c => Get<Control>(f, c).Visible));
-                        gain.Value = 8;
-                        Click(f, "btnOK");
-                    });
-                    Click(editor, "cmiNWEditModule");
-                }),
+                    var gain = Get<NumericUpDown>(f, "nupMPhoneGain");
+                    shown = gain.Value + "/" + Get<ComboBox>(f, "comboBoxMicrophoneType").Items.Count + "/"
+                        + string.Join(",", new[] { "pnlVCMRM", "device7800Edit", "pnlPrinterSetting", "gbModConfiguration" }.Select(c => Get<Control>(f, c).Visible));
+                    gain.Value = 8;
+                    Click(f, "btnOK");
+                })),
                 main => Choose(main, "mnuiFileSave_Click"));
 
             Assert.Equal("5/2/True,False,False,False", shown);
             DataSet saved = Read(file);
             object skid = saved.Tables["deviceHeader"].Select("type = " + vcm).Single()["SKId"];
             Assert.Equal(8, Convert.ToInt32(saved.Tables["Voice780x"].Select("SKId = " + skid).Single()["vMicGain"]));
+        }
+
+        /// <summary>Edit Module on panel 1's module of the given device type, the dialog filled by fill.</summary>
+        private void EditModule(uc6820 editor, int type, Action<SyreLix.Ui.Dialogs.frmEditModule> fill)
+        {
+            Select(editor, "Module " + editor.dsGetConfiguration().Tables["deviceHeader"].Select("type = " + type).Single()["number"], "Panel 1");
+            When(fill);
+            Click(editor, "cmiNWEditModule");
+        }
+
+        /// <summary>The values the Prog Comm dialog's baud rate, data bits, stop bits and parity boxes select.</summary>
+        private static string PortSettings(SyreLix.Ui.Dialogs.frmEditModule f)
+        {
+            return string.Join("/", new[] { "cboBaudRate", "cboDataBits", "cboStopBits", "cboParity" }.Select(c => Get<ComboBox>(f, c).SelectedValue));
+        }
+
+        [Fact]
+        public void EditModule_ProgComm_ShowsTheStoredPortSettings_AndKeepsAChangedBaudRate()
+        {
+            string file = WriteSedConfig(NewFolder());
+            int progComm = (int)BrasaNo.DsConfig.eSbusDeviceType.ProgCommDevice;
+            string shown = null, reopened = null;
+            RunMainWindow(
+                main => main.vOpenAccount(file, false),
+                Step(editor => AddModule(editor, progComm)),
+                // As added: 19200 baud, 8 data bits, 1 stop bit, no parity (12/3/1/0); 9600 baud chosen.
+                Step(editor => EditModule(editor, progComm, f =>
+                {
+                    shown = PortSettings(f);
+                    var baud = Get<ComboBox>(f, "cboBaudRate");
+                    baud.SelectedIndex = baud.Items.Cast<DataRowView>().ToList().FindIndex(r => r["PrimaryKey"].ToString() == "Baud9600");
+                    Click(f, "btnOK");
+                })),
+                main => Choose(main, "mnuiFileSave_Click"));
+            RunMainWindow(
+                main => main.vOpenAccount(file, false),
+                Step(editor => EditModule(editor, progComm, f =>
+                {
+                    reopened = PortSettings(f);
+                    Click(f, "btnCancel");
+                })));
+
+            Assert.Equal("12/3/1/0", shown);
+            Assert.Equal("11/3/1/0", reopened);
+            DataSet saved = Read(file);
+            object skid = saved.Tables["deviceHeader"].Select("type = " + progComm).Single()["SKId"];
+            DataRow port = saved.Tables["CommExpander"].Select("SKId = " + skid).Single();
+            Assert.Equal("11/3/1/0", string.Join("/", new[] { "baudRate", "dataBits", "stopBits", "parity" }.Select(c => port[c])));
         }
 
         [Fact]
