@@ -98,15 +98,22 @@ namespace SyreLixUiv5.Tests
         }
 
         [Fact]
-        public void VoicePage_ShowsPanel1sVoiceRowsUnderItsColumns_AndAMessageChosenFromItsMenuIsSaved()
+        public void VoicePage_ShowsPanel1sVoiceRowsUnderItsColumns_NamedAlsoForPanel3_AndAMessageChosenFromItsMenuIsSaved()
         {
             string file = WriteTwoSites();
             string[] shown = null, expected = null;
+            var named = new List<string>();
             object chosen = null, saved = null;
             RunV2(file, editor =>
             {
                 Get<TabControl>(editor, "tabConfiguration").SelectedTab = Get<TabPage>(editor, "tabPageVoice");
                 var sheet = Get<SheetView>(editor, "fpVoice_Sheet");
+                // The shown rows' names, as on 027's twin page: rows 0 and 7 hidden; for panel 1, then for panel 3 chosen in the tree.
+                Func<string> names = () => string.Join(",", Enumerable.Range(0, sheet.RowCount).Where(r => sheet.Rows[r].Visible).Select(r => sheet.Cells[r, sheet.Columns["Name"].Index].Text));
+                named.Add(names());
+                Select(editor, "Panel 3", "mstvPanelMapping");
+                named.Add(names());
+                Select(editor, "Panel 1", "mstvPanelMapping");
                 DataTable voice = editor.dsConfiguration.Tables["SystemVoice"];
                 object skId = editor.dsConfiguration.Tables["flashHeader"].Select("fhdrPid = 1 AND fhdrDataType = " + (int)DsConfig.flashDataType.fdtSystemVoice)[0]["SKId"];
                 expected = voice.Select("SKId = " + skId, "index ASC").Select(r => r["tone"] + "/" + r["whichMessage"]).ToArray();
@@ -127,6 +134,7 @@ namespace SyreLixUiv5.Tests
             });
             Assert.Equal(8, expected.Length);
             Assert.Equal(expected, shown);
+            Assert.Equal(Enumerable.Repeat("Trouble,Supervisory,Prealarm,Aux 2,Aux 1,Fire", 2), named);
             Assert.Equal(Convert.ToString(chosen), Convert.ToString(saved));
         }
 

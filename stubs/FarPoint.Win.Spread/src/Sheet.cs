@@ -734,16 +734,22 @@ namespace FarPoint.Win.Spread
             LoadBoundRows();
         }
 
-        /// <summary>One row per item of the bound list; rows already shown for an item keep their settings.</summary>
+        /// <summary>
+        /// One row per item of the bound list. As the real grid keeps its rows by index, the row at each position keeps
+        /// its own (unbound) cells, look and visibility for the item now there; a child sheet stays with its item.
+        /// </summary>
         void LoadBoundRows()
         {
-            var old = new Dictionary<object, Row>();
-            foreach (Row r in RowList) if (r.BoundItem != null && !old.ContainsKey(r.BoundItem)) old[r.BoundItem] = r;
+            var old = new List<Row>(RowList);
+            var children = old.Where(r => r.BoundItem != null && r.ChildView != null).GroupBy(r => r.BoundItem).ToDictionary(g => g.Key, g => (g.First().ChildView, g.First().Expanded));
             RowList.Clear();
             foreach (object item in boundList)
             {
-                if (!old.TryGetValue(item, out Row row)) row = Rows.NewRow();
+                Row row = RowList.Count < old.Count ? old[RowList.Count] : Rows.NewRow();
+                children.TryGetValue(item, out var child);
                 row.BoundItem = item;
+                row.ChildView = child.ChildView;
+                row.Expanded = child.Expanded;
                 RowList.Add(row);
             }
             if (activeRow >= RowList.Count) activeRow = Math.Max(0, RowList.Count - 1);

@@ -978,7 +978,16 @@ namespace SyreLix.Ui.v2.Forms
             this.fpReceiverConfiguration_Sheet.Columns[2].DataField = "Receiver";
             this.fpReceiverConfiguration_Sheet.Columns[2].Label = "Receiver";
             this.fpVoice_Sheet.ColumnCount = 7;
-            this.fpVoice_Sheet.Columns[0].DataField = "Name";
+            // The eight voice rows: rows 1-6 named for the event classes in an unbound Name column, rows 0 and 7 hidden, as on 027's twin page.
+            this.fpVoice_Sheet.RowCount = 8;
+            this.fpVoice_Sheet.Cells[1, 0].Value = "Trouble";
+            this.fpVoice_Sheet.Cells[2, 0].Value = "Supervisory";
+            this.fpVoice_Sheet.Cells[3, 0].Value = "Prealarm";
+            this.fpVoice_Sheet.Cells[4, 0].Value = "Aux 2";
+            this.fpVoice_Sheet.Cells[5, 0].Value = "Aux 1";
+            this.fpVoice_Sheet.Cells[6, 0].Value = "Fire";
+            this.fpVoice_Sheet.Rows[0].Visible = false;
+            this.fpVoice_Sheet.Rows[7].Visible = false;
             this.fpVoice_Sheet.Columns[0].Label = "Name";
             this.fpVoice_Sheet.Columns[1].DataField = "Tone";
             this.fpVoice_Sheet.Columns[1].Label = "Tone";
