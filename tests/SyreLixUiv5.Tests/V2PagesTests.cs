@@ -189,6 +189,65 @@ namespace SyreLixUiv5.Tests
             Assert.True(missed.Count == 0, "not reached at their centre: " + string.Join(", ", missed));
         }
 
+        /// <summary>The Ethernet page as a user reads it: local IP, gateway, mask, network name, DHCP.</summary>
+        private static string Ethernet(frm6820 editor)
+        {
+            return string.Join(" ", new[] { "ucLocalIP", "ucDefaultGW", "ucSubnetMask" }.Select(ip => string.Join(".", Enumerable.Range(1, 4).Select(i => Get<TextBox>(Get<Control>(editor, ip), "tbOctet" + i).Text))))
+                + " " + Get<TextBox>(editor, "tbIPNWName").Text + " " + Get<CheckBox>(editor, "cbDHCPSupport").Checked;
+        }
+
+        /// <summary>Selects the panel's node in the editor's network tree, as a click on it does.</summary>
+        private static void SelectPanel(frm6820 editor, int panel)
+        {
+            var tree = Get<TreeView>(editor, "mstvPanelMapping");
+            // The MultiselectTreeView keeps its own selection under a SelectedNode that hides TreeView's.
+            tree.GetType().GetProperty("SelectedNode", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly)
+                .SetValue(tree, Nodes(tree.Nodes).First(n => Convert.ToString(n.Tag) == "Panel " + panel));
+        }
+
+        [Fact]
+        public void EthernetPage_ShowsEachPanelsAddresses_AndKeepsTypedOnesAfterSaveAndReopen()
+        {
+            // Panel 3's Ethernet row gets settings of its own; panel 1 keeps those AddPanel gives.
+            string file = WriteTwoSites();
+            var config = new DsConfig();
+            config.ReadXml(file);
+            object skId = config.Tables["flashHeader"].Select("fhdrPid = 3 AND fhdrDataType = " + (int)DsConfig.flashDataType.FLASH_Ethernet)[0]["SKId"];
+            DataRow row = config.Tables["Ethernet"].Select("SKId = " + skId)[0];
+            row["localip"] = 0x0a000003u;
+            row["defgw"] = 0x0a000001u;
+            row["netmask"] = 0xffffff00u;
+            row["networkName"] = "Annex";
+            row["dhcpSupport"] = false;
+            config.WriteXml(file);
+            string[] shown = null, reopened = null;
+            RunV2(file, editor =>
+            {
+                SelectPanel(editor, 1);
+                Get<TabControl>(editor, "tabConfiguration").SelectedTab = Get<TabPage>(editor, "tabPageEthernet");
+                string panel1 = Ethernet(editor);
+                // Panel 1's addresses are typed, then panel 3 is chosen (which leaves panel 1's page) and saved.
+                string[] typed = { "192", "168", "10", "20", "192", "168", "10", "1", "255", "255", "0", "0" };
+                for (int i = 0; i < typed.Length; i++)
+                    Get<TextBox>(Get<Control>(editor, new[] { "ucLocalIP", "ucDefaultGW", "ucSubnetMask" }[i / 4]), "tbOctet" + (i % 4 + 1)).Text = typed[i];
+                Get<TextBox>(editor, "tbIPNWName").Text = "Lobby";
+                Get<CheckBox>(editor, "cbDHCPSupport").Checked = false;
+                SelectPanel(editor, 3);
+                shown = new[] { panel1, Ethernet(editor) };
+                Handle(editor.MdiParent, "mnuiFileSave_Click");
+            });
+            RunV2(file, editor =>
+            {
+                SelectPanel(editor, 1);
+                Get<TabControl>(editor, "tabConfiguration").SelectedTab = Get<TabPage>(editor, "tabPageEthernet");
+                string panel1 = Ethernet(editor);
+                SelectPanel(editor, 3);
+                reopened = new[] { panel1, Ethernet(editor) };
+            });
+            Assert.Equal(new[] { "158.100.48.223 158.100.48.254 255.255.252.0 IFP2000- True", "10.0.0.3 10.0.0.1 255.255.255.0 Annex False" }, shown);
+            Assert.Equal(new[] { "192.168.10.20 192.168.10.1 255.255.0.0 Lobby False", "10.0.0.3 10.0.0.1 255.255.255.0 Annex False" }, reopened);
+        }
+
         [Fact]
         public void PanelView_ListsThePanelsEvents_AndTheEventMenuAddsAnEffect()
         {

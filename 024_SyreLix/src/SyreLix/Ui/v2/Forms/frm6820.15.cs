@@ -89,8 +89,7 @@ namespace SyreLix.Ui.v2.Forms
 
                 // The phone line tab is moved off while the dialer panel is showing. The flag
                 // records this so the tab can be chosen again later. The target is the Ethernet
-                // tab, which has no case in tabConfiguration_Selected, so no repopulation is
-                // triggered by this switch.
+                // tab, which tabConfiguration_Selected fills for the selected panel.
                 if (tabConfiguration.SelectedTab.Name.Equals("tabPagePhoneLine"))
                 {
                     bIsPhoneLineLastSelected = true;
@@ -298,6 +297,9 @@ namespace SyreLix.Ui.v2.Forms
                         fpTemplate_Resize(this, eventArgs);
                         PopulateTemplateList();
                         ResizeTemplateSpread();
+                        break;
+                    case "tabPageEthernet":
+                        PopulateEthernetTab();
                         break;
                 }
             }
