@@ -204,15 +204,6 @@ namespace SyreLixUiv5.Tests
                 + " " + Get<TextBox>(editor, "tbIPNWName").Text + " " + Get<CheckBox>(editor, "cbDHCPSupport").Checked;
         }
 
-        /// <summary>Selects the panel's node in the editor's network tree, as a click on it does.</summary>
-        private static void SelectPanel(frm6820 editor, int panel)
-        {
-            var tree = Get<TreeView>(editor, "mstvPanelMapping");
-            // The MultiselectTreeView keeps its own selection under a SelectedNode that hides TreeView's.
-            tree.GetType().GetProperty("SelectedNode", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly)
-                .SetValue(tree, Nodes(tree.Nodes).First(n => Convert.ToString(n.Tag) == "Panel " + panel));
-        }
-
         [Fact]
         public void EthernetPage_ShowsEachPanelsAddresses_AndKeepsTypedOnesAfterSaveAndReopen()
         {
@@ -231,7 +222,7 @@ namespace SyreLixUiv5.Tests
             string[] shown = null, reopened = null;
             RunV2(file, editor =>
             {
-                SelectPanel(editor, 1);
+                Select(editor, "Panel 1", "mstvPanelMapping");
                 Get<TabControl>(editor, "tabConfiguration").SelectedTab = Get<TabPage>(editor, "tabPageEthernet");
                 string panel1 = Ethernet(editor);
                 // Panel 1's addresses are typed, then panel 3 is chosen (which leaves panel 1's page) and saved.
@@ -240,16 +231,16 @@ namespace SyreLixUiv5.Tests
                     Get<TextBox>(Get<Control>(editor, new[] { "ucLocalIP", "ucDefaultGW", "ucSubnetMask" }[i / 4]), "tbOctet" + (i % 4 + 1)).Text = typed[i];
                 Get<TextBox>(editor, "tbIPNWName").Text = "Lobby";
                 Get<CheckBox>(editor, "cbDHCPSupport").Checked = false;
-                SelectPanel(editor, 3);
+                Select(editor, "Panel 3", "mstvPanelMapping");
                 shown = new[] { panel1, Ethernet(editor) };
                 Handle(editor.MdiParent, "mnuiFileSave_Click");
             });
             RunV2(file, editor =>
             {
-                SelectPanel(editor, 1);
+                Select(editor, "Panel 1", "mstvPanelMapping");
                 Get<TabControl>(editor, "tabConfiguration").SelectedTab = Get<TabPage>(editor, "tabPageEthernet");
                 string panel1 = Ethernet(editor);
-                SelectPanel(editor, 3);
+                Select(editor, "Panel 3", "mstvPanelMapping");
                 reopened = new[] { panel1, Ethernet(editor) };
             });
             Assert.Equal(new[] { "158.100.48.223 158.100.48.254 255.255.252.0 IFP2000- True", "10.0.0.3 10.0.0.1 255.255.255.0 Annex False" }, shown);
