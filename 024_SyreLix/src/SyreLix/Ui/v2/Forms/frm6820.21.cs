@@ -813,7 +813,7 @@ namespace SyreLix.Ui.v2.Forms
                         String strFltr = "[fhdrPid] = " + byteSelPanelID + " AND [fhdrDataType] = " +
                             Convert.ToUInt16(DsConfig.flashDataType.fdZone);
                         DataRow[] drZoneFlashHdr = this.dsConfiguration.Tables["flashHeader"].Select(strFltr);
-                        // -1 is kept as the header SKId when this panel has no output-group mapping header.
+                        // -1 is kept as the header SKId when this panel has no zone flash header.
                         Int32 iFlashHdrSKID = -1;
                         if (drZoneFlashHdr.Length > 0)
                         {
