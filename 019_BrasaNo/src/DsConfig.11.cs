@@ -359,7 +359,7 @@ namespace BrasaNo {
             LedIo5880Device = 36,
             // The v5 names (callers in 022, 027, 003): other spellings of the members above, or
             // members the v5 screens add.
-            DS_7800 = Voice7800Device,
+            DS_7800 = 100,
             DS_7800EX = 101,
             DS_AUDIO_EXPANDER = 102,
             DS_INPUT_CKT_EXPANDER = 103,
@@ -371,7 +371,9 @@ namespace BrasaNo {
             DS_PGX_7800_8_MODULE = Voice7803Device,
             DS_PGX_7800_EX_MODULE = Voice7802Device,
             DS_PGX_CAM_8_MODULE = 111,
-            DS_PGX_CAM_MODULE = 112,
+            // The 7800 amplifier, whose 7804 expander and output voltage 027's Edit Module lays out
+            // (its amplifier section) under this name and enables under VOICE_MODULE.
+            DS_PGX_CAM_MODULE = Voice7800Device,
             DS_PGX_CAM_MODULE_2 = 113,
             DS_PGX_CAM_MODULE_4 = 114,
             // The Prog Comm module, whose printer port and sites 027's Edit Module lays out under this name.
@@ -383,7 +385,7 @@ namespace BrasaNo {
             SCOC = 120,
             SRCC = 121,
             VOICE_AMP_50W = 122,
-            VOICE_MODULE = 123,
+            VOICE_MODULE = Voice7800Device,
             VOICE_MODULE_70V = 124,
             eDevAndSbusVIP3Mod = 125,
             eDevAndSbusVIP3Sens = 126,
