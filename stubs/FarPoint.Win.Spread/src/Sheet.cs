@@ -731,6 +731,9 @@ namespace FarPoint.Win.Spread
                 Bind();
                 return;
             }
+            // As the real grid does, a deleted item's row goes with its unbound cells and an added item gets a new row at its position.
+            if (e.ListChangedType == ListChangedType.ItemDeleted && e.NewIndex >= 0 && e.NewIndex < RowList.Count) RowList.RemoveAt(e.NewIndex);
+            if (e.ListChangedType == ListChangedType.ItemAdded && e.NewIndex >= 0 && e.NewIndex <= RowList.Count) RowList.Insert(e.NewIndex, Rows.NewRow());
             LoadBoundRows();
         }
 
