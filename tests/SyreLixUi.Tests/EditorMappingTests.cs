@@ -26,6 +26,36 @@ namespace SyreLixUi.Tests
             return config.Tables["OpgMapEffect"].Select("opgId = " + opgId + " AND group = " + group);
         }
 
+        /// <summary>A step on the editor's Mapping page, shown as its navigation button does (the page and its event list).</summary>
+        private Action<frmMain> OnMappingPage(Action<uc6820, SyreLix.Ui.Panels.pnlMapping, SheetView> act)
+        {
+            return Step(editor =>
+            {
+                ((MT.WindowsUI.NavigationPane.NavigateBarButton)Get<object>(editor, "navigbtnMapping")).PerformClick();
+                var mapping = Get<SyreLix.Ui.Panels.pnlMapping>(editor, "pnlMapping1");
+                act(editor, mapping, Get<SheetView>(mapping, "fpCause_Sheet1"));
+            });
+        }
+
+        /// <summary>Add Effect on the row of the mapping page's event list with the first group the dialog offers; that group's id.</summary>
+        private int AddEffect(SyreLix.Ui.Panels.pnlMapping mapping, int row)
+        {
+            var causes = Get<SheetView>(mapping, "fpCause_Sheet1");
+            causes.Models.Selection.SetSelection(row, 0, 1, causes.ColumnCount);
+            int iGroup = 0;
+            When<SyreLix.Ui.Dialogs.AddZonesRGroups>(f =>
+            {
+                var list = Get<BrightIdeasSoftware.FastObjectListView>(f, "lvAvailableList");
+                object group = Get<System.Collections.ArrayList>(list, "objects")[0];
+                iGroup = Convert.ToInt32(group.GetType().GetProperty("uintZRGID_f").GetValue(group));
+                list.SelectedIndices.Add(0);
+                Click(f, "btnSelOne");
+                Click(f, "btnOK");
+            });
+            Click(mapping, "cmiAddEffect");
+            return iGroup;
+        }
+
         [Fact]
         public void MappedZone_MapCharacteristicsChangesItsEffectAndRemoveEffectRemovesIt()
         {
@@ -34,24 +64,10 @@ namespace SyreLixUi.Tests
             bool bLatchingBefore = false, bLatchingAfter = false;
             RunMainWindow(
                 main => main.vOpenAccount(file, false),
-                Step(editor =>
+                OnMappingPage((editor, mapping, causes) =>
                 {
                     // Zone 1's event gets the first output group it is not yet mapped to.
-                    ((MT.WindowsUI.NavigationPane.NavigateBarButton)Get<object>(editor, "navigbtnMapping")).PerformClick();
-                    var mapping = Get<SyreLix.Ui.Panels.pnlMapping>(editor, "pnlMapping1");
-                    var causes = Get<SheetView>(mapping, "fpCause_Sheet1");
-                    int iCause = Enumerable.Range(0, causes.RowCount).First(r => Convert.ToInt32(causes.Cells[r, causes.Columns["ZID"].Index].Value) == 1);
-                    causes.Models.Selection.SetSelection(iCause, 0, 1, causes.ColumnCount);
-                    When<SyreLix.Ui.Dialogs.AddZonesRGroups>(f =>
-                    {
-                        var list = Get<BrightIdeasSoftware.FastObjectListView>(f, "lvAvailableList");
-                        object group = Get<System.Collections.ArrayList>(list, "objects")[0];
-                        iGroup = Convert.ToInt32(group.GetType().GetProperty("uintZRGID_f").GetValue(group));
-                        list.SelectedIndices.Add(0);
-                        Click(f, "btnSelOne");
-                        Click(f, "btnOK");
-                    });
-                    Click(mapping, "cmiAddEffect");
+                    iGroup = AddEffect(mapping, Enumerable.Range(0, causes.RowCount).First(r => Convert.ToInt32(causes.Cells[r, causes.Columns["ZID"].Index].Value) == 1));
                     iEffects = Effects(editor, iGroup).Length;
 
                     // A right-click on the row's first mapped category cell opens the characteristics dialog.
@@ -82,6 +98,42 @@ namespace SyreLixUi.Tests
             Assert.True(iEffects > 0, "zone 1 was not mapped to the group");
             Assert.Equal(!bLatchingBefore, bLatchingAfter);
             Assert.Equal(0, iEffectsAfterRemove);
+        }
+
+        [Fact]
+        public void ZoneEvents_SortedByPanel_KeepTheirOwnZoneNamesAfterAddEffect()
+        {
+            // Panel 1 with zones 1-4 and panel 2 with zone 1 (added before panel 1's zones 2-4), each zone named for its panel and number.
+            var panel = new PanelInterface.Panel();
+            BrasaNo.DsConfig config = panel.OLDDSCONFIG;
+            config.NewNetwork();
+            config.SetVersion((int)SyreLix.Shared.clsSharedProp.eHFSSTranslationVersion.HFSS);
+            config.Tables["NetworkComputer"].Rows[0]["firmwareVersion"] = "7.1";
+            config.Tables["NetworkMember"].Rows[0]["panelType"] = (int)BrasaNo.DsConfig.PanelType.ESD6820EPS;
+            config.AddPanel(2, 1);
+            int iAdded = 0;
+            panel.AddZoneToCauseTable(1, 3, 2, ref iAdded, 999, BrasaNo.DsConfig.PanelType.ESD6820EPS);
+            foreach (int pid in new[] { 1, 2 })
+                foreach (DataRow zone in config.Tables["Zone"].Select("SKId = " + config.FindZoneSKID(pid)))
+                    zone["name"] = "P" + pid + " Z" + zone["number"];
+            string file = Path.Combine(NewFolder(), ConfigName("Site"));
+            config.WriteXml(file);
+            string[] expected = null, shown = null;
+            RunMainWindow(
+                main => main.vOpenAccount(file, false),
+                OnMappingPage((editor, mapping, causes) =>
+                {
+                    int iPanel = causes.Columns["PID"].Index, iZone = causes.Columns["ZID"].Index;
+                    // A click on the Panel header sorts the events by panel; then Add Effect on panel 1's zone 2.
+                    typeof(FpSpread).GetMethod("HeaderClicked", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(Get<FpSpread>(mapping, "fpCause"), new object[] { causes, iPanel, 0 });
+                    AddEffect(mapping, Enumerable.Range(0, causes.RowCount).First(r => Convert.ToInt32(causes.Cells[r, iPanel].Value) == 1 && Convert.ToInt32(causes.Cells[r, iZone].Value) == 2));
+                    expected = Enumerable.Range(0, causes.RowCount).Select(r => causes.Cells[r, iZone].Value + " - P" + causes.Cells[r, iPanel].Value + " Z" + causes.Cells[r, iZone].Value).ToArray();
+                    shown = Enumerable.Range(0, causes.RowCount).Select(r => causes.Cells[r, causes.Columns["ZoneName"].Index].Text).ToArray();
+                }));
+
+            Assert.Equal(5, expected.Length);
+            Assert.Equal(expected, shown);
         }
 
         /// <summary>

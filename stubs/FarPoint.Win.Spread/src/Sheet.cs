@@ -241,6 +241,8 @@ namespace FarPoint.Win.Spread
         internal readonly Dictionary<Column, CellData> Cells = new Dictionary<Column, CellData>();
         internal readonly StyleBag Style = new StyleBag();
         internal object BoundItem;
+        /// <summary>The position in the bound list that the row was loaded for (a sort only moves the row).</summary>
+        internal int? ListIndex;
         internal SheetView ChildView;
         internal bool Expanded;
 
@@ -735,12 +737,14 @@ namespace FarPoint.Win.Spread
         }
 
         /// <summary>
-        /// One row per item of the bound list. As the real grid keeps its rows by index, the row at each position keeps
-        /// its own (unbound) cells, look and visibility for the item now there; a child sheet stays with its item.
+        /// One row per item of the bound list, shown in the list's order. As the real grid keeps its rows by index, the row
+        /// loaded for each list position keeps its own (unbound) cells, look and visibility for the item now there, wherever
+        /// a sort moved it; a row not yet loaded for a position keeps its place before the one loaded there. A child sheet
+        /// stays with its item.
         /// </summary>
         void LoadBoundRows()
         {
-            var old = new List<Row>(RowList);
+            var old = RowList.Select((r, i) => (r, i)).OrderBy(x => x.r.ListIndex ?? x.i - 0.5).Select(x => x.r).ToList();
             var children = old.Where(r => r.BoundItem != null && r.ChildView != null).GroupBy(r => r.BoundItem).ToDictionary(g => g.Key, g => (g.First().ChildView, g.First().Expanded));
             RowList.Clear();
             foreach (object item in boundList)
@@ -748,6 +752,7 @@ namespace FarPoint.Win.Spread
                 Row row = RowList.Count < old.Count ? old[RowList.Count] : Rows.NewRow();
                 children.TryGetValue(item, out var child);
                 row.BoundItem = item;
+                row.ListIndex = RowList.Count;
                 row.ChildView = child.ChildView;
                 row.Expanded = child.Expanded;
                 RowList.Add(row);
