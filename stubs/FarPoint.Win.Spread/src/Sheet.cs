@@ -241,6 +241,8 @@ namespace FarPoint.Win.Spread
         internal readonly Dictionary<Column, CellData> Cells = new Dictionary<Column, CellData>();
         internal readonly StyleBag Style = new StyleBag();
         internal object BoundItem;
+        /// <summary>The position in the bound list that the row was loaded for (a sort only moves the row).</summary>
+        internal int? ListIndex;
         internal SheetView ChildView;
         internal bool Expanded;
 
@@ -732,18 +734,26 @@ namespace FarPoint.Win.Spread
                 return;
             }
             // As the real grid does, a deleted item's row goes with its unbound cells and an added item gets a new row at its position.
-            if (e.ListChangedType == ListChangedType.ItemDeleted && e.NewIndex >= 0 && e.NewIndex < RowList.Count) RowList.RemoveAt(e.NewIndex);
-            if (e.ListChangedType == ListChangedType.ItemAdded && e.NewIndex >= 0 && e.NewIndex <= RowList.Count) RowList.Insert(e.NewIndex, Rows.NewRow());
+            if (e.ListChangedType == ListChangedType.ItemDeleted) RowList.RemoveAll(r => r.ListIndex == e.NewIndex);
+            if (e.ListChangedType == ListChangedType.ItemAdded)
+            {
+                foreach (Row r in RowList) if (r.ListIndex >= e.NewIndex) r.ListIndex++;
+                Row added = Rows.NewRow();
+                added.ListIndex = e.NewIndex;
+                RowList.Add(added);
+            }
             LoadBoundRows();
         }
 
         /// <summary>
-        /// One row per item of the bound list. As the real grid keeps its rows by index, the row at each position keeps
-        /// its own (unbound) cells, look and visibility for the item now there; a child sheet stays with its item.
+        /// One row per item of the bound list, shown in the list's order. As the real grid keeps its rows by index, the row
+        /// loaded for each list position keeps its own (unbound) cells, look and visibility for the item now there, wherever
+        /// a sort moved it; a row not yet loaded for a position keeps its place before the one loaded there. A child sheet
+        /// stays with its item.
         /// </summary>
         void LoadBoundRows()
         {
-            var old = new List<Row>(RowList);
+            var old = RowList.Select((r, i) => (r, i)).OrderBy(x => x.r.ListIndex ?? x.i - 0.5).Select(x => x.r).ToList();
             var children = old.Where(r => r.BoundItem != null && r.ChildView != null).GroupBy(r => r.BoundItem).ToDictionary(g => g.Key, g => (g.First().ChildView, g.First().Expanded));
             RowList.Clear();
             foreach (object item in boundList)
@@ -751,6 +761,7 @@ namespace FarPoint.Win.Spread
                 Row row = RowList.Count < old.Count ? old[RowList.Count] : Rows.NewRow();
                 children.TryGetValue(item, out var child);
                 row.BoundItem = item;
+                row.ListIndex = RowList.Count;
                 row.ChildView = child.ChildView;
                 row.Expanded = child.Expanded;
                 RowList.Add(row);
