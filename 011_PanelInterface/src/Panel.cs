@@ -248,12 +248,15 @@ namespace PanelInterface
         }
 
         /// <summary>
-        /// Takes a deep copy of the other panel's data set. Later edits to either object do not
-        /// affect the other.
+        /// Refills this panel's own data set with a deep copy of the other panel's, so whoever holds
+        /// it (a window's entry in the UI) sees the update; the copy is taken first, as p may be
+        /// this panel. Later edits to either object do not affect the other.
         /// </summary>
         public void Update(Panel p)
         {
-            OLDDSCONFIG = (DsConfig)p.OLDDSCONFIG.Copy();
+            DsConfig copy = (DsConfig)p.OLDDSCONFIG.Copy();
+            OLDDSCONFIG.Clear();
+            OLDDSCONFIG.Merge(copy);
         }
 
         /// <summary>

@@ -106,9 +106,7 @@ namespace SyreLixUi.Tests
                 Step(editor => EditModule(editor, progComm, f =>
                 {
                     shown = PortSettings(f);
-                    var baud = Get<ComboBox>(f, "cboBaudRate");
-                    baud.SelectedIndex = baud.Items.Cast<DataRowView>().ToList().FindIndex(r => r["PrimaryKey"].ToString() == "Baud9600");
-                    Click(f, "btnOK");
+                    ChooseBaud9600(f);
                 })),
                 main => Choose(main, "mnuiFileSave_Click"));
             RunMainWindow(
@@ -121,10 +119,86 @@ namespace SyreLixUi.Tests
 
             Assert.Equal("12/3/1/0", shown);
             Assert.Equal("11/3/1/0", reopened);
+            Assert.Equal("11/3/1/0", SavedPortSettings(file));
+        }
+
+        /// <summary>The Prog Comm dialog's baud rate set to 9600, and OK.</summary>
+        private static void ChooseBaud9600(SyreLix.Ui.Dialogs.frmEditModule f)
+        {
+            var baud = Get<ComboBox>(f, "cboBaudRate");
+            baud.SelectedIndex = baud.Items.Cast<DataRowView>().ToList().FindIndex(r => r["PrimaryKey"].ToString() == "Baud9600");
+            Click(f, "btnOK");
+        }
+
+        /// <summary>The baud rate, data bits, stop bits and parity the file holds for its Prog Comm.</summary>
+        private static string SavedPortSettings(string file)
+        {
             DataSet saved = Read(file);
-            object skid = saved.Tables["deviceHeader"].Select("type = " + progComm).Single()["SKId"];
+            object skid = saved.Tables["deviceHeader"].Select("type = " + (int)BrasaNo.DsConfig.eSbusDeviceType.ProgCommDevice).Single()["SKId"];
             DataRow port = saved.Tables["CommExpander"].Select("SKId = " + skid).Single();
-            Assert.Equal("11/3/1/0", string.Join("/", new[] { "baudRate", "dataBits", "stopBits", "parity" }.Select(c => port[c])));
+            return string.Join("/", new[] { "baudRate", "dataBits", "stopBits", "parity" }.Select(c => port[c]));
+        }
+
+        /// <summary>A configuration saved with a Prog Comm that Add Module added to panel 1 (19200 baud).</summary>
+        private string WriteProgCommConfig(string folder, string title)
+        {
+            string file = WriteSedConfig(folder, title);
+            RunMainWindow(
+                main => main.vOpenAccount(file, false),
+                Step(editor => AddModule(editor, (int)BrasaNo.DsConfig.eSbusDeviceType.ProgCommDevice)),
+                main => Choose(main, "mnuiFileSave_Click"));
+            return file;
+        }
+
+        [Fact]
+        public void EditModule_ProgComm_AChangedBaudRateIsKeptByExitsYes_SavedBeforeOrNot()
+        {
+            string folder = NewFolder();
+            string saved = WriteProgCommConfig(folder, "Saved"), unsaved = Path.Combine(folder, ConfigName("Unsaved"));
+            File.Copy(saved, unsaved);
+            int progComm = (int)BrasaNo.DsConfig.eSbusDeviceType.ProgCommDevice;
+            var asked = new List<bool>();
+            foreach (string file in new[] { saved, unsaved })
+                RunMainWindow(
+                    main => main.vOpenAccount(file, false),
+                    Step(editor => EditModule(editor, progComm, ChooseBaud9600)),
+                    main =>
+                    {
+                        if (file == saved)
+                            Choose(main, "mnuiFileSave_Click");
+                        ExitAnsweringYes(main);
+                        asked.Add(awaited_p.Count == 0);
+                        awaited_p.Clear();
+                    });
+
+            // Exit asks only where the change was not saved; Yes there saves it.
+            Assert.Equal(new[] { false, true }, asked);
+            Assert.Equal("11/3/1/0", SavedPortSettings(saved));
+            Assert.Equal("11/3/1/0", SavedPortSettings(unsaved));
+        }
+
+        [Fact]
+        public void EditModule_ProgComm_AChangedBaudRateIsStillShownAfterSwitchingToAnotherWindowAndBack()
+        {
+            string folder = NewFolder();
+            string plant = WriteProgCommConfig(folder, "Plant"), depot = WriteSedConfig(folder, "Depot");
+            int progComm = (int)BrasaNo.DsConfig.eSbusDeviceType.ProgCommDevice;
+            string shown = null;
+            RunMainWindow(
+                main => main.vOpenAccount(depot, false),
+                main => main.vOpenAccount(plant, false),
+                Step(editor => EditModule(editor, progComm, ChooseBaud9600)),
+                main => ChooseWindow(main, depot),
+                main => ChooseWindow(main, plant),
+                Step(editor => EditModule(editor, progComm, f =>
+                {
+                    shown = PortSettings(f);
+                    Click(f, "btnCancel");
+                })),
+                main => Choose(main, "mnuiFileSave_Click"));
+
+            Assert.Equal("11/3/1/0", shown);
+            Assert.Equal("11/3/1/0", SavedPortSettings(plant));
         }
 
         [Fact]

@@ -1,5 +1,4 @@
 using System.IO;
-using System.Windows.Forms;
 using Xunit;
 
 namespace SyreLixUi.Tests
@@ -36,17 +35,7 @@ namespace SyreLixUi.Tests
                 main => ChooseWindow(main, plant),
                 main => SyreLix.Ui.PanelManager.currentPanel.OLDDSCONFIG.Tables["NetworkMember"].Rows[0]["name"] = "Plant Annex",
                 main => ChooseWindow(main, depot),
-                main =>
-                {
-                    awaited_p.Add(f =>
-                    {
-                        if (!f.GetType().Name.Contains("MessageBox"))
-                            return false;
-                        f.DialogResult = DialogResult.Yes;
-                        return true;
-                    });
-                    Choose(main, "mnuiFileExit_Click");
-                });
+                ExitAnsweringYes);
             Assert.Equal("Plant Annex", Read(plant).Tables["NetworkMember"].Rows[0]["name"]);
             Assert.Equal("Depot", Read(depot).Tables["NetworkMember"].Rows[0]["name"]);
         }

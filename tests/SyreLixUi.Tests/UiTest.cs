@@ -181,6 +181,19 @@ namespace SyreLixUi.Tests
                 .Invoke(main, new object[] { main, EventArgs.Empty });
         }
 
+        /// <summary>File > Exit, the next question it asks answered Yes.</summary>
+        protected void ExitAnsweringYes(frmMain main)
+        {
+            awaited_p.Add(f =>
+            {
+                if (!f.GetType().Name.Contains("MessageBox"))
+                    return false;
+                f.DialogResult = DialogResult.Yes;
+                return true;
+            });
+            Choose(main, "mnuiFileExit_Click");
+        }
+
         /// <summary>Chooses the window of the file from the Window menu, as the user does.</summary>
         protected static void ChooseWindow(frmMain main, string file)
         {
@@ -314,7 +327,7 @@ namespace SyreLixUi.Tests
             return offered;
         }
 
-        /// <summary>Runs a step on the open editor with a timer that fills the queued dialogs as they show; each must show.</summary>
+        /// <summary>Runs a step on the open editor (the one in front, when several are open) with a timer that fills the queued dialogs as they show; each must show.</summary>
         protected Action<frmMain> Step(Action<uc6820> act)
         {
             return main =>
@@ -338,6 +351,8 @@ namespace SyreLixUi.Tests
                     }
                 };
                 frmIPF2K[] editors = main.MdiChildren.OfType<frmIPF2K>().ToArray();
+                if (editors.Length > 1)
+                    editors = editors.Where(f => f == main.ActiveMdiChild).ToArray();
                 Assert.True(editors.Length == 1, "the configuration is not open in one editor");
                 timer.Start();
                 try
