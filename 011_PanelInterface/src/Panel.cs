@@ -249,14 +249,16 @@ namespace PanelInterface
 
         /// <summary>
         /// Refills this panel's own data set with a deep copy of the other panel's, so whoever holds
-        /// it (a window's entry in the UI) sees the update; the copy is taken first, as p may be
-        /// this panel. Later edits to either object do not affect the other.
+        /// it (a window's entry in the UI) sees the update. A panel updated from itself (a dialog that
+        /// edited it directly) keeps its data as it is, and the lists bound to it keep their rows.
+        /// Later edits to either object do not affect the other.
         /// </summary>
         public void Update(Panel p)
         {
-            DsConfig copy = (DsConfig)p.OLDDSCONFIG.Copy();
+            if (p == this)
+                return;
             OLDDSCONFIG.Clear();
-            OLDDSCONFIG.Merge(copy);
+            OLDDSCONFIG.Merge(p.OLDDSCONFIG);
         }
 
         /// <summary>
