@@ -363,11 +363,13 @@ namespace BrasaNo {
             DS_7800EX = 101,
             DS_AUDIO_EXPANDER = 102,
             DS_INPUT_CKT_EXPANDER = 103,
-            DS_INPUT_EXPANDER = 104,
-            DS_INPUT_GROUP = 105,
+            // The LED 5880 and NAC 5496, whose wiring 027's Edit Module lays out under the SBUS caption,
+            // and the Keypad 6860, whose keypad sites it lays out under DS_INPUT_GROUP.
+            DS_INPUT_EXPANDER = LedIo5880Device,
+            DS_INPUT_GROUP = Keypad6860,
             DS_MODBUS_READER = 106,
             DS_OUTPUT_CKT_EXPANDER = 107,
-            DS_OUTPUT_EXPANDER = 108,
+            DS_OUTPUT_EXPANDER = Nac5496Device,
             DS_PGX_7800_8_MODULE = Voice7803Device,
             DS_PGX_7800_EX_MODULE = Voice7802Device,
             DS_PGX_CAM_8_MODULE = 111,
@@ -378,7 +380,8 @@ namespace BrasaNo {
             DS_PGX_CAM_MODULE_4 = 114,
             // The Prog Comm module, whose printer port and sites 027's Edit Module lays out under this name.
             DS_PRINTER = ProgCommDevice,
-            DS_SMART_KEYPAD = 116,
+            // The LED 5865, whose wiring 027's Edit Module lays out under the SLC caption.
+            DS_SMART_KEYPAD = LedIo5865Device,
             DUAL_VOICE_MODULE = 117,
             DUAL_VOICE_MODULE_70V = 118,
             SBUS_VIPRM = 119,

@@ -13,7 +13,7 @@ using static SyreLix.Tests.FormFields;
 
 namespace SyreLixUiv5.Tests
 {
-    /// <summary>Edit Module on a voice module, as the System page's module list opens it.</summary>
+    /// <summary>Edit Module on a voice, keypad or LED module, as the System page's module list opens it.</summary>
     public class EditVoiceModuleTests : EditorTest
     {
         [Fact]
@@ -71,6 +71,42 @@ namespace SyreLixUiv5.Tests
             });
             Run(file, main => EditModule(main, iSKId));
             Assert.Equal(new[] { true, true, false }, shown);
+        }
+
+        [Fact]
+        public void Keypad6860AndLed5880_ShowTheirOwnSectionsAndKeepAChange()
+        {
+            string file = WriteConfig(NewFolder());
+            DsConfig config = Read(file);
+            config.AddDevice(1, (int)DsConfig.eSbusDeviceType.Keypad6860, 4);
+            config.AddDevice(1, (int)DsConfig.eSbusDeviceType.LedIo5880Device, 6);
+            int iKeypad = config.FindDeviceSKID(1, 4), iLed = config.FindDeviceSKID(1, 6);
+            config.Tables["deviceHeader"].Select("SKId = " + iLed).Single()["classA"] = true;
+            config.WriteXml(file);
+            var shown = new List<object>();
+            Func<frmEditModule, TreeNode> site = dialog => Get<TreeView>(dialog, "tvKeyPadSite").Nodes[0].Nodes[0];
+            When<frmEditModule>(dialog =>
+            {
+                shown.AddRange(new object[] { Get<Panel>(dialog, "pnlPrinterSetting").Visible, site(dialog).Checked });
+                site(dialog).Checked = true;
+                Click(dialog, "btnOK");
+            });
+            When<frmEditModule>(dialog =>
+            {
+                shown.AddRange(new object[] { Get<Panel>(dialog, "pnlPrinterSetting").Visible, Get<GroupBox>(dialog, "gbSLCWiring").Text, Get<RadioButton>(dialog, "rdbClassA").Checked });
+                Get<RadioButton>(dialog, "rdbClassB").Checked = true;
+                Click(dialog, "btnOK");
+            });
+            When<frmEditModule>(dialog =>
+            {
+                shown.Add(site(dialog).Checked);
+                Click(dialog, "btnCancel");
+            });
+            Run(file, main => EditModule(main, iKeypad), main => EditModule(main, iLed), main => EditModule(main, iKeypad), main => Handle(main, "mnuiFileSave_Click"));
+            Assert.Equal(new object[] { false, false, false, SyreLix.Lang.clsLang.strGetValue(SyreLix.Lang.clsLang.SKSS_SBUSWIRING), true, true }, shown);
+            DsConfig saved = Read(file);
+            Assert.True(Convert.ToBoolean(saved.Tables["KeypadSite"].Select("SKId = " + iKeypad).Single()["Site1"]));
+            Assert.False(Convert.ToBoolean(saved.Tables["deviceHeader"].Select("SKId = " + iLed).Single()["classA"]));
         }
 
         /// <summary>Edit Module on the module, as the System page's module list opens it.</summary>
