@@ -405,22 +405,25 @@ namespace BrasaNo {
             audioOutputModule = 139,
             // The v2 screens' names (024): other spellings of the members above, or members only they use.
             VCM7800 = Voice7800Device,
-            ADC_SIMC = 140,
+            // The modules whose own sections 024's Edit Module lays out under these names: the
+            // Keypad 6860 its keypad sites, the LED 5865 its SLC wiring, the LED 5880 and NAC 5496
+            // their SBUS wiring, the 7802 and 7803 their voice section.
+            ADC_SIMC = Keypad6860,
             CHV12 = 141,
             CHV12L = 142,
-            EPA2020S_CIRCT = 143,
+            EPA2020S_CIRCT = LedIo5865Device,
             EPA300C = 144,
-            EPA300S = 145,
-            EPA6200 = 146,
+            EPA300S = LedIo5880Device,
+            EPA6200 = Nac5496Device,
             EXP_SIMC = 147,
             EZMAPNET = 148,
             MAPNET = 149,
             MASIMC = 150,
             MASIMCW = 151,
-            PHONESELECT_EXPANDER = 152,
+            PHONESELECT_EXPANDER = Voice7803Device,
             // The Prog Comm module, whose printer port 024's Edit Module lays out under this name.
             PRN16PRT = ProgCommDevice,
-            SBUSMC_EXPANDER = 154,
+            SBUSMC_EXPANDER = Voice7802Device,
             SIMC78XB_HORN_EXPANDER = 155,
             TEMP3 = 156,
             VIEWSCREENC = 157,
