@@ -79,14 +79,6 @@ namespace SyreLixUi.Tests
             Assert.Equal(8, Convert.ToInt32(saved.Tables["Voice780x"].Select("SKId = " + skid).Single()["vMicGain"]));
         }
 
-        /// <summary>Edit Module on panel 1's module of the given device type, the dialog filled by fill.</summary>
-        private void EditModule(uc6820 editor, int type, Action<SyreLix.Ui.Dialogs.frmEditModule> fill)
-        {
-            Select(editor, "Module " + editor.dsGetConfiguration().Tables["deviceHeader"].Select("type = " + type).Single()["number"], "Panel 1");
-            When(fill);
-            Click(editor, "cmiNWEditModule");
-        }
-
         /// <summary>The values the Prog Comm dialog's baud rate, data bits, stop bits and parity boxes select.</summary>
         private static string PortSettings(SyreLix.Ui.Dialogs.frmEditModule f)
         {

@@ -136,6 +136,37 @@ namespace SyreLixUi.Tests
             Assert.Equal(expected, shown);
         }
 
+        [Fact]
+        public void AddEffect_ThenEditModuleInAnotherWindow_LeavesEachWindowItsOwnConfiguration()
+        {
+            string folder = NewFolder();
+            string plant = WriteSedConfig(folder, "Plant", "Plant"), depot = WriteSedConfig(folder, "Depot", "Depot");
+            // A configuration's name, points and mapped effects, as its window's data set or its file holds them.
+            Func<DataSet, string> summary = config => config.Tables["NetworkMember"].Rows[0]["name"] + "/" + config.Tables["Point"].Rows.Count + "/" + config.Tables["OpgMapEffect"].Rows.Count;
+            string depotBefore = summary(Read(depot)), plantAdded = null, plantShown = null;
+            Action<frmMain> cancelEditModule = Step(editor => EditModule(editor, (int)BrasaNo.DsConfig.eSbusDeviceType.HochikiDevice, f => Click(f, "btnCancel")));
+            RunMainWindow(
+                main => main.vOpenAccount(plant, false),
+                OnMappingPage((editor, mapping, causes) =>
+                {
+                    AddEffect(mapping, 0);
+                    plantAdded = summary(editor.dsGetConfiguration());
+                }),
+                main => main.vOpenAccount(depot, false),
+                cancelEditModule,
+                main => ChooseWindow(main, plant),
+                cancelEditModule,
+                Step(editor => plantShown = summary(editor.dsGetConfiguration())),
+                main => Choose(main, "mnuiFileSave_Click"),
+                main => ChooseWindow(main, depot),
+                main => Choose(main, "mnuiFileSave_Click"));
+
+            Assert.NotEqual(depotBefore.Replace("Depot", "Plant"), plantAdded);
+            Assert.Equal(plantAdded, plantShown);
+            Assert.Equal(plantAdded, summary(Read(plant)));
+            Assert.Equal(depotBefore, summary(Read(depot)));
+        }
+
         /// <summary>
         /// Point Type on the points of a module (its tree node's point list, from the point before
         /// to the point after, a right-click on their type cell), the dialog filled by fill.

@@ -327,6 +327,14 @@ namespace SyreLixUi.Tests
             return offered;
         }
 
+        /// <summary>Edit Module on panel 1's module of the given device type, the dialog filled by fill.</summary>
+        protected void EditModule(uc6820 editor, int type, Action<SyreLix.Ui.Dialogs.frmEditModule> fill)
+        {
+            Select(editor, "Module " + editor.dsGetConfiguration().Tables["deviceHeader"].Select("type = " + type).Single()["number"], "Panel 1");
+            When(fill);
+            Click(editor, "cmiNWEditModule");
+        }
+
         /// <summary>Runs a step on the open editor (the one in front, when several are open) with a timer that fills the queued dialogs as they show; each must show.</summary>
         protected Action<frmMain> Step(Action<uc6820> act)
         {

@@ -790,6 +790,7 @@ namespace SyreLix.Ui.UserControls
                 // The current panel is replaced before the type dialog runs. Cancelling still
                 // leaves an empty new network as the current panel.
                 PanelManager.currentPanel = new PanelInterface.Panel();
+                PanelManager.tempPanel = new PanelInterface.Panel();
                 PanelManager.currentPanel.NewNetwork();
                 // No panel was uploaded yet: the network is stamped with a firmware this tool
                 // supports, as the importer stamps the configurations it makes for it.

@@ -19,6 +19,7 @@ namespace SyreLix.Ui.UserControls
             try
             {
                 PanelManager.currentPanel = new PanelInterface.Panel();
+                PanelManager.tempPanel = new PanelInterface.Panel();
                 PanelManager.currentPanel.ClearFlashHeader();
                 PanelManager.currentPanel.OLDDSCONFIG.ReadXml(_sAccntFileName);
                 // Files of this version are repaired on open. When either repair changed anything,
