@@ -591,7 +591,13 @@ namespace FarPoint.Win.Spread
 
         // ---- rows and columns
         public void AddRows(int row, int count) => Rows.Add(row, count);
-        public void RemoveRows(int row, int count) => Rows.Remove(row, count);
+        /// <summary>Removes rows; as the real grid passes a bound sheet's row changes on to its data source, a bound row's item leaves the list (whose ItemDeleted drops the row).</summary>
+        public void RemoveRows(int row, int count)
+        {
+            if (boundList == null) { Rows.Remove(row, count); return; }
+            foreach (int i in RowList.Skip(row).Take(count).Select(r => r.ListIndex).OfType<int>().OrderByDescending(i => i).ToList()) boundList.RemoveAt(i);
+            if (listening == null) LoadBoundRows();
+        }
 
         /// <summary>The first column whose tag equals the given tag (the first argument names no other sheet here).</summary>
         public Column GetColumnFromTag(SheetView sheet, object tag) => (sheet ?? this).ColumnList.FirstOrDefault(c => Equals(c.Tag, tag));
