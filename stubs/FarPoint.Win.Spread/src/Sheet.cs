@@ -596,7 +596,6 @@ namespace FarPoint.Win.Spread
         {
             if (boundList == null) { Rows.Remove(row, count); return; }
             foreach (int i in RowList.Skip(row).Take(count).Select(r => r.ListIndex).OfType<int>().OrderByDescending(i => i).ToList()) boundList.RemoveAt(i);
-            if (listening == null) LoadBoundRows();
         }
 
         /// <summary>The first column whose tag equals the given tag (the first argument names no other sheet here).</summary>
