@@ -167,6 +167,81 @@ namespace SyreLixUi.Tests
             Assert.Equal(depotBefore, summary(Read(depot)));
         }
 
+        /// <summary>Selects zone 1's row of the mapping page's event list; its effect rows as the zone effect sheet labels them.</summary>
+        private static string[] Zone1Effects(SyreLix.Ui.Panels.pnlMapping mapping, SheetView causes)
+        {
+            causes.Models.Selection.SetSelection(Enumerable.Range(0, causes.RowCount).First(r => Convert.ToInt32(causes.Cells[r, causes.Columns["ZID"].Index].Value) == 1), 0, 1, causes.ColumnCount);
+            var effects = Get<SheetView>(mapping, "fpZoneEffect");
+            return Enumerable.Range(0, effects.RowCount).Select(r => effects.Cells[r, 4].Text).ToArray();
+        }
+
+        [Fact]
+        public void DeleteTemplate_OfOneOfTwoMappedTemplates_RemovesItsEffectRowsOnly()
+        {
+            string file = WriteSedConfig(NewFolder());
+            string[] mapped = null, reopened = null;
+            Func<uc6820, SyreLix.Ui.UI.pnlTemplates> templates = editor =>
+            {
+                ((MT.WindowsUI.NavigationPane.NavigateBarButton)Get<object>(editor, "navigbtnNWConfig")).PerformClick();
+                Select(editor, "Panel Panel Template 1");
+                return Get<SyreLix.Ui.UI.pnlTemplates>(editor, "pnlTemplates2");
+            };
+            RunMainWindow(
+                main => main.vOpenAccount(file, false),
+                Step(editor =>
+                {
+                    // Add Template "R10 East" with groups 1 and 4, then "R10 West" with group 2.
+                    foreach (var template in new[] { Tuple.Create("R10 East", new[] { 1u, 4u }), Tuple.Create("R10 West", new[] { 2u }) })
+                    {
+                        When<SyreLix.Ui.Dialogs.frmOpgTemplate>(f =>
+                        {
+                            Get<TextBox>(f, "tbTemplateName").Text = template.Item1;
+                            var list = Get<BrightIdeasSoftware.FastObjectListView>(f, "lvAvailableList");
+                            var objects = Get<System.Collections.ArrayList>(list, "objects");
+                            foreach (int i in Enumerable.Range(0, objects.Count).Where(i => template.Item2.Contains((uint)objects[i].GetType().GetProperty("uiGId_f").GetValue(objects[i]))))
+                                list.SelectedIndices.Add(i);
+                            Click(f, "btnSelOne");
+                            Click(f, "btnOK");
+                        });
+                        Click(templates(editor), "cmiAddTemplate");
+                    }
+                }),
+                OnMappingPage((editor, mapping, causes) =>
+                {
+                    // Add Effect on zone 1's event with both templates.
+                    Zone1Effects(mapping, causes);
+                    When<SyreLix.Ui.Dialogs.AddZonesRGroups>(f =>
+                    {
+                        var list = Get<BrightIdeasSoftware.FastObjectListView>(f, "lvAvailableList");
+                        var objects = Get<System.Collections.ArrayList>(list, "objects");
+                        foreach (int i in Enumerable.Range(0, objects.Count).Where(i => objects[i].GetType().GetProperty("strGrpRZoneName_f").GetValue(objects[i]).ToString().Contains("-R10 ")))
+                            list.SelectedIndices.Add(i);
+                        Click(f, "btnSelOne");
+                        Click(f, "btnOK");
+                    });
+                    Click(mapping, "cmiAddEffect");
+                    mapped = Zone1Effects(mapping, causes);
+                }),
+                Step(editor =>
+                {
+                    // Delete Template on "R10 East", answered Yes.
+                    var page = templates(editor);
+                    var sheet = Get<SheetView>(page, "fpTemplate_Sheet1");
+                    int iRow = Enumerable.Range(0, sheet.RowCount).First(r => sheet.Cells[r, sheet.Columns["TemplateName"].Index].Text == "R10 East");
+                    sheet.SetActiveCell(iRow, 0);
+                    sheet.Models.Selection.SetSelection(iRow, 0, 1, sheet.ColumnCount);
+                    Answer(DialogResult.Yes);
+                    Click(page, "cmiDeleteTemplate");
+                }),
+                main => Choose(main, "mnuiFileSave_Click"));
+            RunMainWindow(
+                main => main.vOpenAccount(file, false),
+                OnMappingPage((editor, mapping, causes) => reopened = Zone1Effects(mapping, causes)));
+
+            Assert.Equal(new[] { "P1-001-R10 East", "P1-002-R10 West" }, mapped.Where(l => l.Contains("R10")));
+            Assert.Equal(mapped.Where(l => l != "P1-001-R10 East"), reopened);
+        }
+
         /// <summary>
         /// Point Type on the points of a module (its tree node's point list, from the point before
         /// to the point after, a right-click on their type cell), the dialog filled by fill.

@@ -50,18 +50,6 @@ namespace SyreLixUi.Tests
             };
         }
 
-        /// <summary>The next message box is answered with the button that gives result.</summary>
-        private void Answer(DialogResult result)
-        {
-            awaited_p.Add(f =>
-            {
-                if (!f.GetType().Name.Contains("MessageBox"))
-                    return false;
-                f.DialogResult = result;
-                return true;
-            });
-        }
-
         /// <summary>The next dialog of type T is filled by fill.</summary>
         private void Fill<T>(Action<T> fill) where T : Form
         {

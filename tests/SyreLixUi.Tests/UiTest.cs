@@ -181,16 +181,22 @@ namespace SyreLixUi.Tests
                 .Invoke(main, new object[] { main, EventArgs.Empty });
         }
 
-        /// <summary>File > Exit, the next question it asks answered Yes.</summary>
-        protected void ExitAnsweringYes(frmMain main)
+        /// <summary>The next message box is answered with the button that gives result.</summary>
+        protected void Answer(DialogResult result)
         {
             awaited_p.Add(f =>
             {
                 if (!f.GetType().Name.Contains("MessageBox"))
                     return false;
-                f.DialogResult = DialogResult.Yes;
+                f.DialogResult = result;
                 return true;
             });
+        }
+
+        /// <summary>File > Exit, the next question it asks answered Yes.</summary>
+        protected void ExitAnsweringYes(frmMain main)
+        {
+            Answer(DialogResult.Yes);
             Choose(main, "mnuiFileExit_Click");
         }
 
