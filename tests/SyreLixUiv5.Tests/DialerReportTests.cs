@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using BrasaNo;
 using FarPoint.Win.Spread;
@@ -45,6 +46,14 @@ namespace SyreLixUiv5.Tests
             return Enumerable.Range(0, sheet.RowCount).Select(r => sheet.Cells[r, sheet.Columns["PanelNo"].Index].Value + " " + sheet.Cells[r, sheet.Columns["Primary Accnt No"].Index].Value).ToArray();
         }
 
+        /// <summary>Add > the panel's item, from the report list's menu.</summary>
+        private static void Add(Control page, int panel)
+        {
+            var add = Get<ToolStripMenuItem>(page, "cmiAddDialerReport");
+            Handle(page, "cmiAddDialerReport_DropDownOpening");
+            Handle(page, "cmiAddDialerReport_DropDownItemClicked", new ToolStripItemClickedEventArgs(add.DropDownItems.Cast<ToolStripItem>().Single(i => Convert.ToInt32(i.Tag) == panel)));
+        }
+
         [Theory]
         [InlineData(2)]
         [InlineData(5)]
@@ -74,9 +83,7 @@ namespace SyreLixUiv5.Tests
                 // Add > "3 - Panel 3" from the panel cell's menu, then account 3333 typed in the new row.
                 RightClick(page, 0, "PanelNo");
                 Assert.Same(Get<ContextMenuStrip>(page, "cmDialerReporting"), Get<FpSpread>(page, "fpDialerReporting").ContextMenuStrip);
-                var add = Get<ToolStripMenuItem>(page, "cmiAddDialerReport");
-                Handle(page, "cmiAddDialerReport_DropDownOpening");
-                Handle(page, "cmiAddDialerReport_DropDownItemClicked", new ToolStripItemClickedEventArgs(add.DropDownItems.Cast<ToolStripItem>().Single(i => Convert.ToInt32(i.Tag) == 3)));
+                Add(page, 3);
                 RightClick(page, Array.IndexOf(Reports(page), "3 "), "Primary Accnt No");
                 added = Reports(page);
                 // Del Dialer Report of that row, then Save.
@@ -89,6 +96,31 @@ namespace SyreLixUiv5.Tests
             Assert.Equal(new[] { "1 1010", "3 3030", "3 3333" }, added);
             Assert.Equal(new[] { "1 1010", "3 3030" }, shown);
             Assert.Equal(shown, reopened);
+        }
+
+        [Fact]
+        public void EveryReportDeleted_RightClickBelowTheRowsAddsOne_KeptAfterSaveAndReopen()
+        {
+            string file = WriteV2Config();
+            string[] added = null, reopened = null;
+            OnDialerPage(2, file, page =>
+            {
+                while (Reports(page).Length > 0)
+                {
+                    RightClick(page, 0, "PanelNo");
+                    Handle(page, "cmiDelDialerReport_Click");
+                }
+                // A right click on the grey area below the rows, as the mouse gives it to the grid.
+                var grid = Get<FpSpread>(page, "fpDialerReporting");
+                typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Right, 1, grid.Width / 2, grid.Height - 5, 0) });
+                Assert.Same(Get<ContextMenuStrip>(page, "cmDialerReporting"), grid.ContextMenuStrip);
+                Add(page, 1);
+                added = Reports(page);
+                Handle(page.FindForm().MdiParent, "mnuiFileSave_Click");
+            });
+            OnDialerPage(2, file, page => reopened = Reports(page));
+            Assert.Equal(new[] { "1 " }, added);
+            Assert.Equal(added, reopened);
         }
     }
 }

@@ -478,7 +478,7 @@ namespace FarPoint.Win.Spread
             SheetView s = ActiveSheet;
             if (s == null) return;
             HitTestInformation hit = HitTest(e.X, e.Y);
-            if (hit.Sheet == null) return;
+            if (hit.Sheet == null || (hit.Row < 0 && !hit.IsColumnHeader)) return;
             if (hit.IsRowHeader && !hit.IsColumnHeader && hit.Sheet == s && hit.Row >= 0 && e.X < ExpanderWidth && s.ChildRelations(hit.Row).Length > 0)
             {
                 s.ExpandRow(hit.Row, !s.IsRowExpanded(hit.Row));
