@@ -1601,7 +1601,7 @@ namespace BrasaNo
             USER_GROUP_INDEX = 1000,
             SYSTEM_GROUP_INDEX = 1001,
             MAX_DEVICE_ID = 255,
-            CUSTOM_STAT_START = 100,
+            CUSTOM_STAT_START = GRPID_TEMPLATE_OFFSET,
             // The v2 screens' names (024): other spellings of the members above, or members only they use.
             ACCESS_CODE_LIMIT = MaxPinDigits,
             APCMaxLength = MaxPinDigits,

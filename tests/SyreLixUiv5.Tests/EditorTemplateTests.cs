@@ -42,6 +42,7 @@ namespace SyreLixUiv5.Tests
             });
             int iOpgId = 0;
             int[] groups = null;
+            string[] labels = null;
             Run(file,
                 main =>
                 {
@@ -56,9 +57,15 @@ namespace SyreLixUiv5.Tests
                     Tab(editor, "tabPageTemplates");
                     boxAnswers_p.Enqueue(DialogResult.Yes);
                     Click(Get<pnlTemplates>(editor, "pnlTemplates1"), "cmiDeleteTemplate");
+                    // The Mapping page names the template still mapped.
+                    mapping = SelectCause1(editor, "ZID", out iOpgId);
+                    Handle(mapping, "fpCause_SelectionChanged", new FarPoint.Win.Spread.SelectionChangedEventArgs(null, null));
+                    var zone = Get<FarPoint.Win.Spread.SheetView>(mapping, "fpZoneEffect");
+                    labels = Enumerable.Range(0, zone.RowCount).Select(r => Convert.ToString(zone.Cells[r, 4].Value)).ToArray();
                 },
                 main => Handle(main, "mnuiFileSave_Click"));
 
+            Assert.True(labels.Contains("P1-007-R10 West") && !labels.Contains("P1-"), "zone 1's effects: " + string.Join(", ", labels));
             DsConfig saved = Read(file);
             Assert.Equal(new object[] { "R10 West" }, saved.Tables["OpgTemplate"].Rows.Cast<DataRow>().Select(r => r["name"]).ToArray());
             int[] left = saved.Tables["OpgMapEffect"].Select("opgId = " + iOpgId).Select(r => Convert.ToInt32(r["group"])).ToArray();
