@@ -2,7 +2,8 @@
 // It is no model of a real panel: it keeps, in a folder, what was downloaded to it and returns it on
 // upload, framed as a panel sends its data, and reports the status of the detectors of the
 // configuration downloaded to it (PanelDetectors.cs); its own event history records each download
-// and clock setting. Its brand details and user passwords are among the settings in its panel.txt. The folder
+// and clock setting. Its brand details and user passwords are among the settings in its panel.txt; its firmware
+// version and date are 6.0.20 of Dec 15 2017 (as the network panel's) unless panel.txt sets its own. The folder
 // is set by the appSettings key "SKCOLib.PanelFolder" or the environment variable
 // SKCOLIB_PANEL_FOLDER; by default it is "SKCOLib" under the user's temp folder.
 // There is no COM on this machine; this file is compiled into CyneNor (see 006_CyneNor/CyneNor.csproj).
@@ -203,8 +204,8 @@ namespace SKCOLib
                 item.ModelNumber = model;
             if (info.TryGetValue("FlashVersion", out string flash))
                 item.FlashVersion = int.Parse(flash);
-            item.SoftwareDate = info.TryGetValue("PanelSoftwareDate", out string date) ? date : "";
-            item.SoftwareVersion = info.TryGetValue("PanelSoftwareVersion", out string version) ? version : "";
+            item.SoftwareDate = info.TryGetValue("PanelSoftwareDate", out string date) ? date : "Dec 15 2017";
+            item.SoftwareVersion = info.TryGetValue("PanelSoftwareVersion", out string version) ? version : "6.0.20";
             item.Brand = info.TryGetValue("BrandDetails", out string brand) ? brand : "";
             return EnumStatus.COMPLETE;
         }

@@ -91,6 +91,36 @@ namespace SyreLixUi.Tests
         }
 
         [Fact]
+        public void UploadNetworkIntoAWindow_EditModuleThenSave_SavesTheChangeAndTheFirmwareThePanelReports()
+        {
+            string folder = NewFolder();
+            PanelFolder(folder);
+            string uploaded = Path.Combine(folder, ConfigName("Uploaded"));
+            int slc = (int)DsConfig.eSbusDeviceType.HochikiDevice;
+            // With the key of the panels' model (IFP-2000) their uploads open in a window.
+            clsBrand.ENUM_DongleState key = clsBrand.BrandValue;
+            clsBrand.BrandValue = clsBrand.ENUM_DongleState.IFP2000;
+            try
+            {
+                Run(Download(WritePanelConfig(folder, DsConfig.PanelType.IFP2100E)).Concat(new[]
+                {
+                    Do(main => { AnswerUpload(uploaded); Choose(main, "tsGetConfigurations_Click"); }),
+                    main => Idle(main) && main.MdiChildren.Length == 2,
+                    Do(Step(editor => EditModule(editor, slc, f => { Get<TextBox>(f, "tbModName").Text = "Lobby SLC"; Click(f, "btnOK"); }))),
+                    Do(main => Choose(main, "mnuiFileSave_Click")),
+                }).ToArray());
+            }
+            finally
+            {
+                clsBrand.BrandValue = key;
+            }
+
+            DataSet saved = Read(uploaded);
+            Assert.Equal("Lobby SLC", saved.Tables["deviceHeader"].Select("type = " + slc).Single()["location"]);
+            Assert.Equal("6.0.20", saved.Tables["NetworkComputer"].Rows[0]["firmwareVersion"]);
+        }
+
+        [Fact]
         public void DownloadNetworkWithoutALicence_IsRefusedForALicensedBrand_AndSentForAnother()
         {
             string folder = NewFolder();
