@@ -175,71 +175,107 @@ namespace SyreLixUi.Tests
             return Enumerable.Range(0, effects.RowCount).Select(r => effects.Cells[r, 4].Text).ToArray();
         }
 
-        [Fact]
-        public void DeleteTemplate_OfOneOfTwoMappedTemplates_RemovesItsEffectRowsOnly()
+        /// <summary>Panel 1's template page of the network tree.</summary>
+        private static SyreLix.Ui.UI.pnlTemplates Templates(uc6820 editor)
         {
-            string file = WriteSedConfig(NewFolder());
-            string[] mapped = null, reopened = null;
-            Func<uc6820, SyreLix.Ui.UI.pnlTemplates> templates = editor =>
+            ((MT.WindowsUI.NavigationPane.NavigateBarButton)Get<object>(editor, "navigbtnNWConfig")).PerformClick();
+            Select(editor, "Panel Panel Template 1");
+            return Get<SyreLix.Ui.UI.pnlTemplates>(editor, "pnlTemplates2");
+        }
+
+        /// <summary>Add Template "R10 East" (template 1) with groups 1 and 4, then "R10 West" (template 2) with group 2.</summary>
+        private Action<frmMain> AddR10Templates()
+        {
+            return Step(editor =>
             {
-                ((MT.WindowsUI.NavigationPane.NavigateBarButton)Get<object>(editor, "navigbtnNWConfig")).PerformClick();
-                Select(editor, "Panel Panel Template 1");
-                return Get<SyreLix.Ui.UI.pnlTemplates>(editor, "pnlTemplates2");
-            };
-            RunMainWindow(
-                main => main.vOpenAccount(file, false),
-                Step(editor =>
+                foreach (var template in new[] { Tuple.Create("R10 East", new[] { 1u, 4u }), Tuple.Create("R10 West", new[] { 2u }) })
                 {
-                    // Add Template "R10 East" with groups 1 and 4, then "R10 West" with group 2.
-                    foreach (var template in new[] { Tuple.Create("R10 East", new[] { 1u, 4u }), Tuple.Create("R10 West", new[] { 2u }) })
+                    When<SyreLix.Ui.Dialogs.frmOpgTemplate>(f =>
                     {
-                        When<SyreLix.Ui.Dialogs.frmOpgTemplate>(f =>
-                        {
-                            Get<TextBox>(f, "tbTemplateName").Text = template.Item1;
-                            var list = Get<BrightIdeasSoftware.FastObjectListView>(f, "lvAvailableList");
-                            var objects = Get<System.Collections.ArrayList>(list, "objects");
-                            foreach (int i in Enumerable.Range(0, objects.Count).Where(i => template.Item2.Contains((uint)objects[i].GetType().GetProperty("uiGId_f").GetValue(objects[i]))))
-                                list.SelectedIndices.Add(i);
-                            Click(f, "btnSelOne");
-                            Click(f, "btnOK");
-                        });
-                        Click(templates(editor), "cmiAddTemplate");
-                    }
-                }),
-                OnMappingPage((editor, mapping, causes) =>
-                {
-                    // Add Effect on zone 1's event with both templates.
-                    Zone1Effects(mapping, causes);
-                    When<SyreLix.Ui.Dialogs.AddZonesRGroups>(f =>
-                    {
+                        Get<TextBox>(f, "tbTemplateName").Text = template.Item1;
                         var list = Get<BrightIdeasSoftware.FastObjectListView>(f, "lvAvailableList");
                         var objects = Get<System.Collections.ArrayList>(list, "objects");
-                        foreach (int i in Enumerable.Range(0, objects.Count).Where(i => objects[i].GetType().GetProperty("strGrpRZoneName_f").GetValue(objects[i]).ToString().Contains("-R10 ")))
+                        foreach (int i in Enumerable.Range(0, objects.Count).Where(i => template.Item2.Contains((uint)objects[i].GetType().GetProperty("uiGId_f").GetValue(objects[i]))))
                             list.SelectedIndices.Add(i);
                         Click(f, "btnSelOne");
                         Click(f, "btnOK");
                     });
-                    Click(mapping, "cmiAddEffect");
+                    Click(Templates(editor), "cmiAddTemplate");
+                }
+            });
+        }
+
+        /// <summary>Add Effect on zone 1's event: the entries of the dialog's list whose label matches are moved by the button, then OK.</summary>
+        private void AddEffectZone1(SyreLix.Ui.Panels.pnlMapping mapping, SheetView causes, string list, string button, Func<string, bool> which)
+        {
+            Zone1Effects(mapping, causes);
+            When<SyreLix.Ui.Dialogs.AddZonesRGroups>(f =>
+            {
+                var view = Get<BrightIdeasSoftware.FastObjectListView>(f, list);
+                var objects = Get<System.Collections.ArrayList>(view, "objects");
+                foreach (int i in Enumerable.Range(0, objects.Count).Where(i => which(objects[i].GetType().GetProperty("strGrpRZoneName_f").GetValue(objects[i]).ToString())))
+                    view.SelectedIndices.Add(i);
+                Click(f, button);
+                Click(f, "btnOK");
+            });
+            Click(mapping, "cmiAddEffect");
+        }
+
+        /// <summary>Opens a configuration, adds the R10 templates, takes the steps and saves; zone 1's effect rows as it reopens.</summary>
+        private string[] Zone1EffectsReopened(params Action<frmMain>[] steps)
+        {
+            string file = WriteSedConfig(NewFolder());
+            string[] reopened = null;
+            RunMainWindow(new Action<frmMain>[] { main => main.vOpenAccount(file, false), AddR10Templates() }
+                .Concat(steps).Concat(new Action<frmMain>[] { main => Choose(main, "mnuiFileSave_Click") }).ToArray());
+            RunMainWindow(
+                main => main.vOpenAccount(file, false),
+                OnMappingPage((editor, mapping, causes) => reopened = Zone1Effects(mapping, causes)));
+            return reopened;
+        }
+
+        [Fact]
+        public void DeleteTemplate_OfOneOfTwoMappedTemplates_RemovesItsEffectRowsOnly()
+        {
+            string[] mapped = null;
+            string[] reopened = Zone1EffectsReopened(
+                OnMappingPage((editor, mapping, causes) =>
+                {
+                    // Add Effect on zone 1's event with both templates.
+                    AddEffectZone1(mapping, causes, "lvAvailableList", "btnSelOne", l => l.Contains("-R10 "));
                     mapped = Zone1Effects(mapping, causes);
                 }),
                 Step(editor =>
                 {
                     // Delete Template on "R10 East", answered Yes.
-                    var page = templates(editor);
+                    var page = Templates(editor);
                     var sheet = Get<SheetView>(page, "fpTemplate_Sheet1");
                     int iRow = Enumerable.Range(0, sheet.RowCount).First(r => sheet.Cells[r, sheet.Columns["TemplateName"].Index].Text == "R10 East");
                     sheet.SetActiveCell(iRow, 0);
                     sheet.Models.Selection.SetSelection(iRow, 0, 1, sheet.ColumnCount);
                     Answer(DialogResult.Yes);
                     Click(page, "cmiDeleteTemplate");
-                }),
-                main => Choose(main, "mnuiFileSave_Click"));
-            RunMainWindow(
-                main => main.vOpenAccount(file, false),
-                OnMappingPage((editor, mapping, causes) => reopened = Zone1Effects(mapping, causes)));
+                }));
 
             Assert.Equal(new[] { "P1-001-R10 East", "P1-002-R10 West" }, mapped.Where(l => l.Contains("R10")));
             Assert.Equal(mapped.Where(l => l != "P1-001-R10 East"), reopened);
+        }
+
+        [Fact]
+        public void AddEffect_MappedTemplateMovedBack_RemovesItsEffectRowsNotThoseOfTheGroupOfItsNumber()
+        {
+            string[] mapped = null;
+            string[] reopened = Zone1EffectsReopened(
+                OnMappingPage((editor, mapping, causes) =>
+                {
+                    // Zone 1's event, mapped to group 1, gets template 1 by Add Effect; then Add Effect again moves it back.
+                    AddEffectZone1(mapping, causes, "lvAvailableList", "btnSelOne", l => l == "1-R10 East");
+                    mapped = Zone1Effects(mapping, causes);
+                    AddEffectZone1(mapping, causes, "lvSelList", "btnDeSelOne", l => l == "1-R10 East");
+                }));
+
+            Assert.Equal(new[] { "P1-001-GROUP_1", "P1-001-R10 East" }, mapped);
+            Assert.Equal(new[] { "P1-001-GROUP_1" }, reopened);
         }
 
         /// <summary>

@@ -633,7 +633,7 @@ namespace SyreLix.Ui.Dialogs
                                     if ((drGroup != null) && (drGroup.Length > 0))
                                     {
                                         strEventGroup = drGroup[0]["number"].ToString() + "-" + drGroup[0]["name"].ToString();
-                                        caefCE_p = new clsCauseEffect(bytePID, Convert.ToUInt16(drGroup[0]["number"]), strArrSelectedValue[iPnlIndex], strEventGroup);
+                                        caefCE_p = new clsCauseEffect(bytePID, uintGroupNo, strArrSelectedValue[iPnlIndex], strEventGroup);
                                     }
                                     lstcaefSelList_p.Add(caefCE_p);
                                 }
