@@ -39,6 +39,43 @@ namespace SyreLixUiv5.Tests
         }
 
         [Fact]
+        public void MappedTemplateMovedBack_RemovesItsEffectsOnly()
+        {
+            // Panel 1's group 2 and template 2, "South".
+            string folder = NewFolder();
+            BrasaNo.DsConfig config = Read(WriteConfig(folder));
+            DataRow group = config.Tables["Group"].NewRow();
+            group.ItemArray = config.Tables["Group"].Select("number = 1")[0].ItemArray;
+            group["number"] = 2;
+            group["name"] = "GROUP_2";
+            config.Tables["Group"].Rows.Add(group);
+            config.Tables["OpgTemplate"].Rows.Add(config.FindOpgTemplateSKID(1), 2, "South");
+            string file = System.IO.Path.Combine(folder, "South.IFP2KConfig");
+            config.WriteXml(file);
+            // Add Effect maps both; Add Effect again moves the template back with "<".
+            foreach (var move in new[] { Tuple.Create("lvAvailableList", "2-", "btnSelOne"), Tuple.Create("lvSelList", "2-South", "btnDeSelOne") })
+                When<AddZonesRGroups>(dialog =>
+                {
+                    var list = Get<BrightIdeasSoftware.FastObjectListView>(dialog, move.Item1);
+                    ArrayList items = Get<ArrayList>(list, "objects");
+                    foreach (int i in Enumerable.Range(0, items.Count).Where(i => items[i].GetType().GetProperty("strGrpRZoneName_f").GetValue(items[i]).ToString().StartsWith(move.Item2)))
+                        list.SelectedIndices.Add(i);
+                    Click(dialog, move.Item3);
+                    Click(dialog, "btnOK");
+                });
+            int iOpgId = 0;
+            Run(file,
+                main =>
+                {
+                    var mapping = SelectCause1(Editor(main), "ZID", out iOpgId);
+                    Click(mapping, "cmiAddEffect");
+                    Click(mapping, "cmiAddEffect");
+                },
+                main => Handle(main, "mnuiFileSave_Click"));
+            Assert.Equal(new[] { 1, 2 }, Read(file).Tables["OpgMapEffect"].Select("opgId = " + iOpgId).Select(r => Convert.ToInt32(r["group"])).Distinct().OrderBy(g => g));
+        }
+
+        [Fact]
         public void ZoneEffectColumns_AreShownWithAWidth()
         {
             string[] widths = null;
