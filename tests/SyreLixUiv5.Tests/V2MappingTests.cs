@@ -130,6 +130,40 @@ namespace SyreLixUiv5.Tests
         }
 
         [Fact]
+        public void MappedTemplateMovedBack_RemovesItsEffectsOnly()
+        {
+            // Template 2, "South", beside group 2; Add Effect maps both, Add Effect again moves the template back with "<".
+            string file = WriteV2Config();
+            var config = new DsConfig();
+            config.ReadXml(file);
+            config.Tables["OpgTemplate"].Rows.Add(config.FindOpgTemplateSKID(1), 2, "South");
+            config.WriteXml(file);
+            int[] groups = null;
+            RunV2(file, editor =>
+            {
+                SheetView causes = OpenMapping(editor);
+                int iCause = Enumerable.Range(0, causes.RowCount).First(r => Convert.ToInt32(causes.Cells[r, causes.Columns["ZID"].Index].Value) == 1);
+                causes.Models.Selection.SetSelection(iCause, 0, 1, causes.ColumnCount);
+                foreach (var move in new[] { Tuple.Create("lvAvailableList", "2-", "btnSelOne"), Tuple.Create("lvSelList", "2-South", "btnDeSelOne") })
+                {
+                    When<AddZonesRGroups>(dialog =>
+                    {
+                        var list = Get<BrightIdeasSoftware.FastObjectListView>(dialog, move.Item1);
+                        var items = Get<System.Collections.ArrayList>(list, "objects");
+                        foreach (int i in Enumerable.Range(0, items.Count).Where(i => items[i].GetType().GetProperty("strGrpRZoneName_f").GetValue(items[i]).ToString().StartsWith(move.Item2)))
+                            list.SelectedIndices.Add(i);
+                        Click(dialog, move.Item3);
+                        Click(dialog, "btnOK");
+                    });
+                    Handle(editor, "cmiAddEffect_Click");
+                }
+                groups = editor.dsConfiguration.Tables["OpgMapEffect"].Select("opgId = " + causes.Cells[iCause, causes.Columns["OpgID"].Index].Value)
+                    .Select(r => Convert.ToInt32(r["group"])).Distinct().OrderBy(g => g).ToArray();
+            });
+            Assert.Equal(new[] { 1, 2 }, groups);
+        }
+
+        [Fact]
         public void RemoveEffect_RemovesThatEffectAndNoOther()
         {
             int[] expected = null, remaining = null;

@@ -525,7 +525,7 @@ namespace SyreLix.Ui.v2.Forms
                                     if (drGrp != null && drGrp.Length > 0)
                                     {
                                         groupData = drGrp[0]["number"].ToString() + "-" + drGrp[0]["name"].ToString();
-                                        caefCE_p = new clsCauseEffect(Pid, Convert.ToUInt16(drGrp[0]["number"]), strAvailPanel[index], groupData);
+                                        caefCE_p = new clsCauseEffect(Pid, grpId, strAvailPanel[index], groupData);
                                     }
                                     lstcaefSelList_p.Add(caefCE_p);
                                 }
