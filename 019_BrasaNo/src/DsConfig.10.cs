@@ -1594,7 +1594,8 @@ namespace BrasaNo
             nGroupMax = MaxVisibleOpgs,
             M7_GROUP_MIN = MinOpgID,
             eMinOpgGroup = MinOpgID,
-            DSCONFIG_MAX_GROUPS_OPG = MaxOpgsInSystem,
+            // One past OpgTemplate's last column (opg1 to opg999, one a visible group).
+            DSCONFIG_MAX_GROUPS_OPG = MaxVisibleOpgs + 1,
             MAX_OUTPUT_GROUPS_IN_SYSTEM = MaxOpgsInSystem,
             eMaxOpgTemplate = MaxNumberTemplates,
             SK_MAX_GROUPS = GRPID_TEMPLATE_OFFSET - 1,
