@@ -3,7 +3,8 @@
 // upload, framed as a panel sends its data, and reports the status of the detectors of the
 // configuration downloaded to it (PanelDetectors.cs); its own event history records each download
 // and clock setting. Its brand details and user passwords are among the settings in its panel.txt; its firmware
-// version and date are 6.0.20 of Dec 15 2017 (as the network panel's) unless panel.txt sets its own. The folder
+// version and date follow the flash version of the configuration it holds: 6.0.20 of Dec 15 2017 (as the network
+// panel's) for version 6 and above, 4.02 of Jun 15 2012 for a lower one, unless panel.txt sets its own. The folder
 // is set by the appSettings key "SKCOLib.PanelFolder" or the environment variable
 // SKCOLIB_PANEL_FOLDER; by default it is "SKCOLib" under the user's temp folder.
 // There is no COM on this machine; this file is compiled into CyneNor (see 006_CyneNor/CyneNor.csproj).
@@ -204,8 +205,9 @@ namespace SKCOLib
                 item.ModelNumber = model;
             if (info.TryGetValue("FlashVersion", out string flash))
                 item.FlashVersion = int.Parse(flash);
-            item.SoftwareDate = info.TryGetValue("PanelSoftwareDate", out string date) ? date : "Dec 15 2017";
-            item.SoftwareVersion = info.TryGetValue("PanelSoftwareVersion", out string version) ? version : "6.0.20";
+            bool current = item.FlashVersion >= 6;
+            item.SoftwareDate = info.TryGetValue("PanelSoftwareDate", out string date) ? date : current ? "Dec 15 2017" : "Jun 15 2012";
+            item.SoftwareVersion = info.TryGetValue("PanelSoftwareVersion", out string version) ? version : current ? "6.0.20" : "4.02";
             item.Brand = info.TryGetValue("BrandDetails", out string brand) ? brand : "";
             return EnumStatus.COMPLETE;
         }

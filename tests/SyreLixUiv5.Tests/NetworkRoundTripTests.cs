@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using BrasaNo;
 using SyreLix.Ui.v5.Dialogs;
 using SyreLix.Ui.v5.Forms;
+using SyreLix.Ui.v5.UserControls;
 using Xunit;
 using static SyreLix.Tests.FormFields;
 
@@ -82,11 +83,28 @@ namespace SyreLixUiv5.Tests
             Assert.Equal(added, ZoneCauses(uploaded));
         }
 
+        [Fact]
+        public void UploadNetworkIntoAWindow_EditThenSave_SavesTheChange()
+        {
+            string saved = null;
+            DownloadThenUpload(WriteConfig(NewFolder(), "Network"), main => { }, main =>
+            {
+                uc6820 editor = main.MdiChildren.OfType<frmIPF2K>().Last().objIFP2K;
+                Get<MT.WindowsUI.NavigationPane.NavigateBarButton>(editor, "navigbtnCompDetails").PerformClick();
+                Get<TextBox>(Get<object>(editor, "pnlCompAccDetails"), "tbComputerCode").Text = "4321";
+                Handle(main, "mnuiFileSave_Click");
+                saved = editor.strAcName_f;
+            });
+
+            Assert.Equal("4321", Read(saved).Tables["NetworkComputer"].Rows[0]["code"].ToString());
+        }
+
         /// <summary>The zones of panel 1 that have a mapping cause.</summary>
         private static List<string> ZoneCauses(DsConfig config) => config.Tables["OpgMapCause"].Select("panelId = 1 AND zone > 0").Select(r => r["zone"].ToString()).ToList();
 
-        /// <summary>Runs the program with the file, takes the step, downloads the network to a new stand-in panel and uploads it; gives back the upload.</summary>
-        private DsConfig DownloadThenUpload(string file, Action<frmMain> step)
+        /// <summary>Runs the program with the file, takes the step, downloads the network to a new stand-in panel and uploads it,
+        /// then takes the step after (if any); gives back the upload.</summary>
+        private DsConfig DownloadThenUpload(string file, Action<frmMain> step, Action<frmMain> after = null)
         {
             Environment.SetEnvironmentVariable("SKCOLIB_PANEL_FOLDER", Path.Combine(Path.GetDirectoryName(file), "panels"));
             DsConfig uploaded = null;
@@ -110,7 +128,8 @@ namespace SyreLixUiv5.Tests
                     Handle(main, "mnuiFileUploadAccnt_Click");
                     Until(() => main.MdiChildren.OfType<frmIPF2K>().Count() == 2, "the upload did not open");
                     uploaded = main.MdiChildren.OfType<frmIPF2K>().Last().objIFP2K.dsConfiguration_f;
-                });
+                },
+                after ?? (main => { }));
             return uploaded;
         }
     }
