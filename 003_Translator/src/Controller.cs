@@ -335,7 +335,7 @@ namespace Translator
                 // own file.
                 for (int i = currentVersion; i < translateToVersion; i++)
                 {
-                    // Every step gets the same AccountFile, not the result of the step before.
+                    // Each step gets the result of the step before through AccountFile.
                     switch (i)
                     {
                         // Step from version 2 to version 3.
@@ -344,12 +344,14 @@ namespace Translator
                             // for reopening.
                             object c = Translator.Version3Translation.TranslateUpToThree(AccountFile);                            
                             writeFileToLocation(c);
+                            AccountFile = c;
                             retVal = true;
                             break;
                         // Step from version 3 to version 4.
                         case 3:
                             object d = Translator.Version4Translation.TranslateUptoToFour(AccountFile);                            
                             writeFileToLocation(d);
+                            AccountFile = d;
                             retVal = true;
                             break;
                         // Step from version 4 to version 5.
@@ -384,12 +386,14 @@ namespace Translator
                         case 4:
                             object d = Translator.Version4Translation.TranslateDownToThree(AccountFile);                            
                             writeFileToLocation(d);
+                            AccountFile = d;
                             retVal = true;
                             break;
                         // Step from version 5 down to version 4.
                         case 5:
                             object e = Translator.Version5Translation.TranslateDowntoToFour(AccountFile);
                             writeFileToLocation(e);
+                            AccountFile = e;
                             retVal = true;
                             break;
                         default: retVal = false;
