@@ -115,6 +115,12 @@ namespace Translator
             // Adding OutputGroups
             foreach (DataRow row in config3.Tables["OpgMapEffect"].Select().OrderBy(d => d["group"]))
             {
+                // Effects of the removed top group go with it.
+                if (Convert.ToUInt16(row["group"]) == Convert.ToUInt16(SkInteropPanelv4.DsConfig.eMinMaxMiscConstants.HighestOutputGroup))
+                {
+                    config3.Tables["OpgMapEffect"].Rows.Remove(row);
+                    continue;
+                }
                 // The sort is by the original values, so rows that share a number come together.
                 if (Convert.ToUInt16(row["group"]) > Convert.ToUInt16(SkInteropPanelv4.DsConfig.eMinMaxMiscConstants.HighestOutputGroup))
                 {

@@ -43,12 +43,8 @@ namespace Translator.Tests
             Assert.Single(four.Tables["Point"].Rows);
         }
 
-        /// <summary>
-        /// Version 4 adds output group 1003 for each panel and moves the groups above it up by one;
-        /// going back down removes it and moves them back.
-        /// </summary>
-        [Fact]
-        public void Version3To4AndBack_RenumbersTheOutputGroupsAboveTheVersion3Highest()
+        /// <summary>A version 3 account with groups 1 and 1000 and effects on groups 5, 1003, 1003 and 1004.</summary>
+        private static DsConfig Version3Account()
         {
             DsConfig config = new DsConfig();
             config.Tables["NetworkComputer"].Rows.Add(1, "Account", 0, "", "", "3");
@@ -69,8 +65,17 @@ namespace Translator.Tests
                 effect["group"] = group;
                 config.Tables["OpgMapEffect"].Rows.Add(effect);
             }
+            return config;
+        }
 
-            DsConfig four = Version4Translation.TranslateUptoToFour(config);
+        /// <summary>
+        /// Version 4 adds output group 1003 for each panel and moves the groups above it up by one;
+        /// going back down removes it and moves them back.
+        /// </summary>
+        [Fact]
+        public void Version3To4AndBack_RenumbersTheOutputGroupsAboveTheVersion3Highest()
+        {
+            DsConfig four = Version4Translation.TranslateUptoToFour(Version3Account());
 
             Assert.Equal(4, four.GetVersion());
             Assert.Equal(new[] { 1, 1000, 1003 }, four.Tables["Group"].Rows.Cast<DataRow>().Select(r => System.Convert.ToInt32(r["number"])));
@@ -80,6 +85,20 @@ namespace Translator.Tests
 
             Assert.Equal(3, three.GetVersion());
             Assert.Equal(new[] { 1, 1000 }, three.Tables["Group"].Rows.Cast<DataRow>().Select(r => System.Convert.ToInt32(r["number"])));
+            Assert.Equal(new[] { 5, 1003, 1003, 1004 }, three.Tables["OpgMapEffect"].Rows.Cast<DataRow>().Select(r => System.Convert.ToInt32(r["group"])));
+        }
+
+        /// <summary>Version 3 has no group 1003 of version 4, so effects on it go with the group.</summary>
+        [Fact]
+        public void Version4To3_DropsTheEffectsOfTheRemovedTopGroup()
+        {
+            DsConfig four = Version4Translation.TranslateUptoToFour(Version3Account());
+            DataRow effect = four.Tables["OpgMapEffect"].NewRow();
+            effect["group"] = 1003;
+            four.Tables["OpgMapEffect"].Rows.Add(effect);
+
+            DsConfig three = Version4Translation.TranslateDownToThree(four);
+
             Assert.Equal(new[] { 5, 1003, 1003, 1004 }, three.Tables["OpgMapEffect"].Rows.Cast<DataRow>().Select(r => System.Convert.ToInt32(r["group"])));
         }
     }
