@@ -403,13 +403,21 @@ namespace USBLibrary
                     // Opens only if no handle is stored, so a second Connect on the same instance
                     // keeps the existing handle.
                     USB.unsafe_CreateFile(devicePath);
-                        // The message is written to the console only; connecting continues whether
-                        // or not the open succeeded.
+                        // The message is written to the console; connecting stops if no valid
+                        // handle is open.
                         string lastError = new System.ComponentModel.Win32Exception(Marshal.GetLastWin32Error()).Message;
                     
                     if (lastError != "The operation completed successfully" && !String.IsNullOrEmpty(lastError))
                     {
                         Console.WriteLine(lastError);
+                    }
+
+                    if (USB.HidHandle == IntPtr.Zero || USB.HidHandle == new IntPtr(-1))
+                    {
+                        // Cleared so a later Connect opens the device again.
+                        USB.HidHandle = IntPtr.Zero;
+                        deviceFound = false;
+                        break;
                     }
                     
                     int preparsedObject = 0;
