@@ -102,24 +102,24 @@ namespace USBLibrary
         /// the flags.
         /// </summary>
         [DllImport("setupapi.dll", SetLastError = true)]
-        private static extern unsafe int SetupDiGetClassDevs(ref GUID lpHidGuid, int* Enumerator, int* hwndParent, int Flags);
+        private static extern unsafe IntPtr SetupDiGetClassDevs(ref GUID lpHidGuid, int* Enumerator, int* hwndParent, int Flags);
 
         /// <summary>
         /// DeviceInfoData 0 means no per-device filter; the return is 0 when MemberIndex is past
         /// the last interface.
         /// </summary>
         [DllImport("setupapi.dll", SetLastError = true)]
-        private static extern int SetupDiEnumDeviceInterfaces(int DeviceInfoSet, int DeviceInfoData, ref GUID lpHidGuid, int MemberIndex, ref SP_DEVICE_INTERFACE_DATA lpDeviceInterfaceData);
+        private static extern int SetupDiEnumDeviceInterfaces(IntPtr DeviceInfoSet, int DeviceInfoData, ref GUID lpHidGuid, int MemberIndex, ref SP_DEVICE_INTERFACE_DATA lpDeviceInterfaceData);
 
         /// <summary>
         /// Overload with a null detail pointer, used only to learn requiredSize; returning 0 is
         /// expected for that call.
         /// </summary>
         [DllImport("setupapi.dll", SetLastError = true)]
-        private static extern unsafe int SetupDiGetDeviceInterfaceDetail(int DeviceInfoSet, ref SP_DEVICE_INTERFACE_DATA lpDeviceInterfaceData, int* aPtr, int detailSize, ref int requiredSize, int* bPtr);
+        private static extern unsafe int SetupDiGetDeviceInterfaceDetail(IntPtr DeviceInfoSet, ref SP_DEVICE_INTERFACE_DATA lpDeviceInterfaceData, int* aPtr, int detailSize, ref int requiredSize, int* bPtr);
 
         [DllImport("setupapi.dll", SetLastError = true)]
-        private static extern unsafe int SetupDiGetDeviceInterfaceDetail(int DeviceInfoSet, ref SP_DEVICE_INTERFACE_DATA lpDeviceInterfaceData, ref SP_DEVICE_INTERFACE_DETAIL_DATA myPSP_DEVICE_INTERFACE_DETAIL_DATA, int detailSize, ref int requiredSize, int* bPtr);
+        private static extern unsafe int SetupDiGetDeviceInterfaceDetail(IntPtr DeviceInfoSet, ref SP_DEVICE_INTERFACE_DATA lpDeviceInterfaceData, ref SP_DEVICE_INTERFACE_DETAIL_DATA myPSP_DEVICE_INTERFACE_DETAIL_DATA, int detailSize, ref int requiredSize, int* bPtr);
 
         [DllImport("kernel32.dll", SetLastError = true)]
         private static extern IntPtr CreateFile(string lpFileName, uint dwDesiredAccess,
@@ -157,7 +157,7 @@ namespace USBLibrary
             );
 
         [DllImport("kernel32.dll", SetLastError = true)]
-        unsafe private static extern bool ReadFile(IntPtr hFile, out byte[] lpBuffer,
+        unsafe private static extern bool ReadFile(IntPtr hFile, [Out] byte[] lpBuffer,
            uint nNumberOfBytesToRead, out uint lpNumberOfBytesRead, System.Threading.NativeOverlapped* lpOverlapped);
 
         /// <summary>
@@ -170,10 +170,10 @@ namespace USBLibrary
            ReadFileCompletionDelegate lpCompletionRoutine);
 
         [DllImport("hid.dll", SetLastError = true)]
-        private static extern int HidD_GetPreparsedData(IntPtr hObject, ref int pPHIDP_PREPARSED_DATA);
+        private static extern int HidD_GetPreparsedData(IntPtr hObject, ref IntPtr pPHIDP_PREPARSED_DATA);
 
         [DllImport("hid.dll", SetLastError = true)]
-        private static extern int HidP_GetCaps(int pPHIDP_PREPARSED_DATA, ref HIDP_CAPS myPHIDP_CAPS);
+        private static extern int HidP_GetCaps(IntPtr pPHIDP_PREPARSED_DATA, ref HIDP_CAPS myPHIDP_CAPS);
 
         [DllImport("kernel32.dll", SetLastError = true)]
         private static extern UInt32 SleepEx(UInt32 dwMilliseconds, Boolean bAlertable);
@@ -253,7 +253,8 @@ namespace USBLibrary
 
             try
             {
-                hDevInfo = SetupDiGetClassDevs(ref MYGUID, (int*)0, (int*)0, (DIGCF_PRESENT | DIGCF_INTERFACEDEVICE));
+                hDevInfoSet = SetupDiGetClassDevs(ref MYGUID, (int*)0, (int*)0, (DIGCF_PRESENT | DIGCF_INTERFACEDEVICE));
+                hDevInfo = unchecked((int)hDevInfoSet.ToInt64());
             }
             catch (Exception)
             {
@@ -277,7 +278,7 @@ namespace USBLibrary
                 // a wrong cbSize.
                 mySP_DEVICE_INTERFACE_DATA = new USBWINAPI.SP_DEVICE_INTERFACE_DATA();
                 mySP_DEVICE_INTERFACE_DATA.cbSize = Marshal.SizeOf(mySP_DEVICE_INTERFACE_DATA);
-                return SetupDiEnumDeviceInterfaces(hDevInfo, 0, ref MYGUID, memberIndex, ref mySP_DEVICE_INTERFACE_DATA);
+                return SetupDiEnumDeviceInterfaces(hDevInfoSet, 0, ref MYGUID, memberIndex, ref mySP_DEVICE_INTERFACE_DATA);
             }
 
             catch (Exception)
@@ -301,7 +302,7 @@ namespace USBLibrary
             {
                 // Size query only: a 0 result is normal here, and RequiredSize is the useful
                 // output.
-                result = SetupDiGetDeviceInterfaceDetail(hDevInfo, ref mySP_DEVICE_INTERFACE_DATA,
+                result = SetupDiGetDeviceInterfaceDetail(hDevInfoSet, ref mySP_DEVICE_INTERFACE_DATA,
                                                                 (int*)0, DeviceInterfaceDetailDataSize,
                                                                 ref RequiredSize, (int*)0);
             }
@@ -330,7 +331,7 @@ namespace USBLibrary
                 myPSP_DEVICE_INTERFACE_DETAIL_DATA.cbSize = 8;
 
 
-                int result = SetupDiGetDeviceInterfaceDetail(hDevInfo, ref mySP_DEVICE_INTERFACE_DATA,
+                int result = SetupDiGetDeviceInterfaceDetail(hDevInfoSet, ref mySP_DEVICE_INTERFACE_DATA,
                                                                 ref myPSP_DEVICE_INTERFACE_DETAIL_DATA, DeviceInterfaceDetailDataSize,
                                                                 ref RequiredSize, null);
                 //https://stackoverflow.com/questions/10728644/properly-declare-sp-device-interface-detail-data-for-pinvoke
@@ -340,7 +341,7 @@ namespace USBLibrary
                     // Retry with 5, the Ansi header size in a 32-bit process: 4-byte cbSize plus
                     // one char.
                     myPSP_DEVICE_INTERFACE_DETAIL_DATA.cbSize = 5;
-                    result = SetupDiGetDeviceInterfaceDetail(hDevInfo, ref mySP_DEVICE_INTERFACE_DATA,
+                    result = SetupDiGetDeviceInterfaceDetail(hDevInfoSet, ref mySP_DEVICE_INTERFACE_DATA,
                     ref myPSP_DEVICE_INTERFACE_DETAIL_DATA, DeviceInterfaceDetailDataSize,
                     ref RequiredSize, null);
                 }
@@ -469,7 +470,7 @@ namespace USBLibrary
                 System.Threading.Overlapped oMapped = new System.Threading.Overlapped();
                 System.Threading.NativeOverlapped* nativeOverlapped = oMapped.Pack(this.DeviceReadControlIOCompletionCallback, null);
 
-                bool success = ReadFile(HidHandle, out readBytes, readFileLength,
+                bool success = ReadFile(HidHandle, readBytes, readFileLength,
                     out lpNumberOfBytesRead, nativeOverlapped);
             }
             catch (Exception)
@@ -484,8 +485,13 @@ namespace USBLibrary
         {
             try
             {
-                // Nonzero means success; the preparsed data pointer comes back in an int.
-                return HidD_GetPreparsedData(hObject, ref pPHIDP_PREPARSED_DATA);
+                // Nonzero means success; the preparsed data pointer is kept whole in a field and
+                // also comes back in an int.
+                IntPtr preparsedData = IntPtr.Zero;
+                int result = HidD_GetPreparsedData(hObject, ref preparsedData);
+                preparsedDataPtr = preparsedData;
+                pPHIDP_PREPARSED_DATA = unchecked((int)preparsedData.ToInt64());
+                return result;
 
             }
             catch (Exception)
@@ -501,7 +507,8 @@ namespace USBLibrary
                 // Reset before the call, so a failed call leaves zero lengths, which
                 // GetOutputReportByteLength treats as not yet read.
                 myHIDP_CAPS = new HIDP_CAPS();
-                return HidP_GetCaps(pPreparsedData, ref myHIDP_CAPS);
+                IntPtr preparsedData = (pPreparsedData == unchecked((int)preparsedDataPtr.ToInt64())) ? preparsedDataPtr : new IntPtr(pPreparsedData);
+                return HidP_GetCaps(preparsedData, ref myHIDP_CAPS);
 
             }
             catch (Exception)
@@ -614,8 +621,10 @@ namespace USBLibrary
 
         /// <summary>
         /// Handle of the device information set returned by SetupDiGetClassDevs,
-        /// kept in a private class variable for the enumeration calls.
+        /// kept in a private class variable; the enumeration calls use the full-width hDevInfoSet.
         /// </summary>
         private int hDevInfo = -1;
+        private IntPtr hDevInfoSet = new IntPtr(-1);
+        private IntPtr preparsedDataPtr = IntPtr.Zero;
     }
 }
