@@ -92,7 +92,7 @@ namespace Honeywell.RemoteProgramming.Common.WebAPI
         /// <returns>Panel Maintanace Date.</returns>
         [HttpGet]
         [Route("PanelMaintanaceDate")]
-        public async System.Threading.Tasks.Task<IHttpActionResult> GetPanelMaintanaceDate(MaintananceRequest panelMetaData)
+        public async System.Threading.Tasks.Task<IHttpActionResult> GetPanelMaintanaceDate([FromUri] MaintananceRequest panelMetaData)
         {
             // Same gate as GetPanelMetaData: online status is checked first, and a missing or
             // whitespace token rejects the request.
