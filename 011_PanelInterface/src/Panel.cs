@@ -1474,7 +1474,7 @@ namespace PanelInterface
 
         /// <summary>
         /// Two-step lookup: panel IDs give PcAccountInfo flash headers, and their SKIds give
-        /// account rows. With no matching header the SKId list comes out empty, "[SKId] IN ( )".
+        /// account rows. With no matching header an empty array is returned.
         /// </summary>
         public DataRow[] GetPCAccountInfoByPID(List<byte> ListSelectedPanels)
         {
@@ -1482,6 +1482,10 @@ namespace PanelInterface
             filter = string.Format(filter, Convert.ToUInt16(Enums.flashDataType.PcAccountInfoDataType));
             filter += CreateINList(ListSelectedPanels);
             var result = OLDDSCONFIG.Tables[PanelInterface.Panel._flashHeaderTableName].Select(filter);
+            if (result.Length == 0)
+            {
+                return new DataRow[0];
+            }
             filter = CreateListSKID(result, Panel._skIdColumnName);
             return OLDDSCONFIG.Tables["PcAccountInfo"].Select(filter);
         }
@@ -1712,6 +1716,10 @@ namespace PanelInterface
             filter += ") AND [fhdrPid] ";
             filter += CreateINList(panels);
             DataRow[] Flashresult = OLDDSCONFIG.Tables[PanelInterface.Panel._flashHeaderTableName].Select(filter);
+            if (Flashresult.Length == 0)
+            {
+                return new DataRow[0];
+            }
             filter = CreateListSKID(Flashresult, Panel._skIdColumnName);
             filter = filter + " AND [visible] = " + true;
             if (zone.HasValue && zone.Value == true)
@@ -3516,7 +3524,7 @@ namespace PanelInterface
         }
         /// <summary>
         /// Runs only for SED-family models. It turns on every day in the calibration schedule
-        /// header row, removes that schedule's other rows, and sets night sensitivity on all zones.
+        /// header row, removes that schedule's other rows, and sets night sensitivity on the panel's zones.
         /// </summary>
         private void UpdateTablesForSEDPanels(int panelId, PanelType panelType)
         {
@@ -3528,7 +3536,7 @@ namespace PanelInterface
                 case PanelType.ECS6808EPS:
                     UpdateTimeScheduleData(panelId);
                     UpdateSensitivityHolidaysData(panelId);
-                    UpdateZoneTable();
+                    UpdateZoneTable(panelId);
                     break;
             }
         }
@@ -3551,12 +3559,11 @@ namespace PanelInterface
            return OLDDSCONFIG.Tables["OpgMapCause"].Rows.Cast<DataRow>().Any(row => (Convert.ToInt32(row[Panel._panelIdcolumnName]) == panelid || Convert.ToBoolean(row["site"])) && Convert.ToInt32(row["opgId"]) == opgid);    
         }
         /// <summary>
-        /// Writes 35 to every zone of every panel, not only the panel being updated, and leaves the
-        /// change uncommitted.
+        /// Writes 35 to the zones of the given panel only, and leaves the change uncommitted.
         /// </summary>
-        private void UpdateZoneTable()
+        private void UpdateZoneTable(int panelId)
         {
-            foreach (DataRow row in OLDDSCONFIG.Tables[Panel._zoneTableName].Rows)
+            foreach (DataRow row in OLDDSCONFIG.Tables[Panel._zoneTableName].Select("[SKId] = " + FindZoneSKID(panelId)))
             {
                 row[Panel._nightsensitivityColumnname] = 35;
             }

@@ -78,6 +78,25 @@ namespace PanelInterface.Tests
         }
 
         [Fact]
+        public void UpdatePanel_ToAnSEDModel_SetsNightSensitivityOnThatPanelsZonesOnly()
+        {
+            Panel panel = NewAccount(PanelType.IFP300);
+            panel.AddPanel(2, 1);
+            int zonesOfPanel1 = panel.FindZoneSKID(1);
+            var zones = panel.GetZoneBySKIDs(new System.Collections.Generic.List<int> { zonesOfPanel1 });
+            Assert.NotEmpty(zones);
+            foreach (var zone in zones)
+                zone["nightSensitivity"] = 50;
+
+            panel.UpdatePanel(2, 1, PanelType.ESD6820EPS, false);
+
+            Assert.All(panel.GetZoneBySKIDs(new System.Collections.Generic.List<int> { zonesOfPanel1 }), zone => Assert.Equal(50, Convert.ToInt32(zone["nightSensitivity"])));
+            var zonesOfPanel2 = panel.GetZoneBySKIDs(new System.Collections.Generic.List<int> { panel.FindZoneSKID(2) });
+            Assert.NotEmpty(zonesOfPanel2);
+            Assert.All(zonesOfPanel2, zone => Assert.Equal(35, Convert.ToInt32(zone["nightSensitivity"])));
+        }
+
+        [Fact]
         public void UpdateMinMaxConstantsForPanel_PushesTheLimitsOfThePanelsModel()
         {
             Panel panel = NewAccount(PanelType.IFP75E);
