@@ -104,7 +104,7 @@ namespace PanelInterface
 
         public void WriteDsHistoryXML(string location) { panel.dsHistory.WriteXml(location); }
 
-        public void WriteUserProfileXML(string location) { panel.dsHistory.WriteXml(location); }
+        public void WriteUserProfileXML(string location) { panel.GetUserProfileData().WriteXml(location); }
 
         public DataSet GetDsDetector() { return panel.dsDetector; }
 
