@@ -20,8 +20,8 @@ namespace PanelInterface.PanelFiles
 
         public int SizeOf()
         {
-            // The size is the header plus four cadences, each sized from the first one.
-            return flash_header.SizeOf() + cadence[0].SizeOf() * 4;
+            // The size is the header plus four cadences, each sized from a default cadence.
+            return flash_header.SizeOf() + new cadence_struct().SizeOf() * 4;
         }
     }
 }
