@@ -36,11 +36,11 @@ namespace PanelInterface.PanelFiles
         ZONE_GROUP_NAME[] name = new ZONE_GROUP_NAME[999];
 
         /// <summary>
-        /// Element [0] is a null entry here, because class arrays start out empty; zone_struct adds
-        /// nothing from instance fields, so the call still returns 11. Each name is 26 wchar_t of 4
+        /// Class arrays start out with null entries, so the record size is taken from a fresh
+        /// zone_struct, which gives 11. Each name is 26 wchar_t of 4
         /// bytes, so 104 bytes.
         /// </summary>
-        public int SizeOf() => flash_header.SizeOf() + zone[0].SizeOf() * 999 + name[0].SizeOf() * 999;
+        public int SizeOf() => flash_header.SizeOf() + new zone_struct().SizeOf() * 999 + name[0].SizeOf() * 999;
     };
 
     /// <summary>
@@ -68,7 +68,7 @@ namespace PanelInterface.PanelFiles
         /// <summary>
         /// The multipliers repeat the array lengths and have to be changed with them.
         /// </summary>
-        public int SizeOf() => flash_header.SizeOf() + group[0].SizeOf() * 1003 + name[0].SizeOf() * 1003;
+        public int SizeOf() => flash_header.SizeOf() + new opg_struct().SizeOf() * 1003 + name[0].SizeOf() * 1003;
     };
 
     internal class opg_mapping_pool_flash: IStruct
@@ -111,7 +111,7 @@ namespace PanelInterface.PanelFiles
         /// <summary>
         /// Header part is 1 + 2 + 1 + 2 = 6 bytes, so with one body this gives 15.
         /// </summary>
-        public int SizeOf() => pid_site.SizeOf() + flags_zone.SizeOf() + category.SizeOf() + count.SizeOf() + map_body[0].SizeOf();
+        public int SizeOf() => pid_site.SizeOf() + flags_zone.SizeOf() + category.SizeOf() + count.SizeOf() + new opg_map_body().SizeOf();
     };
 
     internal class opg_template_flash: IStruct
@@ -150,15 +150,14 @@ namespace PanelInterface.PanelFiles
     {
         FLASH_HDR flash_header;
         /// <summary>
-        /// The array holds 13 entries, but SizeOf counts 12 entries of 8 bytes and then adds one
-        /// byte.
+        /// The array holds 13 entries of 8 bytes.
         /// </summary>
         mapping_characteristics[] mapping_template = new mapping_characteristics[13];
 
         /// <summary>
-        /// Header + 12 * 8 + 1 = header + 97 bytes.
+        /// Header + 13 * 8 = header + 104 bytes.
         /// </summary>
-        public int SizeOf() => flash_header.SizeOf() + mapping_template[0].SizeOf() * 12 + 1;
+        public int SizeOf() => flash_header.SizeOf() + new mapping_characteristics().SizeOf() * 13;
     };
 
     /// <summary>
@@ -182,7 +181,7 @@ namespace PanelInterface.PanelFiles
         /// </summary>
         fkey_recorded_event[,] recorded_macro_events = new fkey_recorded_event[4, 50];
 
-        public int SizeOf() => flash_header.SizeOf() + recorded_macro_events[0, 0].SizeOf() * 4 * 50;
+        public int SizeOf() => flash_header.SizeOf() + new fkey_recorded_event().SizeOf() * 4 * 50;
     };
 
     /// <summary>
@@ -206,7 +205,7 @@ namespace PanelInterface.PanelFiles
         /// </summary>
         single_literal[,] logic_zone_expression = new single_literal[8, 50];
 
-        public int SizeOf() => flash_header.SizeOf() + logic_zone_expression[0, 0].SizeOf() * 8 * 50;
+        public int SizeOf() => flash_header.SizeOf() + new single_literal().SizeOf() * 8 * 50;
     };
 
     /// <summary>
@@ -234,7 +233,7 @@ namespace PanelInterface.PanelFiles
          BYTE ckt_op;
         point_flash[] point = new point_flash[1];
 
-        public int SizeOf() => device_header.SizeOf() + ckt_op.SizeOf() + point[0].SizeOf();
+        public int SizeOf() => device_header.SizeOf() + ckt_op.SizeOf() + new point_flash().SizeOf();
     };
 
     /// <summary>
@@ -248,7 +247,7 @@ namespace PanelInterface.PanelFiles
         point_flash[] point = new point_flash[8];
         POINT_NAME[] name = new POINT_NAME[8];
 
-        public int SizeOf() => device_header.SizeOf() + ckt_op.SizeOf() + point[0].SizeOf() * 8 + name[0].SizeOf() * 8;
+        public int SizeOf() => device_header.SizeOf() + ckt_op.SizeOf() + new point_flash().SizeOf() * 8 + name[0].SizeOf() * 8;
     };
 
     internal class device_6897_flash: IStruct
@@ -258,7 +257,7 @@ namespace PanelInterface.PanelFiles
         point_flash[] point = new point_flash[10];
         POINT_NAME[] name = new POINT_NAME[10];
 
-        public int SizeOf() => device_header.SizeOf() + ckt_op.SizeOf() + point[0].SizeOf() * 10 + name[0].SizeOf() * 10;
+        public int SizeOf() => device_header.SizeOf() + ckt_op.SizeOf() + new point_flash().SizeOf() * 10 + name[0].SizeOf() * 10;
     };
 
     internal class device_5496_flash: IStruct
@@ -268,7 +267,7 @@ namespace PanelInterface.PanelFiles
         point_flash[] point = new point_flash[6];
         POINT_NAME[] name = new POINT_NAME[6];
 
-        public int SizeOf() => device_header.SizeOf() + ckt_op.SizeOf() + point[0].SizeOf() * 6 + name[0].SizeOf() * 6;
+        public int SizeOf() => device_header.SizeOf() + ckt_op.SizeOf() + new point_flash().SizeOf() * 6 + name[0].SizeOf() * 6;
     };
 
     internal class device_7800_flash: IStruct
@@ -278,7 +277,7 @@ namespace PanelInterface.PanelFiles
         point_flash[] point = new point_flash[8];
         POINT_NAME[] name = new POINT_NAME[8];
 
-        public int SizeOf() => device_header.SizeOf() + ckt_op.SizeOf() + point[0].SizeOf() * 8 + name[0].SizeOf() * 8;
+        public int SizeOf() => device_header.SizeOf() + ckt_op.SizeOf() + new point_flash().SizeOf() * 8 + name[0].SizeOf() * 8;
     };
 
     internal class device_7802_7803_flash: IStruct
@@ -301,7 +300,7 @@ namespace PanelInterface.PanelFiles
         /// The names are stored after the point records; here the sum lists the extra fields before
         /// the names, and the total is the same.
         /// </summary>
-        public int SizeOf() => device_header.SizeOf() + ckt_op.SizeOf() + point[0].SizeOf() * 2 + switch_expanders_installed.SizeOf() + associated_keypad.SizeOf() + aux_input_gain.SizeOf() + microphone_gain.SizeOf() + tone_gain.SizeOf() + dmr_gain.SizeOf() + voice_network_id.SizeOf() + loc_name.SizeOf() + name[0].SizeOf() * 2;
+        public int SizeOf() => device_header.SizeOf() + ckt_op.SizeOf() + new point_flash().SizeOf() * 2 + switch_expanders_installed.SizeOf() + associated_keypad.SizeOf() + aux_input_gain.SizeOf() + microphone_gain.SizeOf() + tone_gain.SizeOf() + dmr_gain.SizeOf() + voice_network_id.SizeOf() + loc_name.SizeOf() + name[0].SizeOf() * 2;
     };
 
     internal class device_5865_flash: IStruct
@@ -311,7 +310,7 @@ namespace PanelInterface.PanelFiles
         point_flash[] point = new point_flash[32];
         POINT_NAME[] name = new POINT_NAME[32];
 
-        public int SizeOf() => device_header.SizeOf() + ckt_op.SizeOf() + point[0].SizeOf() * 32 + name[0].SizeOf() * 32;
+        public int SizeOf() => device_header.SizeOf() + ckt_op.SizeOf() + new point_flash().SizeOf() * 32 + name[0].SizeOf() * 32;
     };
 
     internal class device_5880_flash: IStruct
@@ -321,11 +320,11 @@ namespace PanelInterface.PanelFiles
         point_flash[] point = new point_flash[48];
         POINT_NAME[] name = new POINT_NAME[48];
 
-        public int SizeOf() => device_header.SizeOf() + ckt_op.SizeOf() + point[0].SizeOf() * 48 + name[0].SizeOf() * 48;
+        public int SizeOf() => device_header.SizeOf() + ckt_op.SizeOf() + new point_flash().SizeOf() * 48 + name[0].SizeOf() * 48;
     };
 
     /// <summary>
-    /// The opg table has 80 WORD entries, but SizeOf adds one entry size plus 80.
+    /// The opg table has 80 WORD entries.
     /// </summary>
     internal class led_5881_flash: IStruct
     {
@@ -334,7 +333,7 @@ namespace PanelInterface.PanelFiles
          BYTE slc_address;
          WORD[] opg = new WORD[80];
 
-        public int SizeOf() => flash_header.SizeOf() + sbus_parent.SizeOf() + slc_address.SizeOf() + opg[0].SizeOf() + 80;
+        public int SizeOf() => flash_header.SizeOf() + sbus_parent.SizeOf() + slc_address.SizeOf() + opg[0].SizeOf() * 80;
     };
 
     internal class device_5815_flash: IStruct
@@ -344,7 +343,7 @@ namespace PanelInterface.PanelFiles
         point_flash[] point = new point_flash[318];
         POINT_NAME[] name = new POINT_NAME[318];
 
-        public int SizeOf() => device_header.SizeOf() + ckt_op.SizeOf() + point[0].SizeOf() * 318 + name[0].SizeOf() * 318;
+        public int SizeOf() => device_header.SizeOf() + ckt_op.SizeOf() + new point_flash().SizeOf() * 318 + name[0].SizeOf() * 318;
     };
 
     internal class device_5824_printer_flash: IStruct
@@ -369,7 +368,7 @@ namespace PanelInterface.PanelFiles
 
     internal class device_sdac_flash: IStruct
     {
-        device_flash_data_hdr device_header;
+        device_flash_data_hdr device_header = new device_flash_data_hdr();
 
         public int SizeOf() => device_header.SizeOf();
     };
@@ -381,9 +380,9 @@ namespace PanelInterface.PanelFiles
         BYTE[] site_list = new BYTE[2];
 
         /// <summary>
-        /// Adds one site_list entry plus 2, not 2 entries.
+        /// Adds 2 site_list entries.
         /// </summary>
-        public int SizeOf() => device_header.SizeOf() + site_list[0].SizeOf() + 2;
+        public int SizeOf() => device_header.SizeOf() + site_list[0].SizeOf() * 2;
     };
 
     internal class date_or_days: IStruct
@@ -427,7 +426,7 @@ namespace PanelInterface.PanelFiles
         /// <summary>
         /// 17 wchar_t of 4 bytes each give 68 bytes of description; 20 windows of 6 bytes give 120.
         /// </summary>
-        public int SizeOf() => flash_header.SizeOf() + schedule_number.SizeOf() + time_schedule_description[0].SizeOf() * 17 + time_windows[0].SizeOf() * 20;
+        public int SizeOf() => flash_header.SizeOf() + schedule_number.SizeOf() + time_schedule_description[0].SizeOf() * 17 + new time_window().SizeOf() * 20;
     };
 
     internal class SBUSInstallData: IStruct
