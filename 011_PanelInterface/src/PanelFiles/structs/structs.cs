@@ -59,9 +59,8 @@ namespace PanelInterface.PanelFiles.structs
 
 		public int SizeOf()
 		{
-			// Throws NullReferenceException if no device_flash_data_hdr was ever assigned, as with
-			// a default struct.
-			return value.SizeOf();
+			// A default struct holds no header; the size is the same.
+			return (value ?? new device_flash_data_hdr()).SizeOf();
 		}
 	}
 
@@ -86,7 +85,7 @@ namespace PanelInterface.PanelFiles.structs
 
 		public int SizeOf()
 		{
-			return value.SizeOf();
+			return (value ?? new flash_data_header()).SizeOf();
 		}
 	}
 
@@ -249,7 +248,7 @@ namespace PanelInterface.PanelFiles.structs
 	/* order the sectors are to be programmed.                                      */
 	internal class flash_sector_data: IStruct
 	{
-		FLASH_HDR flash_header;
+		FLASH_HDR flash_header = new flash_data_header();
 		ulong signiture;
 		WORD times_erased;
 		WORD update_status;
