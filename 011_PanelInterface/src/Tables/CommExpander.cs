@@ -62,14 +62,23 @@ namespace PanelInterface.Tables
                 if (dataLen >= structSize)
                 {
                     dataLen -= reader.Read(structBuff, 0, structSize);
-                    GCHandle packetHandle = GCHandle.Alloc(cuCadenceStruct.baud_rate);
-                    Marshal.Copy(structBuff, 0, (IntPtr)packetHandle, structSize);
+                    byte[] fullBuff = new byte[cuCadenceStruct.SizeOf()];
+                    Array.Copy(structBuff, 0, fullBuff, panelDev.SizeOf(), structSize);
+                    GCHandle packetHandle = GCHandle.Alloc(fullBuff, GCHandleType.Pinned);
+                    try
+                    {
+                        cuCadenceStruct = (device_5824_printer_flash)Marshal.PtrToStructure(packetHandle.AddrOfPinnedObject(), typeof(device_5824_printer_flash));
+                    }
+                    finally
+                    {
+                        packetHandle.Free();
+                    }
                 }
                 else
                 {
                     dataLen -= reader.Read(structBuff, 0, dataLen);
-                    // The catch below only writes the message to the console. No row is added, and
-                    // the method still returns 0.
+                    // The catch below writes the message to the console. No row is added, and
+                    // the method returns a non zero value.
                     throw (new Exception("Error reading CommExp structure"));
                 }
 
@@ -113,6 +122,7 @@ namespace PanelInterface.Tables
             catch (Exception e)
             {
                 System.Console.WriteLine(e.Message);
+                retVal = 1;
             }
 
             return retVal;
