@@ -95,6 +95,7 @@ namespace PanelInterface.Tables
             catch (Exception e)
             {
                 System.Console.WriteLine(e.Message);
+                retVal = 1;
             }
 
             return retVal;
@@ -120,7 +121,7 @@ namespace PanelInterface.Tables
             {
                 nameBuilder.Length = 0;
                 nameBuilder.AppendFormat("{0}{1}", "pattern", i);
-                cadence.Columns.Add(nameBuilder.ToString(), cadenceStruct.cadence[0].pattern.GetType());
+                cadence.Columns.Add(nameBuilder.ToString(), typeof(BYTE));
             }
 
             panel.OLDDSCONFIG.Tables.Add(cadence);
@@ -163,7 +164,7 @@ namespace PanelInterface.Tables
             {
                 pulse_dur = (BYTE)Convert.ToByte(5004),
                 length = (BYTE)Convert.ToByte(new custom_cadence_flash().SizeOf() - new FLASH_HDR().SizeOf()),
-                pattern = new BYTE[2] { (BYTE)0xFF, (BYTE)0xFF }
+                pattern = new BYTE[8] { (BYTE)0xFF, (BYTE)0xFF, (BYTE)0x00, (BYTE)0x00, (BYTE)0x00, (BYTE)0x00, (BYTE)0x00, (BYTE)0x00 }
             };
 
             cadenceStruct.cadence[1] = new cadence_struct
