@@ -51,11 +51,9 @@ namespace PanelInterface.Tables
                     // The buffer holds sbus_data first and device_location straight after it.
                     dataLen -= reader.Read(panelDeviceStruct, 0, panelDevice.SizeOf() - panelDevice.flash_header.SizeOf());
 
-                    GCHandle packetHandle = GCHandle.Alloc(panelDevice.sbus_data);
-                    Marshal.Copy(panelDeviceStruct, 0, (IntPtr)packetHandle, panelDevice.sbus_data.SizeOf());
-                    packetHandle = GCHandle.Alloc(panelDevice.device_location);
+                    panelDevice.sbus_data = BytesToStruct(panelDeviceStruct, 0, panelDevice.sbus_data);
                     // device_location starts at an offset equal to the size of sbus_data.
-                    Marshal.Copy(panelDeviceStruct, panelDevice.sbus_data.SizeOf(), (IntPtr)packetHandle, panelDevice.SizeOfDeviceLocation());
+                    panelDevice.device_location = BytesToStruct(panelDeviceStruct, panelDevice.sbus_data.SizeOf(), panelDevice.device_location);
                 }
                 else
                 {
@@ -88,9 +86,23 @@ namespace PanelInterface.Tables
             catch (Exception e)
             {
                 System.Console.WriteLine(e.Message);
+                retVal = 1;
             }
 
             return retVal;
+        }
+
+        private static T BytesToStruct<T>(byte[] buffer, int offset, T template)
+        {
+            GCHandle handle = GCHandle.Alloc(buffer, GCHandleType.Pinned);
+            try
+            {
+                return (T)Marshal.PtrToStructure(IntPtr.Add(handle.AddrOfPinnedObject(), offset), typeof(T));
+            }
+            finally
+            {
+                handle.Free();
+            }
         }
 
         public int WriteStruct(Panel panel, BinaryWriter writer, DataRow row)
