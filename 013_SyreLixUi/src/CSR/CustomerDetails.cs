@@ -54,7 +54,7 @@ namespace SyreLix.Ui.CSR
                     CLSSForm.ShowDialog();
                     CLSSForm.BringToFront();
                 }
-                else
+                else if (_strErrorMessage == string.Empty)
                 {
                     _strErrorMessage = "There are no customers.";
                 }

@@ -111,7 +111,7 @@ namespace SyreLix.Ui.ProjectSyncOnCLSS.Screens
           }
           this.Hide();
           // An empty list and a failed load both end here; after a failed load the earlier, more
-          // specific message is kept unless this branch replaces it.
+          // specific message is kept.
           if (_customers != null && _customers.Count() > 0)
           {
             if (RdbBackupProject.Checked)
@@ -135,7 +135,7 @@ namespace SyreLix.Ui.ProjectSyncOnCLSS.Screens
               Close();
             }
           }
-          else
+          else if (_strErrorMessage == string.Empty)
           {
             _strErrorMessage = "There are no customers.";
           }
