@@ -147,8 +147,8 @@ namespace SyreLix.Ui.CSR.Screens
                 if (_customers.Count > 0)
                 {
                     // DataSource is set before SelectedIndex, since the index can only be set once
-                    // items exist. The customer handler is attached only after this, so no site
-                    // list is built for this first selection.
+                    // items exist. The customer handler is attached only after this, so it is
+                    // called directly below to build the site list for this first selection.
                     CboCustomers.DataSource = _customers;
                     CboCustomers.SelectedIndex = 0;
                     CboCustomers.DisplayMember = "Name";
@@ -159,6 +159,7 @@ namespace SyreLix.Ui.CSR.Screens
                 // makes each change run the handlers repeatedly.
                 CboCustomers.SelectedValueChanged += CboCustomers_SelectedValueChanged;
                 CboSites.SelectedValueChanged += CboSites_SelectedValueChanged;
+                CboCustomers_SelectedValueChanged(CboCustomers, EventArgs.Empty);
             }
             catch (Exception ex)
             {
@@ -228,7 +229,7 @@ namespace SyreLix.Ui.CSR.Screens
 
 
                 //Signal R 
-                GetCSRStatusAlert(_token.cloudCallAccessToken, notificationIdentifier).Wait();
+                await GetCSRStatusAlert(_token.cloudCallAccessToken, notificationIdentifier);
 
                 // config upload
                 var response = Task.Run(async () =>
@@ -239,7 +240,7 @@ namespace SyreLix.Ui.CSR.Screens
                 // Success is decided by an exact string match on the service reply; any other
                 // text, an empty string, or null (timeout, missing brand) is treated as a failed
                 // upload.
-                bool isPanelConfigUploadInitiated = response.Result == "Config Upload Process Initiated Successfully";
+                bool isPanelConfigUploadInitiated = (await response) == "Config Upload Process Initiated Successfully";
                 if (!isPanelConfigUploadInitiated)
                 {
                     // Set before the dialog so that any notification arriving afterwards is routed
@@ -286,6 +287,10 @@ namespace SyreLix.Ui.CSR.Screens
 
             var hubUrl = ConfigurationManager.AppSettings["NotificationServiceUrl"];
             var connection = new HubConnection(hubUrl, dic);
+            if (this.TopLevelControl is Form hostForm)
+            {
+                hostForm.FormClosed += (s, e) => { Task.Run(() => connection.Dispose()); };
+            }
             CSRNotificationModel model = new CSRNotificationModel();
             var notificationHub = connection.CreateHubProxy("GLSSToolsNotificationHub");
             // The handler runs on a SignalR worker thread, not the UI thread, so every control
@@ -392,21 +397,23 @@ namespace SyreLix.Ui.CSR.Screens
 
             });
 
-            // Start is waited on so the hub proxy is connected before the subscribe call; a failed
-            // start is only written to the console and the subscribe call is still attempted.
+            // Start is awaited so the hub proxy is connected before the subscribe call; a failed
+            // start is reported to the user and ends the run before the subscribe call.
             if (connection.State != Microsoft.AspNet.SignalR.Client.ConnectionState.Connected)
             {
-                connection.Start().ContinueWith(task =>
+                try
                 {
-                    if (task.IsFaulted)
-                    {
-                        Console.WriteLine(task.Exception.GetBaseException());
-                    }
-                    else
-                    {
-                        Console.WriteLine(connection.ConnectionId);
-                    }
-                }).Wait();
+                    await connection.Start();
+                    Console.WriteLine(connection.ConnectionId);
+                }
+                catch (Exception ex)
+                {
+                    Console.WriteLine(ex.GetBaseException());
+                    ProgressBarStatus(0, "Connection to the notification service failed...");
+                    MessageBox.Show(ErrorCode_500, "Central Station Report", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    ((Form)this.TopLevelControl).Close();
+                    throw;
+                }
             }
             // The server begins sending notifications for this connection only after this call.
             notificationHub.Invoke("subscribeToolsNotification");
@@ -808,6 +815,7 @@ namespace SyreLix.Ui.CSR.Screens
             try
             {
                 _buildingDetails.Clear();
+                BuildingId = 0;
                 // The lookup matches on Id text, so a site is found only when it belongs to the
                 // current _sites list.
                 Site site = (_sites.FirstOrDefault(x => x.Id.ToString() == (CboSites.SelectedItem as Site)?.Id.ToString()));
@@ -820,8 +828,7 @@ namespace SyreLix.Ui.CSR.Screens
                     }
                 }
 
-                // When the chosen site has no buildings the combo keeps its previous binding, and
-                // it is backed by the now empty list.
+                // When the chosen site has no buildings the building combo binding is cleared.
                 if (_buildingDetails.Count > 0)
                 {
                     // Suppresses CboBuildings_SelectedValueChanged while rebinding, so the reset
@@ -833,10 +840,14 @@ namespace SyreLix.Ui.CSR.Screens
                     CboBuildings.DisplayMember = "Name";
                     CboBuildings.ValueMember = "Id";
                     // The building selection is cleared on purpose so the user has to pick one
-                    // explicitly; BuildingId keeps its previous value until then.
+                    // explicitly; BuildingId stays 0 until then.
                     CboBuildings.SelectedIndex = -1;
 
                     _isBuildingInitializing = false;                    
+                }
+                else
+                {
+                    CboBuildings.DataSource = null;
                 }
             }
             catch (Exception ex)
