@@ -123,8 +123,13 @@ namespace SyreLix.Ui.Classes
                 }
                 dgv.Rows.Clear();
                 AutomationTaskStarted = false;
-                // A new Timer is created on each start without the old one being stopped. Tick is
-                // wired to this handler each time.
+                // Any previous Timer is stopped and disposed, then a new Timer is created on each
+                // start. Tick is wired to this handler each time.
+                if (AutomationTimer != null)
+                {
+                    AutomationTimer.Stop();
+                    AutomationTimer.Dispose();
+                }
                 AutomationTimer = new Timer();
                 AutomationTimer.Tick += AutomationTestTimer_Tick;                
                 AutomationTimer.Interval = 3000;
@@ -474,6 +479,7 @@ namespace SyreLix.Ui.Classes
             catch (Exception er)
             {
                 AutomationTaskStarted = false;
+                isTimerStarted = false;
                 AutomationLogMessageToFile((er.Message + "   " + er.StackTrace), AutoTestLogName, true);
             }
         }
