@@ -438,9 +438,11 @@ namespace SyreLix.Ui.Dialogs
                     // The selected list uses the same zone numbers, but with IN instead of NOT IN.
                     // The clause is appended only when the panel has OpgMapCause rows.
                     stringFind = "[SKId] = " + iMappedZoneId.ToString();
+                    bool bHasMappedZones = false;
                     try
                     {
                         drFound = ((DataSet)PanelManager.tempPanel.OLDDSCONFIG).Tables["OpgMapCause"].Select("[panelId] = " + bytePID.ToString());
+                        bHasMappedZones = (drFound.Length > 0);
 
                         if (drFound.Length > 0)
                         {
@@ -466,7 +468,7 @@ namespace SyreLix.Ui.Dialogs
 
                     try
                     {
-                        drFound = ((DataSet)PanelManager.tempPanel.OLDDSCONFIG).Tables["Zone"].Select(stringFind, "number ASC");
+                        drFound = bHasMappedZones ? ((DataSet)PanelManager.tempPanel.OLDDSCONFIG).Tables["Zone"].Select(stringFind, "number ASC") : new DataRow[0];
 
                         if (drFound.Length > 0)
                         {
@@ -616,11 +618,9 @@ namespace SyreLix.Ui.Dialogs
                                     {
                                         strEventGroup = drGroup[0]["number"].ToString() + "-" + drGroup[0]["name"].ToString();
                                         caefCE_p = new clsCauseEffect(bytePID, Convert.ToUInt16(drGroup[0]["number"]), strArrSelectedValue[iPnlIndex], strEventGroup);
+                                        // The item is added only when a visible Group row matched.
+                                        lstcaefSelList_p.Add(caefCE_p);
                                     }
-
-                                    // The item is added even when no visible Group row matched. In
-                                    // that case caefCE_p still holds whatever item was built last.
-                                    lstcaefSelList_p.Add(caefCE_p);
                                 }
                                 else
                                 {
@@ -634,8 +634,8 @@ namespace SyreLix.Ui.Dialogs
                                     {
                                         strEventGroup = drGroup[0]["number"].ToString() + "-" + drGroup[0]["name"].ToString();
                                         caefCE_p = new clsCauseEffect(bytePID, uintGroupNo, strArrSelectedValue[iPnlIndex], strEventGroup);
+                                        lstcaefSelList_p.Add(caefCE_p);
                                     }
-                                    lstcaefSelList_p.Add(caefCE_p);
                                 }
                             }
                         }
@@ -830,6 +830,7 @@ namespace SyreLix.Ui.Dialogs
             {
                 objColumnsEffectDataDefaults[4] = Convert.ToByte(eEventCategories.SITE_EVENT);
             }
+            object objDefaultCategory = objColumnsEffectDataDefaults[4];
             // Columns 0 to 4 are filled above or per row below. From here on the index is counted
             // rather than fixed, because the notify-on-silence column is present only for flash
             // version 3 and up. For example, the silenceable value lands in column 8 at version 2
@@ -883,6 +884,7 @@ namespace SyreLix.Ui.Dialogs
                             {
                                 if (PanelManager.tempPanel.GetFlashVersion() > 1)
                                 {
+                                    objColumnsEffectDataDefaults[4] = objDefaultCategory;
                                     // Group 1 is forced to the site-event category before the
                                     // panel-type overrides below.
                                     if (uintGroupNo == 1)

@@ -340,9 +340,11 @@ namespace SyreLix.Ui.v5.Dialogs
                     // panel are listed as selected. The check covers every operational group, not
                     // only one.
                     filter = "[SKId] = " + Skid;
+                    bool hasMappedZones = false;
                     try
                     {
                         dtAvailable = dsConfiguration_f.Tables["OpgMapCause"].Select("[panelId] = " + Pid);
+                        hasMappedZones = dtAvailable.Length > 0;
                         if (dtAvailable.Length > 0)
                         {
                             filter += " AND [number] IN (";
@@ -365,7 +367,7 @@ namespace SyreLix.Ui.v5.Dialogs
 
                     try
                     {
-                        dtNotAvailable = dsConfiguration_f.Tables["Zone"].Select(filter, "number ASC");
+                        dtNotAvailable = hasMappedZones ? dsConfiguration_f.Tables["Zone"].Select(filter, "number ASC") : new DataRow[0];
                         if (dtNotAvailable.Length > 0)
                         {
                             count = 0;
@@ -509,8 +511,8 @@ namespace SyreLix.Ui.v5.Dialogs
                                     {
                                         groupData = drGrp[0]["number"].ToString() + "-" + drGrp[0]["name"].ToString();
                                         caefCE_p = new clsCauseEffect(Pid, Convert.ToUInt16(drGrp[0]["number"]), strAvailPanel[index], groupData);
+                                        lstcaefSelList_p.Add(caefCE_p);
                                     }
-                                    lstcaefSelList_p.Add(caefCE_p);
                                 }
                                 else
                                 {
@@ -526,8 +528,8 @@ namespace SyreLix.Ui.v5.Dialogs
                                     {
                                         groupData = drGrp[0]["number"].ToString() + "-" + drGrp[0]["name"].ToString();
                                         caefCE_p = new clsCauseEffect(Pid, grpId, strAvailPanel[index], groupData);
+                                        lstcaefSelList_p.Add(caefCE_p);
                                     }
-                                    lstcaefSelList_p.Add(caefCE_p);
                                 }
                             }
                         }
@@ -706,6 +708,7 @@ namespace SyreLix.Ui.v5.Dialogs
             }
             else
                 itmArray[4] = Convert.ToByte(DsConfig.eEventCategories.EVENT_CAT_CONFIRMED_FIRE);
+            object defaultCategory = itmArray[4];
 
 
             int iIndex = 5;
@@ -756,6 +759,7 @@ namespace SyreLix.Ui.v5.Dialogs
                                 {
                                     if (dsConfiguration_f.GetVersion() == 1)
                                     {
+                                        itmArray[4] = defaultCategory;
                                         // In version 1 configurations, group ids 998 and 999
                                         // select the monitor and fire categories instead of the
                                         // default.
@@ -825,6 +829,7 @@ namespace SyreLix.Ui.v5.Dialogs
                             {
                                 if (dsConfiguration_f.GetVersion() == 1)
                                 {
+                                    itmArray[4] = defaultCategory;
                                     if (OpgGId_p == 998)
                                         itmArray[4] = Convert.ToByte(DsConfig.eEventCategories.EVENT_CAT_MONITOR);
                                     else if (OpgGId_p == 999)
