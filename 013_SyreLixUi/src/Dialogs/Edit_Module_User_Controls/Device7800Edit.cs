@@ -237,12 +237,16 @@ namespace SyreLix.Ui.Dialogs.Edit_Module_User_Controls
         /// <summary>
         /// Inverse of UpdateComboBox. Both "requires expander" entries map to a daughter card
         /// without amp2 backup, and both "no backup" entries map to neither flag. With no item
-        /// selected, SelectedItem is null and ToString throws.
+        /// selected, both flags keep their stored values.
         /// </summary>
         private void SetRowValues(DataRow[] adrDevice_p)
         {
             bool amp2backupAmp1 = false;
             bool backupDaughterCard = false;
+            if (comboBoxAmpSetup.SelectedItem == null)
+            {
+                return;
+            }
 
             // The expander text is rebuilt with the current prefix. If the panels in the system
             // changed since the read, no branch matches and both flags are saved as false.
