@@ -647,6 +647,7 @@ namespace SyreLix.Ui.Dialogs
             catch (Exception ex)
             {
                 clsLogger.LogMessageToFile(ex);
+                bSuccess = false;
             }
             return bSuccess;
         }
