@@ -89,7 +89,7 @@ namespace SyreLix.Ui.Dialogs
         private void textBoxHours_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Char 8 is Backspace, let through so digits can be deleted.
-            if (!(char.IsNumber(e.KeyChar)) && (e.KeyChar != (char)8))
+            if (!(e.KeyChar >= '0' && e.KeyChar <= '9') && (e.KeyChar != (char)8))
             {
                 e.Handled = true;
             }
