@@ -178,7 +178,7 @@ namespace SyreLix.Ui.Dialogs
                     rdbSystemMappable.Checked = false;
 
                 cbLatching.Checked = bLatching_f;
-                cbSystemMappable.Checked = bSysMappable_f;
+                cbSystemMappable.Checked = bSysMappable_f || rdbSystemMappable.Checked;
                 rdbSileanceable.Checked = bSilencing_f;
                 rdbNonSileanceable.Checked = !bSilencing_f;
 

@@ -115,8 +115,8 @@ namespace SyreLix.Ui.v5.Dialogs
                 }
                 cbLatching.Checked = bLatching_f;
                 // Assigned after the station radios, so the stored flag replaces the value forced
-                // by the system-mappable handler.
-                cbSystemMappable.Checked = bSysMappable_f;
+                // by the system-mappable handler; in system-mappable-only mode the box stays on.
+                cbSystemMappable.Checked = bSysMappable_f || rdbSystemMappable.Checked;
                 rdbSileanceable.Checked = bSilencing_f;
                 // One flag drives both silencing radios, so exactly one of them is checked.
                 rdbNonSileanceable.Checked = !bSilencing_f;

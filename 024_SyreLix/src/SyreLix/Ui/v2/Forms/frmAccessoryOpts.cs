@@ -115,8 +115,8 @@ namespace SyreLix.Ui.v2.Forms
                 }
                 cbLatching.Checked = bLatching;
                 // Assigned after the station radios, so the stored flag replaces the value forced
-                // by the system-mappable handler.
-                cbSystemMappable.Checked = bSysMappable;
+                // by the system-mappable handler; in system-mappable-only mode the box stays on.
+                cbSystemMappable.Checked = bSysMappable || rdbSystemMappable.Checked;
                 rdbSileanceable.Checked = bSilencing;
                 // One flag drives both silencing radios, so exactly one of them is checked.
                 rdbNonSileanceable.Checked = !bSilencing;
