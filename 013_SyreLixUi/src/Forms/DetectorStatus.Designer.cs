@@ -632,7 +632,7 @@ namespace SyreLix.Ui.Forms
             // 
             // saveFileDialog
             // 
-            this.saveFileDialog.CheckFileExists = true;
+            this.saveFileDialog.CheckFileExists = false;
             // 
             // printDialog1
             // 
