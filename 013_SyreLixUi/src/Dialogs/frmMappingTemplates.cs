@@ -528,7 +528,7 @@ namespace SyreLix.Ui.Dialogs
                 }
                 else if (fpMappingCharacteristics.Width < Convert.ToSingle(htSpreadColWidth_p["fpMappingCharacteristics"]))
                 {
-                    fWidth = Convert.ToSingle(htSpreadColWidth_p["fpMappingCharacteristics"]) / fpMappingCharacteristics.Width;
+                    fWidth = fpMappingCharacteristics.Width / Convert.ToSingle(htSpreadColWidth_p["fpMappingCharacteristics"]);
                 }
 
 

@@ -709,7 +709,7 @@ namespace SyreLix.Ui.Forms
                 }
                 else if (fpDetectorStatus.Width < Convert.ToSingle(htSpreadColWidth_p["fpDetectorStatus"]))
                 {
-                    fConstant = Convert.ToSingle(htSpreadColWidth_p["fpDetectorStatus"]) / fpDetectorStatus.Width;
+                    fConstant = fpDetectorStatus.Width / Convert.ToSingle(htSpreadColWidth_p["fpDetectorStatus"]);
                 }
 
                 //Calculating width to be subtracted for Vertical ScrollBar

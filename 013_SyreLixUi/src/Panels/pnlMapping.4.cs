@@ -173,13 +173,13 @@ namespace SyreLix.Ui.Panels
                         iVisibleColCnt++;
                 }
 
-                // The scale factor is always the larger width divided by the smaller, so it is
-                // never below 1. For example, a stored total of 800 with a width of 1000 gives
-                // 1.25, and a width of 600 gives 800 / 600 ≈ 1.33.
+                // The scale factor is the current width divided by the stored total. For example,
+                // a stored total of 800 with a width of 1000 gives 1.25, and a width of 600 gives
+                // 0.75.
                 if (fpEffect.Width >= Convert.ToSingle(htSpreadColWidth_p["fpZoneEffect"]))
                     fDx_p = fpEffect.Width / Convert.ToSingle(htSpreadColWidth_p["fpZoneEffect"]);
                 else if (fpEffect.Width < Convert.ToSingle(htSpreadColWidth_p["fpZoneEffect"]))
-                    fDx_p = Convert.ToSingle(htSpreadColWidth_p["fpZoneEffect"]) / fpEffect.Width;
+                    fDx_p = fpEffect.Width / Convert.ToSingle(htSpreadColWidth_p["fpZoneEffect"]);
 
                 // The scroll bar's width is shared equally among the visible columns. A 17 px bar
                 // over 10 visible columns takes 1.7 px off each one.

@@ -1512,16 +1512,15 @@ namespace SyreLix.Ui.UI
                         iVisibleCount++;
                     }
                 }
-                // fDx_p is always at least 1. When the grid is narrower than its design width the
-                // ratio is inverted, so columns still widen rather than shrink. For example, a
-                // design width of 690 at 1380 gives 2, and at 345 also gives 2.
+                // fDx_p is the current width over the design width. For example, a design width
+                // of 690 at 1380 gives 2, and at 345 gives 0.5.
                 if (fpZoneList.Width >= Convert.ToSingle(htSpreadColWidth_p["fpZoneList"]))
                 {
                     fDx_p = (float)(fpZoneList.Width / Convert.ToSingle(htSpreadColWidth_p["fpZoneList"]));
                 }
                 else if (fpZoneList.Width < Convert.ToSingle(htSpreadColWidth_p["fpZoneList"]))
                 {
-                    fDx_p = (float)(Convert.ToSingle(htSpreadColWidth_p["fpZoneList"]) / fpZoneList.Width);
+                    fDx_p = (float)(fpZoneList.Width / Convert.ToSingle(htSpreadColWidth_p["fpZoneList"]));
                 }
                 if (fpZoneList.VerticalScrollBar.Size.Width > 0)
                 {
@@ -1672,7 +1671,7 @@ namespace SyreLix.Ui.UI
                 }
                 else if (fpZonePointList.Width < Convert.ToSingle(htSpreadColWidth_p["fpZonePointList"]))
                 {
-                    fDx_p = (float)(Convert.ToSingle(htSpreadColWidth_p["fpZonePointList"]) / fpZonePointList.Width);
+                    fDx_p = (float)(fpZonePointList.Width / Convert.ToSingle(htSpreadColWidth_p["fpZonePointList"]));
                 }
                 if (fpZonePointList.VerticalScrollBar.Size.Width > 0)
                 {

@@ -1595,7 +1595,7 @@ namespace SyreLix.Ui.UI
                 }
                 else if (this.fpSysPointList.Width < Convert.ToSingle(htSpreadColWidth_p["fpSysPointList"]))
                 {
-                    fDx_p = Convert.ToSingle(htSpreadColWidth_p["fpSysPointList"]) / this.fpSysPointList.Width;
+                    fDx_p = this.fpSysPointList.Width / Convert.ToSingle(htSpreadColWidth_p["fpSysPointList"]);
                 }
 
                 // The scrollbar width is taken out of each visible column in equal parts. A
@@ -1735,7 +1735,7 @@ namespace SyreLix.Ui.UI
                 }
                 else if (this.fpSystemList.Width < Convert.ToSingle(htSpreadColWidth_p["fpSystemList"]))
                 {
-                    fDx_p = Convert.ToSingle(htSpreadColWidth_p["fpSystemList"]) / this.fpSystemList.Width;
+                    fDx_p = this.fpSystemList.Width / Convert.ToSingle(htSpreadColWidth_p["fpSystemList"]);
                 }
 
                 if (this.fpSystemList.VerticalScrollBar.Size.Width > 0)

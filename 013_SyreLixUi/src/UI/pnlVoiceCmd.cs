@@ -89,7 +89,7 @@ namespace SyreLix.Ui.UI
                 }
                 else if (this.fpVoiceCmd.Width < Convert.ToSingle(htSpreadColWidth_p["fpVoice"]))
                 {
-                    fDx_p = Convert.ToSingle(htSpreadColWidth_p["fpVoice"]) / this.fpVoiceCmd.Width;
+                    fDx_p = this.fpVoiceCmd.Width / Convert.ToSingle(htSpreadColWidth_p["fpVoice"]);
                 }
                 #endregion
 
