@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 
@@ -254,8 +255,8 @@ namespace SyreLix.Ui.Forms
                 // This uses the same pattern as the picker CustomFormat, so the range matches what
                 // the user sees. The #...# delimiters mark date literals in the DataView filter
                 // syntax.
-                String strStartDate = dtpStartingDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt");
-                String strEndDate = dtpEndingDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt");
+                String strStartDate = dtpStartingDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture);
+                String strEndDate = dtpEndingDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt", CultureInfo.InvariantCulture);
                 strFilter += " AND [dateTime] >=#" + strStartDate + "# AND [dateTime] <=#" + strEndDate + "#";
 
                 #endregion
@@ -383,7 +384,7 @@ namespace SyreLix.Ui.Forms
                 }
                 else if (fpEventHistory.Width < Convert.ToSingle(htSpreadColWidth_p["fpEventHistory"]))
                 {
-                    ldTGW = (Single)(Convert.ToSingle(htSpreadColWidth_p["fpEventHistory"]) / fpEventHistory.Width);
+                    ldTGW = (Single)(fpEventHistory.Width / Convert.ToSingle(htSpreadColWidth_p["fpEventHistory"]));
                 }
 
                 if (fpEventHistory.VerticalScrollBar.Size.Width > 0)
@@ -422,9 +423,13 @@ namespace SyreLix.Ui.Forms
                 History appendHist = new History();
                 appendHist.DataSet.ReadXml(_strFileName);
 
-                // Rows from the appended file are merged into the loaded data set, and the current
-                // filter is then rebuilt over the combined rows.
+                // Rows from the appended file are merged into the loaded data set. The tree, the
+                // date range and the filter are then rebuilt over the combined rows.
                 eventHistoryDataSet.DataSet.Merge(appendHist.DataSet);
+
+                tvNWStruct.Nodes.Clear();
+                vConstructTV();
+                vPopulateHistorySpread();
 
                 bsHistory_p.Filter = null;
                 String strQuery = vFilterHistorySpread();

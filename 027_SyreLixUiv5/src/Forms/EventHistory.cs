@@ -521,9 +521,8 @@ namespace SyreLix.Ui.v5.Forms
         }
 
         /// <summary>
-        /// Merged rows appear through the existing BindingSource, but the tree and pickers are not
-        /// rebuilt. Rows whose panel has no tree node, or whose time falls outside the current
-        /// range, stay filtered out.
+        /// The tree and pickers are rebuilt over the merged rows, so appended panels and times are
+        /// shown.
         /// </summary>
         private void vAppendHistoryFile(string _strFileName)
         {
@@ -534,6 +533,9 @@ namespace SyreLix.Ui.v5.Forms
 
                 dsHistory_f.Merge(dsTemp);
 
+                tvNWStruct.Nodes.Clear();
+                vConstructTV();
+                vPopulateHistorySpread();
                 vFilterHistorySpread();
 
                 vResizeHistorySpread();
