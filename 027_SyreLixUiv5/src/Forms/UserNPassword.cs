@@ -56,6 +56,10 @@ namespace SyreLix.Ui.v5.Forms
         /// </summary>
         private void btnChangePassword_Click(object sender, System.EventArgs e)
         {
+            if (this.lvUsers.SelectedItems.Count == 0)
+            {
+                return;
+            }
             this.gbChangePassword.Enabled = true;
             this.tbUserName.Text = this.lvUsers.SelectedItems[0].Text;
             
@@ -69,7 +73,10 @@ namespace SyreLix.Ui.v5.Forms
         /// </summary>
         private void btnDelUser_Click(object sender, System.EventArgs e)
         {
-            this.lvUsers.SelectedItems[0].Remove();
+            if (this.lvUsers.SelectedItems.Count > 0)
+            {
+                this.lvUsers.SelectedItems[0].Remove();
+            }
 
             if (this.lvUsers.SelectedItems.Count > 0)
             {
