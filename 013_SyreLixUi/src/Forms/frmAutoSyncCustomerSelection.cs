@@ -134,8 +134,8 @@ namespace SyreLix.Ui.Forms
                 }
                 else
                 {
-                    // With no sites the building list is not refreshed here and may still show the
-                    // previous site's buildings.
+                    // With no sites the site handler clears the building list and the stored
+                    // site and building.
                     CboSites.SelectedIndex = -1;
                 }
             }
@@ -157,6 +157,11 @@ namespace SyreLix.Ui.Forms
 
                 if (!(CboSites.SelectedItem is Site selectedSite))
                 {
+                    ucParent_p.AutoSyncCustomerDetails.SiteId = 0;
+                    ucParent_p.AutoSyncCustomerDetails.Site = null;
+                    CboBuildings.DataSource = null;
+                    ucParent_p.AutoSyncCustomerDetails.Building = null;
+                    ucParent_p.AutoSyncCustomerDetails.BuildingId = 0;
                     return;
                 }
 
