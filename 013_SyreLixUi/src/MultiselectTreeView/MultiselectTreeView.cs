@@ -515,7 +515,7 @@ namespace MultiselectTreeView
                         if (Nodes.Count > 0)
                         {
                             // Select very last node
-                            TreeNode tn = Nodes[0].LastNode;
+                            TreeNode tn = Nodes[Nodes.Count - 1];
                             // Now find the last node of the tree
                             while (tn.IsExpanded && tn.LastNode != null)
                                 tn = tn.LastNode;
