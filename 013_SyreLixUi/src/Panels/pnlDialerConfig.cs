@@ -1634,9 +1634,9 @@ namespace SyreLix.Ui.Panels
                                         // so the byte is shown through the NetworkMember lookup.
                                         fpDialerAssignment_Sheet1.Columns[iCol].CellType = new PanelCellType(PanelManager.currentPanel.OLDDSCONFIG.Tables["NetworkMember"]);
                                         fpDialerAssignment_Sheet1.Cells[iRow, iCol].Value = _bytePanelID;
-                                        if (PanelManager.currentPanel.IsPhoneLineDisabled(_bytePanelID) && MessageBox.Show(clsLang.strGetValue(clsLang.SKSS_ENABLEPHLINEMON).Replace("%s", strGetPanelName(byteOldPanelID)), clsLang.strGetValue(clsLang.SKSS_ENPHLINEMON), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                                        if (PanelManager.currentPanel.IsPhoneLineDisabled(_bytePanelID) && MessageBox.Show(clsLang.strGetValue(clsLang.SKSS_ENABLEPHLINEMON).Replace("%s", strGetPanelName(_bytePanelID)), clsLang.strGetValue(clsLang.SKSS_ENPHLINEMON), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                                         {
-                                            PanelManager.currentPanel.SetPhoneLineMonitor(_bytePanelID, false);
+                                            PanelManager.currentPanel.SetPhoneLineMonitor(_bytePanelID, true);
                                         }
                                     }
                                     // Commits after every row, so a later exception keeps the rows
@@ -1659,9 +1659,9 @@ namespace SyreLix.Ui.Panels
                             }
                             fpDialerAssignment_Sheet1.ActiveColumn.CellType = new PanelCellType(PanelManager.currentPanel.OLDDSCONFIG.Tables["NetworkMember"]);
                             fpDialerAssignment_Sheet1.ActiveCell.Value = _bytePanelID;
-                            if (PanelManager.currentPanel.IsPhoneLineDisabled(_bytePanelID) && MessageBox.Show(clsLang.strGetValue(clsLang.SKSS_ENABLEPHLINEMON).Replace("%s", strGetPanelName(byteOldPanelID)), clsLang.strGetValue(clsLang.SKSS_ENPHLINEMON), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                            if (PanelManager.currentPanel.IsPhoneLineDisabled(_bytePanelID) && MessageBox.Show(clsLang.strGetValue(clsLang.SKSS_ENABLEPHLINEMON).Replace("%s", strGetPanelName(_bytePanelID)), clsLang.strGetValue(clsLang.SKSS_ENPHLINEMON), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                             {
-                                PanelManager.currentPanel.SetPhoneLineMonitor(_bytePanelID, false);
+                                PanelManager.currentPanel.SetPhoneLineMonitor(_bytePanelID, true);
                             }
                         }
                     }
