@@ -269,5 +269,23 @@ namespace SyreLixUi.Tests
             Assert.Equal(expected, reopened);
             Assert.Equal(expected, Site1(Read(file)));
         }
+
+        [Fact]
+        public void AuxInputsEventColumnRightClicked_KeepsTheAuxInputsName()
+        {
+            string file = WriteEcsConfig(NewFolder());
+            object stored = Read(file).Tables["ECSNames"].Select("SiteID = 1")[0]["Name"], kept = null;
+            RunMainWindow(
+                main => main.vOpenAccount(file, false),
+                Step(editor =>
+                {
+                    Select(editor, "Site Site Evs Event 1");
+                    var names = Get<SyreLix.Ui.Panels.pnlECSEventNames>(editor, "pnlECSEventNames1");
+                    CellClick(names, "farPointSpreadAuxInputs_CellClick", Get<FpSpread>(names, "farPointSpreadAuxInputs"), Get<SheetView>(names, "farPointSpreadAuxInputs_Sheet1"), 0, "MessageSystemEvent");
+                    kept = editor.dsGetConfiguration().Tables["ECSNames"].Select("SiteID = 1")[0]["Name"];
+                }));
+
+            Assert.Equal(stored, kept);
+        }
     }
 }

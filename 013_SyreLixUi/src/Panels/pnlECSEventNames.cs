@@ -330,7 +330,7 @@ namespace SyreLix.Ui.Panels
                 ShowAuxDialog(e.Column, e.Row);
                 // This runs after the dialog closes and writes the cell value back to the table
                 // even when the text did not change.
-                CommitAuxChanges(e.Column, e.Row);
+                if (e.Column == 1) CommitAuxChanges(e.Column, e.Row);
             }
         }
 
@@ -413,9 +413,11 @@ namespace SyreLix.Ui.Panels
             if (farPointSpreadComEvents_Sheet1.Columns[clickedColumnIndex].Label ==
                 clsLang.strGetValue(clsLang.SKSS_ECSAUTORESETTIME))
             {
-                // Convert.ToInt32 turns a DBNull or null cell into 0 before the dialog opens.
+                // A DBNull or null cell becomes 0 before the dialog opens.
                 var _fAutoResetTime = new frmAutoResetTime(
-                    Convert.ToInt32(farPointSpreadComEvents_Sheet1
+                    farPointSpreadComEvents_Sheet1.Cells[clickedRowColumnIndex, clickedColumnIndex].Value is DBNull
+                        ? 0
+                        : Convert.ToInt32(farPointSpreadComEvents_Sheet1
                         .Cells[clickedRowColumnIndex, clickedColumnIndex].Value));
                 _fAutoResetTime.ShowDialog();
 

@@ -597,8 +597,9 @@ namespace SyreLix.Ui.v5.Panels
             }
             if (this.farPointSpreadComEvents_Sheet1.Columns[clickedColumnIndex].Label == clsLang.strGetValue(clsLang.SKSS_ECSAUTORESETTIME))
             {
-                // A null cell value converts to 0.
-                frmAutoResetTime time = new frmAutoResetTime(Convert.ToInt32(this.farPointSpreadComEvents_Sheet1.Cells[clickedRowColumnIndex, clickedColumnIndex].Value));
+                // A null or DBNull cell value becomes 0.
+                object objValue = this.farPointSpreadComEvents_Sheet1.Cells[clickedRowColumnIndex, clickedColumnIndex].Value;
+                frmAutoResetTime time = new frmAutoResetTime(objValue is DBNull ? 0 : Convert.ToInt32(objValue));
                 time.ShowDialog();
                 this.farPointSpreadComEvents_Sheet1.Cells[clickedRowColumnIndex, clickedColumnIndex].Value = time.GetValue();
             }
