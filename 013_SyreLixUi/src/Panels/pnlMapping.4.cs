@@ -242,6 +242,8 @@ namespace SyreLix.Ui.Panels
                         {
                             for (iCol_l = acrArr_p[iInd_l].Column; iCol_l < (acrArr_p[iInd_l].Column + acrArr_p[iInd_l].ColumnCount); iCol_l++)
                             {
+                                if (!fpZoneEffect.Columns[iCol_l].Visible)
+                                    continue;
                                 // A selection whose Row and RowCount are both -1 covers whole
                                 // columns, so every row of the grid is processed.
                                 if (acrArr_p[iInd_l].Row == -1 && acrArr_p[iInd_l].RowCount == -1)
@@ -254,9 +256,8 @@ namespace SyreLix.Ui.Panels
                                     iSelRowCount_p = acrArr_p[iInd_l].RowCount;
                                     iRow_p = acrArr_p[iInd_l].Row;
                                 }
-                                // Unlike the system and ECS grids, this loop does not skip hidden
-                                // columns, so a selection that spans a hidden column updates it
-                                // too.
+                                // As in the system and ECS grids, hidden columns in the selection
+                                // are skipped above, so they are not updated.
                                 for (iStartVal = iRow_p; iStartVal < (iRow_p + iSelRowCount_p); iStartVal++)
                                 {
                                     // UpdateObjectArrayAll moves this index forward by ref, so it
@@ -493,6 +494,8 @@ namespace SyreLix.Ui.Panels
                                         iRowCnt_l = 5;
                                         aobjMapChar_p.UpdateObjectArrayAll(_objArray, ref iRowCnt_l, ref _i, ref _j, ref _voiceIndex, true,
                                             SyreLix.Ui.Dialogs.MapCharacteristics.IsVoice(getRowPanelID(fpSystemEffect, iStartVal), Convert.ToInt32(fpSystemEffect.Cells[iStartVal, 3].Value),ucParent_p));
+                                        if (bCategory == Convert.ToByte(eEventCategories.SYSTEM_POWER))
+                                            _objArray[_j] = false;
                                         try
                                         {
                                             if (!fpSystemEffect.RowFilter.IsRowFilteredOut(iStartVal))

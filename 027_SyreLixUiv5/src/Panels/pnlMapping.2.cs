@@ -318,6 +318,8 @@ namespace SyreLix.Ui.v5.Panels
                         {
                             for (j = acrArr_p[k].Column; j < (acrArr_p[k].Column + acrArr_p[k].ColumnCount); j++)
                             {
+                                if (!fpZoneEffect.Columns[j].Visible)
+                                    continue;
                                 // A Row and RowCount of -1 mean whole columns were selected, so
                                 // every row of the sheet is processed.
                                 if (acrArr_p[k].Row == -1 && acrArr_p[k].RowCount == -1)
@@ -562,6 +564,8 @@ namespace SyreLix.Ui.v5.Panels
                                         // starts writing just after the five fixed slots.
                                         iPos = 5;
                                         aobjMapChar_p.UpdateObjectArrayAll(objArray, ref iPos, ref iIndex, ref iLatchPos, ref iOutPut, true, MapCharacteristics.IsVoice(getRowPanelID(fpSystemEffect, i), Convert.ToInt32(fpSystemEffect.Cells[i, 3].Value), ucParent_p));
+                                        if (eventCat == Convert.ToByte(DsConfig.eEventCategories.F_ADV_TOI_FIRE))
+                                            objArray[iLatchPos] = false;
                                         try
                                         {
                                             if (!fpSystemEffect.RowFilter.IsRowFilteredOut(i))
