@@ -299,10 +299,10 @@ namespace SyreLix.Ui.Panels
             int iCauseFilterFlgInd = 0;
 
             object[] aobjArrVal = new object[(PanelManager.currentPanel.OLDDSCONFIG).Tables["OpgMapEffect"].Columns.Count];
-            // Slots 7 and 13 stay fixed for every cell. The per-column loop never writes them,
-            // because it steps over slots 7 and 8 and stops at slot 12.
+            // Slots 7 and 14 stay fixed for every cell. The per-column loop never writes them,
+            // because it steps over slots 7 and 8 and stops at slot 13.
             aobjArrVal[7] = false;
-            aobjArrVal[13] = true;
+            aobjArrVal[14] = true;
 
             if (acrArr_p != null)
             {
@@ -418,7 +418,7 @@ namespace SyreLix.Ui.Panels
                             if (bEnabled_l)
                             {
                                 // In the single-cell path the buffer is rebuilt in full, so slots
-                                // 7, 8 and 13 are set explicitly here rather than taken from the
+                                // 7, 8 and 14 are set explicitly here rather than taken from the
                                 // shared initial values.
                                 aobjArrVal = new object[(PanelManager.currentPanel.OLDDSCONFIG).Tables["OpgMapEffect"].Columns.Count];
                                 int idx = 0;
