@@ -550,6 +550,7 @@ namespace SyreLix.Ui.Panels
                 byte bPID;
                 for (int iCauseIndex = 0; iCauseIndex < fpCause_Sheet1.RowCount; iCauseIndex++)
                 {
+                    strName = string.Empty;
                     bPID = Convert.ToByte(fpCause_Sheet1.Cells[iCauseIndex, fpCause_Sheet1.Columns[ColumnPId].Index].Value);
                     // The zone lookup needs the SKID of the row's panel, so it is resolved for
                     // each row before the name is read.

@@ -597,6 +597,7 @@ namespace SyreLix.Ui.v5.Panels
 
                 for (int ii = 0; ii < this.fpCause_Sheet1.RowCount; ii++)
                 {
+                    strName = string.Empty;
                     bPID = Convert.ToByte(fpCause_Sheet1.Cells[ii, fpCause_Sheet1.Columns["PID"].Index].Value);
                     // FindZoneSKID maps the row's panel to the SKId used to look up its zones. The
                     // zone row is found by SKId together with the zone number.
@@ -608,8 +609,7 @@ namespace SyreLix.Ui.v5.Panels
                         strQry = "[SKId] = " + iSKId_p + " AND [number] = " + iZID;
                         DataRow[] adrZone = ucParent_p.dsConfiguration_f.Tables["Zone"].Select(strQry);
 
-                        // When no Zone row matches, strName is not reset. The row then shows the
-                        // previous row's name, or an empty string if it is the first row.
+                        // When no Zone row matches, the row shows an empty name.
                         if (adrZone.Length > 0)
                         {
                             strName = iZID + " - " + Convert.ToString(adrZone[0]["name"]);

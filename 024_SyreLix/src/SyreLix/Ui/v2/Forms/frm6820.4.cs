@@ -515,6 +515,7 @@ namespace SyreLix.Ui.v2.Forms
 
                 for (int i = 0; i < fpCause_Sheet1.RowCount; i++)
                 {
+                    strDescription = null;
 
                     // PID is converted to a byte, so panel or site ids above 255 throw and stop
                     // the loop. The exception is logged, and the rows after it get no description.
@@ -523,8 +524,7 @@ namespace SyreLix.Ui.v2.Forms
 
                     iZoneID = Convert.ToUInt16(fpCause_Sheet1.Cells[i, fpCause_Sheet1.Columns["ZID"].Index].Value);
 
-                    // If no Zone row matches, strDescription keeps the value from the previous row
-                    // and is written again. On the first row it is null.
+                    // If no Zone row matches, strDescription stays null.
                     if (iZoneID != 0)
                     {
                         filterString = "[SKId] = " + iSKId + " AND [number] = " + iZoneID;
