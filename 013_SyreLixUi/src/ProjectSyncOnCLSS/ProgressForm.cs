@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Runtime.ExceptionServices;
 using SyreLix.Ui.ProjectSyncOnCLSS.Screens;
 
 namespace SyreLix.Ui.ProjectSyncOnCLSS
@@ -21,6 +22,7 @@ namespace SyreLix.Ui.ProjectSyncOnCLSS
         ProgressFormDisplay _displayForm;
         public bool IsCancellationRequired { get; set; }
         ProgressBarCancelWorkingMethod _progressBarCancelConcreteWorkingMethod;
+        Exception _workError;
 
         #region Delegate
         public delegate void ProgressBarCancelWorkingMethod(BackgroundWorkStatus workStatus, BackgroundWorker backgroundWorker);
@@ -64,6 +66,10 @@ namespace SyreLix.Ui.ProjectSyncOnCLSS
             _backgroundWorker.RunWorkerAsync();
             _displayForm.SetControlVisibility(IsCancellationRequired);
             _displayForm.ShowDialog();
+            if (_workError != null)
+            {
+                ExceptionDispatchInfo.Capture(_workError).Throw();
+            }
             // This runs only after the modal dialog has closed.
             _displayForm.Cursor = System.Windows.Forms.Cursors.WaitCursor;
         }
@@ -80,9 +86,13 @@ namespace SyreLix.Ui.ProjectSyncOnCLSS
 
         private void _backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            _workError = e.Error;
             _displayForm.Cursor = System.Windows.Forms.Cursors.Default;
             _displayForm.Close();
-            WorkCompleted?.Invoke(this, new EventArgs());
+            if (e.Error == null)
+            {
+                WorkCompleted?.Invoke(this, new EventArgs());
+            }
         }
 
         private void _backgroundWorker_ProgressChanged(object sender, ProgressChangedEventArgs e)
