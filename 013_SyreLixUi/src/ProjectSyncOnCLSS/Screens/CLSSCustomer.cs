@@ -143,6 +143,8 @@ namespace SyreLix.Ui.ProjectSyncOnCLSS.Screens
                 // customer data exists.
                 this.CboCustomers.SelectedValueChanged += CboCustomers_SelectedValueChanged;
                 this.CboSites.SelectedValueChanged += CboSites_SelectedValueChanged;
+                // Load the sites of the customer that is preselected above.
+                CboCustomers_SelectedValueChanged(CboCustomers, EventArgs.Empty);
             }
             catch (Exception ex)
             {
@@ -335,8 +337,8 @@ namespace SyreLix.Ui.ProjectSyncOnCLSS.Screens
                         _buildingDetails.Add(buil);
                     }
                 }
-                // If the site has no buildings, the previous building list stays bound even though
-                // _buildingDetails was cleared.
+                // If the site has no buildings, the building list is unbound and the building
+                // choice is reset.
                 if (_buildingDetails.Count > 0)
                 {
                     // Rebinding raises SelectedValueChanged on CboBuildings. This flag stops that
@@ -350,6 +352,11 @@ namespace SyreLix.Ui.ProjectSyncOnCLSS.Screens
                     // files load.
                     CboBuildings.SelectedIndex = -1;
                     _isBuildingInitializing = false;
+                }
+                else
+                {
+                    CboBuildings.DataSource = null;
+                    BuildingID = 0;
                 }
             }
             catch (Exception ex)
@@ -380,6 +387,12 @@ namespace SyreLix.Ui.ProjectSyncOnCLSS.Screens
                     // Selecting the first site raises CboSites_SelectedValueChanged, which fills
                     // the buildings for it.
                     CboSites.SelectedIndex = 0;
+                }
+                else
+                {
+                    CboSites.DataSource = null;
+                    CboBuildings.DataSource = null;
+                    BuildingID = 0;
                 }
             }
             catch (Exception ex)
