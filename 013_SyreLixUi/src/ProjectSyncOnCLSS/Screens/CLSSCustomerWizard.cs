@@ -163,6 +163,7 @@ namespace SyreLix.Ui.ProjectSyncOnCLSS.Screens
                 // The index is set to 1 before the work starts; UploadConfig puts it back to 0
                 // when the project file is missing, so Previous then returns to the sync screen.
                 _wizardScreenIndex = 1;
+                _strErrorMessage = string.Empty;
                 if (_loadedControl != null && _loadedControl.Name == "CLSSCustomer")
                 {
                     if(_isConfigDownload == false)
@@ -470,9 +471,8 @@ namespace SyreLix.Ui.ProjectSyncOnCLSS.Screens
 
                     // The file is written to the bare file name, which resolves against the
                     // current working directory, and is later copied into the projects folder.
-                    // OpenWrite does not truncate, so an older, longer file of the same name keeps
-                    // its extra trailing bytes.
-                    using (Stream file = File.OpenWrite(fileName))
+                    // Create truncates, so an older file of the same name is replaced whole.
+                    using (Stream file = File.Create(fileName))
                     {
                         webResponse.GetResponseStream().CopyTo(file);
                     }
