@@ -292,5 +292,37 @@ namespace SyreLixUi.Tests
             Assert.Equal(expected, reopened);
             Assert.Equal(expected, Read(file).Tables["VoicePriority"].Select("SiteID = 2").Select(r => Convert.ToInt32(r["Category"])));
         }
+
+        [Fact]
+        public void PriorityDraggedUpWhileTwoRowsAreSelected_MovesOnlyTheDraggedRow()
+        {
+            string file = WriteSedConfig(NewFolder());
+            var config = new PanelInterface.Panel().OLDDSCONFIG;
+            config.ReadXml(file);
+            config.AddSiteECS(1);
+            config.WriteXml(file);
+            int[] listed = null, dragged = null;
+            RunWithBrand(
+                main => Open(main, file),
+                Step(editor =>
+                {
+                    listed = Priorities(editor, 1);
+                    // Rows 1 and 2 are selected; row 1 is pressed and dropped on row 0.
+                    var page = Get<SyreLix.Ui.UI.pnlECSPriority>(editor, "pnlECSPriority1");
+                    var grid = Get<DataGridView>(page, "dataGridViewECSPriority");
+                    System.Drawing.Rectangle from = grid.GetCellDisplayRectangle(0, 1, false), to = grid.GetCellDisplayRectangle(0, 0, false);
+                    System.Drawing.Point drop = grid.PointToScreen(new System.Drawing.Point(to.X + 5, to.Y + 5));
+                    grid.ClearSelection();
+                    grid.Rows[2].Selected = true;
+                    grid.Rows[1].Selected = true;
+                    typeof(SyreLix.Ui.UI.pnlECSPriority).GetMethod("dataGridViewECSPriority_MouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(page, new object[] { grid, new MouseEventArgs(MouseButtons.Left, 1, from.X + 5, from.Y + 5, 0) });
+                    typeof(SyreLix.Ui.UI.pnlECSPriority).GetMethod("dataGridView1_DragDrop", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(page, new object[] { grid, new DragEventArgs(new DataObject(grid.Rows[1]), 0, drop.X, drop.Y, DragDropEffects.Move, DragDropEffects.Move) });
+                    dragged = Priorities(editor, 1);
+                }));
+
+            Assert.Equal(new[] { listed[1], listed[0] }.Concat(listed.Skip(2)), dragged);
+        }
     }
 }

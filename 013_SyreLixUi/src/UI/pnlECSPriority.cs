@@ -428,12 +428,12 @@ namespace SyreLix.Ui.UI
                     //only if the style background color is equal and it's not one of the non movables
                     if (dataGridViewECSPriority.Rows[rowIndexFromMouseDown].Cells[0].Style.BackColor == dataGridViewECSPriority.Rows[rowIndexOfItemUnderMouseToDrop].Cells[0].Style.BackColor && dataGridViewECSPriority.Rows[rowIndexFromMouseDown].Cells[0].Style.BackColor != NonMoveableBackground)
                     {
-                        int selectedRowCount = dataGridViewECSPriority.SelectedRows.Count;
+                        int selectedRowCount = 1;
                         DataGridViewRow rowToMove = e.Data.GetData(typeof(DataGridViewRow)) as DataGridViewRow;
 
                         for (int i = 0; i < selectedRowCount; i++)
                         {
-                            DataGridViewRow newMoveRow = dataGridViewECSPriority.SelectedRows[i].Clone() as DataGridViewRow;
+                            DataGridViewRow newMoveRow = rowToMove.Clone() as DataGridViewRow;
 
                             for (int j = 0; j < rowToMove.Cells.Count; j++)
                             {
@@ -441,8 +441,7 @@ namespace SyreLix.Ui.UI
                             }
 
                             // Each pass removes at rowIndexFromMouseDown + i and inserts at the
-                            // drop index. With FullRowSelect this is usually a single selected
-                            // row.
+                            // drop index. Only the dragged row is moved.
                             dataGridViewECSPriority.Rows.RemoveAt(rowIndexFromMouseDown + i);
                             dataGridViewECSPriority.Rows.Insert(rowIndexOfItemUnderMouseToDrop, newMoveRow);
 

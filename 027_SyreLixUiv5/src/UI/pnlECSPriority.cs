@@ -326,11 +326,11 @@ namespace SyreLix.Ui.v5.UI
                  // Same colour as the target, and not NonMoveableBackground.
                  if ((dataGridViewECSPriority.Rows[this.rowIndexFromMouseDown].Cells[0].Style.BackColor == dataGridViewECSPriority.Rows[this.rowIndexOfItemUnderMouseToDrop].Cells[0].Style.BackColor) && (dataGridViewECSPriority.Rows[this.rowIndexFromMouseDown].Cells[0].Style.BackColor != this.NonMoveableBackground))
                  {
-                     int iSlctnCnt = dataGridViewECSPriority.SelectedRows.Count;
+                     int iSlctnCnt = 1;
                      DataGridViewRow rowMove = e.Data.GetData(typeof(DataGridViewRow)) as DataGridViewRow;
                      for (int iSItr = 0; iSItr < iSlctnCnt; iSItr++)
                      {
-                         DataGridViewRow rowCopy = dataGridViewECSPriority.SelectedRows[iSItr].Clone() as DataGridViewRow;
+                         DataGridViewRow rowCopy = rowMove.Clone() as DataGridViewRow;
                          for (int i = 0; i < rowMove.Cells.Count; i++)
                          {
                              rowCopy.Cells[i].Value = rowMove.Cells[i].Value;
