@@ -187,9 +187,9 @@ namespace SyreLix.Ui.UI
                     }
                 }
 
-                // The controls are enabled only when the site has at least one counted voice
-                // module.
-                bool shouldBeVisible = PanelManager.currentPanel.GetTotalVCMRVM4ECSBySite(_byteSiteId) > 0;
+                // The controls are enabled only when the site has a settings row and at least one
+                // counted voice module.
+                bool shouldBeVisible = adrECSSettings_p.Length > 0 && PanelManager.currentPanel.GetTotalVCMRVM4ECSBySite(_byteSiteId) > 0;
                 UpdateECSControlledVisibility(shouldBeVisible);
                 // Handlers are re-attached only on success. If an exception occurs first, they
                 // stay detached until the next successful call.
@@ -291,26 +291,33 @@ namespace SyreLix.Ui.UI
         /// </summary>
         private void ECSSettingsDetailsChanged_CheckedChanged(object sender, EventArgs e)
         {
-            if (bIsInitialized_f)
+            try
             {
-                var tempCheckBox = (CheckBox)sender;
-                if (tempCheckBox.Name == nameof(checkBoxAutoUpgradeEmergencyCommands))
+                if (bIsInitialized_f)
                 {
-                    adrECSSettings_p[0]["AutoUpgradeEmergencyCommands"] = checkBoxAutoUpgradeEmergencyCommands.Checked;
+                    var tempCheckBox = (CheckBox)sender;
+                    if (tempCheckBox.Name == nameof(checkBoxAutoUpgradeEmergencyCommands))
+                    {
+                        adrECSSettings_p[0]["AutoUpgradeEmergencyCommands"] = checkBoxAutoUpgradeEmergencyCommands.Checked;
+                    }
+                    else if (tempCheckBox.Name == nameof(checkBoxAutoUpgradeFireCommands))
+                    {
+                        adrECSSettings_p[0]["AutoUpgradeFireCommands"] = checkBoxAutoUpgradeFireCommands.Checked;
+                    }
+                    else if (tempCheckBox.Name == nameof(checkBoxChirpOnFullSilence))
+                    {
+                        adrECSSettings_p[0]["ChirpSystemOnFullSilence"] = checkBoxChirpOnFullSilence.Checked;
+                    }
+                    else if (tempCheckBox.Name == nameof(checkBoxChirpBypass))
+                    {
+                        adrECSSettings_p[0]["ChirpBypassSystemNacs"] = checkBoxChirpBypass.Checked;
+                    }
+                    PanelManager.currentPanel.OLDDSCONFIG.Tables["SiteOptionsFlash"].AcceptChanges();
                 }
-                else if (tempCheckBox.Name == nameof(checkBoxAutoUpgradeFireCommands))
-                {
-                    adrECSSettings_p[0]["AutoUpgradeFireCommands"] = checkBoxAutoUpgradeFireCommands.Checked;
-                }
-                else if (tempCheckBox.Name == nameof(checkBoxChirpOnFullSilence))
-                {
-                    adrECSSettings_p[0]["ChirpSystemOnFullSilence"] = checkBoxChirpOnFullSilence.Checked;
-                }
-                else if (tempCheckBox.Name == nameof(checkBoxChirpBypass))
-                {
-                    adrECSSettings_p[0]["ChirpBypassSystemNacs"] = checkBoxChirpBypass.Checked;
-                }
-                PanelManager.currentPanel.OLDDSCONFIG.Tables["SiteOptionsFlash"].AcceptChanges();
+            }
+            catch (Exception err)
+            {
+                clsLogger.LogMessageToFile(err);
             }
         }
 

@@ -231,9 +231,9 @@ namespace SyreLix.Ui.v5.UI
                         cboECSDeviceTimer.SelectedIndex = cboECSDeviceTimer.Items.Count - 1;
                     }
 				}
-                // Controls are enabled only when the site has at least one unit counted by
-                // GetTotalVCMRVM4ECSBySite.
-                UpdateECSControlledVisibility(ucParent_p.dsConfiguration_f.GetTotalVCMRVM4ECSBySite(_byteSiteId) > 0);
+                // Controls are enabled only when the site has a settings row and at least one
+                // unit counted by GetTotalVCMRVM4ECSBySite.
+                UpdateECSControlledVisibility(adrECSSettings_p.Length > 0 && ucParent_p.dsConfiguration_f.GetTotalVCMRVM4ECSBySite(_byteSiteId) > 0);
 
                 RegisterHandlers();
             }
