@@ -1281,7 +1281,8 @@ namespace SyreLix.Ui.UI
                 }
                 // After deletion the group under the active row is saved as the remembered
                 // selection, and the point list is refiltered.
-                ucParent_p.htGroupSelections_f[byteSelPanelID_p] = fpGroupList_Sheet.Cells[fpGroupList_Sheet.ActiveRow.Index, fpGroupList_Sheet.Columns["GroupID"].Index].Value;
+                if (fpGroupList_Sheet.ActiveRow != null)
+                    ucParent_p.htGroupSelections_f[byteSelPanelID_p] = fpGroupList_Sheet.Cells[fpGroupList_Sheet.ActiveRow.Index, fpGroupList_Sheet.Columns["GroupID"].Index].Value;
                 vFilterGroupPointSpread();
             }
         }

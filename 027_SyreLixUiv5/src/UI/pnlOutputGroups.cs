@@ -1141,7 +1141,8 @@ namespace SyreLix.Ui.v5.UI
                 }
                 // Remembers the group under the active cell as this panel's selection, then
                 // refilters the points.
-                this.ucParent_p.htGroupSelections_f[this.byteSelPanelID_p] = this.fpGroupList_Sheet.Cells[this.fpGroupList_Sheet.ActiveRow.Index, this.fpGroupList_Sheet.Columns["GroupID"].Index].Value;
+                if (this.fpGroupList_Sheet.ActiveRow != null)
+                    this.ucParent_p.htGroupSelections_f[this.byteSelPanelID_p] = this.fpGroupList_Sheet.Cells[this.fpGroupList_Sheet.ActiveRow.Index, this.fpGroupList_Sheet.Columns["GroupID"].Index].Value;
                 this.vFilterGroupPointSpread();
             }
         }
