@@ -637,7 +637,7 @@ namespace SyreLix.Ui.UI
             try
             {
                 int iSiteID = PanelManager.currentPanel.GetSiteForPanel(byteSelPanelID_p);
-                totalVCMRVM = PanelManager.currentPanel.GetTotalVCMRVMBySite(iSiteID);
+                totalVCMRVM = PanelManager.currentPanel.GetTotalVCMRVM4ECSBySite(iSiteID);
 
                 if (MessageBox.Show(clsLang.strGetValue(clsLang.SKSS_DELMODCONF), clsLang.strGetValue(clsLang.SKSS_DELMODULE), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {

@@ -751,7 +751,7 @@ namespace SyreLix.Ui.v5.UI
             try
             {
                 int iSiteKey = ucParent_p.dsConfiguration_f.GetSiteForPanel((int)byteSelPanelID_p);
-                iVCMRVMCount = ucParent_p.dsConfiguration_f.GetTotalVCMRVMBySite(iSiteKey);
+                iVCMRVMCount = ucParent_p.dsConfiguration_f.GetTotalVCMRVM4ECSBySite(iSiteKey);
                 DialogResult drRes = MessageBox.Show(clsLang.strGetValue(clsLang.SKSS_DELMODCONF),
                                     clsLang.strGetValue(clsLang.SKSS_DELMODULE),
                                     MessageBoxButtons.YesNo, MessageBoxIcon.Question);
