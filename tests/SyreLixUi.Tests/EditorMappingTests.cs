@@ -262,6 +262,30 @@ namespace SyreLixUi.Tests
         }
 
         [Fact]
+        public void DeleteTemplate_RowSelectedByTwoRanges_DeletesThatTemplateOnly()
+        {
+            string file = WriteSedConfig(NewFolder());
+            RunMainWindow(
+                main => main.vOpenAccount(file, false),
+                AddR10Templates(),
+                Step(editor =>
+                {
+                    // "R10 East" is selected by two ranges (a ctrl-click on its row and on its name), then Delete Template, answered Yes.
+                    var page = Templates(editor);
+                    var sheet = Get<SheetView>(page, "fpTemplate_Sheet1");
+                    int iRow = Enumerable.Range(0, sheet.RowCount).First(r => sheet.Cells[r, sheet.Columns["TemplateName"].Index].Text == "R10 East");
+                    sheet.SetActiveCell(iRow, 0);
+                    sheet.Models.Selection.SetSelection(iRow, 0, 1, sheet.ColumnCount);
+                    sheet.AddSelection(iRow, sheet.Columns["TemplateName"].Index, 1, 1);
+                    Answer(DialogResult.Yes);
+                    Click(page, "cmiDeleteTemplate");
+                }),
+                main => Choose(main, "mnuiFileSave_Click"));
+
+            Assert.Equal(new[] { "R10 West" }, Read(file).Tables["OpgTemplate"].Rows.Cast<DataRow>().Select(r => r["name"].ToString()));
+        }
+
+        [Fact]
         public void AddEffect_MappedTemplateMovedBack_RemovesItsEffectRowsNotThoseOfTheGroupOfItsNumber()
         {
             string[] mapped = null;

@@ -198,8 +198,11 @@ namespace SyreLix.Ui.UI
                         fpTemplate_Sheet1.Cells[fpTemplate_Sheet1.ActiveRowIndex, fpTemplate_Sheet1.Columns["TemplateName"].Index].Value = this.frmOpgTemplate_p.strOpgTemplateName_f;
                         if (this.frmOpgTemplate_p.deleteTemplate)
                         {
-                            // No selection is set here. The forced delete removes the current
-                            // selection, which may differ from the active row.
+                            // The selection is replaced with just the active row, because
+                            // vDeleteTemplate deletes whatever is selected.
+                            int iActiveRow_l = fpTemplate_Sheet1.ActiveRowIndex;
+                            fpTemplate_Sheet1.ClearSelection();
+                            fpTemplate_Sheet1.AddSelection(iActiveRow_l, fpTemplate_Sheet1.Columns["TemplateID"].Index, 1, 1);
                             this.vDeleteTemplate(true);
                         }
                         this.frmOpgTemplate_p.Dispose();
@@ -245,7 +248,8 @@ namespace SyreLix.Ui.UI
                                 }
                                 for (iCurrRow_l = this.iRow_p; iCurrRow_l < this.iRow_p + this.iSelRowCount_p; iCurrRow_l++)
                                 {
-                                    this.lstiSelRow_p.Add(iCurrRow_l);
+                                    if (!this.lstiSelRow_p.Contains(iCurrRow_l))
+                                        this.lstiSelRow_p.Add(iCurrRow_l);
                                 }
                             }
                         }
@@ -255,8 +259,7 @@ namespace SyreLix.Ui.UI
                         }
                         // Sorting is required by the reverse-order removal loop below, because the
                         // selection ranges can arrive in any order. A row that is covered by two
-                        // overlapping ranges is added twice, since the list is never
-                        // de-duplicated.
+                        // overlapping ranges is added only once.
                         this.lstiSelRow_p.Sort();
 
                         int outputGroupSkid = PanelManager.currentPanel.FindOpgTemplateSKID(this.byteSelPanelID_p);

@@ -250,7 +250,8 @@ namespace SyreLix.Ui.v5.UI
                                 }
                                 for (iRow = iRow_p; iRow < (iRow_p + iSelRowCount_p); iRow++)
                                 {
-                                    lstiSelRow_p.Add(iRow);
+                                    if (!lstiSelRow_p.Contains(iRow))
+                                        lstiSelRow_p.Add(iRow);
                                 }
                             }
                         }
