@@ -1452,8 +1452,8 @@ namespace SyreLix.Ui.Panels
                     }
                 }
 
-                // Base width 884 at width 1105 gives fDx_p = 1.25. At width 707 the ratio is
-                // inverted to 1.25 as well, so the columns also grow when the spread shrinks.
+                // Base width 884 at width 1105 gives fDx_p = 1.25, and at width 707 it gives
+                // 0.8, so the columns shrink with the spread.
                 float fBaseWidth = Convert.ToSingle(htSpreadColWidth_p["fpDialerReporting"]);
                 if (fpDialerReporting.Width >= fBaseWidth)
                 {
@@ -1461,7 +1461,7 @@ namespace SyreLix.Ui.Panels
                 }
                 else if (fpDialerReporting.Width < fBaseWidth)
                 {
-                    fDx_p = fBaseWidth / fpDialerReporting.Width;
+                    fDx_p = fpDialerReporting.Width / fBaseWidth;
                 }
 
                 if (fpDialerReporting.VerticalScrollBar.Size.Width > 0)
@@ -1819,7 +1819,7 @@ namespace SyreLix.Ui.Panels
                 }
                 else if (fpDialerAssignment.Width < fBaseWidth)
                 {
-                    fDx_p = fBaseWidth / fpDialerAssignment.Width;
+                    fDx_p = fpDialerAssignment.Width / fBaseWidth;
                 }
 
                 if (fpDialerAssignment.VerticalScrollBar.Size.Width > 0)
@@ -2517,7 +2517,7 @@ namespace SyreLix.Ui.Panels
                 }
                 else if (fpReceiverConfiguration.Width < fBaseWidth)
                 {
-                    fDx_p = fBaseWidth / fpReceiverConfiguration.Width;
+                    fDx_p = fpReceiverConfiguration.Width / fBaseWidth;
                 }
 
                 foreach (Column column in fpReceiverConfiguration_Sheet.Columns)

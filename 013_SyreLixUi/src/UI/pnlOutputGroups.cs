@@ -1717,15 +1717,15 @@ namespace SyreLix.Ui.UI
                     if (objCol.Visible)
                         iColCount++;
                 }
-                // The ratio is never below 1. Baseline 689 with width 1378 gives 2.0, and width
-                // 344.5 also gives 2.0.
+                // The ratio is current width over baseline. Baseline 689 with width 1378 gives
+                // 2.0, and width 344.5 gives 0.5.
                 if (fpGroupList.Width >= Convert.ToSingle(htSpreadColWidth_p["fpGroupList"]))
                 {
                     fDx_p = (float)(this.fpGroupList.Width) / (float)(Convert.ToSingle(htSpreadColWidth_p["fpGroupList"]));
                 }
                 else if (fpGroupList.Width < Convert.ToSingle(htSpreadColWidth_p["fpGroupList"]))
                 {
-                    fDx_p = (float)(Convert.ToSingle(htSpreadColWidth_p["fpGroupList"])) / (float)(this.fpGroupList.Width);
+                    fDx_p = (float)(this.fpGroupList.Width) / (float)(Convert.ToSingle(htSpreadColWidth_p["fpGroupList"]));
                 }
                 if (this.fpGroupList.VerticalScrollBar.Size.Width > 0)
                 {
@@ -1872,7 +1872,7 @@ namespace SyreLix.Ui.UI
                 }
                 else if (fpGroupPointList.Width < Convert.ToSingle(htSpreadColWidth_p["fpGroupPointList"]))
                 {
-                    fDx_p = (float)(Convert.ToSingle(htSpreadColWidth_p["fpGroupPointList"])) / (float)(this.fpGroupPointList.Width);
+                    fDx_p = (float)(this.fpGroupPointList.Width) / (float)(Convert.ToSingle(htSpreadColWidth_p["fpGroupPointList"]));
                 }
                 if (this.fpGroupPointList.VerticalScrollBar.Size.Width > 0)
                 {

@@ -52,7 +52,7 @@ namespace SyreLix.Ui.UI
                 {
                     return;
                 }
-                // The ratio is always 1 or more. For example, a recorded width of 1053 and a
+                // The ratio is current width over recorded width. For example, a recorded width of 1053 and a
                 // current width of 1404 give 1.333, so a 125-wide column becomes about 166.7.
                 if (fpVoice.Width >= Convert.ToSingle(htSpreadColWidth_p[fpVoice.Name]))
                 {
@@ -60,7 +60,7 @@ namespace SyreLix.Ui.UI
                 }
                 else if (fpVoice.Width < Convert.ToSingle(htSpreadColWidth_p[fpVoice.Name]))
                 {
-                    fDx_p = Convert.ToSingle(htSpreadColWidth_p[fpVoice.Name])/fpVoice.Width;
+                    fDx_p = fpVoice.Width/Convert.ToSingle(htSpreadColWidth_p[fpVoice.Name]);
                 }
                 // Width table keys are the column Tags, so a new column needs both a Tag and a
                 // matching entry in vSetWidths. A missing key converts null to 0, which makes the

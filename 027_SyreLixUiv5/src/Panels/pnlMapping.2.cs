@@ -167,7 +167,7 @@ namespace SyreLix.Ui.v5.Panels
                     if (c.Visible)
                         iVisibleColumns++;
                 }
-                // fDx_p is kept at 1 or above in both branches. Example: a width of 900 against a
+                // fDx_p is the width over the stored total. Example: a width of 900 against a
                 // stored total of 600 gives 1.5.
                 if (fpEffect.Width >= Convert.ToSingle(htSpreadColWidth_p["fpZoneEffect"]))
                 {
@@ -175,9 +175,8 @@ namespace SyreLix.Ui.v5.Panels
                 }
                 else if (fpEffect.Width < Convert.ToSingle(htSpreadColWidth_p["fpZoneEffect"]))
                 {
-                    // Example: a width of 400 against a stored total of 600 gives 1.5, the stored
-                    // total divided by the width.
-                    fDx_p = (float)(Convert.ToSingle(htSpreadColWidth_p["fpZoneEffect"]) / (double)fpEffect.Width);
+                    // Example: a width of 400 against a stored total of 600 gives 0.67.
+                    fDx_p = (float)((double)fpEffect.Width / Convert.ToSingle(htSpreadColWidth_p["fpZoneEffect"]));
                 }
 
                 // Each visible column gives up an equal share of the vertical scrollbar. Example:

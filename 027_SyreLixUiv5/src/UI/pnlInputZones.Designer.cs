@@ -1856,7 +1856,7 @@ namespace SyreLix.Ui.v5.UI
                 }
                 else if (fpZoneList.Width < Convert.ToSingle(htSpreadColWidth_p[ "fpZoneList" ]))
                 {
-                    fDx_p = Convert.ToSingle(htSpreadColWidth_p[ "fpZoneList" ]) / fpZoneList.Width;
+                    fDx_p = fpZoneList.Width / Convert.ToSingle(htSpreadColWidth_p[ "fpZoneList" ]);
                 }
 
                 if (fpZoneList.VerticalScrollBar.Size.Width > 0)
@@ -1974,7 +1974,7 @@ namespace SyreLix.Ui.v5.UI
                 }
                 else if (fpZonePointList.Width < Convert.ToSingle(htSpreadColWidth_p[ "fpZonePointList" ]))
                 {
-                    fDx_p = Convert.ToSingle(htSpreadColWidth_p[ "fpZonePointList" ]) / fpZonePointList.Width;
+                    fDx_p = fpZonePointList.Width / Convert.ToSingle(htSpreadColWidth_p[ "fpZonePointList" ]);
                 }
 
                 if (fpZonePointList.VerticalScrollBar.Size.Width > 0)

@@ -2418,16 +2418,15 @@ namespace SyreLix.Ui.v5.UI
                         }
                     }
                     // fDx_p is the ratio against the design width recorded in vSetConfigObject.
-                    // Both branches divide the larger width by the smaller, so it is never below
-                    // 1. Example: a baseline of 688 and a current width of 1032 give 1.5; a
-                    // current width of 344 gives 2.0.
+                    // Example: a baseline of 688 and a current width of 1032 give 1.5; a current
+                    // width of 344 gives 0.5.
                     if (this.fpGroupList.Width >= Convert.ToSingle(this.htSpreadColWidth_p["fpGroupList"]))
                     {
                         this.fDx_p = this.fpGroupList.Width / Convert.ToSingle(this.htSpreadColWidth_p["fpGroupList"]);
                     }
                     else if (this.fpGroupList.Width < Convert.ToSingle(this.htSpreadColWidth_p["fpGroupList"]))
                     {
-                        this.fDx_p = Convert.ToSingle(this.htSpreadColWidth_p["fpGroupList"]) / this.fpGroupList.Width;
+                        this.fDx_p = this.fpGroupList.Width / Convert.ToSingle(this.htSpreadColWidth_p["fpGroupList"]);
                     }
                     // The vertical scroll bar width is taken evenly off every visible column.
                     // Example: 6 visible columns and a 17-pixel bar cost each column about 2.83.
@@ -2585,7 +2584,7 @@ namespace SyreLix.Ui.v5.UI
                     }
                     else if (this.fpGroupPointList.Width < Convert.ToSingle(this.htSpreadColWidth_p["fpGroupPointList"]))
                     {
-                        this.fDx_p = Convert.ToSingle(this.htSpreadColWidth_p["fpGroupPointList"]) / this.fpGroupPointList.Width;
+                        this.fDx_p = this.fpGroupPointList.Width / Convert.ToSingle(this.htSpreadColWidth_p["fpGroupPointList"]);
                     }
                     if (this.fpGroupPointList.VerticalScrollBar.Size.Width > 0)
                     {

@@ -553,7 +553,7 @@ namespace SyreLix.Ui.v5.UI
                 }
                 else if (fpVoiceCmd.Width < Convert.ToSingle(htSpreadColWidth_p["fpVoice"]))
                 {
-                    fDx_p = (float)(Convert.ToSingle(htSpreadColWidth_p["fpVoice"]) / fpVoiceCmd.Width);
+                    fDx_p = (float)(fpVoiceCmd.Width / Convert.ToSingle(htSpreadColWidth_p["fpVoice"]));
                 }
 
                 Size szVerScrollBarSize = this.fpVoiceCmd.VerticalScrollBar.Size;

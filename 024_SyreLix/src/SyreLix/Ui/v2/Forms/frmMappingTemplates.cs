@@ -533,7 +533,7 @@ namespace SyreLix.Ui.v2.Forms
                 }
                 else if (fpMappingCharacteristics.Width < Convert.ToSingle(htSpreadColWidth_p["fpMappingCharacteristics"]))
                 {
-                    fWidth = Convert.ToSingle(htSpreadColWidth_p["fpMappingCharacteristics"]) / fpMappingCharacteristics.Width;
+                    fWidth = fpMappingCharacteristics.Width / Convert.ToSingle(htSpreadColWidth_p["fpMappingCharacteristics"]);
                 }
 
 

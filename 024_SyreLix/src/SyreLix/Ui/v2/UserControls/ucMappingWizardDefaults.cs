@@ -854,7 +854,7 @@ namespace SyreLix.Ui.v2.UserControls
                 {
                     if (fpMappingCharacteristics.Width < Convert.ToSingle(htSpreadColWidth_p["fpMappingCharacteristics"]))
                     {
-                        fMultiplyFactor = Convert.ToSingle(htSpreadColWidth_p["fpMappingCharacteristics"]) / fpMappingCharacteristics.Width;
+                        fMultiplyFactor = fpMappingCharacteristics.Width / Convert.ToSingle(htSpreadColWidth_p["fpMappingCharacteristics"]);
                     }
                 }
 
