@@ -33,6 +33,8 @@ namespace SyreLix.Ui.UserControls
         /// </summary>
         public void vPrintConfig(bool _bPreview, bool _bExport)
         {
+            frmWaitDlg confWaitFrmObj = null;
+            frmWaitDlg ECSWaitFrmObj = null;
             try
             {
                 var strHeading = string.Empty;
@@ -49,7 +51,7 @@ namespace SyreLix.Ui.UserControls
                 frmPrintOpts frmPrintOptsDlg = new frmPrintOpts(strHeading, PanelManager.currentPanel.OLDDSCONFIG.Tables["NetworkSite"], PanelManager.currentPanel.OLDDSCONFIG.Tables["NetworkMember"]);
                 if (frmPrintOptsDlg.ShowDialog() == DialogResult.OK)
                 {
-                    frmWaitDlg confWaitFrmObj = new frmWaitDlg();
+                    confWaitFrmObj = new frmWaitDlg();
                     confWaitFrmObj.TopMost = true;
                     confWaitFrmObj.TopLevel = true;
                     confWaitFrmObj.Focus();
@@ -92,7 +94,7 @@ namespace SyreLix.Ui.UserControls
                         // operands are plain bools.
                         if (blnExpireFlagForECR & _bExport)
                         {
-                            frmWaitDlg ECSWaitFrmObj = new frmWaitDlg();
+                            ECSWaitFrmObj = new frmWaitDlg();
                             ECSWaitFrmObj.TopMost = true;
                             ECSWaitFrmObj.TopLevel = true;
                             ECSWaitFrmObj.Focus();
@@ -133,6 +135,17 @@ namespace SyreLix.Ui.UserControls
             catch (Exception err)
             {
                 clsLogger.LogMessageToFile(err);
+                if (confWaitFrmObj != null && !confWaitFrmObj.IsDisposed)
+                {
+                    confWaitFrmObj.Close();
+                    confWaitFrmObj.Dispose();
+                }
+                if (ECSWaitFrmObj != null && !ECSWaitFrmObj.IsDisposed)
+                {
+                    ECSWaitFrmObj.Close();
+                    ECSWaitFrmObj.Dispose();
+                }
+                MessageBox.Show(err.Message, clsLogger.programTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
