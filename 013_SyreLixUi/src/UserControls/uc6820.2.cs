@@ -473,9 +473,9 @@ namespace SyreLix.Ui.UserControls
             {
                 result = PanelManager.currentPanel.CopySystemDataProperties(newPanelId, replicatedPanelId, dsconfig_combine.OLDDSCONFIG);
 
-                // GetDevicesInPanel returns null for a panel with no devices, and the foreach then
-                // throws, which the catch logs and reports as false.
-                DataRow[] drDevices = GetDevicesInPanel(replicatedPanelId, dsconfig_combine);
+                // GetDevicesInPanel returns null for a panel with no devices, which is treated as
+                // an empty list.
+                DataRow[] drDevices = GetDevicesInPanel(replicatedPanelId, dsconfig_combine) ?? new DataRow[0];
                 foreach (DataRow drDevice in drDevices)
                 {
                     int type = Convert.ToInt32(drDevice["type"]);
