@@ -425,9 +425,9 @@ namespace SyreLix.Ui.UserControls
                 cmiNWDelete.Text = "Delete SBUS Module";
                 cmiNWRename.Text = "Rename SBUS Module";
 
-                // The menu text is parsed back to a device SKID. The device types tested below
+                // The device SKID is looked up from the panel and module IDs. The device types tested below
                 // cannot be replicated. When no header row is found, replicate stays available.
-                DataRow[] dr = PanelManager.currentPanel.GetDeviceHeaderbySKID(Convert.ToInt32(ExtractId(mstvPanelNwConfig.SelectedNode.Tag.ToString())));
+                DataRow[] dr = PanelManager.currentPanel.GetDeviceHeaderbySKID(Convert.ToInt32(PanelManager.currentPanel.FindDeviceSKID(GetPanelID(mstvPanelNwConfig.SelectedNode), GetModuleID(mstvPanelNwConfig.SelectedNode))));
                 if (dr.Length != 0)
                 {
                     if (Convert.ToInt32(dr[0]["type"].ToString()) == 224 || Convert.ToInt32(dr[0]["type"].ToString()) == 1076)
