@@ -1363,7 +1363,7 @@ namespace PanelInterface
             filter = string.Format(filter, PID, Convert.ToUInt16(Enums.flashDataType.SystemDataType));
             return OLDDSCONFIG.Tables[PanelInterface.Panel._flashHeaderTableName].Select(filter);
         }
-        public int GetDataTypeBySKID(byte SKID)
+        public int GetDataTypeBySKID(int SKID)
         {
             string filter = "[SKId] = " + SKID.ToString();
             return Convert.ToInt32(OLDDSCONFIG.Tables["deviceHeader"].Select(filter)[0]["type"].ToString());

@@ -867,7 +867,7 @@ namespace SyreLix.Ui.UserControls
                         // delete module
                         TreeNode selectedNode = mstvPanelNwConfig.SelectedNode;
                         int deviceSkID = PanelManager.currentPanel.FindDeviceSKID(GetPanelID(selectedNode), GetModuleID(selectedNode));
-                        if (pnlSystem1.HandleDeviceDelete(GetModuleID(selectedNode), PanelManager.currentPanel.GetDataTypeBySKID((byte)deviceSkID), GetSiteID(selectedNode), GetPanelID(selectedNode)))
+                        if (pnlSystem1.HandleDeviceDelete(GetModuleID(selectedNode), PanelManager.currentPanel.GetDataTypeBySKID(deviceSkID), GetSiteID(selectedNode), GetPanelID(selectedNode)))
                         {
                             UpdateTreeView();
                         }

@@ -160,8 +160,8 @@ namespace SyreLix.Ui.UserControls
             {
                 TreeNode tnNode = mstvPanelNwConfig.SelectedNode;
                 byte byPanelID = GetPanelID(tnNode);
-                // The SKID found here is passed both as the source module and, cast to byte, to
-                // fetch its data type.
+                // The SKID found here is passed both as the source module and to fetch its data
+                // type.
                 int iSKID = PanelManager.currentPanel.FindDeviceSKID(byPanelID, GetModuleID(tnNode));
                 PanelType iPanelType = PanelManager.currentPanel.GetCurrentSelectedPanelType(byPanelID, PanelManager.currentPanel.CurrentPanelsLoadedList);
 
@@ -169,7 +169,7 @@ namespace SyreLix.Ui.UserControls
                 // at a time.
                 pnlSystem1.vSetConfigObject(objdsConfigDefaults_f, this);
                 // true makes vAddModule copy the given module instead of adding a blank one.
-                bool bFlag = pnlSystem1.vAddModule(true, byPanelID, iPanelType, objdsConfigDefaults_f, PanelManager.currentPanel.GetDataTypeBySKID((byte)iSKID), iSKID);
+                bool bFlag = pnlSystem1.vAddModule(true, byPanelID, iPanelType, objdsConfigDefaults_f, PanelManager.currentPanel.GetDataTypeBySKID(iSKID), iSKID);
                 if (bFlag)
                 {
                     UpdateTreeView();
