@@ -197,6 +197,9 @@ namespace SyreLix.Ui.UserControls {
                     case "tabPageGP":
                         //Save the Details in the Object
                         if (!objSharedProp_f.bDefaultsInitialized) {
+                            // Fill Objects with Deafult Values if default not initialized
+                            objdsConfigDefaults_f.Fill_Values();
+                            FillValuesSED();
                             objdsConfigDefaults_f.PanelConfiguration.OLDDSCONFIG = PanelManager.currentPanel.OLDDSCONFIG;
                             objdsConfigDefaults_f.CreateAltZoneAuxNames(byteSelPanelID_p);
                             objSharedProp_f.bDefaultsInitialized = true;
