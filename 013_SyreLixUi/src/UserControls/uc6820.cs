@@ -95,11 +95,13 @@ namespace SyreLix.Ui.UserControls
             string strIPAdd = null;
             string strOctet = null;
             Int64 iTotalHEXNum = 0;
+            object[] aobjEthernetVals = null;
             try
             {
+                aobjEthernetVals = drEthernet[0].ItemArray;
                 // Each box must hold a whole number from 0 to 255, because Convert.ToByte throws
-                // on anything else. The exception is only logged, so fields written before the bad
-                // box keep their new values and the rest stay unchanged.
+                // on anything else. The exception is logged and shown, and the row gets back the
+                // values it held before this save began.
                 strIPAdd = Convert.ToString(Convert.ToByte(ucLocalIP.strText1_f), 16);
                 if (strIPAdd.Length == 1)
                 {
@@ -201,12 +203,18 @@ namespace SyreLix.Ui.UserControls
 
                 // Only the Ethernet table held by tempPanel has its changes accepted here, so
                 // those rows stop counting as pending edits. If any earlier step throws, this line
-                // is skipped and the columns already assigned keep their new values.
+                // is skipped and the columns already assigned get back their earlier values.
                 PanelManager.tempPanel.OLDDSCONFIG.Tables["Ethernet"].AcceptChanges();
             }
             catch (Exception ex)
             {
                 clsLogger.LogMessageToFile(ex);
+                // A panel with no Ethernet row has nothing to save or give back.
+                if (aobjEthernetVals != null)
+                {
+                    drEthernet[0].ItemArray = aobjEthernetVals;
+                    MessageBox.Show(ex.Message);
+                }
             }
         }
 
