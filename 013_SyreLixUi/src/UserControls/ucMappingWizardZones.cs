@@ -457,11 +457,12 @@ namespace SyreLix.Ui.UserControls
             {
                 string strFilterExpr = "[panelId] = " + this.byteSelPID_p.ToString() + " AND [zone] = " + this.iSelZoneID_p.ToString();
 
+                iOutputGrpID_p = -1;
                 DataRow[] drOpgs = PanelManager.tempPanel.OLDDSCONFIG.Tables["OpgMapCause"].Select(strFilterExpr);
                 if (drOpgs != null && drOpgs.Length > 0)
                 {
-                    // Only the first matching row is read. When there is no match, the last value
-                    // found is returned, which starts at -1.
+                    // Only the first matching row is read. When there is no match, -1 is
+                    // returned.
                     iOutputGrpID_p = Convert.ToInt32(drOpgs[0]["opgId"]);
                 }
                 return iOutputGrpID_p;

@@ -621,10 +621,11 @@ namespace SyreLix.Ui.v2.UserControls
                 // Before any zone is mapped, iSelZoneID is -1 and no row matches.
                 string strWhereClause = "[panelId] = " + bSelPanelID + 
                                         " AND [zone] = " + iSelZoneID;
+                iOutputGrpID = -1;
                 DataRow[] drRow = dsZonesConfig.Tables["OpgMapCause"].Select(strWhereClause);
                 if (drRow != null && drRow.Length > 0)
                 {
-                    // With no match, the previous value is returned, starting at -1.
+                    // With no match, -1 is returned.
                     iOutputGrpID = Convert.ToInt32(drRow[0]["opgId"]);
                 }
                 return iOutputGrpID;
