@@ -128,5 +128,25 @@ namespace SyreLixUi.Tests
             });
             Assert.Equal(saved, restored);
         }
+
+        [Fact]
+        public void JobWaitingForACall_IsOfferedForResubmitOnStart()
+        {
+            string file = Path.Combine(NewFolder(), "SkQueue.Xml");
+            var queue = new DsQueue();
+            DsQueue.QItemRow row = queue.QItem.NewQItemRow();
+            row.accountNum = PanelInterface.Panel.DefaultComputerAccount;
+            row.operationType = (byte)PanelInterface.Enums.ENUM_OPERATIONTYPE.UP_Config;
+            row.callType = (byte)CyneNor.EnumCallType.WAITFORCALL;
+            row.status = (byte)CyneNor.EnumStatus.WAITING;
+            queue.QItem.AddQItemRow(row);
+            queue.WriteXml(file);
+            int status = 0;
+            // The offer to resubmit is asked while the queue loads; Cancel leaves the job as it is.
+            Answer(DialogResult.Cancel);
+            WithQueueFile(file, () => Run(Do(main => status = Rows.Single().status)));
+            Assert.Empty(awaited_p);
+            Assert.Equal((int)CyneNor.EnumStatus.WAITING, status);
+        }
     }
 }

@@ -479,10 +479,10 @@ namespace SyreLix.Ui.UserControls
                                 if (!string.IsNullOrEmpty(strFileName))
                                 {
                                     SkPanel.WriteDsConfigXML(strFileName);
-                                    // Config and history rows keep only the file name. Detector
-                                    // and voice rows keep the full path. Double-click resolves
-                                    // non-rooted names against strPathName_fs.
-                                    if (row != null) row["fileName"] = Path.GetFileName(strFileName);
+                                    // Config, history, detector and voice rows keep the full
+                                    // path. Double-click resolves non-rooted names against
+                                    // strPathName_fs.
+                                    if (row != null) row["fileName"] = strFileName;
                                     _frmMain.vOpenAccount(strFileName, true);
                                 }
                                 else
@@ -562,7 +562,7 @@ namespace SyreLix.Ui.UserControls
                                     eventHistory.eventHistoryDataSet.UpdateDataSet(SkPanel.GetDsHistory());
                                     eventHistory.Tag = strFileName + "AccntType" + SyreLix.Shared.Properties.Resources.clsBrand_SK + SyreLix.Shared.Properties.Resources.History_Ext;
                                     eventHistory.Text = Path.GetFileName(strFileName);
-                                    if (row != null) row["fileName"] = Path.GetFileName(strFileName);
+                                    if (row != null) row["fileName"] = strFileName;
                                     eventHistory.vShowEventHistory(_frmMain);
                                 }
                                 else
@@ -755,7 +755,7 @@ namespace SyreLix.Ui.UserControls
             {
                 BrasaNo.DsQueue.QItemDataTable dt = SkPanel.dsQ.QItem;
                 BrasaNo.DsQueue.QItemRow row = dt.FindBytransId(aTransId);
-                // The existing row with aTransId is updated and then added again before Submit.
+                // The existing row with aTransId is updated before Submit.
                 Form form = new Upload();
                 form.ShowDialog();
                 if (form.DialogResult == DialogResult.Cancel)
@@ -771,7 +771,8 @@ namespace SyreLix.Ui.UserControls
                 row.statusString = objdsConfigDefaults.Get_QueueStatus_String(row.status);
                 row.computerCode = m_csCCode;
                 row.supportedVersions = m_csSupportedVersions;
-                dt.AddQItemRow(row);
+                if (row.RowState == DataRowState.Detached)
+                    dt.AddQItemRow(row);
                 System.Console.WriteLine("Start upload network");
                 int i = dt.Rows.Count;
                 SkPanel.Submit(row.transId);
@@ -802,9 +803,10 @@ namespace SyreLix.Ui.UserControls
                 BrasaNo.DsQueue.QSubItemDataTable dt = SkPanel.dsQ.QSubItem;
                 foreach (DataRow rw in dtQItem)
                 {
-                    // Every PROCESSING or WAITING row is marked USER_ABORTED before the
-                    // WAITFORCALL check that follows.
-                    if (Convert.ToInt32(rw["status"]) == Convert.ToInt32(CyneNor.EnumStatus.PROCESSING) || Convert.ToInt32(rw["status"]) == Convert.ToInt32(CyneNor.EnumStatus.WAITING))
+                    // Every PROCESSING or WAITING row is marked USER_ABORTED, except a WAITING
+                    // row with call type WAITFORCALL, which the check that follows handles.
+                    if ((Convert.ToInt32(rw["status"]) == Convert.ToInt32(CyneNor.EnumStatus.PROCESSING) || Convert.ToInt32(rw["status"]) == Convert.ToInt32(CyneNor.EnumStatus.WAITING))
+                        && !(Convert.ToInt32(rw["status"]) == Convert.ToInt32(CyneNor.EnumStatus.WAITING) && Convert.ToInt32(rw["callType"]) == Convert.ToInt32(CyneNor.EnumCallType.WAITFORCALL)))
                     {
                         rw["status"] = CyneNor.EnumStatus.USER_ABORTED;
                     }
