@@ -72,6 +72,20 @@ namespace MideMex.Tests
         }
 
         [Fact]
+        public void UploadRequestAnswersThePollWithTheZackSequenceNumbers()
+        {
+            RecordingMedium medium = new RecordingMedium();
+            PacketManager manager = new PacketManager(medium);
+            // A poll with sequence 3 that acknowledges 1.
+            Packet poll = manager.ReadPacket(null, new byte[] { 0x02, 0x31, 0x02, 0x00, 0x08, 0x00, 0x00 });
+
+            new MideMex.Interfaces.ApplicationFlow.HandleUploadNetwork(manager).ProcessMessage(poll);
+
+            byte[] stream = medium.Sent.SelectMany(b => b).ToArray();
+            Assert.Equal(new byte[] { 0x55, 0xAA, 0x55, 0xAA, 0x02, 0x23, 0x07, 0x03 }, stream.Take(8));
+        }
+
+        [Fact]
         public void LongPacketGoesOutInSynchedBlocksWithConsecutiveSequenceNumbers()
         {
             RecordingMedium medium = new RecordingMedium();

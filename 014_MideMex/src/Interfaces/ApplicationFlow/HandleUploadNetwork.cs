@@ -107,9 +107,9 @@ namespace MideMex.Interfaces.ApplicationFlow
                         if (sendIndex < SendPackets.Count)
                         {
                             clsLogger.LogMessageToFile(ToString() + " Sending Request Packet Type =" + SendPackets[sendIndex].GetPacketType().ToString(), "TCPLog.txt");
-                            // Here the sequence fields are in the opposite order to the ZACKs:
-                            // SequenceNumber first, then LastAcked plus one.
-                            this.pManager.SendPackets(Packet.GetPacketFromData(SendPackets[sendIndex++], packet.SequenceNumber, (byte)(packet.LastAcked + 1)), true);
+                            // The sequence fields are in the same order as the ZACKs:
+                            // LastAcked plus one first, then SequenceNumber.
+                            this.pManager.SendPackets(Packet.GetPacketFromData(SendPackets[sendIndex++], (byte)(packet.LastAcked + 1), packet.SequenceNumber), true);
                         }
                         else
                         {
