@@ -63,6 +63,13 @@ namespace MideMex.Interfaces.ApplicationFlow
                             int delay = ((MasterPollingMessage)packet.dataPacket).TurnAroundDelay;
                             MideMex_Class.staticLogger.MessageToLog("Introducing Second Delay: " + delay, Helper.LoggerLevels.Application);
                             Thread.Sleep(delay);
+                            if (panelStream.Count == 0)
+                            {
+                                IsTerminated = true;
+                                StatusMessage = "Failure - Panel time not received";
+                                clsLogger.LogMessageToFile(ToString() + " Terminated : " + StatusMessage, "TCPLog.txt");
+                                return this;
+                            }
                             PanelTime = Helper.ConvertByteArrayToDateTime(CompletionData());
                             IsCompleted = true;
                             clsLogger.LogMessageToFile(ToString() + " Task Completed Waited for " + delay + " second", "TCPLog.txt");
