@@ -69,9 +69,15 @@ namespace MideMex.Interfaces.CommunicatonMedium
             dataHandler = new StreamHandler(receivedBytes, sm, this);
         }
 
-        // Static Declaration
+        private Queue<byte[]> SendQueue = new Queue<byte[]>();
 
-        private static Queue<byte[]> SendQueue = new Queue<byte[]>();
+        private int QueuedCount()
+        {
+            lock (sendLock)
+            {
+                return SendQueue.Count;
+            }
+        }
         /// <summary>
         /// When true ConnectToServer makes two connect attempts instead of one.
         /// </summary>
@@ -141,7 +147,7 @@ namespace MideMex.Interfaces.CommunicatonMedium
                             // host message must be answered; such filler replies are not counted
                             // and not reported through SentBytes.
                             bool IsEmptyMessage = false;
-                            if (SendQueue.Count == 0)
+                            if (QueuedCount() == 0)
                             {
                                 clsLogger.LogMessageToFile("Send Queue is Empty, Adding Empty Message to Queue", "TCPLog.txt");
                                 Send(new byte[0]);
@@ -153,10 +159,14 @@ namespace MideMex.Interfaces.CommunicatonMedium
                                 // keep-alive exchanges in both directions let it run out.
                                 lastDataTransferTime = DateTime.Now;
                             }
-                            if (SendQueue.Count > 0)
+                            if (QueuedCount() > 0)
                             {
                                 TotalTrackCount++;
-                                byte[] OutputBytes = SendQueue.Dequeue();
+                                byte[] OutputBytes;
+                                lock (sendLock)
+                                {
+                                    OutputBytes = SendQueue.Dequeue();
+                                }
                                 clsLogger.LogMessageToFile("Send Data To CCPPP = " + Helper.ByteArrayToString(OutputBytes), "AATCPLog.txt");
                                 
                                 EndpointResponseMessage endpointResponse = new EndpointResponseMessage();
@@ -358,7 +368,10 @@ namespace MideMex.Interfaces.CommunicatonMedium
         {
             AddedCount++;
             clsLogger.LogMessageToFile("Added Count =(" + AddedCount.ToString() + ") : " + Helper.ByteArrayToString(bytes), "TCPLog.txt");
-            SendQueue.Enqueue(bytes);
+            lock (sendLock)
+            {
+                SendQueue.Enqueue(bytes);
+            }
             clsLogger.LogMessageToFile("Adding Data to Send Queue", "TCPLog.txt");
         }
 
