@@ -84,18 +84,20 @@ namespace MideMex.Interfaces.CommunicatonMedium
         private void ReadThread_DoWork(object sender, DoWorkEventArgs e)
         {
             MideMex_Class.staticLogger.MessageToLog("Read Thread Started", Helper.LoggerLevels.USB);
+            device.ReadCompletedEvent -= Device_ReadCompletedEvent;
             device.ReadCompletedEvent += Device_ReadCompletedEvent;
             readByte = new byte[device.GetOutputReportByteLength()];
-            while (readRunning)
+            while (readRunning && sender == readThread)
             {
                 // readByte is swapped for a new array on each read, and the completion handler
                 // enqueues whichever array is current at that moment.
                 if (device.Read(out readByte, device.GetOutputReportByteLength(), ref overlapRead))
                 {
+                    readBytesList.Clear();
                     readBytesList.Add(readByte);
                     // Waits in 250 ms alertable slices so the completion callback can run and Stop
                     // can end the loop.
-                    while (!device.ReadComplete && readRunning)
+                    while (!device.ReadComplete && readRunning && sender == readThread)
                     {
                         device.WaitForSingleObjectEx(overlapRead.EventHandle, 250, true);
                     }
@@ -144,11 +146,14 @@ namespace MideMex.Interfaces.CommunicatonMedium
                 byte[] bytes;
                 if (sendQueue.Count == 0)
                 {
-                    // The queue is checked outside the lock, so a pulse sent between that check
-                    // and this Wait is missed until the next Send pulse.
+                    // The queue is checked again under the lock, so a pulse sent before this Wait
+                    // is not missed.
                     lock (sendLock)
                     {
-                        Monitor.Wait(sendLock);
+                        if (sendQueue.Count == 0)
+                        {
+                            Monitor.Wait(sendLock);
+                        }
                     }
                 }
                 else
@@ -253,7 +258,19 @@ namespace MideMex.Interfaces.CommunicatonMedium
             {
                 sendRunning = true;
                 readRunning = true;
+                if (!device.Connected)
+                {
+                    device.Connect(string.Empty);
+                }
+                if (readThread.IsBusy)
+                {
+                    readThread = new BackgroundWorker();
+                    readThread.DoWork += ReadThread_DoWork;
+                }
                 readThread.RunWorkerAsync();
+                consumeThread = new Thread(SendFromQueue);
+                consumeThread.IsBackground = true;
+                consumeThread.Start();
             }
         }
 
