@@ -61,7 +61,7 @@ namespace MideMex.Interfaces.PacketTypes
             // The getter ignores byte 2 and returns 5000 or 0 from the sync flag; the setter
             // stores value/100, e.g. 2500 becomes 25.
             get { if (MideMexSynch) { return 5000; } else { return 0; } }
-            set { data[2] = (byte)(value / 100); }
+            set { if (data.Length < 3) { Array.Resize(ref data, 3); } data[2] = (byte)(value / 100); }
         }
 
         public byte[] GetData()
