@@ -49,7 +49,7 @@ namespace MideMex.Interfaces.PacketTypes
 
         public int GetIntLength()
         {
-            return (int)GetLength();
+            return data.Length;
         }
     }
 }
