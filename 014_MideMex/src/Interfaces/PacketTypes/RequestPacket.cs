@@ -15,8 +15,8 @@ namespace MideMex.Interfaces.PacketTypes
         }
 
         /// <summary>
-        /// start is honoured for the count and type, but every value is read from offset 2 + i*8,
-        /// whatever start is.
+        /// start is honoured for the count, the type and every value, which is read from offset
+        /// start + 2 + i*2.
         /// </summary>
         public void Read(byte[] b, int start)
         {
@@ -24,7 +24,7 @@ namespace MideMex.Interfaces.PacketTypes
             this.type = b[1 + start];
             for (int i = 0; i < parameterCount; i++)
             {
-                parameters.Add(BitConverter.ToInt16(b, 2 + i * 8));
+                parameters.Add(BitConverter.ToInt16(b, start + 2 + i * 2));
             }
         }
 
@@ -62,7 +62,7 @@ namespace MideMex.Interfaces.PacketTypes
                     for (int i = 0; i < NumberOfParameters; i++)
                     {
                         RequestPacketParameters read = new RequestPacketParameters();
-                        read.Read(data, 2 + readBlock);
+                        read.Read(data, 3 + readBlock);
                         readBlock += read.Length;
                         requestedParameters.Add(read);
                     }
@@ -99,8 +99,7 @@ namespace MideMex.Interfaces.PacketTypes
                 //default to 0
                 foreach (RequestPacketParameters param in requestedParameters)
                 {
-                    // The block offset i grows by only one per entry, so consecutive entries
-                    // overlap each other.
+                    // The block offset i grows by one block length per entry.
                     data[3 + i] = (byte)param.parameterCount;
                     data[4 + i] = (byte)param.type;
                     for (int j = 0; j < param.parameterCount; j++)
@@ -110,7 +109,7 @@ namespace MideMex.Interfaces.PacketTypes
                         data[5 + j * 2 + i] = BitConverter.GetBytes(param.parameters[j])[0];
                         data[6 + j * 2 + i] = BitConverter.GetBytes(param.parameters[j])[1];
                     }
-                    i++;
+                    i += param.Length;
                 }
             }
 
