@@ -55,7 +55,7 @@ namespace MideMex.Interfaces.PacketTypes
 
         public int GetIntLength()
         {
-            return (int)GetLength();
+            return data.Length;
         }
     }
 }
