@@ -40,7 +40,7 @@ namespace MideMex.Interfaces.PacketTypes
         }
 
         public int GetIntLength() { 
-            return (int) GetLength();
+            return data.Length;
         }
 
         public void SetData(byte[] data)
