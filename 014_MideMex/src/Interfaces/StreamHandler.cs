@@ -229,6 +229,10 @@ namespace MideMex.Interfaces
             }
             else
             {
+                if (pastData.GetData().Length == 0)
+                {
+                    pastData.AddToData(incomingRead, medium);
+                }
                 error = true;
                 return true;
             }
