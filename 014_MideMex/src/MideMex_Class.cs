@@ -9,7 +9,7 @@ namespace MideMex
         public enum CommunicationMedium { USB, Manual, TCPIP };
 
         /// <summary>
-        /// Both events are raised without a null check, so a handler must be attached before a job
+        /// Both events are raised only when a handler is attached at the time a job
         /// starts or finishes.
         /// </summary>
         public event EventHandler<JobInformation> jobCompleted = null;
@@ -30,11 +30,11 @@ namespace MideMex
 
         internal void CompleteJob(JobInformation ji)
         {
-            jobCompleted(this, ji);
+            jobCompleted?.Invoke(this, ji);
         }
         internal void StartJob()
         {
-            jobStart(this, new EventArgs());
+            jobStart?.Invoke(this, new EventArgs());
         }
         /// <summary>
         /// Returns false until Initialize has run.
