@@ -64,11 +64,7 @@ namespace MideMex
         }
         PacketManager packetManager = null;
         ICommunicationMedium medium;
-        /// <summary>
-        /// Job id, flow list, operation and panel details are static, so they are shared by every
-        /// SessionManager in the process.
-        /// </summary>
-        static Guid currentJobID;
+        Guid currentJobID;
         private State currentState;
 
         public ICommunicationMedium Medium { get => medium; }
@@ -78,13 +74,13 @@ namespace MideMex
         string SUPPORTED_VERSIONS;
         private MideMex_Class modem;
         private IParameter currentParam;
-        static List<IApplicationFlow> AllFlows = new List<IApplicationFlow>();
-        private static SessionManager.Operation currentOperation = Operation.None;
-        private static string firmwareDate;
-        private static string firmwareVersion;
-        private static string flashVersion;
-        private static string panelModel;
-        private static DateTime panelTime;
+        List<IApplicationFlow> AllFlows = new List<IApplicationFlow>();
+        private SessionManager.Operation currentOperation = Operation.None;
+        private string firmwareDate;
+        private string firmwareVersion;
+        private string flashVersion;
+        private string panelModel;
+        private DateTime panelTime;
         private Operation CurrentOperation { get => currentOperation; set => currentOperation = value; }
         /// <summary>
         /// Every 2 seconds the connection state is logged; the timer is stopped only in Stop.
@@ -179,7 +175,7 @@ namespace MideMex
         
         /// <summary>
         /// Reports the job to the owner and resets the operation, flow index and flow list; on
-        /// failure it also forces the medium to stop.
+        /// failure it also forces the medium to stop, unless the owner started a new job.
         /// </summary>
         internal void FinishJob(Guid jobID, bool status, string message = "")
         {
@@ -232,16 +228,16 @@ namespace MideMex
             // inside the callback.
             AllFlows.Clear();
             modem.CompleteJob(jobInformation);
-            if (!status)
+            if (!status && CurrentOperation == Operation.None)
                 medium.Stop(true);
         }
 
         /// <summary>
-        /// A new session is accepted only while the state is Ready or Idle.
+        /// A new session is accepted only while the state is Ready or Idle and no other operation is running.
         /// </summary>
         internal bool StartSession(Operation opperation, IParameter parameter, Guid JobID)
         {
-            if ((currentState == State.Ready) || (currentState == State.Idle))
+            if (((currentState == State.Ready) || (currentState == State.Idle)) && (CurrentOperation == Operation.None || opperation == Operation.None))
                 return UpdateOperation(opperation, parameter, JobID);
             return false;
         }
@@ -271,8 +267,7 @@ namespace MideMex
         }
         /// <summary>
         /// Passing None while an operation runs sends SessionComplete and ends it. A new operation
-        /// starts only when none is running; otherwise the request is ignored, yet true is still
-        /// returned.
+        /// starts only when none is running; StartSession refuses it otherwise.
         /// </summary>
         internal bool UpdateOperation(Operation newOp, IParameter parameter, Guid JobID)
         {
@@ -432,10 +427,15 @@ namespace MideMex
                         AllFlows.Add(new HandleDisconnect(packetManager, parameter.EndSession, false));
                         break;
                 }
-                // For an operation that adds no flows, nothing is started and the operation stays
-                // set.
+                // For an operation that adds no flows, nothing is started, the operation is
+                // cleared and false is returned.
                 if (AllFlows.Count > 0)
                     StartFlow();
+                else if (newOp != Operation.None)
+                {
+                    CurrentOperation = Operation.None;
+                    return false;
+                }
             }
            
             return true;

@@ -137,6 +137,30 @@ namespace MideMex.Tests
             Assert.Equal((byte)SimulatedPanel.PanelEvent.SecurityRefused, panel.Events.Single()[0]);
         }
 
+        [Fact]
+        public void OperationWithoutFlowsIsRefusedAndTheNextOneRuns()
+        {
+            modem.Initialize(new NullLogger(), null, null, 123456, "00-11-22-33-44-55", 10, "6.0");
+            modem.jobStart += (s, e) => { };
+            modem.jobCompleted += (s, job) => finished.Add(job);
+            JobInformation get = null;
+            try
+            {
+                Assert.False(modem.StartOperation(SessionManager.Operation.GetBrand, new UploadPanelParameters(0), Guid.NewGuid()));
+                Assert.True(modem.StartOperation(SessionManager.Operation.UploadTime, new UploadPanelParameters(0), Guid.NewGuid()));
+                // A second operation while one runs is refused, not dropped.
+                Assert.False(modem.StartOperation(SessionManager.Operation.UploadNetwork, new UploadPanelParameters(0), Guid.NewGuid()));
+                modem.Start();
+                Assert.True(finished.TryTake(out get, JobTimeout));
+            }
+            finally
+            {
+                modem.Stop(true);
+            }
+            Assert.True(get.Status, get.StatusMessage);
+            Assert.Equal(SessionManager.Operation.UploadTime, get.Operation);
+        }
+
         public void Dispose()
         {
             modem.Stop(true);
