@@ -852,12 +852,14 @@ namespace PelsaRa.Classes
 
                 MaxPointDetailsPerPanelType maxPointdetailsPerPanelType = GetMaxPointDetailsPerPanelType(panelType);
                 int existingNACModulesCount = matchedNACPointImports.Count;
+                int nacCount = existingNACModulesCount;
 
                 // Padding happens only when at least one NAC exists, because new points are
                 // inserted after the last existing NAC in the list.
                 if (existingNACModulesCount > 0 && existingNACModulesCount < maxPointdetailsPerPanelType.NoOfNACDevices)
                 {
                     int noOfPointsToAdd = maxPointdetailsPerPanelType.NoOfNACDevices - existingNACModulesCount;
+                    nacCount = maxPointdetailsPerPanelType.NoOfNACDevices;
                     for (var i = 1; i <= noOfPointsToAdd; i++)
                     {
                         // New NAC ids continue the numbering. Example: GXP_1000 wants 8 NACs; with
@@ -869,11 +871,11 @@ namespace PelsaRa.Classes
                         pointImports.Insert(index + i, pointImport);
                     }
                     // When both relays already exist, their ids are pushed past the NAC range so
-                    // they follow the added NACs. Relays are matched by name, and the loop indexes
-                    // matchedRelayPointImport by the NAC add count.
+                    // they follow the added NACs. Relays are matched by name, and each existing
+                    // relay is renumbered in turn.
                     if (matchedRelayPointImport.Count == maxPointdetailsPerPanelType.MaxRelays)
                     {
-                        for (var i = 1; i <= noOfPointsToAdd; i++)
+                        for (var i = 1; i <= matchedRelayPointImport.Count; i++)
                         {
                             var matchedPointImport = pointImports.FirstOrDefault(x => x.Name == matchedRelayPointImport[i - 1].Name);
                             if(matchedPointImport != null)
@@ -893,14 +895,14 @@ namespace PelsaRa.Classes
                     var noOfPointsToAdd = maxPointdetailsPerPanelType.MaxRelays - matchedRelayPointImport.Count;
                     for (var i = 1; i <= noOfPointsToAdd; i++)
                     {
-                        string pointId = moduleId.ToString() + ":" + (existingNACModulesCount + i).ToString("D3");
+                        string pointId = moduleId.ToString() + ":" + (nacCount + i).ToString("D3");
                         string pointName = "MODULE_" + moduleId.ToString() + " RELAY_" + i.ToString();
                         int groupId = i == 1 ? maxGroup - 1 : maxGroup;
                         var pointImport = AddRelayPointImport(moduleId, pointId, pointName, groupId);
                         // This index assumes existingNACModulesCount is at least 1. With no NACs,
                         // the index is -1 and an exception is thrown, which the catch logs.
                         var index = pointImports.IndexOf(matchedNACPointImports[existingNACModulesCount - 1]);
-                        pointImports.Insert(index + i, pointImport);
+                        pointImports.Insert(index + (nacCount - existingNACModulesCount) + i, pointImport);
                     }
                 }
             }
@@ -1886,8 +1888,7 @@ namespace PelsaRa.Classes
             {
                 DataRow[] drTimeSchedule = timeSchedule.Select(strQuery);
                 DateTime autoTestLocalTime = dialerImport.AutoTestReportTime;
-                // Each end time is the first start plus one minute and is not advanced with later
-                // starts.
+                // Each end time is its start plus one minute.
                 DateTime autoTestRemoteTime = dialerImport.AutoTestReportTime.AddMinutes(1);
 
                 // Integer division spaces tests over a day. Example: interval 3 gives starts every
@@ -1899,6 +1900,7 @@ namespace PelsaRa.Classes
                     item["startTime"] = autoTestLocalTime;
                     item["endTime"] = autoTestRemoteTime;
                     autoTestLocalTime = autoTestLocalTime.AddHours(intervel);
+                    autoTestRemoteTime = autoTestRemoteTime.AddHours(intervel);
                 }
                 timeSchedule.AcceptChanges();
             }
