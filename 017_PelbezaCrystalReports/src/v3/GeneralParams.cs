@@ -29,9 +29,9 @@ namespace Pelbeza.CrystalReports.v3
 
 		public override string FullResourceName
 		{
-			// This name has no "v3" segment, unlike the class namespace, so loading depends on a
+			// This name includes the "v3" segment, matching the class namespace, so loading depends on a
 			// resource embedded under exactly this path.
-			get { return "Pelbeza.CrystalReports.GeneralParams.rpt"; }
+			get { return "Pelbeza.CrystalReports.v3.GeneralParams.rpt"; }
 			set { }
 		}
 
