@@ -69,7 +69,8 @@ namespace Pelbeza.CrystalReports
                 }
                 else
                 {
-                    // Built once, on the first switch to the ECS view, and reused afterwards. It
+                    // Built on the first switch to the ECS view after each configuration preview,
+                    // and reused afterwards. It
                     // shares dsConfigdata with the configuration report, which is why
                     // FormatECSReport checks for tables that already exist.
                     rptECSReport = new ECSReport();
@@ -178,6 +179,7 @@ namespace Pelbeza.CrystalReports
                 dsConfigdata = new DataSet();
                 objSharedMethods = new clsSharedMethods();
                 rptConfig = new ConfigurationReport();
+                rptECSReport = null;
 
                 FormatConfigurationReport();
                 CallReportHeaders(rptConfig, "Configuration Report");
