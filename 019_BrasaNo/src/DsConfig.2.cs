@@ -125,10 +125,12 @@ namespace BrasaNo
 			BinaryWriter binWriter = new BinaryWriter(System.IO.File.Open(s, 
 				FileMode.OpenOrCreate));
 
-			// OpenOrCreate does not truncate. Writing always starts at byte 0 of the file.
+			// OpenOrCreate does not truncate, so the file is cut to the written length below.
 			binWriter.BaseStream.Seek(0, System.IO.SeekOrigin.Begin);		// start at beginning
 
 			WriteFlashStruct(binWriter, PanelId);
+			binWriter.Flush();
+			binWriter.BaseStream.SetLength(binWriter.BaseStream.Position);
 
 			binWriter.Close();
 		}
