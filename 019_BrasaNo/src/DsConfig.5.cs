@@ -46,10 +46,10 @@ namespace BrasaNo
 
     sb.Length = 0;
     sb.AppendFormat("{0} = '{1}'", "SKId", deviceEquipId);
-	DataRow[] drVoice = tblCommExpander.Select(sb.ToString());
+	DataRow[] drVoice = tblVoice.Select(sb.ToString());
 	if (drVoice.Length > 0)
 	{
-	  tblCommExpander.Rows.Remove(drVoice[0]);
+	  tblVoice.Rows.Remove(drVoice[0]);
 	}
 
     sb.Length = 0;
@@ -925,7 +925,7 @@ namespace BrasaNo
 		drEffect["cadence"] = 0;
 		drEffect["activeOnReset"] = false;
 		drEffect["silencing"] = true;
-		drEffect["latching"] = (byte) DsConfig.eMappingDefaults.StartupDelayDefault;
+		drEffect["latching"] = false;
 		drEffect["silenceInhibitTimer"] = 0;
 		drEffect["autoSilenceTimer"] = 0;
 		drEffect["autoUnsilenceTimer"] = 0;

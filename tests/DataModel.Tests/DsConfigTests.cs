@@ -118,5 +118,19 @@ namespace DataModel.Tests
             Assert.Equal(2, ds.AddZone(1, 2, 2));
             Assert.Equal(-1, ds.DeleteZone(1, 1));
         }
+
+        [Fact]
+        public void DeletingAVoiceModuleRemovesItsVoiceRowOnly()
+        {
+            DsConfig ds = new DsConfig();
+            ds.NewNetwork();
+            Assert.Equal(1, ds.AddDevice(1, 72, 5));
+            Assert.Equal(1, ds.AddDevice(1, 73, 6));
+            int vcm = ds.FindDeviceSKID(1, 5);
+
+            Assert.Equal(1, ds.DeleteDevice(1, 72, 5));
+            Assert.Empty(ds.Tables["Voice780x"].Select("SKId = " + vcm));
+            Assert.Single(ds.Tables["Voice780x"].Select("SKId = " + ds.FindDeviceSKID(1, 6)));
+        }
     }
 }
