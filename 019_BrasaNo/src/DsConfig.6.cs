@@ -572,7 +572,11 @@ namespace BrasaNo
             }
 
             // After the loop, drFound and drSKID hold the matching rows, or the last rows examined
-            // if there was no match.
+            // if there was no match. With no match, j has reached drSelect.Length and nothing is removed.
+            if (j >= drSelect.Length)
+            {
+                return 1;
+            }
             sbSql.Length = 0;
             sbSql.AppendFormat("{0} = '{1}'", "SKId", drSKID["SKId"]);
             ds4 = tblPoint.Select(sbSql.ToString());

@@ -132,5 +132,20 @@ namespace DataModel.Tests
             Assert.Empty(ds.Tables["Voice780x"].Select("SKId = " + vcm));
             Assert.Single(ds.Tables["Voice780x"].Select("SKId = " + ds.FindDeviceSKID(1, 6)));
         }
+
+        [Fact]
+        public void DeletingAnLedModuleAtAnotherAddressKeepsTheModule()
+        {
+            DsConfig ds = new DsConfig();
+            ds.NewNetwork();
+            int slc = ds.FindDeviceSKID(1, 97);
+            Assert.NotEqual(0, ds.AddSD500Led(slc, 3));
+            int points = ds.Tables["Point"].Rows.Count;
+
+            ds.DeleteSD500Led(slc, 4);
+
+            Assert.Single(ds.Tables["SD500Led"].Rows);
+            Assert.Equal(points, ds.Tables["Point"].Rows.Count);
+        }
     }
 }
