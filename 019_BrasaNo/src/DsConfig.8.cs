@@ -198,6 +198,10 @@ namespace BrasaNo
             bool result = false;
             // Find the found skId
             skId = FindOpgTemplateSKID(panelId);
+            if (skId != -1)
+            {
+                return (false);
+            }
             try
             {
                 // Add the opg template to the flash header table
@@ -806,8 +810,8 @@ namespace BrasaNo
                         {
                             case 1:
                             case 2:
-                            // Function 4 on types 1 and 9 gives zone (1) here, yet IsPointSystemIO
-                            // also treats it as system I/O.
+                            // Function 4 (PAS) goes to a zone although IsPointSystemIO counts it
+                            // as system I/O; the zone point lists show such points under System I/O.
                             case 3:
                             case 4:
                             case 5:
