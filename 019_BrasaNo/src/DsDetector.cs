@@ -18,7 +18,8 @@ namespace BrasaNo
             }
             // The header seek and table creation run only when the file exists; a missing path
             // leaves the DataSet with no tables at all.
-            BinaryReader br = new BinaryReader(File.Open(s, FileMode.Open));
+            using (BinaryReader br = new BinaryReader(File.Open(s, FileMode.Open)))
+            {
             br.BaseStream.Seek(0, SeekOrigin.Begin);
 
             byte[] header = new byte[10];
@@ -33,6 +34,7 @@ namespace BrasaNo
             create_upload_point_status();
             // Panel id 0 is used when loading straight from a file.
             ReadDetectorStruct(br, 0);
+            }
         }
         public DsDetector()
         {

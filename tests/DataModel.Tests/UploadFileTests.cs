@@ -89,6 +89,7 @@ namespace DataModel.Tests
                 DataRow missing = status.Rows[1];
                 Assert.Equal((byte)DsDetector.ePointStatus.MissingTroubleCode, missing["pointStatus"]);
                 Assert.Equal("***", missing["sensitivity"]);
+                File.Open(file, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Close();
             }
             finally
             {
