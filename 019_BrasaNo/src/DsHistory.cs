@@ -65,18 +65,20 @@ namespace BrasaNo
             }
 
             // The table is created only when the file exists; otherwise the DataSet is left empty.
-            BinaryReader br = new BinaryReader(File.Open(s, FileMode.Open));
-            br.BaseStream.Seek(0, SeekOrigin.Begin);
+            using (BinaryReader br = new BinaryReader(File.Open(s, FileMode.Open)))
+            {
+                br.BaseStream.Seek(0, SeekOrigin.Begin);
 
-            byte[] header = new byte[10];
-            br.Read(header, 0, 2);
-            Int32 panelOffset = br.ReadInt32();
-            // Panel data starts one byte past the 32-bit offset that follows the 2-byte leading
-            // field.
-            br.BaseStream.Seek(panelOffset + 1, SeekOrigin.Begin);
+                byte[] header = new byte[10];
+                br.Read(header, 0, 2);
+                Int32 panelOffset = br.ReadInt32();
+                // Panel data starts one byte past the 32-bit offset that follows the 2-byte leading
+                // field.
+                br.BaseStream.Seek(panelOffset + 1, SeekOrigin.Begin);
 
-            CreateEventHistoryTable();
-            ReadEventStruct(br, 0);
+                CreateEventHistoryTable();
+                ReadEventStruct(br, 0);
+            }
         }
         public DsHistory()
         {

@@ -53,6 +53,8 @@ namespace DataModel.Tests
                 Assert.Equal(new DateTime(2024, 3, 15, 13, 45, 30), history.Rows[0]["dateTime"]);
                 Assert.Equal("Alarm Zone 3", history.Rows[0]["description"]);
                 Assert.Equal((byte)DsHistory.eEventTypeCode.TroubleEvent, history.Rows[1]["eventType"]);
+                // The file is closed once read, so it can be saved over.
+                File.Open(file, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Close();
             }
             finally
             {
