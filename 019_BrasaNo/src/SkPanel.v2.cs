@@ -261,6 +261,8 @@ namespace BrasaNo
             for (int i = 0; i < j; i++)
             {
                 theRow = qSubItems.Rows[i];
+                if (string.IsNullOrEmpty(theRow["qItemGuid"].ToString()))
+                    continue;
                 theGuid = new Guid(theRow["qItemGuid"].ToString());
                 if (theGuid == skqueue.theGUID)
                 {
