@@ -188,7 +188,7 @@ namespace NorsaRex
 					// filter matches nothing, the call throws instead of returning false.
 					pRow = pta.Select(strFilter.ToString())[0];
 					//if the lower sibling point has a 31 or 73 function set the valid flag to zero
-					if (Convert.ToUInt16(pRow["type"]) == 2 && Convert.ToUInt16(pRow["function"]) == 31 || Convert.ToUInt16(pRow["function"]) == 73)
+					if (Convert.ToUInt16(pRow["type"]) == 2 && (Convert.ToUInt16(pRow["function"]) == 31 || Convert.ToUInt16(pRow["function"]) == 73))
 					{
 						//turn off the valid flag
 						pft = 0;
@@ -214,7 +214,7 @@ namespace NorsaRex
 					// for the same SKId.
 					pRowp = pta.Select(strFilter.ToString())[0];
 					//if the 2 lower sibling point a queue with 31 or 73 then it's not valid
-					if (Convert.ToUInt16(pRowp["type"]) == 10 && Convert.ToUInt16(pRowp["function"]) == 31 || Convert.ToUInt16(pRowp["function"]) == 73)
+					if (Convert.ToUInt16(pRowp["type"]) == 10 && (Convert.ToUInt16(pRowp["function"]) == 31 || Convert.ToUInt16(pRowp["function"]) == 73))
 					{
 						// This returns at once rather than clearing pft, so no type on this point
 						// can override it.
