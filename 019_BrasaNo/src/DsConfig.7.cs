@@ -535,7 +535,7 @@ namespace BrasaNo {
                                 sb.Length = 0;
                                 sb.AppendFormat("Manual release switch found in non-releasing zone.\r");
                                 sb.AppendFormat("Panel {0} : ", panelNumber);
-                                sb.AppendFormat(Convert.ToString(rows[rowCounter]["numberDescription"]));
+                                sb.Append(Convert.ToString(rows[rowCounter]["numberDescription"]));
 
                                 if (MessageBox.Show(sb.ToString(),
                                        "Invalid Manual Release",
@@ -552,7 +552,7 @@ namespace BrasaNo {
                                 sb.Length = 0;
                                 sb.AppendFormat("Interlock switch can only be used in Double Interlock zones.\r");
                                 sb.AppendFormat("Panel {0} : ", panelNumber);
-                                sb.AppendFormat(Convert.ToString(rows[rowCounter]["numberDescription"]));
+                                sb.Append(Convert.ToString(rows[rowCounter]["numberDescription"]));
 
                                 if (MessageBox.Show(sb.ToString(),
                                         "Invalid Interlock Switch",
@@ -592,7 +592,7 @@ namespace BrasaNo {
                             sb.Length = 0;
                             sb.AppendFormat("Conventional detector found in a releasing zone.\r");
                             sb.AppendFormat("Panel {0} : ", panelNumber);
-                            sb.AppendFormat(Convert.ToString(rows[rowCounter]["numberDescription"]));
+                            sb.Append(Convert.ToString(rows[rowCounter]["numberDescription"]));
 
                             if (MessageBox.Show(sb.ToString(),
                                 "Conventional Detector in Releasing Zone",

@@ -368,10 +368,9 @@ namespace NorsaRex
                                 aSearchString.AppendFormat("Manual release switch found in non-releasing zone.\r", InterlockArray);
                                 aSearchString.AppendFormat("Panel {0} : ", intPanelNumber);
                                 InterlockArray = new object[0];
-                                // The point's description is used as a format string with no
-                                // arguments; a brace inside it makes AppendFormat throw, which the
-                                // catch turns into a failed audit.
-                                aSearchString.AppendFormat(Convert.ToString(aManualSearchRow[intManSearchCounter]["numberDescription"]), InterlockArray);
+                                // The point's description is appended as plain text, so braces in
+                                // it are shown as they are.
+                                aSearchString.Append(Convert.ToString(aManualSearchRow[intManSearchCounter]["numberDescription"]));
 
                                 if (MessageBox.Show(aSearchString.ToString(), "Invalid Manual Release", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.Cancel)
                                 {
@@ -393,7 +392,7 @@ namespace NorsaRex
                                 aSearchString.AppendFormat("Interlock switch can only be used in Double Interlock zones.\r", InterlockArray);
                                 aSearchString.AppendFormat("Panel {0} : ", intPanelNumber);
                                 InterlockArray = new object[0];
-                                aSearchString.AppendFormat(Convert.ToString(aManualSearchRow[intManSearchCounter]["numberDescription"]), InterlockArray);
+                                aSearchString.Append(Convert.ToString(aManualSearchRow[intManSearchCounter]["numberDescription"]));
 
                                 if (MessageBox.Show(aSearchString.ToString(), "Invalid Interlock Switch", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.Cancel)
                                 {
@@ -452,7 +451,7 @@ namespace NorsaRex
                             aSearchString.AppendFormat("Conventional detector found in a releasing zone.\r", InterlockArray);
                             aSearchString.AppendFormat("Panel {0} : ", intPanelNumber);
                             InterlockArray = new object[0];
-                            aSearchString.AppendFormat(Convert.ToString(aManualSearchRow[i]["numberDescription"]), InterlockArray);
+                            aSearchString.Append(Convert.ToString(aManualSearchRow[i]["numberDescription"]));
 
                             if (MessageBox.Show(aSearchString.ToString(), "Conventional Detector in Releasing Zone", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.Cancel)
                             {
@@ -736,8 +735,8 @@ namespace NorsaRex
             }
             catch (Exception e)
             {
-                // Any exception from the checks above, such as a missing row or a bad format
-                // string, is logged, and the audit counts as failed instead of the error going
+                // Any exception from the checks above, such as a missing row or an invalid
+                // value, is logged, and the audit counts as failed instead of the error going
                 // further up.
                 clsLogger.LogMessageToFile(e);
                 bSuccess = false;
