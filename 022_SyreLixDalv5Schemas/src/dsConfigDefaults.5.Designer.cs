@@ -637,7 +637,7 @@ namespace SyreLix.Dal.v5.Schemas {
                         XPath = "CPT_Contact_ClassA" + Convert.ToString(bytePID);
                         if (!this.Tables.Contains(XPath)) {
                             dtAlternateCityNames = new DataTable(XPath);
-                            dtAlternateCityNames = this.APT_Contact_Input.Copy();
+                            dtAlternateCityNames = this.CPT_Contact_ClassA.Copy();
                             dtAlternateCityNames.TableName = XPath;
                             this.Tables.Add(dtAlternateCityNames);
                             foreach (DataRow row in dtAlternateCityNames.Rows) {
