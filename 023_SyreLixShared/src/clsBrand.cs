@@ -304,16 +304,16 @@ namespace SyreLix.Shared
                 else if (_eDongleValue == ENUM_DongleState.SYLEFEN_600)
                 {
                     if (IsPanelSignatureSupported(strTypeIFP2K))
-                        strRetVal = strRetVal + "|Config Files(*." + strTypeIFP2K + "Config)|*." + strTypeIFP2K + "Config";
+                        strRetVal = strRetVal + "|" + fileType + " Files(*." + strTypeIFP2K + fileType + ")|*." + strTypeIFP2K + fileType;
                     if (IsPanelSignatureSupported(strTypeST700))
-                        strRetVal = strRetVal + "|Config Files(*." + strTypeST700 + "Config)|*." + strTypeST700 + "Config";
+                        strRetVal = strRetVal + "|" + fileType + " Files(*." + strTypeST700 + fileType + ")|*." + strTypeST700 + fileType;
                 }
                 else if (_eDongleValue == ENUM_DongleState.SCSS_700)
                 {
                     if (IsPanelSignatureSupported(strTypeIFP2K))
-                        strRetVal = strRetVal + "|Config Files(*." + strTypeIFP2K + "Config)|*." + strTypeIFP2K + "Config";
+                        strRetVal = strRetVal + "|" + fileType + " Files(*." + strTypeIFP2K + fileType + ")|*." + strTypeIFP2K + fileType;
                     if (IsPanelSignatureSupported(strTypeUM600))
-                        strRetVal = strRetVal + "|Config Files(*." + strTypeUM600 + "Config)|*." + strTypeUM600 + "Config";
+                        strRetVal = strRetVal + "|" + fileType + " Files(*." + strTypeUM600 + fileType + ")|*." + strTypeUM600 + fileType;
 
                 }
 

@@ -80,6 +80,16 @@ namespace SyreLixShared.Tests
         }
 
         [Fact]
+        public void FilterString_OtherModelsOfferTheRequestedFileType()
+        {
+            // Mask 0x01: IFP2K, on a SYLEFEN_600 key.
+            SetDongle(clsBrand.ENUM_DongleState.SYLEFEN_600, 0x01);
+
+            Assert.Equal("History Files(*.UM600History)|*.UM600History|History Files(*.IFP2KHistory)|*.IFP2KHistory",
+                clsBrand.PanelModelFilterString("History"));
+        }
+
+        [Fact]
         public void FilterString_IgnoresAMaskOutsideTheValidRange()
         {
             SetDongle(clsBrand.ENUM_DongleState.SYLEFEN_600, 0x08);
