@@ -567,7 +567,7 @@ namespace SyreLix.Ui.v2.Forms
             // 
             // saveFileDialog
             // 
-            this.saveFileDialog.CheckFileExists = true;
+            this.saveFileDialog.CheckFileExists = false;
             // 
             // printDialog1
             // 
