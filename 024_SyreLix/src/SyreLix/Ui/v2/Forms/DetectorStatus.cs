@@ -635,15 +635,15 @@ namespace SyreLix.Ui.v2.Forms
                 }
 
                 // The baseline is the spread width at construction, 964 in the designer. Both
-                // branches give a factor of 1 or more: a spread of 1446 gives 1446 / 964 = 1.5,
-                // and a spread of 482 gives 964 / 482 = 2.
+                // branches give the current width over the baseline: a spread of 1446 gives
+                // 1446 / 964 = 1.5, and a spread of 482 gives 482 / 964 = 0.5.
                 if (fpDetectorStatus.Width >= Convert.ToSingle(HTSpreadColWidth["fpDetectorStatus"]))
                 {
                     iReductionFactor = fpDetectorStatus.Width / Convert.ToSingle(HTSpreadColWidth["fpDetectorStatus"]);
                 }
                 else if (fpDetectorStatus.Width < Convert.ToSingle(HTSpreadColWidth["fpDetectorStatus"]))
                 {
-                    iReductionFactor = Convert.ToSingle(HTSpreadColWidth["fpDetectorStatus"]) / fpDetectorStatus.Width;
+                    iReductionFactor = fpDetectorStatus.Width / Convert.ToSingle(HTSpreadColWidth["fpDetectorStatus"]);
                 }
 
               
