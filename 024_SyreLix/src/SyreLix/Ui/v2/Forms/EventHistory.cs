@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
 using System.Collections;
+using System.Globalization;
 
 using SyreLix.Utility;
 using BrasaNo;
@@ -250,10 +251,10 @@ namespace SyreLix.Ui.v2.Forms
 
                 // Date Filter
                 string strStDate, strEdDate;
-                // Both bounds are inclusive and use the picker's own format, which drops
+                // Both bounds are inclusive and are written to the second, which drops
                 // milliseconds, so the comparison works to the second the picker shows.
-                strStDate = dtpStartingDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt");
-                strEdDate = dtpEndingDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt");
+                strStDate = dtpStartingDate.Value.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
+                strEdDate = dtpEndingDate.Value.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
                 filterString += " AND [dateTime] >=#" + strStDate + "# AND [dateTime] <=#" + strEdDate + "#";
 
                 // EventType Filters
@@ -400,7 +401,7 @@ namespace SyreLix.Ui.v2.Forms
                 }
                 else if (fpEventHistory.Width < Convert.ToSingle(HTSpreadColWidth["fpEventHistory"]))
                 {
-                    iFactor = (Convert.ToSingle(HTSpreadColWidth["fpEventHistory"]) / fpEventHistory.Width);
+                    iFactor = (fpEventHistory.Width / Convert.ToSingle(HTSpreadColWidth["fpEventHistory"]));
                 }
 
                 // To Calculate Minimum Width To Be Distributed Among The Columns.
@@ -455,6 +456,12 @@ namespace SyreLix.Ui.v2.Forms
 
                 // Append History File
                 dsHistory.Merge(dsTemporary);
+
+                // Rebuild the panel tree and widen the dates to cover all events
+                tvNWStruct.Nodes.Clear();
+                ConstructTV();
+                dtpStartingDate.Value = Convert.ToDateTime(dsHistory.Tables["EventHistory"].Compute("MIN(dateTime)", null));
+                dtpEndingDate.Value = Convert.ToDateTime(dsHistory.Tables["EventHistory"].Compute("MAX(dateTime)", null));
 
                 // Apply filter
                 FilterHistorySpread();
