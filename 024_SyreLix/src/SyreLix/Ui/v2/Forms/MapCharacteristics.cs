@@ -257,6 +257,7 @@ namespace SyreLix.Ui.v2.Forms
             catch (Exception ex)
             {
                 clsLogger.LogMessageToFile(ex);
+                bRes = false;
             }
             return (bRes);
         }
