@@ -661,9 +661,9 @@ namespace SyreLix.Ui.v2.Forms
                     }
                     else if (fpDialerAssignment_Sheet1.ActiveRow != null)
                     {
-                        // Without a selection range, column 1 of the active row is read as the
-                        // current value. The new value, however, goes to the active cell.
-                        Byte bSelPanelID = Convert.ToByte(fpDialerAssignment_Sheet1.Cells[fpDialerAssignment_Sheet1.ActiveRow.Index, 1].Value);
+                        // Without a selection range, the active cell is read as the current value
+                        // and receives the new value.
+                        Byte bSelPanelID = Convert.ToByte(fpDialerAssignment_Sheet1.Cells[fpDialerAssignment_Sheet1.ActiveRow.Index, fpDialerAssignment_Sheet1.ActiveColumnIndex].Value);
                         if (bSelPanelID != bytePanelID)
                         {
                             if (bIsPhoneLineEnabled(bSelPanelID))
@@ -927,7 +927,6 @@ namespace SyreLix.Ui.v2.Forms
             {
                 fpDialerAssignment.ContextMenuStrip = null;
                 GetDialerAssignmentSelections();
-                iSelColCount = (ice - ics) + 1;
 
                 Point ptContext;
                 ptContext = this.PointToClient(Cursor.Position);
