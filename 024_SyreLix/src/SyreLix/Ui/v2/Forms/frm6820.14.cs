@@ -615,6 +615,10 @@ namespace SyreLix.Ui.v2.Forms
                 case clsSharedProp.eAuditStatus.AuditNotSuccessfull:
                     {
                         string sOldConfig = null, sNewConfig = null;
+                        if (!SaveConfigurationDetails())
+                        {
+                            return false;
+                        }
                         sOldConfig = dsConfigurationInitial.GetXml();
                         sNewConfig = dsConfiguration.GetXml();
                         // Only changed data is audited again. Otherwise the earlier failure is
@@ -1019,6 +1023,7 @@ namespace SyreLix.Ui.v2.Forms
                 if (objSharedProp.bDefaultsInitialized == false)
                 {
                     objdsConfigDefaults.Fill_Values();
+                    objdsConfigDefaults.CreateAltZoneAuxNames(byteSelPanelID);
                     objSharedProp.bDefaultsInitialized = true;
                 }
                 if (bMappingSel)
