@@ -559,11 +559,11 @@ namespace SyreLix.Ui.v2.Forms
                         break;
                     case "tabPageIPZones":
                         fpZoneList.EditMode = false;
-                        fpSysPointList.EditMode = false;
+                        fpZonePointList.EditMode = false;
                         break;
                     case "tabPageOPGrps":
                         fpGroupList.EditMode = false;
-                        fpSysPointList.EditMode = false;
+                        fpGroupPointList.EditMode = false;
                         break;
                     case "tabPageOPPattern":
                         SaveCustomCadenceDetails(ref dsReportData);
