@@ -632,6 +632,8 @@ namespace SyreLix.Ui.v2.Forms
             catch (Exception ex)
             {
                 clsLogger.LogMessageToFile(ex);
+                MessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
 
             //Accept Changes in the DataTable DataRows
