@@ -120,8 +120,7 @@ namespace SyreLix.Ui.v2.Forms
                     return false;
                 }
                 // Only the upper bound is checked. A value that does not parse or is outside the
-                // ushort range throws and is logged, and returning false in that case leaves
-                // e.Cancel unset.
+                // ushort range throws and is logged, and that case also sets e.Cancel.
                 if (ushort.Parse(tbLine1NoOfRings.Text) > Convert.ToUInt16(DsConfig.eMinMaxMiscConstants.kMaxNoOfRings))
                 {
                     e.Cancel = true;
@@ -135,6 +134,9 @@ namespace SyreLix.Ui.v2.Forms
             catch (Exception ex)
             {
                 clsLogger.LogMessageToFile(ex);
+                e.Cancel = true;
+                epUserCode.SetError(tbLine1NoOfRings, "Please enter an integer between " + Convert.ToUInt16(DsConfig.eMinMaxMiscConstants.kMinNoOfRings)
+                                   + " and " + Convert.ToUInt16(DsConfig.eMinMaxMiscConstants.kMaxNoOfRings));
                 return false;
             }
         }
@@ -162,6 +164,9 @@ namespace SyreLix.Ui.v2.Forms
             catch (Exception ex)
             {
                 clsLogger.LogMessageToFile(ex);
+                e.Cancel = true;
+                epUserCode.SetError(tbLine2NoOfRings, "Please enter an integer between " + Convert.ToUInt16(DsConfig.eMinMaxMiscConstants.kMinNoOfRings)
+                                   + " and " + Convert.ToUInt16(DsConfig.eMinMaxMiscConstants.kMaxNoOfRings));
                 return false;
             }
         }
@@ -551,7 +556,8 @@ namespace SyreLix.Ui.v2.Forms
 
                     // The first row is read before the loop's bounds check, so an empty
                     // deviceHeader match throws here and the caught exception leaves the result at
-                    // 0.
+                    // 1.
+                    _bySelectedDeviceLength = 1;
                     _bySelectedDeviceID = Convert.ToByte(_drSKId[_iInx]["number"]);
                     while (true)
                     {
@@ -566,6 +572,7 @@ namespace SyreLix.Ui.v2.Forms
                             if (_bySelectedDeviceID == (_bySelectedDeviceID_Temp + 1))
                             {
                                 _bySelectedDeviceID_Temp = _bySelectedDeviceID;
+                                _bySelectedDeviceLength = _bySelectedDeviceID_Temp + 1;
                                 // The index is advanced before the read, so when every number is
                                 // contiguous the read runs past the last row and throws; the
                                 // exception is logged and the value set in the previous step is
