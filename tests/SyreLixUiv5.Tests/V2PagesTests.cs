@@ -248,6 +248,34 @@ namespace SyreLixUiv5.Tests
         }
 
         [Fact]
+        public void GroupsPage_DeleteOverOverlappingRanges_DeletesTheSelectedGroupsOnly()
+        {
+            // Groups 1 to 5 (and the seeded 998, 999); rows 1-2 and 2-3 of the GroupID column are selected, overlapping on row 2.
+            string file = WriteV2Config();
+            var config = new DsConfig();
+            config.ReadXml(file);
+            config.AddGroup(1, 3, 3);
+            config.WriteXml(file);
+            int[] expected = null, remaining = null;
+            RunV2(file, editor =>
+            {
+                Get<TabControl>(editor, "tabConfiguration").SelectedTab = Get<TabPage>(editor, "tabPageOPGrps");
+                var sheet = Get<SheetView>(editor, "fpGroupList_Sheet");
+                int iGroup = sheet.Columns["GroupID"].Index;
+                Func<int[]> shown = () => Enumerable.Range(0, sheet.RowCount).Select(r => Convert.ToInt32(sheet.Cells[r, iGroup].Value)).ToArray();
+                expected = shown().Where((g, r) => r < 1 || r > 3).ToArray();
+                sheet.SetActiveCell(2, iGroup);
+                sheet.Models.Selection.SetSelection(1, iGroup, 2, 1);
+                sheet.Models.Selection.AddSelection(2, iGroup, 2, 1);
+                Handle(editor, "fpGroupList_CellClick", new CellClickEventArgs(null, 2, iGroup, 0, 0, MouseButtons.Right, false, false));
+                boxAnswers_p.Enqueue(DialogResult.Yes);
+                Handle(editor, "cmiDeleteGroup_Click");
+                remaining = shown();
+            });
+            Assert.Equal(expected, remaining);
+        }
+
+        [Fact]
         public void PanelView_ListsThePanelsEvents_AndTheEventMenuAddsAnEffect()
         {
             // Panels 1 and 3 of the v2 configuration.

@@ -154,6 +154,8 @@ namespace SyreLix.Ui.v2.Forms
                 for (int j = ListSelRow.Count; j > 0; j--)
                 {
                     iRow = ListSelRow[j - 1];
+                    if (j < ListSelRow.Count && ListSelRow[j] == iRow)
+                        continue;
                     try
                     {
                         iGID = Convert.ToInt32(fpGroupList_Sheet.Cells[iRow, fpGroupList_Sheet.Columns["GroupID"].Index].Value);
@@ -183,8 +185,9 @@ namespace SyreLix.Ui.v2.Forms
                 }
                 // After rows are removed, the group now under the active row becomes the
                 // remembered selection. This keeps the point list filtered to an existing group.
-                HTGroupSelections[byteSelPanelID]
-                    = fpGroupList_Sheet.Cells[fpGroupList_Sheet.ActiveRow.Index, fpGroupList_Sheet.Columns["GroupID"].Index].Value;
+                if (fpGroupList_Sheet.ActiveRow != null)
+                    HTGroupSelections[byteSelPanelID]
+                        = fpGroupList_Sheet.Cells[fpGroupList_Sheet.ActiveRow.Index, fpGroupList_Sheet.Columns["GroupID"].Index].Value;
                 FilterGroupPointSpread();
                 ResizeGroupSpreadByCurrentWidth();
             }
@@ -998,7 +1001,7 @@ namespace SyreLix.Ui.v2.Forms
                 + "'" + Convert.ToUInt16(BrasaNo.DsConfig.flashDataType.Zone_Latching) + "'" + ","
                 + "'" + Convert.ToUInt16(BrasaNo.DsConfig.flashDataType.LOGICAL_SWITCH) + "'" + ","
                 + "'" + Convert.ToUInt16(BrasaNo.DsConfig.flashDataType.Nw_Card_Ver_2011) + "'" + ","
-                + "'107','108','109','110','111','112','113','115',";
+                + "'107','108','109','110','111','112','113','115'";
             strFilterExp += ")";
             try
             {

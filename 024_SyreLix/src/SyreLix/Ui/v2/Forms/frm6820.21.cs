@@ -864,6 +864,8 @@ namespace SyreLix.Ui.v2.Forms
                 for (Int32 iRow = ListSelRow.Count; iRow > 0; iRow--)
                 {
                     iDelRow = ListSelRow[iRow - 1];
+                    if (iRow < ListSelRow.Count && ListSelRow[iRow] == iDelRow)
+                        continue;
                     
                     try
                     {
