@@ -276,6 +276,26 @@ namespace SyreLixUiv5.Tests
         }
 
         [Fact]
+        public void GroupsPage_InANarrowerWindow_FitsTheGroupPointColumnsInTheGrid()
+        {
+            float grid = 0;
+            float[] columns = null;
+            RunV2(WriteV2Config(), editor =>
+            {
+                editor.WindowState = FormWindowState.Normal;
+                editor.Width = editor.Width * 2 / 3;
+                Application.DoEvents();
+                Get<TabControl>(editor, "tabConfiguration").SelectedTab = Get<TabPage>(editor, "tabPageOPGrps");
+                Application.DoEvents();
+                var spread = Get<FpSpread>(editor, "fpGroupPointList");
+                grid = spread.Width;
+                columns = spread.ActiveSheet.Columns.Cast<Column>().Where(c => c.Visible).Select(c => c.Width).ToArray();
+            });
+            // Each column keeps a width, and together they fit the grid.
+            Assert.True(columns.All(w => w > 0) && columns.Sum() <= grid, "columns " + string.Join(", ", columns) + " in a grid " + grid + " wide");
+        }
+
+        [Fact]
         public void PanelView_ListsThePanelsEvents_AndTheEventMenuAddsAnEffect()
         {
             // Panels 1 and 3 of the v2 configuration.

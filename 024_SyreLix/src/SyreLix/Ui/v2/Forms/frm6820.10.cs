@@ -457,7 +457,7 @@ namespace SyreLix.Ui.v2.Forms
                 }
                 else if (fpDialerAssignment.Width < Convert.ToSingle(HTSpreadColWidth["fpDialerAssignment"]))
                 {
-                    fDx = (float)Convert.ToSingle(HTSpreadColWidth["fpDialerAssignment"]) / fpDialerAssignment.Width;
+                    fDx = (float)fpDialerAssignment.Width / Convert.ToSingle(HTSpreadColWidth["fpDialerAssignment"]);
                 }
 
                 // When the vertical scrollbar is shown, its width plus 1.1 is shared across the
@@ -1058,7 +1058,7 @@ namespace SyreLix.Ui.v2.Forms
                 }
                 else if (fpReceiverConfiguration.Width < Convert.ToSingle(HTSpreadColWidth["fpReceiverConfiguration"]))
                 {
-                    fDx = (float)Convert.ToSingle(HTSpreadColWidth["fpReceiverConfiguration"]) / fpReceiverConfiguration.Width;
+                    fDx = (float)fpReceiverConfiguration.Width / Convert.ToSingle(HTSpreadColWidth["fpReceiverConfiguration"]);
                 }
 
                 foreach (FarPoint.Win.Spread.Column col in fpReceiverConfiguration_Sheet.Columns)

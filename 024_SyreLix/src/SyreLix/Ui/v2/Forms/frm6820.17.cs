@@ -654,13 +654,12 @@ namespace SyreLix.Ui.v2.Forms
                         _iVisColCount++;
                 }
 
-                // fDx is the larger of the two width ratios, so it is never below 1. The same
-                // scaling therefore widens the columns whether the grid is wider or narrower than
-                // the design width.
+                // fDx is the grid width over the design width, so the columns widen when the grid
+                // is wider and narrow when it is narrower.
                 if (fpSystemList.Width >= Convert.ToSingle(HTSpreadColWidth["fpSystemList"]))
                     fDx = Convert.ToSingle(fpSystemList.Width / Convert.ToSingle(HTSpreadColWidth["fpSystemList"]));
                 else if (fpSystemList.Width < Convert.ToSingle(HTSpreadColWidth["fpSystemList"]))
-                    fDx = Convert.ToSingle(Convert.ToSingle(HTSpreadColWidth["fpSystemList"]) / fpSystemList.Width);
+                    fDx = Convert.ToSingle(fpSystemList.Width / Convert.ToSingle(HTSpreadColWidth["fpSystemList"]));
 
                 if (fpSystemList.VerticalScrollBar.Size.Width > 0)
                     _ftScrollWidth = Convert.ToSingle(fpSystemList.VerticalScrollBar.Size.Width) / _iVisColCount;

@@ -591,13 +591,12 @@ namespace SyreLix.Ui.v2.Forms
                         iVisibleColCount++;
                 }
 
-                // fDx is always at least 1. If the control is narrower than the stored total
-                // width, the ratio is inverted, so columns still grow rather than shrink. For
-                // example, 800 against 1000 stored gives a fDx of 1.25 in both cases.
+                // fDx is the control width over the stored total width. For example, 800 against
+                // 1000 stored gives a fDx of 0.8.
                 if (fpSysPointList.Width >= Convert.ToSingle(HTSpreadColWidth["fpSysPointList"]))
                     fDx = Convert.ToSingle(fpSysPointList.Width) / Convert.ToSingle(HTSpreadColWidth["fpSysPointList"]);
                 else if (fpSysPointList.Width < Convert.ToSingle(HTSpreadColWidth["fpSysPointList"]))
-                    fDx = Convert.ToSingle(HTSpreadColWidth["fpSysPointList"]) / Convert.ToSingle(fpSysPointList.Width);
+                    fDx = Convert.ToSingle(fpSysPointList.Width) / Convert.ToSingle(HTSpreadColWidth["fpSysPointList"]);
 
                 if (fpSysPointList.VerticalScrollBar.Size.Width > 0)
                 {

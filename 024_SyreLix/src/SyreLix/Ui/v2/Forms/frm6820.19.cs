@@ -636,7 +636,7 @@ namespace SyreLix.Ui.v2.Forms
                 }
                 else if (fpGroupList.Width < Convert.ToSingle(HTSpreadColWidth["fpGroupList"]))
                 {
-                    fDx = (Convert.ToSingle(HTSpreadColWidth["fpGroupList"]) / fpGroupList.Width);
+                    fDx = (fpGroupList.Width / Convert.ToSingle(HTSpreadColWidth["fpGroupList"]));
                 }
                 if (fpGroupList.VerticalScrollBar.Size.Width > 0)
                 {

@@ -386,13 +386,13 @@ namespace SyreLix.Ui.v2.Forms
 
                 if (fpGroupPointList.Width >= Convert.ToSingle(HTSpreadColWidth["fpGroupPointList"]))
                 {
-                    // fDx is always at least 1, being the larger width divided by the smaller. For
+                    // fDx is the grid width divided by the stored width. For
                     // example, a stored width of 800 on a grid 1000 wide gives 1000 / 800 = 1.25.
                     fDx = fpGroupPointList.Width / Convert.ToSingle(HTSpreadColWidth["fpGroupPointList"]);
                 }
                 else if (fpGroupPointList.Width < Convert.ToSingle(HTSpreadColWidth["fpGroupPointList"]))
                 {
-                    fDx = Convert.ToSingle(HTSpreadColWidth["fpGroupPointList"]) / fpGroupPointList.Width;
+                    fDx = fpGroupPointList.Width / Convert.ToSingle(HTSpreadColWidth["fpGroupPointList"]);
                 }
 
                 if (this.fpGroupPointList.VerticalScrollBar.Size.Width > 0)

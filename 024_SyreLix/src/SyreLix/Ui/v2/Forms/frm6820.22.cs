@@ -399,13 +399,12 @@ namespace SyreLix.Ui.v2.Forms
                         iVisibleCount += 1;
                 }
 
-                // fDx is a factor of at least 1 either way: grid width 900 against a stored total
-                // of 600 gives 1.5, and 600 against a stored total of 900 also gives 1.5, so a
-                // narrower grid still scales columns up.
+                // fDx is the grid width over the stored total: 900 against a stored total of 600
+                // gives 1.5, and 600 against a stored total of 900 gives 0.67.
                 if (fpZoneList.Width >= Convert.ToSingle(HTSpreadColWidth["fpZoneList"]))
                     fDx = Convert.ToSingle(fpZoneList.Width / Convert.ToSingle(HTSpreadColWidth["fpZoneList"]));
                 else if (fpZoneList.Width < Convert.ToSingle(HTSpreadColWidth["fpZoneList"]))
-                    fDx = Convert.ToSingle((Convert.ToSingle(HTSpreadColWidth["fpZoneList"])) / fpZoneList.Width);
+                    fDx = Convert.ToSingle(fpZoneList.Width / Convert.ToSingle(HTSpreadColWidth["fpZoneList"]));
 
                 // The scroll bar width is shared out evenly across visible columns, so each loses
                 // fDy; a 17 pixel bar over 8 visible columns takes 2.125 from each.

@@ -359,7 +359,7 @@ namespace SyreLix.Ui.v2.Forms
                 else if (fpZonePointList.Width < System.Convert.ToSingle(HTSpreadColWidth["fpZonePointList"]))
                 {
                     fDx =
-                    (float)(System.Convert.ToSingle(HTSpreadColWidth["fpZonePointList"]) / fpZonePointList.Width);
+                    (float)(fpZonePointList.Width / System.Convert.ToSingle(HTSpreadColWidth["fpZonePointList"]));
                 }
                 if (fpZonePointList.VerticalScrollBar.Size.Width > 0)
                 {
@@ -846,7 +846,7 @@ namespace SyreLix.Ui.v2.Forms
                 }
                 else if (fpTemplate.Width < System.Convert.ToSingle(HTSpreadColWidth["fpTemplate"]))
                 {
-                    fDx = (float)(System.Convert.ToSingle(HTSpreadColWidth["fpTemplate"]) / fpTemplate.Width);
+                    fDx = (float)(fpTemplate.Width / System.Convert.ToSingle(HTSpreadColWidth["fpTemplate"]));
                 }
 
                 foreach (FarPoint.Win.Spread.Column spreadCol in fpTemplate_Sheet1.Columns)

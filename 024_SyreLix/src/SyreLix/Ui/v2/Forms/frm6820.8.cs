@@ -387,16 +387,15 @@ namespace SyreLix.Ui.v2.Forms
         private void ResizeVoiceSpread()
         {   try
             {               
-                // fDx is the ratio between the current width and the stored base width, always
-                // taken as larger over smaller. At 900 wide with a base of 600, fDx is 1.5; at 400
-                // wide it is also 1.5, so a narrower grid gets wider columns as well.
+                // fDx is the current width over the stored base width. At 900 wide with a base of
+                // 600, fDx is 1.5; at 400 wide it is 0.67, so a narrower grid gets narrower columns.
                 if (fpVoice.Width >= Convert.ToSingle(HTSpreadColWidth["fpVoice"]))
                 {
                     fDx = (float)fpVoice.Width / Convert.ToSingle(HTSpreadColWidth["fpVoice"]);
                 }
                 else if (fpVoice.Width < Convert.ToSingle(HTSpreadColWidth["fpVoice"]))
                 {
-                    fDx = (float)Convert.ToSingle(HTSpreadColWidth["fpVoice"]) / fpVoice.Width;
+                    fDx = (float)fpVoice.Width / Convert.ToSingle(HTSpreadColWidth["fpVoice"]);
                 }
                 foreach (Column col in fpVoice_Sheet.Columns)
                 {

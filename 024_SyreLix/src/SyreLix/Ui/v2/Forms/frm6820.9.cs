@@ -489,10 +489,7 @@ namespace SyreLix.Ui.v2.Forms
                 }
                 else if (fpDialerReporting.Width < System.Convert.ToSingle(HTSpreadColWidth["fpDialerReporting"]))
                 {
-                    // When the spread is narrower than the stored total, this ratio is stored
-                    // total / width, which is greater than 1. Columns therefore grow wider instead
-                    // of shrinking.
-                    fDx = (float)(System.Convert.ToSingle(HTSpreadColWidth["fpDialerReporting"]) / (fpDialerReporting.Width));
+                    fDx = (float)(fpDialerReporting.Width / (System.Convert.ToSingle(HTSpreadColWidth["fpDialerReporting"])));
                 }
 
                 if (fpDialerReporting.VerticalScrollBar.Size.Width > 0)
