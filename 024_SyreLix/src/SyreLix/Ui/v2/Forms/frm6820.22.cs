@@ -32,9 +32,11 @@ namespace SyreLix.Ui.v2.Forms
                     // below can stop at the first gap.
                     string _Sql = "[SKId] = " + iSKId;
                     DataRow[] drCircuit = ((DataSet)dsConfiguration).Tables["Zone"].Select(_Sql, @"number" + " ASC");
-                    // Reading row 0 before the loop throws when the panel has no zones; the catch
-                    // then logs it and the stored this.iZoneID is returned unchanged.
-                    iColNumber = Convert.ToInt32(drCircuit[i]["number"]);
+                    // A panel with no zones gives zone 1; row 0 is only read when the panel has
+                    // zones.
+                    this.iZoneID = iZoneID + 1;
+                    if (drCircuit.Length > 0)
+                        iColNumber = Convert.ToInt32(drCircuit[i]["number"]);
                     while (i < drCircuit.Length)
                     {
                         iColNumber = Convert.ToInt32(drCircuit[i++]["number"]);
