@@ -47,12 +47,14 @@ namespace SyreLix.Ui.v2.Forms
                                 iSelRowCount = fpTemplate_Sheet1.RowCount;
                                 irs = 0;
                             }
-                            // Each selected range is expanded into single row indexes. Overlapping
-                            // ranges add the same index more than once, and that index is then
-                            // processed twice below.
+                            // Each selected range is expanded into single row indexes. An index
+                            // already added by an overlapping range is not added again.
                             for (rowIndex = irs; rowIndex < (irs + iSelRowCount); rowIndex++)
                             {
-                                ListSelRow.Add(rowIndex);
+                                if (!ListSelRow.Contains(rowIndex))
+                                {
+                                    ListSelRow.Add(rowIndex);
+                                }
                             }
                         }
                     }
