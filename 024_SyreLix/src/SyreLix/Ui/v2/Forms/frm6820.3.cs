@@ -344,9 +344,13 @@ namespace SyreLix.Ui.v2.Forms
         private void mstvPanelMapping_DragDrop(object sender, DragEventArgs e)
         {
             // The drop point is given in screen coordinates and is turned into tree coordinates.
-            // If the drop is on empty space, node is null and the check below throws.
+            // If the drop is on empty space, node is null and the drop is ignored.
             Point target = ((TreeView)sender).PointToClient(new Point(e.X, e.Y));
             TreeNode node = ((TreeView)sender).GetNodeAt(target);
+            if (node == null)
+            {
+                return;
+            }
             byte bySheetId = 0;
 
             List<TreeNode> lstNode = new List<TreeNode>();
