@@ -792,6 +792,7 @@ namespace SyreLix.Ui.v2.Forms
                 this.Cursor = Cursors.WaitCursor;
 
                 List<Int32> iRowList = GetEffectListSelections();
+                iRowList.Sort();
                 iTotalSelced = iRowList.Count;
 
                 // The list is walked from its end. With rows listed in ascending order, removing a
