@@ -725,14 +725,13 @@ namespace SyreLix.Ui.v2.Forms {
                         iVisibleColumn++;
                 }
 
-                // fDx is always at least 1. It is control width divided by base width when the
-                // control is wider, and the inverse when it is narrower, so a narrower control
-                // also scales the columns up. For example, base 800 and width 1000 give 1.25,
-                // while width 640 also gives 1.25.
+                // fDx is control width divided by base width, so a wider control scales the
+                // columns up and a narrower control scales them down. For example, base 800 and
+                // width 1000 give 1.25, while width 640 gives 0.8.
                 if (fpEffect.Width >= Convert.ToSingle(HTSpreadColWidth["fpZoneEffect"]))
                     fDx = (float)((float)fpEffect.Width / Convert.ToSingle(HTSpreadColWidth["fpZoneEffect"]));
                 else if (fpEffect.Width < Convert.ToSingle(HTSpreadColWidth["fpZoneEffect"]))
-                    fDx = (float)(Convert.ToSingle(HTSpreadColWidth["fpZoneEffect"]) / (float)fpEffect.Width);
+                    fDx = (float)((float)fpEffect.Width / Convert.ToSingle(HTSpreadColWidth["fpZoneEffect"]));
 
                 // The width of the vertical scroll bar is spread evenly over the visible columns.
                 // With a 17-pixel bar and 10 columns, each column loses 1.7. If there are no
