@@ -537,10 +537,10 @@ namespace SyreLix.Ui.v2.Forms
                         {
                             iRow = fpSystemEffect.ActiveRowIndex;
                             iColumn = fpSystemEffect.ActiveColumnIndex;
-                            // The single-cell path does not apply the CONFG silencing override or
-                            // the hidden-column check that the range path uses.
+                            // The single-cell path applies the same CONFG silencing override and
+                            // hidden-column check that the range path uses.
                             bytCategory = Convert.ToByte(fpSystemEffect.Columns[iColumn].Tag);
-                            if ((fpSystemEffect.RowFilter.IsRowFilteredOut(iRow) != true))
+                            if ((fpSystemEffect.RowFilter.IsRowFilteredOut(iRow) != true) && fpSystemEffect.Columns[iColumn].Visible)
                             {
                                 if (bMapped == true)
                                 {
@@ -553,7 +553,7 @@ namespace SyreLix.Ui.v2.Forms
                                     objArr[5] = ObjArrMapChar[3];
                                     objArr[6] = ObjArrMapChar[1];
                                     objArr[7] = false;
-                                    objArr[8] = ObjArrMapChar[2];
+                                    objArr[8] = (bytCategory == Convert.ToByte(DsConfig.eEventCategories.CONFG)) ? (object)false : ObjArrMapChar[2];
                                     objArr[9] = ObjArrMapChar[4];
                                     objArr[10] = ObjArrMapChar[5];
                                     objArr[11] = ObjArrMapChar[6];
