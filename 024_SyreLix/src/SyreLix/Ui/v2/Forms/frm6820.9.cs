@@ -915,11 +915,15 @@ namespace SyreLix.Ui.v2.Forms
                 var iRowIndex = 0;
                 // Deletes rows from the largest index down. Removing row 5 before row 2 keeps row
                 // 2 in place. Doing it in ascending order would shift the later indexes and remove
-                // the wrong rows. If the same index appears twice from overlapping selections, a
-                // second row will be removed.
+                // the wrong rows. If the same index appears twice from overlapping selections, it
+                // is removed only once.
                 for (int i = ListSelRow.Count; i > 0; i--)
                 {
                     iRowIndex = ListSelRow[i - 1];
+                    if (i < ListSelRow.Count && ListSelRow[i] == iRowIndex)
+                    {
+                        continue;
+                    }
                     fpDialerReporting_Sheet1.RemoveRows(iRowIndex, 1);
                 }
                 ResizeDialerReportingSpread();
