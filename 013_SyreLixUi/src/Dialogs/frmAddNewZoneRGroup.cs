@@ -301,6 +301,7 @@ namespace SyreLix.Ui.Dialogs
             catch (Exception ex)
             {
                 clsLogger.LogMessageToFile(ex);
+                DialogResult = DialogResult.None;
             }
         }
 

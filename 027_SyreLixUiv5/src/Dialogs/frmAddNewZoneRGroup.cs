@@ -279,6 +279,7 @@ namespace SyreLix.Ui.v5.Dialogs
             catch (Exception ex)
             {
                 clsLogger.LogMessageToFile(ex);
+                DialogResult = DialogResult.None;
             }
         }
 

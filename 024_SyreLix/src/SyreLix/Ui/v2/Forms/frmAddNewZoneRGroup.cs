@@ -164,7 +164,7 @@ namespace SyreLix.Ui.v2.Forms
                         DialogResult = DialogResult.None;
                         return;
                     }
-                    else if (UInt16.Parse(tbStartingZIdRGId.Text) == 0)
+                    else if (UInt16.Parse(tbStartingZIdRGId.Text) == 0 || UInt16.Parse(tbStartingZIdRGId.Text) > Convert.ToUInt16(DsConfig.eMinMaxMiscConstants.MaximumAddZone))
                     {
                         if (strFormType == "Group")
                         {
@@ -183,10 +183,11 @@ namespace SyreLix.Ui.v2.Forms
                         DialogResult = DialogResult.None;
                         return;
                     }
-                    else if (UInt16.Parse(tbNoOfZoneRGroupToAdd.Text) == 0)
+                    else if (UInt16.Parse(tbNoOfZoneRGroupToAdd.Text) == 0 || UInt16.Parse(tbNoOfZoneRGroupToAdd.Text) > Convert.ToUInt16(DsConfig.eMinMaxMiscConstants.MaximumAddZone))
                     {
-                        // Only zero is rejected as a count here. The check above ensures the text
-                        // parses.
+                        // Zero or a count above the maximum is rejected here; a range past the
+                        // maximum is cut to what fits when the zones or groups are added. The
+                        // check above ensures the text parses.
                         if (strFormType == "Group")
                         {
                             epAddZoneRGroup.SetError(tbNoOfZoneRGroupToAdd, strMinMaxValueGroup);
@@ -279,6 +280,7 @@ namespace SyreLix.Ui.v2.Forms
             catch (Exception ex)
             {
                 clsLogger.LogMessageToFile(ex);
+                DialogResult = DialogResult.None;
             }
         }
 
