@@ -1331,6 +1331,8 @@ namespace SyreLix.Ui.Dialogs
             catch (Exception ex)
             {
                 clsLogger.LogMessageToFile(ex);
+                epModID.SetError(tbModID, clsLang.strGetValue(clsLang.SKSS_VALIDNUMVALUE));
+                bValid = false;
             }
 
             return bValid;

@@ -1153,6 +1153,8 @@ namespace SyreLix.Ui.v5.Dialogs
                 {
                     //Log the exception
                     clsLogger.LogMessageToFile(ex);
+                    epModID.SetError(tbModID, clsLang.strGetValue(clsLang.SKSS_VALIDNUMVALUE));
+                    m_bID_Valid_r = false;
                 }
                 return m_bID_Valid_r;
             }

@@ -1020,6 +1020,8 @@ namespace SyreLix.Ui.v2.Forms
             catch (Exception err)
             {
                 clsLogger.LogMessageToFile(err);
+                epModID.SetError(tbModID, "Please enter an Integer");
+                bRet = false;
             }
             return bRet;
         }
