@@ -2315,11 +2315,10 @@ namespace SyreLix.Ui.v2.Forms
                 bool IsFormFound = false;
                 foreach (Form ofrm in MdiChildren)
                 {
-                    obj6820 = (frm6820)ofrm;
-                    if (obj6820.Tag.ToString().Contains(strFileName))
+                    if (ofrm.Tag.ToString().Contains(strFileName))
                     {
                         IsFormFound = true;
-                        obj6820.Activate();
+                        ofrm.Activate();
                         break;
                     }
                 }
