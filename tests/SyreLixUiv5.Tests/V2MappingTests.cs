@@ -164,6 +164,38 @@ namespace SyreLixUiv5.Tests
         }
 
         [Fact]
+        public void MappingWizard_NextAfterTheZoneEvents_GoesOnToTheSystemEvents()
+        {
+            var shown = new System.Collections.Generic.List<string>();
+            RunV2(WriteV2Config(), editor =>
+            {
+                OpenMapping(editor);
+                When<SyreLix.Ui.v2.Forms.frmMappingWizard>(wizard =>
+                {
+                    // Intro, then the first zone of the first panel and the first group offered, zone events,
+                    // characteristics, zone events done, then the next screen.
+                    Click(wizard, "btnNext");
+                    foreach (string screen in new[] { "ucMappingZones", "ucMappingGroups" })
+                    {
+                        object list = Get<object>(wizard, screen);
+                        Get<ListBox>(list, "lbPanelList").SelectedIndex = 0;
+                        Get<BrightIdeasSoftware.FastObjectListView>(list, "lvAvailableList").SelectedIndices.Add(0);
+                        Click(list, "btnSelOne");
+                        Click(wizard, "btnNext");
+                    }
+                    for (int i = 0; i < 3; i++)
+                    {
+                        Click(wizard, "btnNext");
+                        shown.Add(wizard.Text);
+                    }
+                    wizard.DialogResult = DialogResult.Cancel;
+                });
+                Handle(editor, "cmiMappingWizard_Click");
+            });
+            Assert.Equal("Mapping Wizard - System Event Mapping", shown.Last());
+        }
+
+        [Fact]
         public void RemoveEffect_RemovesThatEffectAndNoOther()
         {
             int[] expected = null, remaining = null;

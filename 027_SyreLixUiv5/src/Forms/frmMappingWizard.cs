@@ -500,10 +500,10 @@ namespace SyreLix.Ui.v5.Forms
             }
             vRemoveControls();
 
-            // Finishing zone event mapping goes straight to the confirmation screen.
+            // Finishing zone event mapping goes on to system event mapping.
             if (iCurrScreenIndex_p == I_ZEVENTS_END)
             {
-                iCurrScreenIndex_p = I_CONGRATS;
+                iCurrScreenIndex_p = I_SYS_INTRO;
             }
             else if (iCurrScreenIndex_p == I_ZEVENTS)
             {

@@ -517,10 +517,10 @@ namespace SyreLix.Ui.v2.Forms
             // Must run while iCurrScreenIndex still names the screen being left.
             vRemoveControls();
 
-            // From I_ZEVENTS_END, Next goes straight to I_CONGRATS.
+            // From I_ZEVENTS_END, Next goes on to I_SYS_INTRO.
             if (iCurrScreenIndex == I_ZEVENTS_END)
             {
-                iCurrScreenIndex = I_CONGRATS;
+                iCurrScreenIndex = I_SYS_INTRO;
             }
             else if (iCurrScreenIndex == I_ZEVENTS)
             {
