@@ -366,6 +366,10 @@ int ProgressVal;
              switch (OpType)
              {
                 case (BrasaNo.SkPanel.ENUM_OPERATIONTYPE.UPLOADSETUP):
+                    if (string.IsNullOrEmpty(iskqueueitem.ModelNumber))
+                    {
+                     iskqueueitem.ModelNumber = Shared.clsBrand.PanelModelSignatureString;
+                    }
                     // "<Auto-named>" or an empty name asks for a generated name in the default
                     // folder. The kind word is appended after the model extension, e.g. "123456
                     // yyyy-MM-dd 14h05m09s.<model>Config".
@@ -406,13 +410,6 @@ int ProgressVal;
                         {   
                          strPathName = Forms.frmMain.strPathName;
                         }
-                    }
-
-                    // This default is applied after the file name was built, so it only affects
-                    // the support check and later uses of ModelNumber.
-                    if (string.IsNullOrEmpty(iskqueueitem.ModelNumber))
-                    {
-                     iskqueueitem.ModelNumber = Shared.clsBrand.PanelModelSignatureString;
                     }
 
                     // Saving needs a panel firmware version no higher than dsConfig.DefaultVersion
@@ -688,6 +685,8 @@ int ProgressVal;
         int iTransIdColumn;
         // The job id is read from the hidden transId column, found by the Tag set in ucQueue_Load.
         COLUMN = fpsQueue.ActiveSheet.GetColumnFromTag(null, "transId");
+        if (COLUMN == null || fpsQueue.ActiveSheet.ActiveRowIndex < 0 || fpsQueue.ActiveSheet.ActiveRowIndex >= fpsQueue.ActiveSheet.RowCount)
+            return;
         iTransIdColumn = COLUMN.Index;
         
         int transId;
@@ -701,6 +700,8 @@ int ProgressVal;
        
 
 
+        if (QItemRow == null)
+            return;
         strFileName =QItemRow["fileName"].ToString();
 
         // An empty or DBNull file name gives "", and nothing opens.
