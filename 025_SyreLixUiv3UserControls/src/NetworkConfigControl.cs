@@ -389,6 +389,8 @@ namespace SyreLix.Ui.v3.UserControls
                         catch (Exception eX)
                         {
                             Utility.clsLogger.LogMessageToFile(eX);
+                            MessageBox.Show("The configuration could not be saved.", clsLang.strGetValue(clsLang.SKSS_SKSS), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            if (fceaFmrClosing_p != null) fceaFmrClosing_p.Cancel = true;
                         }
                     }
                     break;
