@@ -243,6 +243,10 @@ namespace SyreLix.Ui.v5.Dialogs.Edit_Module_User_Controls
         {
             bool amp2BackupAmp1 = false;
             bool backDaughterCard = false;
+            if (comboBoxAmpSetup.SelectedItem == null)
+            {
+                return;
+            }
             if (comboBoxAmpSetup.SelectedItem.ToString() == "100W With Backup (Requires ECS-50WBU Expander Card)")
             {
                 amp2BackupAmp1 = false;
