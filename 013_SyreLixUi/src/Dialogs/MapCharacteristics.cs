@@ -224,11 +224,16 @@ namespace SyreLix.Ui.Dialogs
                         {
                             DataRow[] dr1 = parent.objdsConfigDefaults_f.PanelConfiguration.GetVoiceGroupsBySKID(vasmSKID, i);
                             // A selected group without voice groups marks the template as failed;
-                            // a later selected group that has voice groups then marks it as mixed
-                            // and stops this row.
+                            // a selected group with voice groups before or after it marks it as
+                            // mixed and stops this row.
                             if (dr1.Length == 0)
                             {
                                 templateFailed = true;
+                                if (normalGroup)
+                                {
+                                    mixedTemplate = true;
+                                    break;
+                                }
                             }
                             else if (dr1.Length != 0 && templateFailed == false)
                             {

@@ -224,6 +224,11 @@ namespace SyreLix.Ui.v5.Dialogs
                             if (rows.Length == 0)
                             {
                                 mixedTemp = true;
+                                if (isVoice)
+                                {
+                                    mixedTemplate = true;
+                                    break;
+                                }
                             }
                             else if ((rows.Length > 0) && !mixedTemp)
                             {
@@ -586,6 +591,7 @@ namespace SyreLix.Ui.v5.Dialogs
             catch (Exception ex)
             {
                 clsLogger.LogMessageToFile(ex);
+                bValidated = false;
             }
             return bValidated;
         }
