@@ -329,7 +329,7 @@ namespace SyreLix.Ui.Dialogs
                 string strCaption = clsLang.strGetValue(clsLang.SKSS_VALIDATION);
 
                 // Any exception here, such as ushort.Parse failing on text outside 0 to 65535, is
-                // logged and not rethrown. DialogResult then stays OK.
+                // logged and not rethrown. DialogResult is then reset to None.
                 switch (strIP_p)
                 {
                     // a phone number can have
@@ -547,6 +547,8 @@ namespace SyreLix.Ui.Dialogs
             catch (Exception exc)
             {
                 clsLogger.LogMessageToFile(exc);
+                epIP.SetError(tbIP, clsLang.strGetValue(clsLang.SKSS_VALIDNUMVALUE));
+                this.DialogResult = DialogResult.None;
             }
         }
 

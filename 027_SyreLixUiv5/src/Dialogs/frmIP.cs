@@ -495,9 +495,11 @@ namespace SyreLix.Ui.v5.Dialogs
             catch (Exception exc)
             {
                 // Parse failures end up here: pasted non-digits, non-ASCII numerals accepted by
-                // char.IsNumber, or a five-digit entry above 65535. DialogResult is still OK, so
-                // the dialog closes and objIP_f keeps its previous value.
+                // char.IsNumber, or a five-digit entry above 65535. DialogResult is reset to None,
+                // so the dialog stays open and objIP_f keeps its previous value.
                 clsLogger.LogMessageToFile(exc);
+                epIP.SetError(tbIP, clsLang.strGetValue(clsLang.SKSS_VALIDNUMVALUE));
+                this.DialogResult = DialogResult.None;
             }
         } 
         #endregion [Methods]

@@ -268,8 +268,7 @@ namespace SyreLix.Ui.v2.Forms
                         else
                         {
                             // Text longer than ushort allows throws in Parse. The exception is
-                            // logged, DialogResult stays OK, and the dialog closes with objIP
-                            // unchanged.
+                            // logged and the dialog stays open with objIP unchanged.
                             u16Number = (ushort.Parse(tbIP.Text));
                             if (bFlashScanInUse)
                             {
@@ -383,9 +382,10 @@ namespace SyreLix.Ui.v2.Forms
             }
             catch (Exception ex)
             {
-                // Only logging happens here. DialogResult is not reset, so the dialog still
-                // closes.
+                // A parse failure keeps the dialog open with the input marked.
                 clsLogger.LogMessageToFile(ex);
+                epIP.SetError(tbIP, "Please enter an integer");
+                DialogResult = DialogResult.None;
             }
         }
     }
