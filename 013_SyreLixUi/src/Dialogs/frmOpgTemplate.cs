@@ -23,6 +23,7 @@ namespace SyreLix.Ui.Dialogs
 
         byte byteSelPID_p;
         bool bAdd_p;
+        bool bEnterDown_p;
         DataRow[] adrTemplate_p;
         List<clsGroup> lstgrpAvailList_p;
         List<clsGroup> lstgrpSelList_p;
@@ -529,12 +530,21 @@ namespace SyreLix.Ui.Dialogs
         }
 
 
-        private void frmOpgTemplate_KeyUp(object sender, KeyEventArgs e)
+        private void frmOpgTemplate_KeyDown(object sender, KeyEventArgs e)
         {
-            // Enter (key code 13) triggers OK. The form has KeyPreview on, so this fires even
-            // while a child control has focus.
             if (e.KeyValue == 13)
             {
+                bEnterDown_p = true;
+            }
+        }
+
+        private void frmOpgTemplate_KeyUp(object sender, KeyEventArgs e)
+        {
+            // Enter (key code 13) pressed in this dialog triggers OK. The form has KeyPreview on,
+            // so this fires even while a child control has focus.
+            if (e.KeyValue == 13 && bEnterDown_p)
+            {
+                bEnterDown_p = false;
                 btnOK.PerformClick();
             }
         }
@@ -874,6 +884,7 @@ namespace SyreLix.Ui.Dialogs
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Select Output Groups";
             this.Load += new EventHandler(this.frmOpgTemplate_Load);
+            this.KeyDown += new KeyEventHandler(this.frmOpgTemplate_KeyDown);
             this.KeyUp += new KeyEventHandler(this.frmOpgTemplate_KeyUp);
             this.Resize += new EventHandler(this.frmOpgTemplate_Resize);
             ((ISupportInitialize)(this.lvAvailableList)).EndInit();

@@ -27,6 +27,7 @@ namespace SyreLix.Ui.v5.Dialogs
         public string strOpgTemplateName_f;
         private byte byteSelPID_p;
         private bool bAdd_p;
+        private bool bEnterDown_p;
         /// <summary>
         /// The rows matched in vPopulateGroupList, which can be empty. Edits write to element 0.
         /// </summary>
@@ -498,11 +499,20 @@ namespace SyreLix.Ui.v5.Dialogs
             vPopulateGroupList();
         }
 
-        private void frmOpgTemplate_KeyUp(object sender, KeyEventArgs e)
+        private void frmOpgTemplate_KeyDown(object sender, KeyEventArgs e)
         {
-            // KeyPreview is set, so Enter in any control acts as OK.
             if (e.KeyValue == (byte)Keys.Enter)
             {
+                bEnterDown_p = true;
+            }
+        }
+
+        private void frmOpgTemplate_KeyUp(object sender, KeyEventArgs e)
+        {
+            // KeyPreview is set, so Enter pressed in any control of this dialog acts as OK.
+            if (e.KeyValue == (byte)Keys.Enter && bEnterDown_p)
+            {
+                bEnterDown_p = false;
                 btnOK.PerformClick();
             }
 
@@ -825,6 +835,7 @@ namespace SyreLix.Ui.v5.Dialogs
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Select Output Groups";
             this.Load += new System.EventHandler(this.frmOpgTemplate_Load);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmOpgTemplate_KeyDown);
             this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.frmOpgTemplate_KeyUp);
             this.Resize += new System.EventHandler(this.frmOpgTemplate_Resize);
             ((System.ComponentModel.ISupportInitialize)(this.lvAvailableList)).EndInit();

@@ -369,6 +369,7 @@ namespace SyreLix.Ui.v2.Forms
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Add Group Template";
             this.Load += new System.EventHandler(this.frmOpgTemplate_Load);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmOpgTemplate_KeyDown);
             this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.frmOpgTemplate_KeyUp);
             this.Resize += new System.EventHandler(this.frmOpgTemplate_Resize);
             this.tableLayoutPanel1.ResumeLayout(false);

@@ -27,6 +27,7 @@ namespace SyreLix.Ui.v2.Forms
         //For knowing if the user wants to add or modify.
         private byte byteSelPID;
         bool bAdd;
+        bool bEnterDown;
         //Flat list of DataRows for the template's group selection info.
         DataRow[] drTemplate;
         //Dataset for Configuration file handling
@@ -488,12 +489,21 @@ namespace SyreLix.Ui.v2.Forms
         /// <summary>
         /// Perform OK button when enter button is pressed.
         /// </summary>
-        private void frmOpgTemplate_KeyUp(object sender, KeyEventArgs e)
+        private void frmOpgTemplate_KeyDown(object sender, KeyEventArgs e)
         {
-            // KeyPreview is on, so Enter (key code 13) pressed in any child control also reaches
-            // this handler.
             if (e.KeyValue == 13)
             {
+                bEnterDown = true;
+            }
+        }
+
+        private void frmOpgTemplate_KeyUp(object sender, KeyEventArgs e)
+        {
+            // KeyPreview is on, so Enter (key code 13) pressed in any child control of this
+            // dialog also reaches this handler.
+            if (e.KeyValue == 13 && bEnterDown)
+            {
+                bEnterDown = false;
                 this.btnOK.PerformClick();
             }
         }
