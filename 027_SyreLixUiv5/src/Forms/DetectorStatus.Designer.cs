@@ -606,7 +606,7 @@ namespace SyreLix.Ui.v5.Forms
             // 
             // saveFileDialog
             // 
-            this.saveFileDialog.CheckFileExists = true;
+            this.saveFileDialog.CheckFileExists = false;
             // 
             // printDialog1
             // 
