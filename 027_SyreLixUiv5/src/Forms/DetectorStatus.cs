@@ -709,7 +709,7 @@ namespace SyreLix.Ui.v5.Forms
                 }
                 else if (fpDetectorStatus.Width < Convert.ToSingle(htSpreadColWidth_p["fpDetectorStatus"]))
                 {
-                    fDiffW = (float)(Convert.ToSingle(htSpreadColWidth_p["fpDetectorStatus"]) / fpDetectorStatus.Width);
+                    fDiffW = (float)(fpDetectorStatus.Width / Convert.ToSingle(htSpreadColWidth_p["fpDetectorStatus"]));
                 }
 
                 if (fpDetectorStatus.VerticalScrollBar.Size.Width > 0)
