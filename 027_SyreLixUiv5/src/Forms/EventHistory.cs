@@ -338,8 +338,8 @@ namespace SyreLix.Ui.v5.Forms
 
                 // Both bounds are inclusive and written to whole seconds, in the same pattern as
                 // the pickers and the Date column.
-                string strStartDateTime = dtpStartingDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt");
-                string strEndDateTime = dtpEndingDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt");
+                string strStartDateTime = dtpStartingDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt", System.Globalization.CultureInfo.InvariantCulture);
+                string strEndDateTime = dtpEndingDate.Value.ToString("yyyy-MM-dd hh:mm:ss tt", System.Globalization.CultureInfo.InvariantCulture);
 
                 strFilter += " AND [dateTime] >=#" + strStartDateTime + "# AND [dateTime] <=#" + strEndDateTime + "#";
 
@@ -487,7 +487,7 @@ namespace SyreLix.Ui.v5.Forms
                 }
                 else if (fpEventHistory.Width < Convert.ToSingle(htSpreadColWidth_p["fpEventHistory"]))
                 {
-                    fWdthRatio = Convert.ToSingle(htSpreadColWidth_p["fpEventHistory"]) / fpEventHistory.Width;
+                    fWdthRatio = fpEventHistory.Width / Convert.ToSingle(htSpreadColWidth_p["fpEventHistory"]);
                 }
 
                 if (fpEventHistory.VerticalScrollBar.Size.Width > 0)
