@@ -655,8 +655,11 @@ namespace SyreLix.Ui.v5.Forms
 
             bool bDataupdated2 = true;
             // This runs the same firmware, voice-group and keypad checks as a download. It has no
-            // CO/fire zone check and no audit step. uc6820_p is the most recently created or
-            // opened config control, which may differ from the active window.
+            // CO/fire zone check and no audit step. uc6820_p here is the config control of the
+            // active window.
+            if (!(ActiveMdiChild is frmIPF2K))
+                return;
+            uc6820 uc6820_p = ((frmIPF2K)ActiveMdiChild).objIFP2K;
             bool bFirmwareDataValid = uc6820_p.CheckforFlashandFirmwareVersion(ref bDataupdated2);
             if (!bDataupdated2)
             {
@@ -1553,6 +1556,8 @@ namespace SyreLix.Ui.v5.Forms
                 bool bIsExist = false;
                 foreach (Form _form in this.MdiChildren)
                 {
+                    if (!(_form is frmIPF2K))
+                        continue;
                     frmIFP2K_p = (frmIPF2K)_form;
                     // A window whose config Tag contains the path is activated, and the file is
                     // not opened a second time.
