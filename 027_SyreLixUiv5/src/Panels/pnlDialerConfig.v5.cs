@@ -792,6 +792,10 @@ namespace SyreLix.Ui.v5.Panels
                 // left. If none has been read yet, it is null and the exception is only logged.
                 for (int i = lstiSelRow_p.Count; i > 0; i--)
                 {
+                    if (i < lstiSelRow_p.Count && lstiSelRow_p[i] == lstiSelRow_p[i - 1])
+                    {
+                        continue;
+                    }
                     _iRow = lstiSelRow_p[i - 1];
                     fpDialerReporting_Sheet1.RemoveRows(_iRow, 1);
                 }
@@ -1048,16 +1052,16 @@ namespace SyreLix.Ui.v5.Panels
                     }
                 }
 
-                // fDx_p is the larger width divided by the smaller, so it is never below 1. A grid
-                // at 1281 against its stored 854 gives 1.5, and one at 427 gives 2, so the columns
-                // are widened in both cases. A width of 0 gives infinity, not an exception.
+                // fDx_p is the current width divided by the stored one. A grid at 1281 against its
+                // stored 854 gives 1.5, and one at 427 gives 0.5, so the columns widen or narrow
+                // with the grid. A width of 0 gives 0, not an exception.
                 if (fpDialerReporting.Width >= Convert.ToSingle(htSpreadColWidth_p["fpDialerReporting"]))
                 {
                     fDx_p = (float)fpDialerReporting.Width / Convert.ToSingle(htSpreadColWidth_p["fpDialerReporting"]);
                 }
                 else if (fpDialerReporting.Width < Convert.ToSingle(htSpreadColWidth_p["fpDialerReporting"]))
                 {
-                    fDx_p = (float)Convert.ToSingle(htSpreadColWidth_p["fpDialerReporting"]) / fpDialerReporting.Width;
+                    fDx_p = (float)fpDialerReporting.Width / Convert.ToSingle(htSpreadColWidth_p["fpDialerReporting"]);
                 }
 
                 if (fpDialerReporting.VerticalScrollBar.Size.Width > 0)
@@ -1660,7 +1664,7 @@ namespace SyreLix.Ui.v5.Panels
                 }
                 else if (fpDialerAssignment.Width < Convert.ToSingle(htSpreadColWidth_p["fpDialerAssignment"]))
                 {
-                    fDx_p = (float)Convert.ToSingle(htSpreadColWidth_p["fpDialerAssignment"]) / fpDialerAssignment.Width;
+                    fDx_p = (float)fpDialerAssignment.Width / Convert.ToSingle(htSpreadColWidth_p["fpDialerAssignment"]);
                 }
 
                 if (fpDialerAssignment.VerticalScrollBar.Size.Width > 0)
@@ -2187,7 +2191,7 @@ namespace SyreLix.Ui.v5.Panels
                 }
                 else if (fpReceiverConfiguration.Width < Convert.ToSingle(htSpreadColWidth_p["fpReceiverConfiguration"]))
                 {
-                    fDx_p = (float)Convert.ToSingle(htSpreadColWidth_p["fpReceiverConfiguration"]) / fpReceiverConfiguration.Width;
+                    fDx_p = (float)fpReceiverConfiguration.Width / Convert.ToSingle(htSpreadColWidth_p["fpReceiverConfiguration"]);
                 }
 
                 foreach (Column col in fpReceiverConfiguration_Sheet.Columns)
