@@ -453,10 +453,10 @@ namespace SyreLix.Ui.v5.Panels
             int idx_latching = 0;
 
             object[] objarr = new object[ucParent_p.dsConfiguration_f.Tables["OpgMapEffect"].Columns.Count];
-            // Slots 7 and 13 are fixed for every cell; the loop below skips slot 7 and the slot
+            // Slots 7 and 14 are fixed for every cell; the loop below skips slot 7 and the slot
             // after it without writing them.
             objarr[7] = false;
-            objarr[13] = true;
+            objarr[14] = true;
             if (acrArr_p != null)
             {
                 if (acrArr_p.Length != 0)
@@ -548,7 +548,7 @@ namespace SyreLix.Ui.v5.Panels
                 else
                 {
                     // The active-cell branch builds the array from slot 0, writing slots 7, 8 and
-                    // 13 explicitly to match the fixed values of the range branch.
+                    // 14 explicitly to match the fixed values of the range branch.
                     try
                     {
                         i = fpZoneEffect.ActiveRowIndex;
