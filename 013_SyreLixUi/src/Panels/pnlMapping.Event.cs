@@ -646,11 +646,12 @@ namespace SyreLix.Ui.Panels
                 Cursor = Cursors.WaitCursor;
 
                 List<int> rowIndices = lstGetEffectListSelections();
+                rowIndices.Sort();
                 bool _bRemove = false;
                 j = rowIndices.Count;
                 // Rows are removed from the highest selected index down, so removing one row does
-                // not shift the indices still to be processed. This relies on the list coming back
-                // in ascending order, which holds for a single top-to-bottom range.
+                // not shift the indices still to be processed. The list is sorted ascending first,
+                // so this holds for any combination of selected ranges.
                 for (; j > 0; j--)
                 {
                     _bRemove = false;
@@ -803,11 +804,10 @@ namespace SyreLix.Ui.Panels
                     int iCol1 = fpSystemEffect.Columns["PID"].Index;
                     int iCol2 = fpSystemEffect.Columns["ZID"].Index;
 
-                    // This branch sorts by the group flag, but sets the indicator and flips using
-                    // the zone flag.
-                    fpSystemEffect.SortRows(0, fpSystemEffect.RowCount, new SortInfo[] { new SortInfo(iCol1, bSortOrderSysEffByGroup_p), new SortInfo(iCol2, bSortOrderSysEffByGroup_p) });
-                    fpECSEffect.SortRows(0, fpECSEffect.RowCount, new SortInfo[] { new SortInfo(iCol1, bSortOrderSysEffByGroup_p), new SortInfo(iCol2, bSortOrderSysEffByGroup_p) });
-                    fpAdvisoryEffect.SortRows(0, fpAdvisoryEffect.RowCount, new SortInfo[] { new SortInfo(iCol1, bSortOrderSysEffByGroup_p), new SortInfo(iCol2, bSortOrderSysEffByGroup_p) });
+                    // This branch sorts, sets the indicator and flips using the zone flag.
+                    fpSystemEffect.SortRows(0, fpSystemEffect.RowCount, new SortInfo[] { new SortInfo(iCol1, bSortOrderSysEffByZone_p), new SortInfo(iCol2, bSortOrderSysEffByZone_p) });
+                    fpECSEffect.SortRows(0, fpECSEffect.RowCount, new SortInfo[] { new SortInfo(iCol1, bSortOrderSysEffByZone_p), new SortInfo(iCol2, bSortOrderSysEffByZone_p) });
+                    fpAdvisoryEffect.SortRows(0, fpAdvisoryEffect.RowCount, new SortInfo[] { new SortInfo(iCol1, bSortOrderSysEffByZone_p), new SortInfo(iCol2, bSortOrderSysEffByZone_p) });
                     if (bSortOrderSysEffByZone_p)
                     {
                         fpSystemEffect.Columns["SysEvnt"].SortIndicator = SortIndicator.Ascending;
