@@ -43,6 +43,7 @@ namespace SyreLix.Ui.v5.UI
         {
             byteSelPanelID_p = _bytePanelID;
             string strFilter = string.Empty;
+            bool bRowFound = false;
 
             try
             {
@@ -61,6 +62,7 @@ namespace SyreLix.Ui.v5.UI
                     if (adrPCAccnt_p.Length > 0)
                     {
                         int iPosition = ucParent_p.dsConfiguration_f.Tables["PcAccountInfo"].Rows.IndexOf(adrPCAccnt_p[0]);
+                        bRowFound = true;
 
                         try
                         {
@@ -78,6 +80,11 @@ namespace SyreLix.Ui.v5.UI
                             clsLogger.LogMessageToFile(exc);
                         }
                     }
+                }
+
+                if (!bRowFound)
+                {
+                    vReInitializeAccountInfoTab();
                 }
             }
             catch (Exception exc)
