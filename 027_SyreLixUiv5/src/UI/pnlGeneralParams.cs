@@ -256,7 +256,7 @@ namespace SyreLix.Ui.v5.UI
 
                     sFilter += " )";
                     sFilter += "AND [index] = 0 AND [number] = " + Convert.ToByte(DsConfig.eTimeSchedule.SENSITIVITY_DAY_TIME);
-                    adrFlsHdr = ucParent_p.dsConfiguration_f.Tables["TimeSchedule"].Select(sFilter);
+                    adrFlsHdr = _dsReportData.Tables["TimeSchedule"].Select(sFilter);
 
 
                     adrFlsHdr[0]["startTime"] = dtpDayStart.Value;
