@@ -452,7 +452,7 @@ namespace SyreLix.Ui.UI
 
                 // The prompt appears only when 520 Hz tones are configured. Without them the add
                 // goes on with no question, and cancelling returns false.
-                if (Is520HzTonesConfigured(byteSelPanelID_p))
+                if (Is520HzTonesConfigured(PanelManager.currentPanel.GetSiteForPanel(byteSelPanelID_p)))
                 {
                     if (DialogResult.OK == MessageBox.Show(sPrompt, clsLogger.programTitle, MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation))
                     {
@@ -485,7 +485,7 @@ namespace SyreLix.Ui.UI
                 string strQuery;
                 string strTblVoiceCommandStructure;
 
-                GetQuery520HzTones(byteSelPanelID_p, out strTblVoiceCommandStructure, out strQuery);
+                GetQuery520HzTones(PanelManager.currentPanel.GetSiteForPanel(byteSelPanelID_p), out strTblVoiceCommandStructure, out strQuery);
 
                 DataTable tbl = ((DataSet)PanelManager.currentPanel.OLDDSCONFIG).Tables[strTblVoiceCommandStructure];
 
@@ -528,7 +528,7 @@ namespace SyreLix.Ui.UI
 
         /// <summary>
         /// The filter matches rows with the given SiteID whose ToneSelection is one of the three
-        /// 520 Hz tones. The caller passes the panel ID as the site value.
+        /// 520 Hz tones. The callers pass the site of the selected panel.
         /// </summary>
         private void GetQuery520HzTones(int siteID, out string strTblVoiceCommandStructure, out string strQuery)
         {

@@ -542,7 +542,7 @@ namespace SyreLix.Ui.v5.UI
                 // rewritten to ANSI. Cancel or an exception returns false, which stops the add.
                 bool bIsAllowed = false;
                 string strMessageTones = "The module(s) being added does not support 520 Hz tones. Please click OK to continue with adding the module(s) which will result in any 520 Hz tones being defaulted to ANSI.";
-                if (Is520HzTonesConfigured(byteSelPanelID_p))
+                if (Is520HzTonesConfigured(ucParent_p.dsConfiguration_f.GetSiteForPanel((int)byteSelPanelID_p)))
                 {
                     if (System.Windows.Forms.DialogResult.OK == MessageBox.Show(strMessageTones, "SKSS-2", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning))
                     {
@@ -576,7 +576,7 @@ namespace SyreLix.Ui.v5.UI
                 string strFilter;
                 // The table name comes back out of GetQuery520HzTones; strQuery holds the column
                 // name, not a query.
-                GetQuery520HzTones(byteSelPanelID_p, out strTblVoiceCommandStructure, out strFilter);
+                GetQuery520HzTones(ucParent_p.dsConfiguration_f.GetSiteForPanel((int)byteSelPanelID_p), out strTblVoiceCommandStructure, out strFilter);
 
                 foreach (DataRow drVoiceCommandRow in ucParent_p.dsConfiguration_f.Tables[strTblVoiceCommandStructure].Select(strFilter))
                 {
@@ -1722,7 +1722,7 @@ namespace SyreLix.Ui.v5.UI
                 if (this.fpSysPointList.Width >= Convert.ToSingle(htSpreadColWidth_p["fpSysPointList"]))
                     fDx_p = (float)this.fpSysPointList.Width / Convert.ToSingle(htSpreadColWidth_p["fpSysPointList"]);
                 else if (this.fpSysPointList.Width < Convert.ToSingle(htSpreadColWidth_p["fpSysPointList"]))
-                    fDx_p = (float)Convert.ToSingle(htSpreadColWidth_p["fpSysPointList"]) / this.fpSysPointList.Width;
+                    fDx_p = (float)this.fpSysPointList.Width / Convert.ToSingle(htSpreadColWidth_p["fpSysPointList"]);
                    
                 // The vertical scrollbar width is shared equally by the visible columns. Example:
                 // a 17 pixel scrollbar over the six visible point columns takes about 2.8 pixels
@@ -1861,7 +1861,7 @@ namespace SyreLix.Ui.v5.UI
                 if (this.fpSystemList.Width >= Convert.ToSingle(htSpreadColWidth_p["fpSystemList"]))
                     fDx_p = (float)this.fpSystemList.Width / Convert.ToSingle(htSpreadColWidth_p["fpSystemList"]);
                 else if (this.fpSystemList.Width < Convert.ToSingle(htSpreadColWidth_p["fpSystemList"]))
-                    fDx_p = (float)Convert.ToSingle(htSpreadColWidth_p["fpSystemList"]) / this.fpSystemList.Width;
+                    fDx_p = (float)this.fpSystemList.Width / Convert.ToSingle(htSpreadColWidth_p["fpSystemList"]);
 
                 if (fpSystemList.VerticalScrollBar.Size.Width > 0)
                 {
