@@ -168,6 +168,7 @@ namespace SyreLix.Ui.v5.UI
                         // The dialog works on the dataset passed in, and its result replaces the
                         // shared copy only on OK.
                         ucParent_p.dsConfiguration_f = frmOpgTemplate_p.dsConfiguration_f;
+                        ucParent_p.bNWStrutChanged_f = true;
                         frmOpgTemplate_p.Dispose();
                         // Sorting follows the column's current direction, and is ascending when no
                         // indicator is set.
