@@ -409,7 +409,7 @@ namespace SyreLix.Ui.v5.UI
                 }
                 else if (fpVoice.Width < Convert.ToSingle(htSpreadColWidth_p["fpVoice"]))
                 {
-                    fDx_p = (float)(Convert.ToSingle(htSpreadColWidth_p["fpVoice"]) / fpVoice.Width);
+                    fDx_p = (float)(fpVoice.Width / Convert.ToSingle(htSpreadColWidth_p["fpVoice"]));
                 }
                 foreach (FarPoint.Win.Spread.Column spCol in this.fpVoice_Sheet.Columns)
                 {
