@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using SyreLix.Ui.v5.Forms;
 using Xunit;
@@ -24,6 +25,23 @@ namespace SyreLixUiv5.Tests
                 });
             Assert.Empty(asked);
             Assert.Equal(0, iEditors);
+        }
+
+        [Fact]
+        public void SaveThatCannotWriteTheFile_SaysSo()
+        {
+            string file = WriteConfig(NewFolder());
+            string[] asked = null;
+            Run(file, main =>
+            {
+                // A folder in the file's place makes the write fail.
+                File.Delete(file);
+                Directory.CreateDirectory(file);
+                captions_p.Clear();
+                Handle(main, "mnuiFileSave_Click");
+                asked = captions_p.ToArray();
+            });
+            Assert.NotEmpty(asked);
         }
     }
 }

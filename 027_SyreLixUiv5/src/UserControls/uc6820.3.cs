@@ -766,6 +766,11 @@ namespace SyreLix.Ui.v5.UserControls
                                 catch (Exception ex)
                                 {
                                     clsLogger.LogMessageToFile(ex);
+                                    MessageBox.Show(ex.Message, clsLang.strGetValue(clsLang.SKSS_SKSS), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    if (fceaFmrClosing_p != null)
+                                    {
+                                        fceaFmrClosing_p.Cancel = true;
+                                    }
                                 }
                             }
                             else
@@ -795,6 +800,11 @@ namespace SyreLix.Ui.v5.UserControls
                             catch (Exception ex)
                             {
                                 clsLogger.LogMessageToFile(ex);
+                                MessageBox.Show(ex.Message, clsLang.strGetValue(clsLang.SKSS_SKSS), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                if (fceaFmrClosing_p != null)
+                                {
+                                    fceaFmrClosing_p.Cancel = true;
+                                }
                             }
 
                         }
@@ -830,6 +840,11 @@ namespace SyreLix.Ui.v5.UserControls
                             catch (Exception ex)
                             {
                                 clsLogger.LogMessageToFile(ex);
+                                MessageBox.Show(ex.Message, clsLang.strGetValue(clsLang.SKSS_SKSS), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                if (fceaFmrClosing_p != null)
+                                {
+                                    fceaFmrClosing_p.Cancel = true;
+                                }
                             }
                         }
                     }

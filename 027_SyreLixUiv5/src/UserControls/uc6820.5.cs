@@ -276,8 +276,9 @@ namespace SyreLix.Ui.v5.UserControls
                             switch (drToClose)
                             {
                                 case DialogResult.Yes:
-                                    // Unlike the new-configuration path, fceaFmrClosing_p is not
-                                    // set here before vSaveChanges.
+                                    // As in the new-configuration path, the closing args are
+                                    // stored first, so a failed save cancels the close.
+                                    fceaFmrClosing_p = _fceFrmClosing;
                                     vSaveChanges((byte)clsSharedProp.eSaveType.SaveAs);
                                     if (!_fceFrmClosing.Cancel && PassWindow_p != null)
                                     {
