@@ -404,6 +404,7 @@ namespace SyreLix.Ui.v5.UserControls
             //Get Zone Rows With Carbon Monoxide II detectors and greater detectors
             var zoneRows = from rows in dsConfiguration_f.Tables["Zone"].AsEnumerable()
                            where rows.Field<byte>("detectType") > Convert.ToByte(DsConfig.eDetectType.CARBON_MONOXIDE_II)
+                           && SkidtoPanelid.ContainsKey(Convert.ToInt32(rows["Skid"]))
                            select new
                            {
                                DetectorType = Convert.ToByte(rows["detectType"]),
@@ -415,6 +416,7 @@ namespace SyreLix.Ui.v5.UserControls
             // Get Point Row Information
             var Pointrows = from rows in dsConfiguration_f.Tables["Point"].AsEnumerable()
                             where rows.Field<byte>("type") == Convert.ToByte(DsConfig.ePointType.SBUS_SMOKE)
+                            && SkidtoPanelid.ContainsKey(Convert.ToInt32(rows["Skid"]))
                             select new
                             {
                                 PointName = rows["Name"].ToString(),
