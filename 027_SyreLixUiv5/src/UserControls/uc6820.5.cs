@@ -134,7 +134,7 @@ namespace SyreLix.Ui.v5.UserControls
                             }
                             else if (bIsSameAsInit_p)
                             {
-                                bIsAuditSuccessful = true;
+                                bIsAuditSuccessful = dsConfiguration_f.AuditNetwork();
                             }
                             else if (bSaveConfigurationDetails())
                                 bIsAuditSuccessful = dsConfiguration_f.AuditNetwork();
