@@ -868,6 +868,7 @@ namespace SyreLix.Ui.v5.UserControls
                             if (_bytePanelId > bytMMVal)
                             {
                                 MessageBox.Show(clsLang.strGetValue(clsLang.SKSS_POINTSFORFARENHYT).Replace("%s", bytMMVal.ToString()), clsLang.strGetValue(clsLang.SKSS_ADDPANEL), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                break;
                             }
                             if (!lstbytePanelID_p.Contains(_bytePanelId))
                             {
