@@ -326,6 +326,10 @@ namespace SyreLix.Ui.v5.UserControls
                             break;
                         }
                     }
+                    if (byteCurrentID != bytePreviousID + 1)
+                    {
+                        byteNextID = Convert.ToByte(bytePreviousID + 1);
+                    }
                 }
             }
             catch (Exception ex)
