@@ -562,6 +562,7 @@ namespace SyreLix.Ui.v5.UserControls
                 // The filter uses the panel and zone stored by the last vAddZoneToMapping call.
                 string strFilter = "[panelId] = " + byteSelPID_p + " AND [zone] = " + iSelZoneID_p;
                 DataRow[] drarr;
+                iOutputGrpID_p = -1;
 
                 drarr = dsZonesConfig_p.Tables[DsConfig.tableList.OpgMapCause.ToString()].Select(strFilter);
 
@@ -572,8 +573,7 @@ namespace SyreLix.Ui.v5.UserControls
                         iOutputGrpID_p = Convert.ToInt32(drarr[0]["opgId"]);
                     }
                 }
-                // If no row matches, the value from an earlier call is returned, or -1 if none was
-                // ever found.
+                // If no row matches, -1 is returned.
                 return iOutputGrpID_p;
             }
             catch (Exception exp)
