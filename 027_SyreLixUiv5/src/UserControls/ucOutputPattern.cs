@@ -172,6 +172,8 @@ namespace SyreLix.Ui.v5.UserControls
             fpOPPattern_Sheet1.ColumnCount =Convert.ToInt32(abyteArrVal_f[1]) + 2;  
             // Changing the trackbar value rebuilds the grid through ValueChanged. Byte 1 must lie
             // in 1 to 64, or the setter throws and the error is only logged.
+            if (trackBar.Value == Convert.ToInt32(abyteArrVal_f[1]))
+                trackBar_ValueChanged(trackBar, EventArgs.Empty);
             trackBar.Value = Convert.ToInt32(abyteArrVal_f[1]);
             cboSecPerIncrement.SelectedValue = abyteArrVal_f[0];
             }
