@@ -683,6 +683,10 @@ namespace SyreLix.Ui.v5.UserControls
 
             string fileName = null;
             DsQueue.QItemRow dr = dtGrid.FindBytransId(transId);
+            if (dr == null)
+            {
+                return;
+            }
             fileName = dr["fileName"].ToString();
             // An empty file name means nothing was saved for this job, so nothing is opened.
             if (fileName.Length > 0)
@@ -1018,7 +1022,10 @@ namespace SyreLix.Ui.v5.UserControls
                 dr.status = Convert.ToByte(m_status);
                 dr.statusString = objdsConfigDefaults.Get_QueueStatus_String(dr.status);
                 dr.computerCode = m_csCCode;
-                dtGrid.AddQItemRow(dr);
+                if (dr.RowState == DataRowState.Detached)
+                {
+                    dtGrid.AddQItemRow(dr);
+                }
 
                 System.Console.WriteLine("Start upload network");
 
