@@ -1058,7 +1058,7 @@ namespace PanelInterface
 
           MaxNumberZonesIFP300 = 250, /* maximum number of alarm zones */
           MaxNumberZonesIFP75 = 125, /* maximum number of alarm zones */
-          MaxNumberZonesDALLAVIA75 = 125, //Defect 5038391. Set to same as EVLAREN
+          MaxNumberZonesDALLAVIA75 = 125, //Set to same as EVLAREN
           MaxNumberZonesEvlaren75 = 125,
           MaxNumberZonesEVRIREX7075 = 125, //Updated to match 9005 spec. Change from 60 to 125.
           MaxNumberZones6808 = 250, /* 6808 (SED) panels and NFPA zone maps which don't use studentless */
@@ -1076,7 +1076,7 @@ namespace PanelInterface
           DefaultGeneralAlarmGroupSCSS700 = 999,
           DefaultGeneralAlarmGroupIFP300 = 250, /* default general alarm visible group */
           DefaultGeneralAlarmGroupIFP75 = 125, /* default general alarm visible group */
-          DefaultGeneralAlarmGroupDALLAVIA75 = 125, //Defect 5038391. Set to same as EVLAREN
+          DefaultGeneralAlarmGroupDALLAVIA75 = 125, //Set to same as EVLAREN
           DefaultGeneralAlarmGroupEvlaren75 = 125,
           DefaultGeneralAlarmGroupEVRIREX7075 = 125,
           DefaultGeneralAlarmGroup6820 = 999,
@@ -1097,7 +1097,7 @@ namespace PanelInterface
           DefaultGeneralSupervisoryGroupSCSS700 = 998,
           DefaultGeneralSupervisoryGroupIFP300 = 249, /* default general supervisory visible group */
           DefaultGeneralSupervisoryGroupIFP75 = 124, /* default general supervisory visible group */
-          DefaultGeneralSupervisoryGroupDALLAVIA75 = 124, //Defect 5038391. Set to same as EVLAREN
+          DefaultGeneralSupervisoryGroupDALLAVIA75 = 124, //Set to same as EVLAREN
           DefaultGeneralSupervisoryGroupEvlaren75 = 124,
           DefaultGeneralSupervisoryGroupEVRIREX7075 = 124,
           DefaultGeneralSupervisoryGroup6820 = 998,
@@ -1116,7 +1116,7 @@ namespace PanelInterface
           MaxVisibleGrpsSCSS700 = 999,
           MaxVisibleGrpsIFP300 = 250, /* maximum number of visible output groups per panel (policy) */
           MaxVisibleGrpsIFP75 = 125, /* maximum number of visible output groups per panel (policy) */
-          MaxVisibleGrpsDALLAVIA75 = 125, //Defect 5038391. Set to same as EVLAREN
+          MaxVisibleGrpsDALLAVIA75 = 125, //Set to same as EVLAREN
           MaxVisibleGrpsEvlaren75 = 125,//Updated from 100 to 125, based on requirement.
           MaxVisibleGrpsEVRIREX7075 = 125, //Updated from 60 to 125, based on requirement.
           MaxVisibleGrps6820 = 999,

@@ -96,7 +96,7 @@ namespace SyreLix.Ui.Panels
                                         // after this call. The voice flag is worked out per row
                                         // from that row's panel and the value in column 3.
                                         aobjMapChar_p.UpdateObjectArrayAll(aobjArrVal, ref iInhibitTimerColumnIndex, ref iAlertOutputFlag, ref iLatchingFlagIndex, ref iSilencingFlagIndex, true, MapCharacteristics.IsVoice(getRowPanelID(fpAdvisoryEffect, iRow), Convert.ToInt32(fpAdvisoryEffect.Cells[iRow, 3].Value), ucParent_p));
-                                        //Fix #115248 - Add test to prevent crash on some APIs when tags were not updated correctly
+                                        //Add test to prevent crash on some APIs when tags were not updated correctly
                                         try
                                         {
                                             // Rows hidden by the row filter are left alone even
@@ -172,7 +172,7 @@ namespace SyreLix.Ui.Panels
                                                 }
                                             }
                                         }
-                                        //Fix #115248 - Add test to prevent crash on some APIs when tags were not updated correctly
+                                        //Add test to prevent crash on some APIs when tags were not updated correctly
                                         catch (Exception aex_l)
                                         {
                                             // A failure on one cell is logged and does not stop
@@ -355,7 +355,7 @@ namespace SyreLix.Ui.Panels
 
                             for (iRow = iRow_p; iRow < iRow_p + iSelRowCount_p; iRow++)
                             {
-                                //Fix #115248 - Add test to prevent crash on some APIs when tags were not updated correctly
+                                //Add test to prevent crash on some APIs when tags were not updated correctly
                                 if (!(fpZoneEffect.RowFilter.IsRowFilteredOut(iRow)))
                                 {
                                     try
@@ -393,7 +393,7 @@ namespace SyreLix.Ui.Panels
                                             }
                                         }
                                     }
-                                    //Fix #115248 - Add test to prevent crash on some APIs when tags were not updated correctly
+                                    //Add test to prevent crash on some APIs when tags were not updated correctly
                                     catch (Exception aex_l)
                                     {
                                         clsLogger.LogMessageToFile(aex_l);
@@ -528,7 +528,7 @@ namespace SyreLix.Ui.Panels
                     DataRow[] drMEArr = PanelManager.currentPanel.GetOpgMapEffectByEffectID(Convert.ToInt32(fpEffect.ActiveSheet.Cells[iRow, iCol].Tag));
                     if (drMEArr.Length > 0)
                     {
-                        //Bug #310136- Temporary fix: Had to take care of null value for restarting Diagnostic tool.
+                        //Temporary fix: Had to take care of null value for restarting Diagnostic tool.
                         bool siteF1keyDisableFlag = !drMEArr[0].IsNull("siteF1keyDisableFlag") && Convert.ToBoolean(drMEArr[0]["siteF1keyDisableFlag"]);
                         bool siteF2keyDisableFlag = !drMEArr[0].IsNull("siteF2keyDisableFlag") && Convert.ToBoolean(drMEArr[0]["siteF2keyDisableFlag"]);
                         bool siteF3keyDisableFlag = !drMEArr[0].IsNull("siteF3keyDisableFlag") && Convert.ToBoolean(drMEArr[0]["siteF3keyDisableFlag"]);
@@ -587,7 +587,7 @@ namespace SyreLix.Ui.Panels
             }
         }
 
-        //Fix 122661 - The Remove Maping feature is able to delete Default category mapping on some panels
+        //The Remove Maping feature is able to delete Default category mapping on some panels
         private bool bIsMappingCategorySelected(out bool isDefaltHiddenColumSelected)
         {
             bool blMappingCategorySelected = false;

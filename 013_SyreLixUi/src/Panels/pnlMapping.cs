@@ -190,7 +190,7 @@ namespace SyreLix.Ui.Panels
             {
                 if (e.Button == MouseButtons.Right)
                 {
-                    //Fix for Defect 5518, fpCause right mouse click.
+                    //fpCause right mouse click.
                     //For right mouse click, if the cause is already selected, do not set the selection.
                     if (fpCause_Sheet1.Models.Selection.IsSelected(e.Row, e.Column) == false)
                     {
@@ -622,7 +622,7 @@ namespace SyreLix.Ui.Panels
                         }
                     }
                     else
-                    { //Fix for #3999: Coded to handle the rows from Active cell
+                    { //Coded to handle the rows from Active cell
                         // Without a selection range, the active row stands in for the selection.
                         if (fpCause_Sheet1.ActiveRow != null)
                         {
@@ -686,7 +686,7 @@ namespace SyreLix.Ui.Panels
                     }
                     else
                     {
-                        //Fix for #3999: Coded to handle the rows from Active cell
+                        //Coded to handle the rows from Active cell
                         if (fpCause_Sheet1.ActiveRow != null)
                         {
                             iLoop1 = fpCause_Sheet1.ActiveRowIndex;
@@ -819,7 +819,7 @@ namespace SyreLix.Ui.Panels
                     }
                     else
                     {
-                        //Fix for #3999: Coded to handle the rows from Active cell
+                        //Coded to handle the rows from Active cell
                         if (fpCause_Sheet1.ActiveRow != null)
                         {
                             iLoop1 = fpCause_Sheet1.ActiveRowIndex;

@@ -311,7 +311,6 @@ namespace SyreLix.Ui.UserControls
                             strInitConf = InitialConfiguration.OLDDSCONFIG.GetXml();
                             strPrevConf = PanelManager.currentPanel.OLDDSCONFIG.GetXml();
 
-                            //Bug 2992 starts
                             if (string.Compare(strPrevConf, strInitConf) != 0)  //if changes were made only then prompt to save
                             {
                                 bDownload = PanelManager.currentPanel.AuditNetwork();
@@ -360,7 +359,6 @@ namespace SyreLix.Ui.UserControls
                                     }
                                 }
                             }
-                            //Bug 2992 ends
                     }
                     else
                     {
@@ -377,7 +375,6 @@ namespace SyreLix.Ui.UserControls
                     _strInitConf = InitialConfiguration.OLDDSCONFIG.GetXml();
                     _strPrevConf = PanelManager.currentPanel.OLDDSCONFIG.GetXml();
 
-                    //Bug 2992 starts
                     if (string.Compare(_strPrevConf, _strInitConf) != 0)  //if changes were made only then prompt to save
                     {
                         if (bSaveConfigurationDetails())
@@ -429,7 +426,6 @@ namespace SyreLix.Ui.UserControls
                             }
                         }
                     }
-                    //Bug 2992 ends
                     break;
 
             }
@@ -593,7 +589,6 @@ namespace SyreLix.Ui.UserControls
         ///
         private void navigateBar_Resize(object sender, EventArgs e)
         {
-            //Added for fixing #1537
             try
             {
 

@@ -186,7 +186,7 @@ namespace SyreLix.Ui.v2.Forms
 
                 PopulateDetectorSpread();
 
-                // Bug 5079- Filter the Detector spread after Constructing the Treeview.
+                // Filter the Detector spread after Constructing the Treeview.
                 FilterDetectorSpread();
                 
                 // UpdateWindowList is a method group, so _PassWindow is set whenever this line is

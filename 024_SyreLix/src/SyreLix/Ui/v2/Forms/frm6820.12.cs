@@ -118,7 +118,7 @@ namespace SyreLix.Ui.v2.Forms
 
                 if (SyreLix.Shared.clsBrand.BrandValue == clsBrand.ENUM_DongleState.IFP2000)
                 {
-                    //*#33455 this was added since we are showing the file name as IFP2000 for Ver1.                    
+                    //this was added since we are showing the file name as IFP2000 for Ver1.                    
                     strFileName = "IFP2000" + frmMain.iAccountCount.ToString() + ".IFP2KConfig";
                 }
                 else
@@ -275,8 +275,7 @@ namespace SyreLix.Ui.v2.Forms
             }
         }
 
-        //#38134 File contain old data
-        /// <remarks>This method was introduced to take care of #38134</remarks>
+        //File contain old data
         private bool CheckVCMPresent()
         {
             bool bVCMPresent = false;
