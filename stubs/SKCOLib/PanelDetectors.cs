@@ -14,7 +14,7 @@ namespace SKCOLib
 
         /// <summary>
         /// The detector status of the panel whose flash image (as 019's WriteFlash writes it, see
-        /// DsConfig.14.cs) is given, in the layout DsDetector reads (DsDetector.PointStatus.cs): no flash-scan
+        /// DsConfig.FlashStructs.cs) is given, in the layout DsDetector reads (DsDetector.PointStatus.cs): no flash-scan
         /// protocol, the count, then one record for each point whose function is a detector's, under
         /// the number of the module it belongs to. From flash version 2 on a record also holds the
         /// filtered fire point and the NFPA 72 byte.
