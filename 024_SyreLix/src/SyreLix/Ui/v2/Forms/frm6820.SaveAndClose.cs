@@ -172,7 +172,7 @@ namespace SyreLix.Ui.v2.Forms
         {
             try
             {
-                // Description: SHW-2393 - 6820/5820V2 Existing config - Not be able to change zone description from hard code to keyin
+                // Description: 6820/5820V2 Existing config - Not be able to change zone description from hard code to keyin
                 // Purpose: To ensure that buffered treeview   edit is saved on mouse click for configuration. 
                 mstvPanelMapping.SelectedNode.EndEdit(false);
             }
@@ -334,7 +334,7 @@ namespace SyreLix.Ui.v2.Forms
         {
             CloseAccount(this, e);
         }
-        //  Issue #22390: Extra zero added in vS600File.INI
+        //  Extra zero added in vS600File.INI
         //  Fix: Changed datatype parameter to byte
         private void vSaveFile(byte bSaveType)
         {
@@ -844,13 +844,12 @@ namespace SyreLix.Ui.v2.Forms
         }
 
 
-        // Issue :21993 [6820/5820]Unable to Retrieve panel details
+        // [6820/5820]Unable to Retrieve panel details
         // Description :Syncing tabPageCustomerInfo,tabPageSystem,tabPageIPZones,tabPageOPGrps even in case of new order of tabs
         private void frm6820_Load(object sender, EventArgs e)
         {
             try
             {
-                // Issue #19381
                 // Description : "IFP 6820 - Add User Profile User Code validation"
                 navigbtnUserProfile.PerformClick();
                 // Clicking the buttons and selecting each tab in turn forces every tab to populate
@@ -859,16 +858,16 @@ namespace SyreLix.Ui.v2.Forms
                 navigbtnNWConfig.PerformClick();
                 tabConfiguration.SelectedTab = tabPageSystem;
 
-                //SHW-3115: Voice groups - DeleteRows Error On Right-click Context menu item
+                //Voice groups - DeleteRows Error On Right-click Context menu item
                 //Flush out tabPageIPZones and populateIPZonesTab() left in System tab
                 tabConfiguration.SelectedTab = tabPageIPZones; 
 
-                // Issue: 21851 [v2] After clicking Configure 6820/5820 - Zones, Groups, Users, Defaults button, zone spread is empty
+                // [v2] After clicking Configure 6820/5820 - Zones, Groups, Users, Defaults button, zone spread is empty
                 // Description: Fixes for empty spread and also to capture exceptions 
                 tabConfiguration.SelectedTab = tabPageOPGrps;
                 
 
-                // Issue for SHW-311: Output patterns not populated
+                // Output patterns not populated
                 // Description: Currently Output Patterns were hidden at load time till the tab is selected. Now the tab is
                 // selected and the form is initialized with all the values.
                 tabConfiguration.SelectedTab = tabPageCustomerInfo;
@@ -905,7 +904,6 @@ namespace SyreLix.Ui.v2.Forms
                 // here, and that is only logged.
                 if (mstvPanelMapping.SelectedNode == null && nodeLastSelected == null)
                 {
-                    //Issue 19413,19733 
                     //Description:In the topvew module when we click the navigation menu NWConfig the form crashes because the navigbtnNWConfig_OnNavigateBarButtonSelected
                     //fires even when we diretly click on the component details navigation menu.
                     nodeLastSelected = new TreeNode();
@@ -917,7 +915,7 @@ namespace SyreLix.Ui.v2.Forms
                 {
                     if (bIsPhoneLineLastSelected)
                     {
-                        // SHW-952, In the Main Node, Phonelines were not visiable. 
+                        // In the Main Node, Phonelines were not visiable. 
                         tabConfiguration.SelectedTab = tabPagePhoneLine;
                         bIsPhoneLineLastSelected = false;
                     }
@@ -1018,7 +1016,7 @@ namespace SyreLix.Ui.v2.Forms
         {
             try
             {
-                //SHW-3724: Compile is stucked
+                //Compile is stucked
                 // Objects are initialized only when there is some difference in selection
                 if (objSharedProp.bDefaultsInitialized == false)
                 {
