@@ -132,9 +132,9 @@ namespace Translator
                 if (dataType == (int)DsConfig.eSbusDeviceType.vipDraws7804 || dataType == (int)DsConfig.eSbusDeviceType.ecsAmp || dataType == (int)DsConfig.eSbusDeviceType.vipDraws7803)
                 {
                     currentConfig.Tables["deviceHeader"].Rows[i]["type"] = DsConfig.eSbusDeviceType.vipAmp;
-					// A 7803 becomes a vipAmp with the expander flag set. A 7804 or ecsAmp becomes
+					// A 7804 becomes a vipAmp with the expander flag set. A 7803 or ecsAmp becomes
 					// a plain vipAmp.
-					if (dataType == (int)DsConfig.eSbusDeviceType.vipDraws7803)
+					if (dataType == (int)DsConfig.eSbusDeviceType.vipDraws7804)
                     	currentConfig.Tables["deviceHeader"].Rows[i]["expander7804Installed"] = true;
                     bVipConvert = true;
                 }

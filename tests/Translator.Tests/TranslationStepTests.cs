@@ -88,6 +88,29 @@ namespace Translator.Tests
             Assert.Equal(new[] { 5, 1003, 1003, 1004 }, three.Tables["OpgMapEffect"].Rows.Cast<DataRow>().Select(r => System.Convert.ToInt32(r["group"])));
         }
 
+        /// <summary>
+        /// Version 2 knows the VIP amps that draw on the 7804 expander as VIP amps with that
+        /// expander installed; the 7803 ones become plain VIP amps.
+        /// </summary>
+        [Fact]
+        public void Version3To2_SetsThe7804ExpanderOnThe7804AmpsOnly()
+        {
+            DsConfig three = new DsConfig();
+            three.CreateCurrentVersionColumns();
+            three.Tables["NetworkComputer"].Rows.Add(1, "Account", 0, "", "", "3");
+            three.Tables["deviceHeader"].Rows.Add(7, (byte)DsConfig.eSbusDeviceType.vipDraws7804, 1);
+            three.Tables["deviceHeader"].Rows.Add(8, (byte)DsConfig.eSbusDeviceType.vipDraws7803, 2);
+            // The translation tells of the converted amps in a message box, answered here.
+            System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 200 };
+            answer.Tick += (s, e) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
+            answer.Start();
+
+            DsConfig two = Version3Translation.TranslateDownToTwo(three);
+
+            answer.Stop();
+            Assert.Equal(new object[] { true, false }, new[] { 7, 8 }.Select(skid => (object)true.Equals(two.Tables["deviceHeader"].Select("SKId = " + skid)[0]["expander7804Installed"])));
+        }
+
         /// <summary>Version 3 has no group 1003 of version 4, so effects on it go with the group.</summary>
         [Fact]
         public void Version4To3_DropsTheEffectsOfTheRemovedTopGroup()
