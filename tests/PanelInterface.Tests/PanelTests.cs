@@ -106,5 +106,21 @@ namespace PanelInterface.Tests
             Assert.Equal(125, Panel.DeviceConstants.generalAlarmGrp);
             Assert.Equal(150, Panel.DeviceConstants.maxpointsperSLC);
         }
+
+        /// <summary>A custom cadence record holds four cadences of ten bytes: duration, length and pattern.</summary>
+        [Fact]
+        public void CustomCadenceReadStruct_FillsTheFourCadencesOfTheRecord()
+        {
+            Panel panel = NewAccount(PanelType.IFP75E);
+            System.Data.DataRow header = panel.OLDDSCONFIG.Tables["flashHeader"].NewRow();
+            header["SKId"] = 900;
+            header["fhdrLength"] = 40;
+            byte[] record = Enumerable.Range(1, 40).Select(b => (byte)b).ToArray();
+
+            int result = new Tables.CustomCadence().ReadStruct(panel, new System.IO.BinaryReader(new System.IO.MemoryStream(record)), header);
+
+            Assert.Equal(0, result);
+            Assert.Equal(record, panel.OLDDSCONFIG.Tables["CustomCadence"].Select("SKId = 900", "number").SelectMany(row => row.ItemArray.Skip(2).Cast<byte>()));
+        }
     }
 }

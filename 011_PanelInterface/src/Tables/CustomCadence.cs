@@ -53,8 +53,13 @@ namespace PanelInterface.Tables
                 if (dataLen >= structSize)
                 {
                     dataLen -= reader.Read(structBuff, 0, structSize);
-                    GCHandle packetHandle = GCHandle.Alloc(cadenceStruct.cadence);
-                    Marshal.Copy(structBuff, 0, (IntPtr)packetHandle, structSize);
+                    // Each cadence is its pulse duration, its length and its eight pattern bytes.
+                    for (int x = 0, at = 0; x < 4; x++)
+                    {
+                        cadenceStruct.cadence[x] = new cadence_struct { pulse_dur = structBuff[at++], length = structBuff[at++] };
+                        for (int i = 0; i < 8; i++)
+                            cadenceStruct.cadence[x].pattern[i] = structBuff[at++];
+                    }
                 }
                 else
                 {
@@ -70,15 +75,15 @@ namespace PanelInterface.Tables
                     cadenceRow = cadenceTable.NewRow();
                     cadenceRow["SKId"] = row["SKId"];
                     cadenceRow["number"] = x + 1;
-                    cadenceRow["pulseDur"] = cadenceStruct.cadence[x].pulse_dur;
-                    cadenceRow["length"] = cadenceStruct.cadence[x].length;
+                    cadenceRow["pulseDur"] = (byte)cadenceStruct.cadence[x].pulse_dur;
+                    cadenceRow["length"] = (byte)cadenceStruct.cadence[x].length;
 
                     // The columns pattern0 to pattern7 hold the eight pattern bytes in order.
                     for (int i = 0; i < 8; i++)
                     {
                         nameBuilder.Length = 0;
                         nameBuilder.AppendFormat("{0}{1}", "pattern", i);
-                        cadenceRow[nameBuilder.ToString()] = cadenceStruct.cadence[x].pattern[i];
+                        cadenceRow[nameBuilder.ToString()] = (byte)cadenceStruct.cadence[x].pattern[i];
                     }
 
                     cadenceTable.Rows.Add(cadenceRow);
