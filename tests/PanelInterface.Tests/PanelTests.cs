@@ -122,5 +122,26 @@ namespace PanelInterface.Tests
             Assert.Equal(0, result);
             Assert.Equal(record, panel.OLDDSCONFIG.Tables["CustomCadence"].Select("SKId = 900", "number").SelectMany(row => row.ItemArray.Skip(2).Cast<byte>()));
         }
+
+        /// <summary>
+        /// A comm expander record's body, past the device header, holds the port settings, the
+        /// printer's off-line supervision, two bytes of site bits and the flags.
+        /// </summary>
+        [Fact]
+        public void CommExpanderReadStruct_FillsThePortAndSitesOfTheRecord()
+        {
+            Panel panel = NewAccount(PanelType.IFP75E);
+            System.Data.DataRow header = panel.OLDDSCONFIG.Tables["flashHeader"].NewRow();
+            header["SKId"] = 900;
+            header["fhdrLength"] = 62;
+            byte[] record = { 3, 8, 1, 2, 1, 0x05, 0x80, 3 };
+
+            int result = new Tables.CommExpander().ReadStruct(panel, new System.IO.BinaryReader(new System.IO.MemoryStream(record)), header);
+
+            Assert.Equal(0, result);
+            System.Data.DataRow port = panel.OLDDSCONFIG.Tables["CommExpander"].Select("SKId = 900").Single();
+            Assert.Equal(new object[] { (byte)3, (byte)8, (byte)1, (byte)2, true, true, true, true, false, true, true },
+                new[] { "baudRate", "dataBits", "stopBits", "parity", "SuperviseParallelPort", "EnableEventLogging", "SerialPrinterInUse", "Site1", "Site2", "Site3", "Site16" }.Select(column => port[column]));
+        }
     }
 }

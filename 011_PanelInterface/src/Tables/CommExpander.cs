@@ -62,17 +62,14 @@ namespace PanelInterface.Tables
                 if (dataLen >= structSize)
                 {
                     dataLen -= reader.Read(structBuff, 0, structSize);
-                    byte[] fullBuff = new byte[cuCadenceStruct.SizeOf()];
-                    Array.Copy(structBuff, 0, fullBuff, panelDev.SizeOf(), structSize);
-                    GCHandle packetHandle = GCHandle.Alloc(fullBuff, GCHandleType.Pinned);
-                    try
-                    {
-                        cuCadenceStruct = (device_5824_printer_flash)Marshal.PtrToStructure(packetHandle.AddrOfPinnedObject(), typeof(device_5824_printer_flash));
-                    }
-                    finally
-                    {
-                        packetHandle.Free();
-                    }
+                    // The body holds the fields in the order the structure declares them.
+                    cuCadenceStruct.baud_rate = structBuff[0];
+                    cuCadenceStruct.data_bits = structBuff[1];
+                    cuCadenceStruct.stop_bits = structBuff[2];
+                    cuCadenceStruct.parity = structBuff[3];
+                    cuCadenceStruct.printer_off_line_time = structBuff[4];
+                    cuCadenceStruct.Site_list = new BYTE[] { structBuff[5], structBuff[6] };
+                    cuCadenceStruct.flags = structBuff[7];
                 }
                 else
                 {
@@ -85,10 +82,10 @@ namespace PanelInterface.Tables
                 DataRow structRow = commExpTable.NewRow();
                 structRow["SKId"] = row["SKId"];
 
-                structRow["baudRate"] = cuCadenceStruct.baud_rate;
-                structRow["dataBits"] = cuCadenceStruct.data_bits;
-                structRow["stopBits"] = cuCadenceStruct.stop_bits;
-                structRow["parity"] = cuCadenceStruct.parity;
+                structRow["baudRate"] = (byte)cuCadenceStruct.baud_rate;
+                structRow["dataBits"] = (byte)cuCadenceStruct.data_bits;
+                structRow["stopBits"] = (byte)cuCadenceStruct.stop_bits;
+                structRow["parity"] = (byte)cuCadenceStruct.parity;
                 // Only the exact value 1 counts as supervised.
                 structRow["SuperviseParallelPort"] = ((byte)cuCadenceStruct.printer_off_line_time == 1) ? true : false;
                 // Bit 0 of flags is event logging; bit 1 is serial printer in use.
