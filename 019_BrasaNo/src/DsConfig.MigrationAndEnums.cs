@@ -110,15 +110,10 @@ namespace BrasaNo
                                                         panelActive = true;
                                                         filter.Length = 0;
                                                         filter.AppendFormat("{0} = '{1}' AND zone = '0' AND site = 'true'", "panelId", System.Convert.ToInt16(row["siteNumber"]));
-                                                        rows = mapCaus.Select(filter.ToString());
-                                                        if (rows.Length > 0)
+                                                        DataRow[] siteRows = mapCaus.Select(filter.ToString());
+                                                        if (siteRows.Length > 0)
                                                         {
-                                                            // Indexes with the outer loop counter c instead of
-                                                            // 0, and this reassigns rows, the array the outer
-                                                            // do/while is iterating. The later ++c < rows.Length
-                                                            // check therefore runs against the site lookup
-                                                            // result.
-                                                            m = rows[c];
+                                                            m = siteRows[0];
                                                             opg = System.Convert.ToInt16(m["opgId"]);
                                                         }
                                                     }

@@ -98,6 +98,29 @@ namespace DataModel.Tests
         }
 
         [Fact]
+        public void TranslationToV2MovesTheSystemEventsOfEveryPanelCauseRowToTheSite()
+        {
+            DsConfig ds = NewNetworkWithSecondPanel();
+            DataTable causes = ds.Tables["OpgMapCause"];
+            DataTable effects = ds.Tables["OpgMapEffect"];
+            // Panel 1's first panel cause row has no system event; the two added after it each have one.
+            foreach (DsConfig.eEventCategories category in new[] { DsConfig.eEventCategories.SysGen_PrealarmCategory, DsConfig.eEventCategories.SysGenTroubleCategory })
+            {
+                DataRow cause = causes.Rows.Add(null, null, 1, 0, false, false);
+                DataRow effect = effects.NewRow();
+                effect["opgId"] = cause["opgId"];
+                effect["panelId"] = 1;
+                effect["group"] = 1;
+                effect["category"] = category;
+                effects.Rows.Add(effect);
+            }
+            object siteOpg = causes.Select("panelId = 1 AND zone = 0 AND site = true")[0]["opgId"];
+
+            Assert.True(ds.TranslateTo(2));
+            Assert.Equal(2, effects.Select("opgId = " + siteOpg + " AND category IN (22, 23)").Length);
+        }
+
+        [Fact]
         public void InternalSlcRefusesANotificationPointUnderFlashScan()
         {
             DsConfig ds = new DsConfig();
