@@ -749,7 +749,7 @@ namespace BrasaNo
 
 	  if (!this.Tables.Contains("PcAccountInfo"))
 	  {
-		this.CreateTimeScheduleTable();
+		this.CreatePcAccountTable();
 	  }
 
 	  DataTable tblFlashHeader = this.Tables["flashHeader"];

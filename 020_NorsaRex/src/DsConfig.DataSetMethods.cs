@@ -992,10 +992,7 @@ namespace NorsaRex
             }
             if (!Tables.Contains("PcAccountInfo"))
             {
-                // When the PcAccountInfo table is absent, this branch calls
-                // CreateTimeScheduleTable; the Tables["PcAccountInfo"] lookup further down is only
-                // non-null when that table exists by then.
-                CreateTimeScheduleTable();
+                CreatePcAccountTable();
             }
 
             DataRow drPcAccountInfo, drFlashHeader;

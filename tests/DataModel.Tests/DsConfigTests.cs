@@ -121,6 +121,15 @@ namespace DataModel.Tests
         }
 
         [Fact]
+        public void AddPcAccountOfAnEmptyPanelImageAddsTheAccount()
+        {
+            DsConfig ds = new DsConfig(new MemoryStream(), 1);
+
+            Assert.Equal(1, ds.AddPcAccount(1));
+            Assert.Single(ds.Tables["PcAccountInfo"].Rows);
+        }
+
+        [Fact]
         public void InternalSlcRefusesANotificationPointUnderFlashScan()
         {
             DsConfig ds = new DsConfig();
