@@ -93,6 +93,9 @@ namespace PanelSimulator
             get { lock (dataLock) return new List<byte[]>(events); }
         }
 
+        /// <summary>The sessions the PC ended with SessionComplete.</summary>
+        public int SessionsCompleted { get; private set; }
+
         public void Start(int port = 0)
         {
             listener = new TcpListener(IPAddress.Loopback, port);
@@ -329,6 +332,7 @@ namespace PanelSimulator
                     Reply(Poll());
                     break;
                 case SessionComplete:
+                    SessionsCompleted++;
                     SayGoodBye();
                     break;
                 case PanelTime:

@@ -350,15 +350,19 @@ namespace SyreLixUi.Tests
             string folder = NewFolder();
             string file = WriteNetwork(folder);
             string history = null, detectors = null;
+            int iEnded;
             using (var panel = new PanelSimulator.SimulatedPanel())
             {
                 RunRj45(panel, file,
                     Do(main => { AnswerSession(s => { }, s => { }); Choose(main, "tsSetConfiguration_Click"); }),
                     Do(main => { AnswerSession(s => { }, s => history = s.AutomationFileName); Choose(main, "tsGetEventHistory_Click"); }),
                     Do(main => { AnswerSession(s => { }, s => detectors = s.AutomationFileName); Choose(main, "tsGetDetectorStatus_Click"); }));
+                iEnded = panel.SessionsCompleted;
             }
             try
             {
+                // Each of the three sessions ends with the panel told so after its last job.
+                Assert.Equal(3, iEnded);
                 // The panel logged the download it took; each of the network's panels reported the detector it was sent.
                 var events = new DataSet();
                 events.ReadXml(history);

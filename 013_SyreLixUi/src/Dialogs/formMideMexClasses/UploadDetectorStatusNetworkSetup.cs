@@ -51,10 +51,14 @@ namespace SyreLix.Ui.Dialogs.formMideMexClasses
         public void AddPanelRows(DataTable table, QueueItem currentQueueItem, Queue<QueueItem> operationsQueue,
             ref int panelCount, formMideMex.AddRowDelegate addRow)
         {
-            // Each member gets a job with no end-of-session flag.
+            // Each member gets a job; only the last one ends the session.
             foreach (DataRow row in table.Rows)
             {
                 IParameter p = new UploadPanelParameters(Convert.ToInt32(row["panelId"].ToString()));
+                if (row == table.Rows[table.Rows.Count - 1])
+                {
+                    p.EndSession = true;
+                }
                 QueueItem item = new QueueItem()
                 {
                     accountCode = currentQueueItem.accountCode,

@@ -53,10 +53,14 @@ namespace SyreLix.Ui.Dialogs.formMideMexClasses
         public void AddPanelRows(DataTable table, QueueItem currentQueueItem, Queue<QueueItem> operationsQueue,
             ref int panelCount, formMideMex.AddRowDelegate addRow)
         {
-            // One job per member row. None of them is marked as ending the session.
+            // One job per member row. Only the last member ends the session.
             foreach (DataRow row in table.Rows)
             {
                 IParameter p = new UploadPanelParameters(Convert.ToInt32(row["panelId"].ToString()));
+                if (row == table.Rows[table.Rows.Count - 1])
+                {
+                    p.EndSession = true;
+                }
                 QueueItem item = new QueueItem()
                 {
                     accountCode = currentQueueItem.accountCode,
