@@ -148,13 +148,17 @@ namespace SyreLixUi.Tests
             detectors.ReadDetectorStatus(Image(bw =>
             {
                 bw.Write((byte)0);
-                bw.Write((ushort)2);
+                bw.Write((ushort)3);
                 bw.Write((byte)1); bw.Write((ushort)5);
                 bw.Write(new byte[] { 14, 3, 25, 80, 60, 61, 62, 70, 90, 100, 40, 55, 1 });
                 bw.Write(Text("Hall Photo", 20));
                 bw.Write((byte)1); bw.Write((ushort)6);
                 bw.Write(new byte[] { 15, 6, 135, 80, 60, 61, 62, 70, 90, 100, 40, 55, 0 });
                 bw.Write(Text("Kitchen Heat", 20));
+                // A detector in alarm.
+                bw.Write((byte)1); bw.Write((ushort)7);
+                bw.Write(new byte[] { 14, (byte)PanelInterface.Enums.ePointStatus.Alarm, 25, 80, 60, 61, 62, 70, 90, 100, 40, 55, 1 });
+                bw.Write(Text("Lobby Photo", 20));
             }), 1);
             string file = UploadName(folder, "Detectors", SyreLix.Shared.Properties.Resources.Detector_Ext);
             detectors.WriteXml(file);
@@ -176,7 +180,7 @@ namespace SyreLixUi.Tests
                     iDetectors = ((FarPoint.Win.Spread.SheetView)Field(main.MdiChildren.OfType<DetectorStatus>().Single(), typeof(DetectorStatus), "fpDetectorStatus_Sheet1")).RowCount;
                 });
             Assert.Equal(2, iEvents);
-            Assert.Equal(2, iDetectors);
+            Assert.Equal(3, iDetectors);
         }
 
         [Fact]

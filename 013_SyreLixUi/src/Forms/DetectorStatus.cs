@@ -639,6 +639,7 @@ namespace SyreLix.Ui.Forms
                     lstnPanels_l.Add(Convert.ToByte(ePointStatus.DuplicateAddress));
                     lstnPanels_l.Add(Convert.ToByte(ePointStatus.Disabled));
                     lstnPanels_l.Add(Convert.ToByte(ePointStatus.ProgramMismatch));
+                    lstnPanels_l.Add(Convert.ToByte(ePointStatus.Alarm));
                     lstnPanels_l.Add(Convert.ToByte(ePointStatus.Supervisory));
                     lstnPanels_l.Add(Convert.ToByte(ePointStatus.Prealarm));
                     lstnPanels_l.Add(Convert.ToByte(ePointStatus.COEndOfLife));
