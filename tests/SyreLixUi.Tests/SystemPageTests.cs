@@ -62,6 +62,31 @@ namespace SyreLixUi.Tests
             Assert.Equal(tree, listed);
         }
 
+        /// <summary>
+        /// Add Module of a voice command module (7802) to panel 1 while site 1's command 3 has a
+        /// 520 Hz tone: OK on the question that those tones default to ANSI leaves the command
+        /// with the ANSI tone.
+        /// </summary>
+        [Fact]
+        public void AddModule_VoiceCommandModule_OkOnThe520HzQuestionSetsThoseTonesToAnsi()
+        {
+            string file = WriteSedConfig(NewFolder());
+            object tone = null;
+            RunMainWindow(
+                main => main.vOpenAccount(file, false),
+                Step(editor =>
+                {
+                    DataRow command = editor.dsGetConfiguration().Tables["VoiceCommandStructure"].Select("SiteID = 1 AND VoiceCommandId = 3").Single();
+                    command["ToneSelection"] = (byte)PanelInterface.Enums.eToneSelection.ASCALE520;
+                    Answer(DialogResult.OK);
+                    AddModule(editor, (int)BrasaNo.DsConfig.eSbusDeviceType.Voice7802Device);
+                    tone = command["ToneSelection"];
+                }));
+
+            Assert.Empty(awaited_p);
+            Assert.Equal((int)PanelInterface.Enums.eToneSelection.VoiceAnsi, Convert.ToInt32(tone));
+        }
+
         /// <summary>A right-click on the row's cell in the column, as the page's grid gets it.</summary>
         private static void CellClick(object page, string grid, SheetView sheet, int row, string cell)
         {

@@ -493,8 +493,8 @@ namespace SyreLix.Ui.UI
 
                 foreach (DataRow row in rowsFound)
                 {
-                    // Every matching tone row is reset to None.
-                    row["ToneSelection"] = Convert.ToUInt16(PanelInterface.Enums.eToneSelection.None);
+                    // Every matching tone row is reset to ANSI.
+                    row["ToneSelection"] = Convert.ToUInt16(PanelInterface.Enums.eToneSelection.VoiceAnsi);
                 }
             }
             catch (Exception exp)
