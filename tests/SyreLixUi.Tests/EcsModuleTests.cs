@@ -236,6 +236,36 @@ namespace SyreLixUi.Tests
             Assert.Equal(0, Convert.ToInt32(commands.Select("SiteID = 1 AND VoiceCommandId = 3").Single()["AudioType"]));
         }
 
+        [Fact]
+        public void ToneChosenByKeyOnASiteWithNoVoiceDevice_LeavesTheLockedCommandsTone()
+        {
+            // Site 1 has no voice device, so its voice commands are read-only.
+            string file = WriteSedConfig(NewFolder());
+            object before = null, after = null;
+            RunWithBrand(
+                main => Open(main, file),
+                Step(editor =>
+                {
+                    // A letter typed on command 3's Tone cell, then a tone other than its own from the menu that opens.
+                    Select(editor, "Site Site Voice Settings 1");
+                    var page = Get<SyreLix.Ui.UI.pnlVoiceCmd>(editor, "pnlVoiceCmd1");
+                    var sheet = Get<SheetView>(page, "fpVoiceCmd_Sheet1");
+                    int iRow = Enumerable.Range(0, sheet.RowCount).First(r => Convert.ToInt32(sheet.Cells[r, 0].Value) == 3);
+                    before = sheet.Cells[iRow, 1].Value;
+                    sheet.SetActiveCell(iRow, 1);
+                    sheet.Models.Selection.SetSelection(iRow, 1, 1, 1);
+                    typeof(SyreLix.Ui.UI.pnlVoiceCmd).GetMethod("fpVoiceCmd_KeyPress", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(page, new object[] { Get<FpSpread>(page, "fpVoiceCmd"), new KeyPressEventArgs('a') });
+                    var menu = Get<ContextMenuStrip>(page, "cmTone");
+                    menu.Close();
+                    typeof(SyreLix.Ui.UI.pnlVoiceCmd).GetMethod("cmTone_ItemClicked", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(page, new object[] { menu, new ToolStripItemClickedEventArgs(menu.Items.Cast<ToolStripItem>().First(i => i.Tag.ToString() != Convert.ToString(before))) });
+                    after = sheet.Cells[iRow, 1].Value;
+                }));
+
+            Assert.Equal(Convert.ToString(before), Convert.ToString(after));
+        }
+
         /// <summary>The categories the site's Event Priority page lists, top to bottom.</summary>
         private static int[] Priorities(uc6820 editor, int site)
         {

@@ -215,8 +215,9 @@ namespace SyreLix.Ui.UI
         }
 
         /// <summary>
-        /// Writes a tone to every selected row, walking from the highest row down. The column
-        /// offsets assume the designer layout: +1 Msg Repeat, +4 Message, +6 Restart Msg After Mic.
+        /// Writes a tone to every selected row whose Tone cell is not locked, walking from the
+        /// highest row down. The column offsets assume the designer layout: +1 Msg Repeat, +4
+        /// Message, +6 Restart Msg After Mic.
         /// </summary>
         private void vSetToneCellValue(object _objToneVal)
         {
@@ -226,6 +227,8 @@ namespace SyreLix.Ui.UI
                 for (int i = (lstiSelRows_p.Count); i > 0; i--)
                 {
                     iRow = lstiSelRows_p[i - 1];
+                    if (fpVoiceCmd_Sheet1.Cells[iRow, iSelCol_p].Locked == true)
+                        continue;
                     object objOrigVal = fpVoiceCmd_Sheet1.Cells[iRow, iSelCol_p].Value;
 
                     // set the value first
