@@ -51,32 +51,36 @@ namespace SyreLixUi.Tests
         }
 
         [Fact]
-        public void EditModule_VoiceCommandModule_ShowsItsVoiceSectionOnly_AndKeepsAChangedMicGain()
+        public void EditModule_VoiceCommandModule_ShowsItsVoiceSectionOnly_AndKeepsAChangedMicGainAndPriority()
         {
             string file = WriteSedConfig(NewFolder());
             int vcm = (int)BrasaNo.DsConfig.eSbusDeviceType.Voice7802Device;
             string shown = null;
+            bool high = false;
             RunMainWindow(
                 main => main.vOpenAccount(file, false),
                 Step(editor =>
                 {
                     AddModule(editor, vcm);
                 }),
-                // Edit Module on the added module: its mic gain (5 as added) and microphones, which sections show; mic gain 8.
+                // Edit Module on the added module: its mic gain (5 as added) and microphones, which sections show; mic gain 8 and high priority.
                 Step(editor => EditModule(editor, vcm, f =>
                 {
                     var gain = Get<NumericUpDown>(f, "nupMPhoneGain");
                     shown = gain.Value + "/" + Get<ComboBox>(f, "comboBoxMicrophoneType").Items.Count + "/"
                         + string.Join(",", new[] { "pnlVCMRM", "device7800Edit", "pnlPrinterSetting", "gbModConfiguration" }.Select(c => Get<Control>(f, c).Visible));
                     gain.Value = 8;
+                    Get<RadioButton>(f, "radioButtonHighPriority").Checked = true;
                     Click(f, "btnOK");
                 })),
+                Step(editor => high = Convert.ToBoolean(editor.dsGetConfiguration().Tables["deviceHeader"].Select("type = " + vcm).Single()["ecsPriorityHigh"])),
                 main => Choose(main, "mnuiFileSave_Click"));
 
             Assert.Equal("5/2/True,False,False,False", shown);
             DataSet saved = Read(file);
             object skid = saved.Tables["deviceHeader"].Select("type = " + vcm).Single()["SKId"];
             Assert.Equal(8, Convert.ToInt32(saved.Tables["Voice780x"].Select("SKId = " + skid).Single()["vMicGain"]));
+            Assert.True(high, "the high priority chosen was not kept");
         }
 
         /// <summary>The values the Prog Comm dialog's baud rate, data bits, stop bits and parity boxes select.</summary>

@@ -1162,8 +1162,8 @@ namespace SyreLix.Ui.Dialogs
                 adrVoice_p[0]["bAuxInputGain"] = numericUpDownAuxInput.Value;
                 adrVoice_p[0]["bAssociatedKeypad"] = comboBoxKeypads.SelectedValue;
                 // The switch expander count is parsed from the selected text. If nothing is
-                // selected, SelectedItem is null and the exception is logged.
-                adrVoice_p[0]["switchExpandersInstalled"] = Convert.ToByte(comboBoxSwitchExpandersInstalled.SelectedItem.ToString());
+                // selected, the stored count is kept.
+                adrVoice_p[0]["switchExpandersInstalled"] = Convert.ToByte(comboBoxSwitchExpandersInstalled.SelectedItem ?? adrVoice_p[0]["switchExpandersInstalled"]);
                 adrDevice_p[0]["ecsPriorityLow"] = this.radioButtonLowPriority.Checked;
                 adrDevice_p[0]["ecsPriorityMedium"] = this.radioButtonNormalPriority.Checked;
                 adrDevice_p[0]["ecsPriorityHigh"] = this.radioButtonHighPriority.Checked;
