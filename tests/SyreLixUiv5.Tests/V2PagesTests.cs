@@ -248,6 +248,22 @@ namespace SyreLixUiv5.Tests
         }
 
         [Fact]
+        public void EthernetPage_AnAddressBoxHoldingADot_IsToldOnSave()
+        {
+            string caption = null;
+            RunV2(WriteV2Config(), editor =>
+            {
+                caption = editor.Text;
+                Get<TabControl>(editor, "tabConfiguration").SelectedTab = Get<TabPage>(editor, "tabPageEthernet");
+                // The first box of an address pasted whole keeps its first three characters.
+                Get<TextBox>(Get<Control>(editor, "ucLocalIP"), "tbOctet1").Text = "10.";
+                Handle(editor.MdiParent, "mnuiFileSave_Click");
+                Get<TextBox>(Get<Control>(editor, "ucLocalIP"), "tbOctet1").Text = "10";
+            });
+            Assert.Contains(caption, captions_p);
+        }
+
+        [Fact]
         public void GroupsPage_DeleteOverOverlappingRanges_DeletesTheSelectedGroupsOnly()
         {
             // Groups 1 to 5 (and the seeded 998, 999); rows 1-2 and 2-3 of the GroupID column are selected, overlapping on row 2.

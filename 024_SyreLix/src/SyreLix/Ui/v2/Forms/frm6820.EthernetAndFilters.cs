@@ -205,8 +205,8 @@ namespace SyreLix.Ui.v2.Forms
             try
             {
                 // Convert.ToByte throws for empty or non-numeric text or values above 255. The
-                // catch then logs the error and skips the rest, so fields before the failing box
-                // are already written.
+                // catch then logs and shows the error and skips the rest, so fields before the
+                // failing box are already written.
                 temp = Convert.ToByte(ucLocalIP.tb1Text);
                 hexStr = Convert.ToString(temp, 0x10);
                 if (hexStr.Length == 1)
@@ -307,6 +307,7 @@ namespace SyreLix.Ui.v2.Forms
             catch (Exception ex)
             {
                 clsLogger.LogMessageToFile(ex);
+                MessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
