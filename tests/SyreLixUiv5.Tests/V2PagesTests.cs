@@ -264,6 +264,23 @@ namespace SyreLixUiv5.Tests
         }
 
         [Fact]
+        public void PhoneLinePage_RingsTheColumnCannotHold_IsToldOnPreviewReport()
+        {
+            string caption = null;
+            RunV2(WriteV2Config(), editor =>
+            {
+                caption = editor.Text;
+                Get<TabControl>(editor, "tabConfiguration").SelectedTab = Get<TabPage>(editor, "tabPagePhoneLine");
+                Get<TextBox>(editor, "tbLine1NoOfRings").Text = "300";
+                When<SyreLix.Ui.v2.Forms.frmPrintOpts>(options => { Click(options, "btnSelAll"); Click(options, "btnOK"); });
+                When<Pelbeza.CrystalReports.clsReport>(report => report.Close());
+                Handle(editor.MdiParent, "mnuiFilePreviewReport_Click");
+                Get<TextBox>(editor, "tbLine1NoOfRings").Text = "6";
+            });
+            Assert.Contains(caption, captions_p);
+        }
+
+        [Fact]
         public void GroupsPage_DeleteOverOverlappingRanges_DeletesTheSelectedGroupsOnly()
         {
             // Groups 1 to 5 (and the seeded 998, 999); rows 1-2 and 2-3 of the GroupID column are selected, overlapping on row 2.

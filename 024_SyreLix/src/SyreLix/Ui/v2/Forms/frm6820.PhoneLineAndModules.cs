@@ -70,6 +70,7 @@ namespace SyreLix.Ui.v2.Forms
                     catch (Exception ex)
                     {
                         clsLogger.LogMessageToFile(ex);
+                        MessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     // AcceptChanges runs even after a caught failure, so any edits made before the
                     // failure are committed as unchanged rows.
