@@ -155,6 +155,27 @@ namespace SyreLixUi.Tests
         }
 
         [Fact]
+        public void PhoneLinePage_RingsAndAnAddressBoxTheRowsCannotHold_AreEachToldOnSave()
+        {
+            string file = WritePanelConfig(NewFolder(), BrasaNo.DsConfig.PanelType.SK6820);
+            RunMainWindow(
+                main => Open(main, file),
+                main =>
+                {
+                    Select(main, "Panel Panel Phone Line 1");
+                    var page = Get<SyreLix.Ui.UI.pnlPhoneLine>(Editor(main), "pnlPhoneLine2");
+                    // Typed into the box's edit field.
+                    Get<NumericUpDown>(page, "spnLine1Rings").Controls.OfType<TextBox>().Single().Text = "300";
+                    // DHCP off opens the address boxes; the first box of an address pasted whole keeps its first three characters.
+                    Get<CheckBox>(page, "cbDHCPSupport").Checked = false;
+                    Get<TextBox>(Get<Control>(page, "ucLocalIP"), "tbOctet1").Text = "10.";
+                    Choose(main, "mnuiFileSave_Click");
+                });
+
+            Assert.Equal(2, captions_p.Count(c => c == ""));
+        }
+
+        [Fact]
         public void ChangePanelType_ToALargerModel_ChangesTheTypeAddsItsGroupsAndRebuildsTheNode()
         {
             string folder = NewFolder();

@@ -136,6 +136,7 @@ namespace SyreLix.Ui.UI
             catch(Exception ex)
             {
 				clsLogger.LogMessageToFile(ex);
+				MessageBox.Show(ex.Message);
             }
 			finally
 			{
@@ -435,6 +436,7 @@ namespace SyreLix.Ui.UI
 			catch (Exception e)
 			{
 				clsLogger.LogMessageToFile(e);
+				MessageBox.Show(e.Message);
 			}
 		}
 
