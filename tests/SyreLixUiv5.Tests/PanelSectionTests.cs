@@ -50,6 +50,26 @@ namespace SyreLixUiv5.Tests
         }
 
         [Fact]
+        public void PhoneLinePage_RingsTheRowCannotHold_AreToldOnSave()
+        {
+            string file = WriteConfig(NewFolder());
+            string[] told = null;
+            Run(file, main =>
+            {
+                uc6820 editor = Editor(main);
+                Tab(editor, "tabPagePhoneLine");
+                var rings = Get<NumericUpDown>(Get<pnlPhoneLine>(editor, "pnlPhoneLine1"), "spnLine1Rings");
+                // Typed into the box's edit field.
+                rings.Controls.OfType<TextBox>().Single().Text = "300";
+                captions_p.Clear();
+                Handle(main, "mnuiFileSave_Click");
+                told = captions_p.ToArray();
+                rings.Text = "6";
+            });
+            Assert.Contains(SyreLix.Lang.clsLang.strGetValue(SyreLix.Lang.clsLang.SKSS_SKSS), told);
+        }
+
+        [Fact]
         public void Save_RefusesAVoiceGroupNumbered300()
         {
             string file = WriteConfig(NewFolder());

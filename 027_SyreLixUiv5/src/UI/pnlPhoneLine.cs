@@ -41,7 +41,8 @@ namespace SyreLix.Ui.v5.UI
             try
             {
                 // vPopulateValues must have run and found both line rows. Otherwise slot 0 is
-                // null, this first write throws and is logged, and nothing on this tab is written.
+                // null, this first write throws and is logged and shown, and nothing on this tab
+                // is written.
                 adrPhone1_p[0]["prefix"] = tbLine1Prefix.Text;
                 adrPhone1_p[0]["answerRings"] = spnLine1Rings.Text;
                 adrPhone1_p[0]["AMB"] = cbLine1AnsMacBypassMode.Checked;
@@ -67,6 +68,7 @@ namespace SyreLix.Ui.v5.UI
             catch (Exception ex)
             {
                 SyreLix.Utility.clsLogger.LogMessageToFile(ex);
+                MessageBox.Show(ex.Message, clsLang.strGetValue(clsLang.SKSS_SKSS), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
@@ -122,6 +124,7 @@ namespace SyreLix.Ui.v5.UI
                     catch (Exception ex1)
                     {
                         SyreLix.Utility.clsLogger.LogMessageToFile(ex1);
+                        MessageBox.Show(ex1.Message, clsLang.strGetValue(clsLang.SKSS_SKSS), MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     finally
                     {
@@ -223,8 +226,8 @@ namespace SyreLix.Ui.v5.UI
             {
                 byteSelPanelID_p = _bytePanelID;
                 // Each array is reset to one empty slot, so a panel with no matching rows does not
-                // keep the previous panel's rows. A later save then throws and is logged instead
-                // of overwriting the wrong panel.
+                // keep the previous panel's rows. A later save then throws and is logged and
+                // shown instead of overwriting the wrong panel.
                 adrPhone1_p = new DataRow[1];
                 adrPhone2_p = new DataRow[1];
                 string sAssignParameter;
