@@ -1140,7 +1140,7 @@ namespace BrasaNo
                 newEntry["category"] = (byte)i;
                 newEntry["cadence"] = (byte)0;
                 newEntry["fSilenceable"] = true;
-                newEntry["fLatching"] = eMappingDefaults.StartupDelayDefault;
+                newEntry["fLatching"] = eMappingDefaults.LatchingDefault;
                 newEntry["silenceInhibitTimer"] = (byte)0;
                 newEntry["autoSilenceTimer"] = (byte)0;
                 newEntry["autoUnsilenceTimer"] = (byte)0;

@@ -74,9 +74,7 @@ namespace BrasaNo {
                     row["category"] = tTypeCount;
                     row["cadence"] = 0;
                     row["fSilenceable"] = true;
-                    // fLatching is filled from eMappingDefaults.StartupDelayDefault, so whatever
-                    // value that member holds is stored as the latching flag.
-                    row["fLatching"] = eMappingDefaults.StartupDelayDefault;
+                    row["fLatching"] = eMappingDefaults.LatchingDefault;
                     row["silenceInhibitTimer"] = 0;
                     row["autoSilenceTimer"] = 0;
                     row["autoUnsilenceTimer"] = 0;
