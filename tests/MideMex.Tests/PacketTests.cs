@@ -60,6 +60,15 @@ namespace MideMex.Tests
         }
 
         [Fact]
+        public void RequestWithNoParametersHasNoBlocks()
+        {
+            RequestPacket request = new RequestPacket();
+            request.SetData(new byte[3]);
+            request.Parameters = new List<RequestPacketParameters>();
+            Assert.Equal(new byte[] { 3, 0, 0 }, request.GetData());
+        }
+
+        [Fact]
         public void ReadPacketResolvesItsType()
         {
             PacketManager manager = new PacketManager(new RecordingMedium());

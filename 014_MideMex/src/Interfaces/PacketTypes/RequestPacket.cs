@@ -75,9 +75,9 @@ namespace MideMex.Interfaces.PacketTypes
 
                 //Calc Number of parameters   Default blocks 1 parameter but it can vary....
                 NumberOfParameters = (byte)requestedParameters.Count;
-                // Throws when the list is empty; otherwise the count becomes the larger of the
-                // list size and the first entry's value count.
-                if (requestedParameters[0].parameterCount > NumberOfParameters)
+                // An empty list gives 0; otherwise the count becomes the larger of the list size
+                // and the first entry's value count.
+                if (requestedParameters.Count > 0 && requestedParameters[0].parameterCount > NumberOfParameters)
                 {
                     NumberOfParameters = (byte)requestedParameters[0].parameterCount;
                 }
