@@ -70,6 +70,31 @@ namespace SyreLixUiv5.Tests
         }
 
         [Fact]
+        public void DualChannel_CheckedOnPanel1_LeavesPanel2sAmplifierBackupAlone()
+        {
+            string file = WriteConfig(NewFolder());
+            DsConfig config = Read(file);
+            config.AddPanel(2, 1);
+            config.AddDevice(2, (int)DsConfig.eSbusDeviceType.Voice7800Device, 1);
+            int iSKId = config.FindDeviceSKID(2, 1);
+            config.Tables["deviceHeader"].Select("SKId = " + iSKId).Single()["amp2BacksUpAmp1"] = true;
+            config.WriteXml(file);
+            object[] flags = null;
+            Run(file, main =>
+            {
+                uc6820 editor = Editor(main);
+                Select(editor, "Panel 1");
+                Tab(editor, "tabPageGP");
+                var dual = Get<CheckBox>(Get<pnlGeneralParams>(editor, "pnlGeneralParams1"), "checkBoxDualChannel");
+                Assert.True(dual.Enabled);
+                dual.Checked = true;
+                DataRow amp = editor.dsConfiguration_f.Tables["deviceHeader"].Select("SKId = " + iSKId).Single();
+                flags = new[] { amp["amp2BacksUpAmp1"], amp["backupDaughtercardInstalled"] };
+            });
+            Assert.Equal(new object[] { true, false }, flags);
+        }
+
+        [Fact]
         public void Save_RefusesAVoiceGroupNumbered300()
         {
             string file = WriteConfig(NewFolder());

@@ -1814,7 +1814,7 @@ namespace SyreLix.Ui.v5.UI
                 } 
                 if (checkBoxDualChannel.Checked)
                 {
-                    // This select has no panel filter, so it touches every deviceHeader row. It
+                    // Of the deviceHeader rows that a flashHeader row ties to this panel, it
                     // sets amp2BacksUpAmp1 false and backupDaughtercardInstalled true. Turning
                     // dual channel off does not reverse this.
                     DataRow[] drPanels = ucParent_p.dsConfiguration_f.Tables["deviceHeader"].
@@ -1822,6 +1822,8 @@ namespace SyreLix.Ui.v5.UI
                         "AND backupDaughtercardInstalled = " +Convert.ToInt32(DsConfig.eBoolean.FALSE_VAL));
                     foreach (DataRow drPanel in drPanels)
                     {
+                        if (ucParent_p.dsConfiguration_f.Tables["flashHeader"].Select("[SKId] = " + drPanel["SKId"] + " AND [fhdrPid] = " + byteSelPanelID_p).Length == 0)
+                            continue;
                         drPanel["amp2BacksUpAmp1"] = Convert.ToInt32(DsConfig.eBoolean.FALSE_VAL);
                         drPanel["backupDaughtercardInstalled"] = Convert.ToInt32(DsConfig.eBoolean.TRUE_VAL);
                     }
