@@ -308,6 +308,34 @@ namespace SyreLixUi.Tests
         }
 
         [Fact]
+        public void DualChannelCheckedOnPanel1_MovesPanel1sAmplifierBackup_AndPanel2sDeviceKeepsItsFlags()
+        {
+            // Module 97 of each panel has amplifier 2 backing up amplifier 1 and no backup daughtercard.
+            Func<DataSet, int, DataRow> module97 = (config, panel) => config.Tables["deviceHeader"].Select("number = 97")
+                .Single(d => config.Tables["flashHeader"].Select("SKId = " + d["SKId"] + " AND fhdrPid = " + panel).Length > 0);
+            string file = WritePanelConfig(NewFolder(), BrasaNo.DsConfig.PanelType.IFP2100E, config =>
+            {
+                config.AddPanel(2, 1);
+                foreach (int panel in new[] { 1, 2 })
+                {
+                    module97(config, panel)["amp2BacksUpAmp1"] = true;
+                    module97(config, panel)["backupDaughtercardInstalled"] = false;
+                }
+            });
+            string[] flags = null;
+            RunMainWindow(
+                main => main.vOpenAccount(file, false),
+                Step(editor =>
+                {
+                    Get<CheckBox>(GeneralParams(editor), "checkBoxDualChannel").Checked = true;
+                    flags = new[] { 1, 2 }.Select(p => module97(editor.dsGetConfiguration(), p))
+                        .Select(d => d["amp2BacksUpAmp1"] + "," + d["backupDaughtercardInstalled"]).ToArray();
+                }));
+
+            Assert.Equal(new[] { "False,True", "True,False" }, flags);
+        }
+
+        [Fact]
         public void DialerReceiversAndReporting_UserProfileAndComputerAccess_AreShownChangedSavedAndReopen()
         {
             // Profile 5 has a code (so it is enabled), a name and no reset permission, as a panel

@@ -1004,6 +1004,9 @@ namespace SyreLix.Ui.UI
                     for (int index = 0; index < rows.Length; ++index)
                     {
                         DataRow row = rows[index];
+                        // Only the devices of this panel: their flash headers name it as parent.
+                        if (PanelManager.currentPanel.OLDDSCONFIG.Tables["flashHeader"].Select("[SKId] = " + row["SKId"] + " AND [fhdrPid] = '" + byteSelPanelID_p + "'").Length == 0)
+                            continue;
                         row["amp2BacksUpAmp1"] = 0;
                         row["backupDaughtercardInstalled"] = 1;
                     }
