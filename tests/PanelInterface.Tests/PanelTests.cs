@@ -143,5 +143,17 @@ namespace PanelInterface.Tests
             Assert.Equal(new object[] { (byte)3, (byte)8, (byte)1, (byte)2, true, true, true, true, false, true, true },
                 new[] { "baudRate", "dataBits", "stopBits", "parity", "SuperviseParallelPort", "EnableEventLogging", "SerialPrinterInUse", "Site1", "Site2", "Site3", "Site16" }.Select(column => port[column]));
         }
+
+        /// <summary>
+        /// A system record with nothing assigned: a 6-byte header, a WORD and four BYTEs, then 40 + 20 + 20
+        /// four-byte characters and a byte after each text.
+        /// </summary>
+        [Fact]
+        public void SystemFlashSizeOf_OfAFreshRecord_CountsEveryField()
+        {
+            Type systemFlash = typeof(Panel).Assembly.GetType("PanelInterface.PanelFiles.system_flash");
+
+            Assert.Equal(335, systemFlash.GetMethod("SizeOf").Invoke(Activator.CreateInstance(systemFlash, true), null));
+        }
     }
 }
