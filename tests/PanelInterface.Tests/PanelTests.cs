@@ -155,5 +155,14 @@ namespace PanelInterface.Tests
 
             Assert.Equal(335, systemFlash.GetMethod("SizeOf").Invoke(Activator.CreateInstance(systemFlash, true), null));
         }
+
+        /// <summary>A zone block with nothing assigned: a 6-byte header, 999 zones of 11 bytes and 999 names of 26 four-byte characters.</summary>
+        [Fact]
+        public void ZoneFlashSizeOf_OfAFreshRecord_CountsTheZoneNames()
+        {
+            Type zoneFlash = typeof(Panel).Assembly.GetType("PanelInterface.PanelFiles.zone_flash");
+
+            Assert.Equal(114891, zoneFlash.GetMethod("SizeOf").Invoke(Activator.CreateInstance(zoneFlash, true), null));
+        }
     }
 }

@@ -118,9 +118,9 @@ namespace PanelInterface.PanelFiles.structs
 
 		public int SizeOf()
 		{
-			// value[0] only serves to reach SizeOf, which is constant; value must still be
-			// non-null.
-			return value[0].SizeOf() * 41;
+			// value[0] only serves to reach SizeOf, which is constant; a default struct holds no
+			// array and the size is the same.
+			return (value ?? new wchar_t[41])[0].SizeOf() * 41;
 		}
 	}
 
@@ -149,7 +149,7 @@ namespace PanelInterface.PanelFiles.structs
 
 		public int SizeOf()
 		{
-			return value[0].SizeOf() * 41;
+			return (value ?? new wchar_t[41])[0].SizeOf() * 41;
 		}
 	}
 
@@ -205,7 +205,7 @@ namespace PanelInterface.PanelFiles.structs
 
 		public int SizeOf()
 		{
-			return value[0].SizeOf() * 26;
+			return (value ?? new wchar_t[26])[0].SizeOf() * 26;
 		}
 	}
 
