@@ -164,5 +164,14 @@ namespace PanelInterface.Tests
 
             Assert.Equal(114891, zoneFlash.GetMethod("SizeOf").Invoke(Activator.CreateInstance(zoneFlash, true), null));
         }
+
+        /// <summary>A phone line record with nothing assigned: a 6-byte header and two channels of 14 bytes.</summary>
+        [Fact]
+        public void PhoneLineFlashSizeOf_OfAFreshRecord_CountsBothChannels()
+        {
+            Type phoneLineFlash = typeof(Panel).Assembly.GetType("PanelInterface.PanelFiles.phone_line_flash");
+
+            Assert.Equal(34, phoneLineFlash.GetMethod("SizeOf").Invoke(Activator.CreateInstance(phoneLineFlash, true), null));
+        }
     }
 }

@@ -7,8 +7,8 @@ namespace PanelInterface.PanelFiles
 
         public int SizeOf()
         {
-            // Two channels are counted, each sized from the first.
-            return flash_header.SizeOf() + phone_channel[0].SizeOf() * 2;
+            // Two channels are counted, each sized from a default channel.
+            return flash_header.SizeOf() + new phone_line_options().SizeOf() * 2;
         }
     }
 }
