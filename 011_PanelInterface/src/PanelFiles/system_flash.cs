@@ -15,8 +15,8 @@ namespace PanelInterface.PanelFiles
 
         public int SizeOf()
         {
-            // Each text field counts 40 characters at wchar_t size plus one byte. With a 2-byte
-            // wchar_t that is 81 bytes for custom_banner and 41 for each zone name.
+            // custom_banner counts 40 characters at wchar_t size plus one byte, each zone name 20. With
+            // the 4-byte wchar_t that is 161 bytes for custom_banner and 81 for each zone name.
             return flash_header.SizeOf() +
                 flag.SizeOf() +
                 low_ac_report_time.SizeOf() +
